@@ -1,0 +1,23 @@
+using System;
+
+namespace DatabaseModel.GARLEVIA.GUI
+{
+    public enum Direction
+    {
+        Download,
+        Upload
+    }
+
+    /// <summary>
+    /// Flags can be combined, so test members with HasFlag, not equality.
+    /// </summary>
+    [Flags]
+    public enum ReadFromScale : byte
+    {
+        None = 0,
+        Database = 1 << 0,
+        CFR = 1 << 1,
+        Reports = 1 << 2,
+        All = Database | CFR | Reports
+    }
+}

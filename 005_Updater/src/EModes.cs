@@ -1,0 +1,11 @@
+namespace Updater
+{
+    /// <summary>
+    /// Silent runs without showing windows.
+    /// </summary>
+    public enum EModes
+    {
+        Silent,
+        Normal
+    }
+}

@@ -1,0 +1,45 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using MiroVex.Static;
+using taldaNia;
+
+namespace MiroVex
+{
+    public partial class KBCheckEdit : KBControl
+    {
+        public KBCheckEdit()
+        {
+            InitializeComponent();
+
+            checkBox1.Width = KBWidth;
+
+
+            _control = checkBox1;
+            // Checkbox changes are reported as changes of Checked, so bindings also see clicks and
+            // direct edits of CheckBox.
+            CheckBox.CheckedChanged +=
+                        (s, e) => NotifyPropertyChanged(MemberName.GetMemberName(this, x => x.Checked));
+            checkBox1.CheckedChanged +=
+                (s, e) =>
+                {
+
+                    NotifyPropertyChanged(MemberName.GetMemberName(this, x => x.Checked));
+                };
+        }
+
+        public CheckBox CheckBox
+        {
+            get
+            {
+                return checkBox1;
+            }
+        }
+
+        [Bindable(true)]
+        public bool Checked
+        {
+            get { return CheckBox.Checked; }
+            set { CheckBox.Checked = value; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelreRo
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class BelreRoMarker
+    {
+    }
+}
