@@ -410,9 +410,9 @@ namespace Configuration
 			ActionsRecepturyProste[5] = EAction.ActionStart;
 			ActionsRecepturyProste[6] = EAction.ActionStop;
 			ActionsRecepturyProste[7] = EAction.ActionAwaria;
-			ActionsRecepturyProste[8] = EAction.ActionQuasarioSkladnikDoTylu;
-			ActionsRecepturyProste[9] = EAction.ActionQuasarioSkladnikDoPrzodu;
-			ActionsRecepturyProste[10] = EAction.ActionQuasarioNawazkaRecznie;			
+			ActionsRecepturyProste[8] = EAction.ActionIchemSkladnikDoTylu;
+			ActionsRecepturyProste[9] = EAction.ActionIchemSkladnikDoPrzodu;
+			ActionsRecepturyProste[10] = EAction.ActionIchemNawazkaRecznie;			
 			ActionsRecepturyProste[11] = EAction.ActionEditNrSerii;			
 		}
 		
