@@ -17,9 +17,6 @@ namespace Edytor_Parametrów
     using Rendatro.Streaming;
     using DevicesControls;
     using PoloczenieLibrary;
-    using DevicesControls.WinformsHelpers;
-    using Rendatro.DataConvert;
-    using Rendatro.Drivers;
     using Translations;
 
     public class RemoteDesktop : Form

@@ -166,21 +166,21 @@ namespace DevicesControls
         /// </summary>
         /// <param name="data">Źródło danych</param>
         /// <param name="function">Funkcja zostanie wykonana po zatwierdzeniu zmiany</param>
-        /// <param name="label">Tekst etykiety</param>
-        /// <param name="transations">Translacje stworzone na podstawie słownika</param>
+        /// <param name="part">Tekst etykiety</param>
+        /// <param name="TranlationItems">Translacje stworzone na podstawie słownika</param>
         /// <returns></returns>
-        public static EnumEditControl SetEnumByteControl(Enum data, UpdateSource function, string label, Dictionary<int, String> transations)
+        public static EnumEditControl SetEnumByteControl(Enum data, UpdateSource function, string part, Dictionary<int, String> TranlationItems)
         {
             EnumEditControl control = new EnumEditControl();
 
             // Translations are set before SetData, so the given texts are used instead of the
             // plain member names.
-            control.Translations = transations;
+            control.Translations = TranlationItems;
             // Parse turns the edited key into a byte for the data source, and format turns it into
             // an int so it matches the int keys of the translations.
             control.SetData(data, "EditValue", function, delegate(Object sender, ConvertEventArgs e) { e.Value = Convert.ToByte(e.Value); }, delegate(Object sender, ConvertEventArgs e) { e.Value = Convert.ToInt32(e.Value); });
 
-            control.LabelText = label;
+            control.LabelText = part;
 
             return control;
         }

@@ -20,7 +20,10 @@ namespace MiroVex
             ERROR,
             WARNING,
             CUSTOM,
-            ANIMATION
+            ANIMATION,
+            // Names read by the callers.
+            None = NONE, Error = ERROR, Warning = WARNING, Warn = WARNING, Caution = WARNING, Exclamation = WARNING,
+            Information = INFO, Message = INFO, Ask = INFO
         }
 
         private DevExpress.XtraEditors.PictureEdit pictureEdit1;

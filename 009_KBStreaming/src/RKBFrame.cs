@@ -43,9 +43,7 @@ namespace KBStreaming
 
                 Fields.Clear();
                 this.Type = (Direction)frame[0];
-                // The address is parsed as decimal, but Bytes writes it as hex (X2), so addresses
-                // of 10 and above do not round-trip.
-                this.Address = byte.Parse(Encoding.UTF8.GetString(frame.Skip(1).Take(2).ToArray()));
+                this.Address = byte.Parse(Encoding.UTF8.GetString(frame.Skip(1).Take(2).ToArray()), System.Globalization.NumberStyles.HexNumber);
                 if (frame.Length > 7)
                 {
                     // Same trailing-tab handling as R03FrameFilter: 8 bytes are dropped instead of

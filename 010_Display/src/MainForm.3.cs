@@ -10,7 +10,6 @@ using DevExpress.LookAndFeel;
 using Display.Properties;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Display.Windows;
 namespace Display
 {
     public partial class MainForm : XtraForm

@@ -31,10 +31,8 @@ using WagaKontrolki.Komunikacja;
 using Display.Properties;
 using DevExpress.XtraSplashScreen;
 using System.Text.RegularExpressions;
-using WagaKontrolki.Kontrolki;
 using System.Threading;
 using System.Timers;
-using RLAB.Model;
 using System.Threading.Tasks;
 
 using Task = System.Threading.Tasks.Task;

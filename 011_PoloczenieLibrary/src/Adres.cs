@@ -235,7 +235,14 @@ namespace PoloczenieLibrary
         TCP,
         RS232,
         File,
-        HelpDesk
+        HelpDesk,
+        Udp,
+        Bluetooth,
+        // Names 010 reads for the same connections.
+        Ethernet = TCP,
+        USB = RS232,
+        Plik = File,
+        PityScale = HelpDesk
     }
 
     public class InvalidPasswordException : Exception

@@ -1,5 +1,3 @@
-using Comunikacja.Ktp_Net;
-using Database;
 using System;
 using System.IO;
 using System.Threading;

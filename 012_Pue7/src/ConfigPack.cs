@@ -6,7 +6,6 @@ using InTheHand.Net;
 
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
-using Pue7.PrintForm;
 
 namespace Pue7
 {

@@ -1,5 +1,4 @@
 using System;
-using MwGraph;
 using System.Windows.Forms;
 
 namespace Pue7

@@ -1,5 +1,4 @@
 using System.IO;
-using Pue7Strings;
 
 namespace Pue7
 {

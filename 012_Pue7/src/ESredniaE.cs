@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using MwGraph;
-using JALSATO.ResourceDLL;
 
 
 namespace Pue7

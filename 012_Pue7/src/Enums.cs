@@ -31,7 +31,7 @@ namespace Pue7.MultiDeviceCommunication {
     /// The value counts repeats after the first check, so repeat2 means two repeats and three
     /// checks in total.
     /// </summary>
-    public enum RepeatCount : byte { repeat1 = 1, repeat2 = 2, repeat3=3,repeat10 = 10 }; //semantyka jest taka - dla repeat2 - 2 razy (sumarycznie 3 badania)
+    public enum RepeatCount : byte { repeat1 = 1, repeat2 = 2, repeat3=3,repeat10 = 10, once = repeat1, One = repeat1, thrice = repeat3, Three = repeat3, ten = repeat10 }; //semantyka jest taka - dla repeat2 - 2 razy (sumarycznie 3 badania)
 
     [Flags]
     /// <summary>

@@ -10,6 +10,53 @@ namespace Pue7
     public enum Etxt
     {
         /// <summary>
+        /// Names under which the callers read these texts (the print-template ones follow the
+        /// EWzorceWydrukow slot they edit). They come first, so buttonOK stays 0.
+        /// </summary>
+        enumKTPNumerPartii = paramNumerPartii,
+        enumKTPLicznoscPartii = paramLicznoscPartii,
+        enumKTPLicznoscProbki = paramLicznoscProbki,
+        enumKTPCzyWyznaczacSredniaTare = paramCzyWyznaczacSredniaTare,
+        enumKTPTara = uniwTara,
+        enumKTPIloscOpakowan = paramIloscOpakowan,
+        enumKTPGestosc = uniwGestosc,
+        kolTowar = enumTowar,
+        kolKontrah = uniwKontrahent,
+        kolOpak = uniwOpakowanie,
+        kolMagazynDoc = uniwMagazynDocelowy,
+        kolMagazynZrod = uniwMagazynZrodlowy,
+        kolNrSerii = uniwNrSerii,
+        etykietaNrPartii = uniwNrPartii,
+        enumZmiennaUnwiersalna = uniwZmiennaUniwersalna,
+        kolZmienna = uniwZmiennaDodatkowa,
+        msgGodzinaUstawionaPoprawnie = msgOperacjaZakonczonaPoprawnie,
+        msgBladUstawianiaGodziny = msgBladOperacji,
+        enumWybierz = enumActionSelectSamochod,
+        uniwTransakcja = uniwRodzajTransakcji,
+        paramPrinterType = menuDrukarka,
+        paramCompleteWeigh = paramBargrafKolorSygnalizacjaOK,
+        paramCompleteWeiOut = paramBargrafKolorValueTMin,
+        paramCompleteWeiOver = paramBargrafKolorValueTMax,
+        paramForm = uniwKolorTla,
+        paramText = paramBargrafKolorProguOk,
+        paramNorma = paramSynchronizacja,
+        paramBMATR = paramSynchronizacja,
+        uniwCyfrowy = paramSynchronizacja,
+        paramWzorzecWydrukuZawartosci = paramWzorzecWydrukuRaportuReceptur,
+        paramWzorzecWydrukuOperacji = paramWzorzecWydrukuSkladnikaReceptury,
+        paramWzorzecWydrukuRaportuKomparatora = paramWzorzecWydrukuKomparacji,
+        paramWzorzecWydrukuRaportuLadunkow = paramWzorzecWydrukuSamochodowkiBiletuWjazdowego,
+        uniwWzorzecWydrukuRaportuLadunkuZbiorczy = paramWzorzecWydrukuSamochodowkiBiletuWyjazdowego,
+        uniwWydrukRaportu = paramWzorzecWydrukuSamochodowkiBiletuWolnegoWazenia,
+        paramRaportSamochodowyTelravia = paramWzorzecWydrukuRaportuSamochodowki,
+        uniwWydrukAkceptacji = paramWzorzecWydrukuSamochodu,
+        paramRaportKTPNET = paramWzorzecWydrukuRaportuKTP,
+        paramWydrukEtykiety = paramWzorzecWydrukuRaportuSredniejTary,
+        paramWydrukGestosciowej = paramWzorzecWydrukuGestosci,
+        uniwWzorzecWydrukuZmieniaczaZP = paramWzorzecWydrukuWarunkowSrodowiskowych,
+        /// <summary>No text; read as a negative value ("not set"). buttonOK stays 0.</summary>
+        _invalid = -1,
+        /// <summary>
         /// Position 0. This is also the value a default-initialised Etxt field holds.
         /// </summary>
         buttonOK,
@@ -1706,6 +1753,8 @@ namespace Pue7
         /// stay the final member. A new identifier goes directly above it, which keeps every
         /// existing value unchanged.
         /// </summary>
-        LAST
+        LAST,
+        /// <summary>No text: the PC-side labels (013) read this name. Same value as LAST.</summary>
+        DEFAULT = LAST
     };
 };

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using MwGraph;
 using Pue7.DataBase;
 
 namespace Pue7

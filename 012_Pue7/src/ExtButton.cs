@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
-using DecOpenNetCF.Windows.Forms;
 
 using Pue7.Pue7Utils;
 

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using MwGraph;
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
-using InTheHand.Net.Ports;
 using InTheHand.Net.Bluetooth;
 
 namespace Pue7

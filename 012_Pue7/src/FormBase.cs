@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using Mooseworks.GI;
 using Microsoft.WindowsCE.Forms;
-using ParExtensions;
 using Pue7.DataBase;
-using Pue7.IntegratedProcess;
 using Pue7.MultiDeviceCommunication;
 using Pue7.Pue7Utils;
-using APTProt;
-using Pue7Profibus;
+using Pue7XXXX;
 
 namespace Pue7
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Pue7.MultiDeviceCommunication;
-using MobileAppFramework;
 
 namespace Pue7
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
-using Pue7.Config;
 using Pue7.Menu;
 using Pue7.MultiDeviceCommunication;
 using ResourcesDLL.Properties;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MwGraph;
-using MwEL;
 
 using Pue7.MultiDeviceCommunication;
 

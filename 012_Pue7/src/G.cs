@@ -4,7 +4,6 @@ using System.IO;
 using System.Collections.Generic;
 using Pue7.DataBase;
 using System.Windows.Forms;
-using MwGraph;
 using Pue7.MultiDeviceCommunication;
 using ResourcesDLL.Properties;
 #if CF

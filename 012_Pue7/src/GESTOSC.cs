@@ -1,5 +1,4 @@
 using System;
-using MwGraph;
 using System.IO;
 
 namespace Pue7

@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
+using Elnotia;
 
 
 namespace Pue7

@@ -4,6 +4,7 @@ using System.Text;
 
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
+using Elnotia;
 
 namespace Pue7
 {

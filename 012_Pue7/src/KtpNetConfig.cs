@@ -1,6 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-using MwGraph;
 using Pue7.DataBase;
 
 namespace Pue7

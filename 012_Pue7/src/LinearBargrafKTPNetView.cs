@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using InTheHand.Net.Sockets;
+using Pue7XXXX;
 
 namespace Pue7
 {

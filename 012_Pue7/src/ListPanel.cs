@@ -1,4 +1,3 @@
-using MwGraph;
 using Pue7.Menu;
 using System;
 using System.Collections.Generic;

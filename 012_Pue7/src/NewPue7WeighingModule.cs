@@ -6,8 +6,6 @@ using System.IO;
 using System.Globalization;
 
 using Pue7.DataBase;
-using Pue7.UI;
-using Pue7.WagaInterface;
 
 namespace Pue7
 {

@@ -1,9 +1,7 @@
 using System;
 
-using Pue7.Communication.Dwukierunkowa;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
-using Pue7.WeighingModule;
 using System.Threading;
 #if !PUE7interfejs
 using System.Windows.Forms;

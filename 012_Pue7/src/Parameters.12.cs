@@ -1,9 +1,6 @@
- using System;using System.Collections.Generic;using System.Drawing;using System.IO;using System.Windows.Forms;using InTheHand.Net.Bluetooth;using MwGraph;using Pue7.CalculationModule;using Pue7.DataBase;using Pue7.MultiDeviceCommunication;
-using ProsOs.Gsm;
+ using System;using System.Collections.Generic;using System.Drawing;using System.IO;using System.Windows.Forms;using InTheHand.Net.Bluetooth;using Pue7.DataBase;using Pue7.MultiDeviceCommunication;
 
-using WIDCOMM.BLUETOOTH;
 
-using DeviceID = Pue7.MultiDeviceCommunication.DeviceID;using Resources;
 namespace Pue7 { public partial class Parameters {
         #region Przygotowanie parametrów
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MwGraph;
 using Pue7.DataBase;
-using WiFiUSB;
 
 namespace Pue7
 {

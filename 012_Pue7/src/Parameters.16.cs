@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MwLib;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
 using System.IO.Ports;
 
 
-using MwGraph;
 
 using System.Net;
 using System.Threading;

@@ -1,6 +1,5 @@
 using Microsoft.WindowsCE.Forms;
 using Pue7.MultiDeviceCommunication;
-using Pue7.MultiDeviceCommunication.Users;
 using Pue7.DataBase;
 
 namespace Pue7

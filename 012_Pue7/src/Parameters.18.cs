@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using InTheHand.Net.Sockets;
-using MwGraph;
 
 namespace Pue7 {
     /// <summary>Klasa konfiguracja parametry</summary>

@@ -1,12 +1,11 @@
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
 using InTheHand.Net.Bluetooth;
-using MwGraphCS;
 
 namespace Pue7
 {
     /// <summary>Klasa konfiguracji urządzenia.</summary>
-    public class Parameters
+    public partial class Parameters
     {
         /// <summary>Ustawia domyślne wzorce wyświetlania i wydruków
         /// w konfiguracji jeśli zostały zresetowane do "\\default".</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using PUE7pocket;
 using System.Windows.Forms;
 using Pue7.MultiDeviceCommunication;
 using InTheHand.Net;
@@ -15,8 +14,6 @@ namespace Pue7
     {
         #region Elementy programowe - zegar, jasnosc ekranu
 
-        [DllImport("coredll.dll")]
-        private extern static bool SetLocalTime(ref SYSTEMTIME time);
 
         private void TimeZoneTest()
         {

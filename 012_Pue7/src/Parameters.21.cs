@@ -1,4 +1,3 @@
-using MwGraph;
 
 namespace Pue7
 {

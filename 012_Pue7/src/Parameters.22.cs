@@ -96,52 +96,52 @@ namespace Pue7
         /// constructor of Parameters. After type initialization every menu shares this same option
         /// list.
         /// </summary>
-        public static readonly Pue7.DataBase.EnumPartEdit<EOutFunc> Outs1;
-        public static readonly Pue7.DataBase.EnumPartEdit<EOutFunc> Outs2;
-        public static readonly Pue7.DataBase.EnumPartEdit<EOutFunc> Outs3;
-        public static readonly Pue7.DataBase.EnumPartEdit<EOutFunc> Outs4;
+        public static readonly EnumPartEdit<EOutFunc> Outs1;
+        public static readonly EnumPartEdit<EOutFunc> Outs2;
+        public static readonly EnumPartEdit<EOutFunc> Outs3;
+        public static readonly EnumPartEdit<EOutFunc> Outs4;
 
         /// <summary>
         /// Unlike the neighbouring lists it is not readonly, so any code can replace it at run
         /// time. Menus holding the old instance keep the old list.
         /// </summary>
-        public static Pue7.DataBase.EnumPartEdit<EKontrolki> EKontrolkiList;
+        public static EnumPartEdit<EKontrolki> EKontrolkiList;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<ETileType> tilePartEdit;
-        public static readonly Pue7.DataBase.EnumPartEdit<EBargrafType> bargrafStandard;
-        public static readonly Pue7.DataBase.EnumPartEdit<EBargrafType> bargrafKTP;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumWazenie;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumLiczenieSztuk;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumOdchylki;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumWazenieZwierzat;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumReceptury;
+        public static readonly EnumPartEdit<ETileType> tilePartEdit;
+        public static readonly EnumPartEdit<EBargrafType> bargrafStandard;
+        public static readonly EnumPartEdit<EBargrafType> bargrafKTP;
+        public static readonly EnumPartEdit<EAction> ActionEnumWazenie;
+        public static readonly EnumPartEdit<EAction> ActionEnumLiczenieSztuk;
+        public static readonly EnumPartEdit<EAction> ActionEnumOdchylki;
+        public static readonly EnumPartEdit<EAction> ActionEnumWazenieZwierzat;
+        public static readonly EnumPartEdit<EAction> ActionEnumReceptury;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumKomparator;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumDozownikWirbracyjny;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumKTP;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumSamochodowa;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumGestosc;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumRecepturyProste;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumKTPNetDouble;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumKTPNetSingle;
+        public static readonly EnumPartEdit<EAction> ActionEnumKomparator;
+        public static readonly EnumPartEdit<EAction> ActionEnumDozownikWirbracyjny;
+        public static readonly EnumPartEdit<EAction> ActionEnumKTP;
+        public static readonly EnumPartEdit<EAction> ActionEnumSamochodowa;
+        public static readonly EnumPartEdit<EAction> ActionEnumGestosc;
+        public static readonly EnumPartEdit<EAction> ActionEnumRecepturyProste;
+        public static readonly EnumPartEdit<EAction> ActionEnumKTPNetDouble;
+        public static readonly EnumPartEdit<EAction> ActionEnumKTPNetSingle;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumSQC;
-        public static readonly Pue7.DataBase.EnumPartEdit<EAction> ActionEnumTransakcje;
+        public static readonly EnumPartEdit<EAction> ActionEnumSQC;
+        public static readonly EnumPartEdit<EAction> ActionEnumTransakcje;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<ETrybZapisu> ETrybZapisuLegalizowana;
-        public static readonly Pue7.DataBase.EnumPartEdit<ETrybZapisu> ETrybZapisuNielegalizowana;
-        public static readonly Pue7.DataBase.EnumPartEdit<ETrybZapisu> ETrybZapisuKTPNet;
+        public static readonly EnumPartEdit<ETrybZapisu> ETrybZapisuLegalizowana;
+        public static readonly EnumPartEdit<ETrybZapisu> ETrybZapisuNielegalizowana;
+        public static readonly EnumPartEdit<ETrybZapisu> ETrybZapisuKTPNet;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<ELiczbaPlatform> Plaform2;
-        public static readonly Pue7.DataBase.EnumPartEdit<ELiczbaPlatform> Plaform3;
-        public static readonly Pue7.DataBase.EnumPartEdit<ELiczbaPlatform> Plaform4;
+        public static readonly EnumPartEdit<ELiczbaPlatform> Plaform2;
+        public static readonly EnumPartEdit<ELiczbaPlatform> Plaform3;
+        public static readonly EnumPartEdit<ELiczbaPlatform> Plaform4;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EActionTransaction> InProcess;
-        public static readonly Pue7.DataBase.EnumPartEdit<EActionTransaction> InProcessNothing2Load;
-        public static readonly Pue7.DataBase.EnumPartEdit<EActionTransaction> BeforeProcess;
-        public static readonly Pue7.DataBase.EnumPartEdit<EActionTransaction> BeforeProcessNothing2Load;
+        public static readonly EnumPartEdit<EActionTransaction> InProcess;
+        public static readonly EnumPartEdit<EActionTransaction> InProcessNothing2Load;
+        public static readonly EnumPartEdit<EActionTransaction> BeforeProcess;
+        public static readonly EnumPartEdit<EActionTransaction> BeforeProcessNothing2Load;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<ERodzTrans> RodzTransEdit;
+        public static readonly EnumPartEdit<ERodzTrans> RodzTransEdit;
 
         #endregion
         #region Config Predefinied params
@@ -169,39 +169,32 @@ namespace Pue7
         [DllImport("RWKeybdu.dll")]
         static extern int RWK_SetKeyBeep(short time);
 
-        /// <summary>
-        /// Takes SYSTEMTIME by reference to match the native signature. The layout of SYSTEMTIME
-        /// must stay sequential, with the fields in the Win32 order, or the clock is set from the
-        /// wrong fields.
-        /// </summary>
-        [DllImport("coredll.dll")]
-        static extern bool SetLocalTime(ref SYSTEMTIME time);
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EPrinterPorts> PrinterPortsHY;
-        public static readonly Pue7.DataBase.EnumPartEdit<EPrinterPorts> PrinterPortsPue7;
+        public static readonly EnumPartEdit<EPrinterPorts> PrinterPortsHY;
+        public static readonly EnumPartEdit<EPrinterPorts> PrinterPortsPue7;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EBarCodeReaderPorts> BarCodePortsHY;
-        public static readonly Pue7.DataBase.EnumPartEdit<EBarCodeReaderPorts> BarCodePortsPue7;
+        public static readonly EnumPartEdit<EBarCodeReaderPorts> BarCodePortsHY;
+        public static readonly EnumPartEdit<EBarCodeReaderPorts> BarCodePortsPue7;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EBarCodeReaderWybor> BarcodeReaderWyborKodNazwa;
-        public static readonly Pue7.DataBase.EnumPartEdit<EBarCodeReaderWybor> BarcodeReaderWyborKod;
+        public static readonly EnumPartEdit<EBarCodeReaderWybor> BarcodeReaderWyborKodNazwa;
+        public static readonly EnumPartEdit<EBarCodeReaderWybor> BarcodeReaderWyborKod;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<ECardReaderPorts> CardReaderPortsHY;
-        public static readonly Pue7.DataBase.EnumPartEdit<ECardReaderPorts> CardReaderPortsPue7;
+        public static readonly EnumPartEdit<ECardReaderPorts> CardReaderPortsHY;
+        public static readonly EnumPartEdit<ECardReaderPorts> CardReaderPortsPue7;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EPcPorts> PcPortsHY;
-        public static readonly Pue7.DataBase.EnumPartEdit<EPcPorts> PcPortsPue7;
+        public static readonly EnumPartEdit<EPcPorts> PcPortsHY;
+        public static readonly EnumPartEdit<EPcPorts> PcPortsPue7;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EExtDisplayPorts> ExtDisplayPortsHY;
-        public static readonly Pue7.DataBase.EnumPartEdit<EExtDisplayPorts> ExtDisplayPortsPue7;
+        public static readonly EnumPartEdit<EExtDisplayPorts> ExtDisplayPortsHY;
+        public static readonly EnumPartEdit<EExtDisplayPorts> ExtDisplayPortsPue7;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<ELiczbaPlatform> LiczbaDrukarek;
-        public static readonly Pue7.DataBase.EnumPartEdit<EANModulePlatform> EANModulePlatform2;
-        public static readonly Pue7.DataBase.EnumPartEdit<EANModulePlatform> EANModulePlatform3;
-        public static readonly Pue7.DataBase.EnumPartEdit<EANModulePlatform> EANModulePlatform4;
+        public static readonly EnumPartEdit<ELiczbaPlatform> LiczbaDrukarek;
+        public static readonly EnumPartEdit<EANModulePlatform> EANModulePlatform2;
+        public static readonly EnumPartEdit<EANModulePlatform> EANModulePlatform3;
+        public static readonly EnumPartEdit<EANModulePlatform> EANModulePlatform4;
 
-        public static readonly Pue7.DataBase.EnumPartEdit<EModbusPorts> ModbusPortsHY;
-        public static readonly Pue7.DataBase.EnumPartEdit<EModbusPorts> ModbusPortsPue7;
+        public static readonly EnumPartEdit<EModbusPorts> ModbusPortsHY;
+        public static readonly EnumPartEdit<EModbusPorts> ModbusPortsPue7;
 
         /// <summary>
         /// These sizes match the Win32 IP Helper header constants. Any struct that marshals adapter
@@ -233,16 +226,16 @@ namespace Pue7
         // PARAMETRY KONFIGURACYJNE
         //-------------------------------------------------------------------
         #region  konfiguracja
-        private static Pue7.DataBase.CatalogActionDelegate CatalogActionKonfiguracja;
+        private static CatalogActionDelegate CatalogActionKonfiguracja;
         /// <summary>
         /// Language change is handled by its own record action, separate from the plain value
         /// fields.
         /// </summary>
-        private static Pue7.DataBase.RecordActionDelegate RecordActionLanguage;
-        private static Pue7.DataBase.RecordActionDelegate RecordActionCc32Setup;
+        private static RecordActionDelegate RecordActionLanguage;
+        private static RecordActionDelegate RecordActionCc32Setup;
 
         //ustawienia interfejsu
-        private static Pue7.DataBase.CatalogPerformRecordsList CatalogRecordsInterfejs;
+        private static CatalogPerformRecordsList CatalogRecordsInterfejs;
         /// <summary>
         /// Each GetSetData field binds one menu record to a stored setting. The
         /// CatalogPerformRecordsList fields group those records into submenus.
@@ -277,10 +270,10 @@ namespace Pue7
         private static GetSetData<ENoYes> recpenskproc;
         private static GetSetData<ENoYes> recpendbvar;
         //silosy
-        private static Pue7.DataBase.CatalogPerformRecordsList CatalogRecordsSilosy;
-        private static Pue7.DataBase.RecordActionDelegate RecordActionPokaz;
+        private static CatalogPerformRecordsList CatalogRecordsSilosy;
+        private static RecordActionDelegate RecordActionPokaz;
         private static CatalogPerformRecordsList CatalogRecordsWyswietlanie;
-        private static Pue7.DataBase.RecordActionDelegate RecordActionAdaptDisp;
+        private static RecordActionDelegate RecordActionAdaptDisp;
         private static RecordActionDelegate RecordActionPulses;
         private static GetSetData<int> pulses1;
         //surowce
@@ -793,11 +786,11 @@ namespace Pue7
         /// <summary>
         /// Double-valued setting, separate from the catalog groups.
         /// </summary>
-        private static Pue7.DataBase.GetSetData<double> W_mix;
+        private static GetSetData<double> W_mix;
 
         #region Etykiety DE
         private static CatalogPerformRecordsList CatalogEtykietyDE;
-        private static Pue7.DataBase.GetSetData<ENoYes> fEtykietyDESpedycja;
+        private static GetSetData<ENoYes> fEtykietyDESpedycja;
         private static GetSetData<ENoYes> fEtykietyDEOdbiorca;
         private static GetSetData<ENoYes> fEtykietyDENadawca;
         private static GetSetData<ENoYes> fEtykietyDEData;
@@ -813,7 +806,7 @@ namespace Pue7
         private static GetSetData<string> controlTicketsOpis;
         #endregion
 
-        private static Pue7.DataBase.CatalogPerformRecordsList CatalogTransactions;
+        private static CatalogPerformRecordsList CatalogTransactions;
         private static GetSetData<double> transactionsMasa;
         private static GetSetData<string> transactionsOpis;
     }

@@ -10,9 +10,6 @@ using System.Diagnostics;
 using Microsoft.Win32;
 using System.Drawing.Imaging;
 using Pue7.DataBase;
-using Pue7.DBInternal;
-using MwGraph;
-using Pue7.Communication;
 using Pue7.MultiDeviceCommunication;
 
 namespace Pue7

@@ -1,25 +1,11 @@
 using System;
-using Pue7.Weighting;
-using MwGraph;
-using Pue7.Etiquette;
 using Pue7.DataBase;
-using Pue7.Comm;
-using Pue7.RecipeImplementations;
 using System.Windows.Forms;
 #if WCE
 using System.Media;
 using Microsoft.WindowsCE.Forms;
 #else
 #endif
-using Pue7.Weighting.Dispenser;
-using Pue7.DataBaseCfg;
-using Pue7.Bluetooth;
-using Pue7.OwnLibrary;
-using Pue7.Weighting.Transfer;
-using Pue7.DowOwnd32;
-using Pue7.Weighting.Transfer_Weight;
-using Pue7.WeightSending;
-using Pue7.Weighting.Propagation;
 using InTheHand.Net.Sockets;
 
 

@@ -1,9 +1,7 @@
 namespace Pue7
 {
-    using MwGraph;
     using Pue7.DataBase;
     using Pue7.MultiDeviceCommunication;
-    using Pue7.MultiDeviceCommunication.DataModules;
 
     public partial class Parameters
     {

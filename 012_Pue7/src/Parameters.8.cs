@@ -1,9 +1,8 @@
 using System.Windows.Forms;
-using Pue7.CommandsHandling;
 
 namespace Pue7
 {
-	public class Parameters
+	public partial class Parameters
 	{
 		/// <summary>
 		/// When main is true the global bar graph config is edited and index is ignored. Otherwise
@@ -135,7 +134,7 @@ namespace Pue7
 		/// centre and right templates is edited. Any mode without its own branch edits the Wazenie
 		/// set.
 		/// </summary>
-		public static StdCatalog PrepareInformacjeTekstowe(Pue7.DataBase.DisplayElementsConfig config)
+		public static StdCatalog PrepareInformacjeTekstowe(DisplayElementsConfig config)
 		{
 			StdCatalog catalog = new StdCatalog(Etxt.menuInformacjeTekstowe);
 			catalog.PerformRecordList += delegate(StdCatalog cat)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Rendatro.RendatroCe.Display;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Pue7.DataBase;
-using Pue7.Analiza;
 using System.IO;
 using Pue7.MultiDeviceCommunication;
 

@@ -6,7 +6,6 @@ using System.Text;
 using System.Net;
 using System.Net.Sockets;
 
-using MwGraph;
 using System.Net.NetworkInformation;
 using InTheHand.Net;
 using InTheHand.Net.Bluetooth;

@@ -1,7 +1,6 @@
 using System;
 using Pue7.DataBase;
 using System.Windows.Forms;
-using Pue7.Utils;
 
 namespace Pue7
 {

@@ -17,7 +17,6 @@ namespace Pue7
 {
 	public partial class Parameters
 	{
-		public delegate void Action();
 	    private delegate bool BoolDelegate();
 		[StructLayout(LayoutKind.Sequential)]
 		public struct IP_ADDRESS_STRING

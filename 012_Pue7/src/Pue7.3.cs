@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MwGraph;
 
 namespace Pue7
 {
@@ -563,7 +562,18 @@ namespace Pue7
 		/// Wyszukiwanie po kodzie kreskowym
 		CatActionFindByBarCodeKodEAN = 32768,
         /// funkcja logowania na towarze bez wpisywanie hasła
-        CatActionExtraLogin = 65536
+        CatActionExtraLogin = 65536,
+        /// <summary>Names under which the callers read these members.</summary>
+        CatActionNone = Empty,
+        /// <summary>Names under which the callers read these members (platform buttons shift this by the platform index).</summary>
+        CatMaskPlatf = CatActionShowPlatform1,
+        Action1 = CatActionShowPlatform1,
+        CatActionExtra1 = CatActionShowPlatform1,
+        ViewTopFirst = CatActionShowPlatform1,
+        Wagi1 = CatActionShowPlatform1,
+        CatActionOpenAdd = CatActionShowPlatform1,
+        CatActionPrintReport = CatActionPrint,
+        CatActionTestPulse = CatActionPrint
     }
 
 	/// Funkcje realizowane przez przyciski na belce przycisków
@@ -843,6 +853,67 @@ namespace Pue7
         /// byte. New actions go after it so stored values of earlier actions keep their meaning.
         /// </summary>
         ActionZwiekszenieDokladnosci,
+        /// <summary>Names under which the callers read these members.</summary>
+        Start = ActionStart,
+        Stop = ActionStop,
+        _15_ZatwierdzenieNR = ActionStart,
+        _16 = ActionStop,
+        ActionStartStop = ActionStart,
+        ActionEnter = ActionPrint,
+        ActionPrint1 = ActionPrint,
+        APrintSticker = ActionPrint,
+        ActionScreenShot = ActionPrintScreen,
+        ActionSelectGraphType = ActionChangeGraphType,
+        ActionNotatka = ActionEditNote,
+        ActionInfoKontroli = ActionKontrolaInfo,
+        ActionN = ActionStartSredniejTary,
+        ActionF = ActionZakoncz,
+        ActionAddSubMod1 = ActionSetKontrola1,
+        ActionAddSubMod2 = ActionSetKontrola2,
+        ActionAddSubMod3 = ActionSetKontrola3,
+        ActionAddSubMod4 = ActionSetKontrola4,
+        ActionStartSubMod1 = ActionForceSetKontrola1,
+        ActionStartSubMod2 = ActionForceSetKontrola2,
+        ActionStartSubMod3 = ActionForceSetKontrola3,
+        ActionStartSubMod4 = ActionForceSetKontrola4,
+        ActionStartBezPytaniaSubMod1 = ActionSetKontrola,
+        ActionClear = ActionDeselectKontrola,
+        ActionZPrint = ActionStatisticsZPrint,
+        ActionZClear = ActionStatisticsZClear,
+        ActionZZero = ActionStatisticsZPrintClear,
+        ActionZZPrint = ActionStatisticsZZPrint,
+        ActionZZClear = ActionStatisticsZZClear,
+        ActionZZZero = ActionStatisticsZZPrintClear,
+        ASelectReceptura = ActionSelectRecepture,
+        ASelectRecepturaByName = ActionSelectReceptureByName,
+        ASelectRecepturaByCode = ActionSelectReceptureByCode,
+        ActionRecepturaStandard = ActionSelectDosage,
+        ActionRecepturaPoNazwie = ActionSelectDosageByName,
+        ActionRecepturaPoKodzie = ActionSelectDosageByCode,
+        ShowKaruzelaControlPanel = ActionShowKaruzelaControlPanel,
+        GestoscSolid = ActionWyznaczGestoscCialaStalego,
+        GestoscSolidPorous = ActionWyznaczGestoscCialaStalegoPor,
+        GestoscFluid = ActionWyznaczGestoscCieczy,
+        GestoscAir = ActionWyznaczGestoscPowietrza,
+        GestoscPiknometr = ActionWyznaczGestoscPiknometrem,
+        NawazkaReczna = ActionIchemNawazkaRecznie,
+        SkladnikDoPrzodu = ActionIchemSkladnikDoPrzodu,
+        SkladnikDoTylu = ActionIchemSkladnikDoTylu,
+        SelectSkladnik = ActionSelectSkladnik,
+        Action1 = ActionSelectSamochodGlobal,
+        Action2 = ActionSelectSamochod,
+        Action3 = ActionSelectSamochodByName,
+        Action4 = ActionSelectSamochodByCode,
+        Action5 = ActionSelectSamochodByHand,
+        Action6 = ActionSelectTransakcjeSam,
+        Action7 = ActionRozpocznijTransWjazdowa,
+        Action8 = ActionRozpocznijTransWyjazdowa,
+        Action9 = ActionSelectTowar,
+        Action10 = ActionSelectTowarByName,
+        Action11 = ActionSelectTowarByCode,
+        Action12 = ActionSelectKontrah,
+        Action13 = ActionSelectKontrahByName,
+        Action14 = ActionSelectKontrahByCode
     };
 
     /// Źródła wywołania akcji
@@ -1211,6 +1282,13 @@ namespace Pue7
         RemoveAll = 256,
         Clone = 512,
         EditName = 1024,
+        /// <summary>No action.</summary>
+        None = 0,
+        /// <summary>Names under which the callers read None.</summary>
+        Nothing = None,
+        Empty = None,
+        /// <summary>Offered to the administrator on a database.</summary>
+        CreateMenuPermActions = AssignPattern
     }
 
     /// Typ wyliczeniowy określający typ wydruków (nagłówek w prolog + epilog w plikach)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Pue7.DataBase;
 using System.Text;
-using Pue7.Radio;
 using Pue7.MultiDeviceCommunication;
 
 namespace Pue7

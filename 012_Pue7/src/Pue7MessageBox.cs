@@ -827,7 +827,19 @@ namespace Pue7
             warning,
             error,
             ask,
-            ok
+            ok,
+            /// <summary>Names under which the callers read these members.</summary>
+            Error = error,
+            ERROR = error,
+            Information = info,
+            information = info,
+            Info = info,
+            Warr = warning,
+            Warning = warning,
+            exclamation = warning,
+            Stop = error,
+            Question = ask,
+            Ok = ok
         }
 
         /// <summary>

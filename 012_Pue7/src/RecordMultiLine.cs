@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MwGraph;
 using Pue7.DataBase;
 using ResourcesDLL;
 

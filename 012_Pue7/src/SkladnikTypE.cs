@@ -1,10 +1,5 @@
-using ResourcesDLL.TextConstants;
-using ResourcesDLL.ImageConstants;
-using ResourcesDLL.Rdql;
 
 using Pue7.MultiDeviceCommunication;
-using Pue7.Units;
-using Pue7.RecipeRdql;
 
 using System;
 

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using System.Drawing;
-using ResourcesDLL.TextConstants;
 using ResourcesDLL;
 
 using Pue7.MultiDeviceCommunication;
-using Pue7.Units;
 using Pue7.DataBase;
-using Pue7.WorkMode;
 
-using ResourcesDLL.ImageConstants;
 
 namespace Pue7
 {

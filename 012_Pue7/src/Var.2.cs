@@ -126,9 +126,6 @@ namespace Pue7
 
 			return value.ToString(format, provider);
 		}
-		private static readonly byte[] ilocz_waz_2_minus;
-		private static readonly byte[] ilocz_waz_5_minus;
-		private static readonly byte[] ilocz_waz_5_plus;
 
 		public static string FormatFloat(double value, string format, IFormatProvider provider)
 		{

@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms; 
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
-using Pue7.MultiDeviceCommunication.Platform;
-using Pue7.Modules;
 using System.Collections.Generic;
 
 namespace Pue7
@@ -13,7 +11,6 @@ namespace Pue7
 	#region Var
 	public partial class Var : System.IFormattable {
 
-		private readonly Etxt name;
 
 		#region Statystyki ZZ
 		public static string StatystykiSumaZZBrutto	(string format, IFormatProvider provider) {
@@ -559,7 +556,6 @@ namespace Pue7
 			// Format.
 			return Format("SI {0}");
 			}
-		static private ZmUniwRecord wzorcowyRekorZmUniw;
 		//Zmienna uniwersalna nazwa
 		public static string ZmiennaUniwersalnaNazwa(string format, IFormatProvider provider) {
 			if (format == null || format.Length == 0) return "";
@@ -599,7 +595,6 @@ namespace Pue7
 				}
 			return "";
 			}
-		static private ZmBazRecord wzorcowyRekorZmDod;
 		//Zmienne dodatkowe wartosc od id
 		public static string ZmiennaDodWartosc(string format, IFormatProvider provider) {
 			if (format == null || format.Length == 0) return "";

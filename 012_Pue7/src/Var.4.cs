@@ -8,7 +8,6 @@ namespace Pue7
 {
     public partial class Var : IFormattable
     {
-        readonly Etxt name;
 
         #region Zmienne 'traceability.ZmiennaSpecNazwa(format)'
         public static string ZmiennaSpecNazwa(string format, IFormatProvider provider)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Text;
 using Pue7.MultiDeviceCommunication;
 using Pue7.DataBase;
-using Pue7.Netto;
 
 
 #endregion
@@ -20,24 +19,12 @@ namespace Pue7
     {
         #region Formaty
 
-        /// <summary>
-        /// Domyślny format używany do formatowania wartości typu double
-        /// </summary>
-        public const string DefaultDoubleFormat = "0.############";
 
-        /// <summary>
-        /// Domyślny format używany do formatowania wartości typu float
-        /// </summary>
-        public const string DefaultFloatFormat = "0.#####";
 
         #endregion
 
         #region Pole prywatne
 
-        /// <summary>
-        /// Pole przechowujące identyfikator tekstowy zmiennej wynikowej
-        /// </summary>
-        private readonly Etxt name;
 
         #endregion
 

@@ -2,9 +2,6 @@ using System;
 using System.Text;
 using Pue7.MultiDeviceCommunication;
 using Pue7.DataBase;
-using Pue7.DataBase.Uniwersals;
-using ZENDELIO.Statistics;
-using ZENDELIO.Wagi;
 
 namespace Pue7
 {
@@ -79,7 +76,6 @@ namespace Pue7
 		#endregion
 		#endregion
 		#region implementacja IFormattable
-		private readonly Etxt name;
 		#endregion
 		#region wspolne metody
 		/// <summary>

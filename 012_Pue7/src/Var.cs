@@ -5,17 +5,11 @@ namespace Pue7
 {
     public partial class Var : IFormattable
     {
-        private readonly Func function;
+        /// <summary>Gives the variable's text in the given format.</summary>
+        public delegate string Func(string format, IFormatProvider provider);
 
-        private readonly Etxt name;
-        private readonly Etxt nameExt;
 
-        /// <summary>
-        /// Up to twelve decimals, trailing zeros dropped, so 2.5 prints as "2.5".
-        /// </summary>
-        public const string DefaultDoubleFormat = "0.############";
         public const string ScientificDoubleFormat = "0.#########E+0";
-        public const string DefaultFloatFormat = "0.#####";
 
         public static Var[] ShortVars;
         public static Var[] Vars;
@@ -39,13 +33,7 @@ namespace Pue7
 
         #region StaticInt‰ójki
 
-        private static readonly byte[] ilocz_waz_2_minus = new byte[] { 0, 0, 0, 16 };
-        private static readonly byte[] ilocz_waz_5_minus = new byte[] { 0, 0, 0, 80 };
-        private static readonly byte[] ilocz_waz_5_plus = new byte[] { 0, 0, 0, 204, 204 };
-        private static ZmUniwRecord wzorcowyRekorZmUniw;
-        private static ZmBazRecord wzorcowyRekorZmDod;
 
-        public static bool StopCreatingRaport;
         #endregion
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MathPrg;
 
 namespace Pue7
 {
@@ -21,11 +20,6 @@ namespace Pue7
 		public static DataBase.ZmUniwRecord wzorcowyRekorZmUniw = new DataBase.ZmUniwRecord();
 		public static DataBase.ZmBazRecord wzorcowyRekorZmDod = new DataBase.ZmBazRecord();
 
-		/// <summary>
-		/// Static flag shared across all report generation. Once set, it stays set until code
-		/// explicitly clears it again.
-		/// </summary>
-		public static bool StopCreatingRaport = false;
 
 		/// <summary>
 		/// The runtime runs a static constructor once, before the first use of Var. The whole table

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using MwGraph;
 using Microsoft.Win32;
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
-using InTheHand.Net.Ports;
-using JALSATO.ResourceDLL;
 using Pue7.DataBase;
 
 

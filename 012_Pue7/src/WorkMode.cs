@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using InTheHand.Net.Bluetooth;
 
 using Pue7.DataBase;
-using Pue7.Laureates.UsbDevices;
-using Resources;
 using Pue7.MultiDeviceCommunication;
-using MwGraph.UniwGraph;
+using Elnotia;
 
 namespace Pue7
 {

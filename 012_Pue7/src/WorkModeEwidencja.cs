@@ -6,7 +6,6 @@ using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 
-using Pue7.Devices;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
 using MD = Pue7.MultiDeviceCommunication;

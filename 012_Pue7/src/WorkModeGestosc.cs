@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
-using Pue7MwgDisplays;
 
 namespace Pue7;
 

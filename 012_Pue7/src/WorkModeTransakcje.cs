@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Pue7.DataBase;
 
-using PuePrint;
 
 namespace Pue7
 {

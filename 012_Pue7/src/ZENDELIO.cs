@@ -3,7 +3,6 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using Pue7.MultiDeviceCommunication;
-using xxGlobal;
 
 namespace Pue7
 {

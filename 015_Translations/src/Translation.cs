@@ -49,7 +49,7 @@ namespace Translations
                                 slownik = new Translator(System.Windows.Forms.Application.StartupPath + @"\Translations\english.xml");
                                 break;
                             default:
-                                slownik = new Translator(System.Windows.Forms.Application.StartupPath + @".\Translations\polski.xml");
+                                slownik = new Translator(System.Windows.Forms.Application.StartupPath + @"\Translations\polski.xml");
                                 break;
                         }
                     }

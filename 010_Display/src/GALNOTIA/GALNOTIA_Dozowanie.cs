@@ -5,13 +5,9 @@ using Display.Static;
 using DevExpress.XtraEditors;
 using Display.GALNOTIA.Controler;
 using DevExpress.Utils;
-using Display.Data;
 using MiroVex;
 using taldaNia;
-using Display.Devices;
 using DatabaseModel;
-using DataInterface;
-using cVagaKomunikaty;
 
 namespace Display.GALNOTIA
 {

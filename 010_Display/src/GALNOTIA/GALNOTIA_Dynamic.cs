@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Display.Model;
-using RendatroCore.Attributes;
 
 namespace Display.GALNOTIA
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraNavBar;
 using Display.GALNOTIA.Controler;
 using Display.Properties;
 using MiroVex;
-using MiroVex.AutoControls;
 using taldaNia;
 
 namespace Display.GALNOTIA

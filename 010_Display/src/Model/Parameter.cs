@@ -1,4 +1,3 @@
-using DatabaseModel.Params;
 using System;
 using System.Linq;
 using System.Reflection;

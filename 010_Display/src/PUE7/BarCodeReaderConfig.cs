@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.IO;
 using System.Collections.Generic;
-using Translator;
 
 namespace Pue7
 {

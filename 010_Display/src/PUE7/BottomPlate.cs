@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Pue7.Exceptions;
 using Display.Helpers.BinaryReaderExtensions;
 
 

@@ -1489,6 +1489,8 @@ namespace Pue7
         enum_h_mm_ss_tt_myslnik,
         enum_hh_mm_ss_tt_kropka,
         enum_hh_mm_ss_tt_dwukropek,
-        enum_hh_mm_ss_tt_myslnik
+        enum_hh_mm_ss_tt_myslnik,
+        /// <summary>Txt: members up to Last are read from the language files, the ones after it from its fixed table.</summary>
+        Last = MULTILANGUAGE
     }
 }

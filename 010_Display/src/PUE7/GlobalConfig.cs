@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Display.Helpers.BinaryReaderExtensions;
 using Display.Helpers.BinaryWriterExtensions;
-using Translator;
 
 namespace Pue7
 {

@@ -277,11 +277,13 @@ namespace Display.PUEHY
         Obszar_roboczy,
     }
 
+#if EBARGRAF_SYGNALIZACJA_MYEVENTAPPS // repeat left out: PUEHY_BargrafConfig.cs holds the fuller EBargrafSygnalizacja that the callers read
     public enum EBargrafSygnalizacja : byte
     {
         Stabilny, // = 0,
         Niestabilny,
     }
+#endif
 
     // dla interfejsu subskrybent
     public enum ECardReaderPorts : byte

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using MiroVex.CustomControls;
 using DevExpress.XtraEditors;
 using MiroVex;
 

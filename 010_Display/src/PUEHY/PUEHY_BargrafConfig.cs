@@ -20,7 +20,7 @@ namespace Display.PUEHY
         /// fast-weight styles, which have separate modes for OK and for Min/Max. It is serialized
         /// first in part 1 as six bytes, and its Bajer flag is stored later with the other flags.
         /// </summary>
-        public class LinearBargrafConfig : Model.KBClass, System.ComponentModel.INotifyPropertyChanged
+        public class LinearBargrafConfig : MiroVex.KBClass, System.ComponentModel.INotifyPropertyChanged
         {
             public EBargrafSygnalizacja WaitForStable
             {
@@ -130,7 +130,7 @@ namespace Display.PUEHY
         /// Settings for the diode bargraph. The OK state and the Min/Max states each have their own
         /// stability mode. It is serialized in part 1 as seven bytes, with Pen written last.
         /// </summary>
-        public class DiodesBargrafConfig : Model.KBClass, System.ComponentModel.INotifyPropertyChanged
+        public class DiodesBargrafConfig : MiroVex.KBClass, System.ComponentModel.INotifyPropertyChanged
         {
             public EBargrafSygnalizacja WaitForStableOK
             {
@@ -248,7 +248,7 @@ namespace Display.PUEHY
         /// Same set of fields as DiodesBargrafConfig, serialized in the same field order directly
         /// after the diode block.
         /// </summary>
-        public class FastWeightBargrafConfig : Model.KBClass, System.ComponentModel.INotifyPropertyChanged
+        public class FastWeightBargrafConfig : MiroVex.KBClass, System.ComponentModel.INotifyPropertyChanged
         {
             public EBargrafSygnalizacja WaitForStableOK
             {
@@ -363,7 +363,7 @@ namespace Display.PUEHY
         /// Threshold bargraph colours only, with no stability mode or Bajer flag. All 16 colours
         /// are serialized in part 1 after the three Bajer bytes.
         /// </summary>
-        public class ThresholdBargrafConfig : Model.KBClass, System.ComponentModel.INotifyPropertyChanged
+        public class ThresholdBargrafConfig : MiroVex.KBClass, System.ComponentModel.INotifyPropertyChanged
         {
             public EColors BrushProgTMin
             {
@@ -589,7 +589,7 @@ namespace Display.PUEHY
         /// INotifyPropertyChanged and takes no constructor argument. It is the only content of
         /// serialization part 2.
         /// </summary>
-        public class ObszarRoboczyBargrafConfig : Model.KBClass
+        public class ObszarRoboczyBargrafConfig : MiroVex.KBClass
         {
             public EColors BrushMin
             {

@@ -1,5 +1,4 @@
 using System;
-using Display.Controls;
 using Display.Model;
 using System.IO;
 

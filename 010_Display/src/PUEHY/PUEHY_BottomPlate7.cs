@@ -1,7 +1,4 @@
-using Display.Model.ModuleParameters;
-using MiroVex.Base;
 using MiroVex.Static;
-using Rendatro.Pue7.Model.ModificationParameters.PlantModifications;
 using System;
 using System.IO;
 using System.Linq;

@@ -4,6 +4,8 @@ using Display.Model;
 using System.Linq.Expressions;
 using MiroVex.Static;
 using System.IO;
+using Etxt = Pue7.Etxt;
+using MiroVex;
 
 namespace Display.PUEHY
 {

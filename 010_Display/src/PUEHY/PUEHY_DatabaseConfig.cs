@@ -4,6 +4,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using MiroVex.Static;
 using Display.Model;
+using Etxt = Pue7.Etxt;
+using MiroVex;
 
 namespace Display.PUEHY
 {

@@ -9,13 +9,10 @@ using System.Text.RegularExpressions;
 
 using System.Windows.Forms;
 
-using Rendatro.Devices.Database.Parameters.Parameters;
 
-using KBInterface;
 using MiroVex;
 using MiroVex.Static;
 using Display.Controler;
-using Display.Model.ModuleParameters;
 
 using PoloczenieLibrary;
 

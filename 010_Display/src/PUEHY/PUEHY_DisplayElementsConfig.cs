@@ -5,16 +5,11 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
 
-using Display.Config;
-using Display.Support;
-using Display.Forms;
 using Display.Model;
 
 using DevicesControls;
 using PoloczenieLibrary;
-using Rendatro.Basic;
 using Rendatro.Communication;
-using RendatroCore;
 
 using MiroVex.Static;
 

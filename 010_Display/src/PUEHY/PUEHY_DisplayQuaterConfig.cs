@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using Display.Model.Tables;
 using MiroVex.Static;
 
 namespace Display.PUEHY {

@@ -3,7 +3,6 @@ using Display.Model;
 using MiroVex.Static;
 using System.Linq.Expressions;
 using System.IO;
-using Translator;
 
 
 namespace Display.PUEHY

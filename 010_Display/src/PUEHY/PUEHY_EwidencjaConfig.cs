@@ -3,8 +3,8 @@ using System;
 using System.ComponentModel;
 using MiroVex.Static;
 using System.Linq.Expressions;
-using Translator;
 using System.IO;
+using MiroVex;
 
 namespace Display.PUEHY
 {

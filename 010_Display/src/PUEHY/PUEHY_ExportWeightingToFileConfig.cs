@@ -3,7 +3,6 @@ using MiroVex.Static;
 using System;
 using System.ComponentModel;
 using System.IO;
-using Translator;
 
 namespace Display.PUEHY
 {

@@ -2,7 +2,6 @@ using Display.Model;
 using MiroVex.Static;
 using System;
 using System.IO;
-using Translator;
 
 namespace Display.PUEHY
 {

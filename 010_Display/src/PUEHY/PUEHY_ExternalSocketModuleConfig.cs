@@ -2,7 +2,6 @@ using Display.Model;
 using System.IO;
 using System.Windows.Forms;
 using MiroVex.Static;
-using Display.Model.Helper;
 
 namespace Display.PUEHY
 {

@@ -1,7 +1,6 @@
 using Display.Model;
 using System.IO;
 using MiroVex.Static;
-using Display.Model.Helper;
 
 namespace Display.PUEHY
 {

@@ -7,7 +7,8 @@ namespace Display.PUEHY
     using MiroVex.Static;
     using static MiroVex.Static.MemberName;
     using Microsoft.Win32;
-    using Model;
+    using Display.Model;
+    using MiroVex;
 
     /// <summary>
     /// Global terminal settings. Each property is kept in the base class's named value store and

@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
-using Display.Enums;
 using Display.Model;
 using Display.Static;
 using MiroVex;
 using System;
 using System.Security.Policy;
 using System.Windows.Forms;
+using Etxt = Pue7.Etxt;
 
 namespace Display.PUEHY
 {

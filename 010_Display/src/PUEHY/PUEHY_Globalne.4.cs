@@ -1,16 +1,11 @@
 using System;
 using System.Linq;
 using System.Resources;
-using Display.Dialogs;
-using Display.Dialogs.ViewerConfigurator;
-using Display.Dialogs.ViewerConfigurator.Core;
-using Display.Dialogs.ViewerConfigurator.Resources;
-using Display.MovementManager;
 using Display.Static;
 using MiroVex;
 using Rendatro.Communication;
-using Rendatro.Communication.Instruction;
 using taldaNia;
+using Etxt = Pue7.Etxt;
 
 namespace Display.PUEHY
 {

@@ -1,4 +1,5 @@
 using System;
+using Etxt = Pue7.Etxt;
 
 namespace Display.PUEHY
 {

@@ -6,6 +6,7 @@ namespace Display.PUEHY
     using MiroVex;
     using PoloczenieLibrary;
     using System;
+    using Etxt = Pue7.Etxt;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;

@@ -1,23 +1,11 @@
 using System.Collections.Generic;
 using MiroVex;
-using KBCore;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using Display.Configuration;
-using Rendatro.KBDatabaseModel.Data;
-using Rendatro.KBDatabaseModel;
-using Rendatro.KBDatabaseModel.Configuration;
 
-using Rendatro.ProductionControl.Kernel;
-using Rendatro.Common;
-using Rendatro.Common.Client;
 using DevExpress.XtraPrinting;
 using DevExpress.Printing;
-using Display.Carts;
-using Display.Carts.StampImportSource;
-using Rendatro.KBDatabaseModel.Forms.Carts;
-using Display.PUEHY_NavBar;
 
 namespace Display.PUEHY {
     public partial class PUEHY_Urzadzenia : PUEHY_BasicPanel {    

@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using DataBaseNamespace;
 using Rendatro.Pue7;
 using DevicesControls;
 using MiroVex;
@@ -17,9 +16,7 @@ using DevExpress.Printing.Preview;
 using DevExpress.Printing;
 using NLog;
 using Microsoft.Win32;
-using KBINIFile;
 using DevExpress.XtraWizard;
-using RendatroCore;
 using DevExpress.Utils;
 using Serwis;
 

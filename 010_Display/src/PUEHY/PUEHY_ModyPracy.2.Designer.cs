@@ -1,6 +1,4 @@
-using Display.Base;
 using MiroVex;
-using Translator;
 
 namespace Display.PUEHY
 {

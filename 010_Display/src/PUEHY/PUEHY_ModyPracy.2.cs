@@ -1,9 +1,5 @@
-using DisplayLibrary.PUEHY;
-using KBExtensions.Messages;
 using System;
-using Rendatro.DbModel;
 using Display.Model;
-using Translator;
 using Rendatro.Communication;
 
 namespace Display.PUEHY

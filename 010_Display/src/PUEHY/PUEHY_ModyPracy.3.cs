@@ -6,10 +6,7 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using DevicesControls;
 using MiroVex;
-using Rendatro.Pue7.BasicClasses;
-using Rendatro.Pue7.ProtocolCommunication;
 using System.Windows.Forms;
-using Rendatro.Pue7.BasicClasses.Device.Parameters;
 
 namespace Display.PUEHY
 {

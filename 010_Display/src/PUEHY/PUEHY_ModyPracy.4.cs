@@ -5,16 +5,11 @@ using DevExpress.XtraEditors;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Rendatro.Radbase.DbApi.Model;
 
 using MiroVex;
 using MiroVex.Static;
 using DevExpress.XtraNavBar;
-using Display.Tabs;
-using MiroVex.DevExpress;
 using Display.Static;
-using Poloczenie.BasicControls;
-using MiroVex.Classes;
 using Display.Model;
 
 namespace Display.PUEHY

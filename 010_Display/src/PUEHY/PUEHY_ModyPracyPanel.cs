@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using KBIniFile;
 using MiroVex;
 using PoloczenieLibrary;
 using System.Text.RegularExpressions;

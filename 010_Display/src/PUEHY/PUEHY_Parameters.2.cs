@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
-using MiroVex.Parameters.CustomBehavior;
 using MiroVex.Static;
-using PoloczenieLibrary.Comunication.Konfiguracja;
 using Display.Model;
 
 namespace Display.PUEHY

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using MiroVex.Static;
 using Display.Properties;
 using DatabaseModel;
-using DatabaseModel.Basic;
-using Translator.Core;
-using DatabaseModel.Interface;
 
 namespace Display.PUEHY
 {

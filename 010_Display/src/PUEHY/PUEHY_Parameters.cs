@@ -1,7 +1,5 @@
 using MiroVex.Static;
 using Display.Model;
-using Display.PUE;
-using Display.PUEANIMAL;
 using System.ComponentModel;
 
 namespace Display.PUEHY

@@ -1,7 +1,5 @@
 using System.IO;
-using KBLib;
 using Display.Model;
-using Translator;
 using NLog;
 
 namespace Display.PUEHY

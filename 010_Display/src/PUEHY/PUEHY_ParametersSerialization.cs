@@ -1,5 +1,4 @@
 using System.IO;
-using KBLib;
 using Display.Model;
 
 namespace Display.PUEHY

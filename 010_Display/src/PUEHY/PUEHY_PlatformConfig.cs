@@ -1,9 +1,7 @@
 using System;
 using Display.Model;
 using MiroVex.Static;
-using Translator;
 using System.IO;
-using Display.Procedures.Inside;
 
 namespace Display.PUEHY
 {

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using Display.Model;
 using MiroVex.Static;
-using Translator;
 using System.IO;
-using Display.Procedures.Inside;
 
 namespace Display.PUEHY
 {

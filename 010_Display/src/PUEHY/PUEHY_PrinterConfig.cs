@@ -4,9 +4,6 @@ using System.ComponentModel;
 using MiroVex.Static;
 using System.IO;
 using Display.Model;
-using Poloczenie;
-using Dataweigh.Settings;
-using Dataweigh.Printer;
 
 namespace Display.PUEHY
 {

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Design;
 using System.IO;
 using Display.Model;
+using MiroVex;
 using MiroVex.Static;
 
 namespace Display.PUEHY

@@ -1,21 +1,15 @@
 using System.Windows.Forms;
-using Display.Connector;
-using Display.Connector.Services;
 using Display.Controler;
-using Display.Dialogs;
-using Display.Kb;
 using Display.Static;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Mask;
-using Kb_Messages;
-using Kb_Messages.Models;
-using Kb_Messages.Services;
 
 namespace Display.PUEHY
 {
     public partial class PUEHY_Urzadzenia : PUEHY_BasicPanel
     {
         #region Private
+#if PUEHY_URZADZENIA_2_FIELDS // repeat left out: PUEHY_Urzadzenia.cs declares these same fields
         private XtraTabPage xtraTabPageDrukarka2;
         private XtraTabPage xtraTabPageDrukarka3;
         private MiroVex.KBMemoControl kbMemoControlWzorzecWydrukuWazeniaK;
@@ -98,6 +92,7 @@ namespace Display.PUEHY
         private MiroVex.KBTextControl kbTextControlDlugoscKoduOperatorKK;
         private MiroVex.KBTextControl kbTextControlOffsetOperatorKK;
         private MiroVex.KBComboControl kbComboControlFiltrowanieOperatorKK;
+#endif
 
         /// <summary>
         /// Wires every control on the device settings page: port lists, digit-only masks, template

@@ -1,12 +1,7 @@
 using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Display.Common;
-using Display.Device;
-using Display.Utilities;
 using DevicesControls;
-using RendatroCore.Control;
-using RendatroCore.Enums;
 using DevExpress.XtraEditors;
 using NLog;
 

@@ -1,17 +1,11 @@
-using Display.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout;
 using Display.Properties;
-using KlasyfikacjaBELLib;
 using MiroVex;
-using RendatroCore;
-using Esio58.CRCLib;
-using KBServer;
 using Rendatro.Devices;
-using KBCommunication;
 using Rendatro.Pue7;
 using KBStreaming;
 

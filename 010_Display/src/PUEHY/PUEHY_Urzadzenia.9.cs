@@ -8,9 +8,6 @@ using Display.Controler;
 
 using MiroVex;
 using MiroVex.Static;
-using Rendatro.Kb232;
-using Rendatro.Wagi.Helpers;
-using Translator;
 
 namespace Display.PUEHY
 {

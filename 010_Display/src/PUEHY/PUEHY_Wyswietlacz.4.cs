@@ -1,8 +1,6 @@
 using DatabaseModel;
 using DevExpress.XtraEditors;
 using MiroVex;
-using PoloczenieLibrary.PUEHY;
-using RendatroCore;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

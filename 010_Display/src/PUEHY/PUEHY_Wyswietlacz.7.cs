@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using Display.Static;
 using MiroVex;
-using KBDevice.DeviceMethods;
 using taldaNia;
-using MiroVex.Error2;
 
 namespace Display.PUEHY
 {
@@ -60,6 +58,7 @@ namespace Display.PUEHY
             }
         }
 
+#if PUEHY_WYSWIETLACZ_7_CHECKDISPLAY // repeat left out: PUEHY_Wyswietlacz.4.cs holds the CheckDisplay(KBCheckEdit) that is built
         /// <summary>
         /// A screen structure follows this box when any of its ButtonD1 to ButtonD4 is this box, so
         /// one box can switch several structures at once. While busy is set, toggles are ignored
@@ -72,6 +71,7 @@ namespace Display.PUEHY
                     if (i.ButtonD1 == c || i.ButtonD2 == c || i.ButtonD3 == c || i.ButtonD4 == c)
                         i.Enabled = c.Checked;
         }
+#endif
 
         /// <summary>
         /// Builds eight check boxes for layout numer, one per screen element. Each pushes its state

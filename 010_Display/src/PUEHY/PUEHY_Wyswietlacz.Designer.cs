@@ -8,13 +8,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout.Customization;
-using Translator;
 using DatabaseModel;
 
 namespace Display.PUEHY
 {
     public partial class PUEHY_Wyswietlacz : PUEHY_BasicPanel
     {
+#if PUEHY_WYSWIETLACZ_DESIGNER_FIELDS // repeat left out: PUEHY_Wyswietlacz.cs declares these same fields
         private MiroVex.KBCheckEdit kbCheckEditPochylenie;
         private MiroVex.KBCheckEdit kbCheckEditPogrubienie;
         private MiroVex.KBComboControl kbComboControlWielkosc;
@@ -68,6 +68,7 @@ namespace Display.PUEHY
         private MiroVex.KBCheckEdit kbCheckEditRozmiarWykresu3;
         private MiroVex.KBCheckEdit kbCheckEditRozmiarWykresu2;
         private MiroVex.KBCheckEdit kbCheckEditRozmiarWykresu1;
+#endif
 
         private EMode mode;
         private int numer;

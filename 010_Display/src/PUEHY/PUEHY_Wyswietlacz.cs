@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Display.Static;
-using Display.KPWR;
-using PUEHY;
 using DevicesControls;
 
 namespace Display.PUEHY

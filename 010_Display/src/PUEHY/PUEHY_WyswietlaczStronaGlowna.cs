@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq.Expressions;
 using DevExpress.XtraEditors;
 using Display.Model;
-using Display.Ustawienia;
 using MiroVex;
 using PoloczenieLibrary;
 using System.Text.RegularExpressions;

@@ -1,6 +1,7 @@
 using System;
 using DevExpress.XtraEditors;
 using Display.Model;
+using MiroVex;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.IO;
-using Pue7.Komunikacja;
 using ResourcesDLL.Properties;
 
 namespace Pue7.DataBase

@@ -3,7 +3,6 @@ using System.IO;
 using ResourcesDLL.Properties;
 using System.Drawing;
 using Pue7.DataBase;
-using WorkMode;
 
 
 namespace Pue7.DataBase
@@ -119,7 +118,7 @@ namespace Pue7.DataBase
             return MessageBoxButtons.OKCancel;
         }
 
-        public override void Execute(TraceabilityState state)
+        public override void Execute(WorkMode.TraceabilityState state)
         {
             MessageBoxButtons buttons = GetButtons();
             FormBase form = FormBase.Instance;

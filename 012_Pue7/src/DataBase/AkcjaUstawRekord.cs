@@ -96,7 +96,7 @@ namespace Pue7.DataBase
             indexRekordu = (IndexZmUniw)reader.ReadByte();
         }
 
-        public override StdCatalog PerformRecordList(Pue7.EPermission permission)
+        public override StdCatalog PerformRecordList(EPermission permission)
         {
             StdCatalog catalog = new StdCatalog(Etxt.enumUstawRekord);
             // Rows are built on demand each time the list is performed, so they always follow the

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MwEL;
-using MwGraph;
 
 using Pue7.MultiDeviceCommunication;
 

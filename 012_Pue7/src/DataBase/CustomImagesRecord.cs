@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MwEL;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using System;
-using Pue7.Tools2;
 
 namespace Pue7.DataBase
 {

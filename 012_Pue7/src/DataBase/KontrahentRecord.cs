@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using ResourcesDLL.Properties;
-using WorkMode;
 
 namespace Pue7.DataBase
 {

@@ -1,4 +1,3 @@
-using Pue7.Towary;
 using System.IO;
 
 namespace Pue7.DataBase

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pue7.GUI.Forms;
 using Pue7.DataBase;
-using Pue7.GUI;
 using System.Windows.Forms;
 using System.IO;
 using Pue7.MultiDeviceCommunication;
 using System.Drawing;
-using Pue7.GUI.Forms.Recipes;
 using ResourcesDLL;
 
 namespace Pue7.DataBase

@@ -7,7 +7,6 @@ using ResourcesDLL.Properties;
 using Pue7.MultiDeviceCommunication;
 using System.Drawing;
 using Pue7.DataBase;
-using WorkMode;
 
 
 namespace Pue7.DataBase

@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Pue7.Category;
-using Pue7.Config;
-using Pue7.Expion;
-using Pue7.Forms;
-using Pue7.Language;
 
 namespace Pue7.DataBase
 {

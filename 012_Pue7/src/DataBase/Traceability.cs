@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ResourcesDLL.TextConstants;
-using ResourcesDLL.ImageConstants;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;

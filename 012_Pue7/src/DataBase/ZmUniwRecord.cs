@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using Pue7.DataBase;
-using Pue7.Serialization;
-using Pue7.Collections;
 using System.Drawing;
 using System.Text;
 

@@ -4,7 +4,6 @@ using Pue7.MultiDeviceCommunication;
 using ResourcesDLL.Properties;
 using System.Windows.Forms;
 using Pue7.DataBase;
-using WorkMode;
 
 namespace Pue7.DozowWibr
 {

@@ -5,11 +5,10 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Threading;
 using InTheHand.Net.Sockets;
-using Elnotia.Mw;
-using Elnotia.Mw.Plugins;
-using InTheHand.Net.Ndef;
 using InTheHand.Net;
-using Elnotia.Pue7Utils;
+
+using Pue7;
+using Pue7.Pue7Utils;
 
 namespace Elnotia
 {
@@ -91,11 +90,11 @@ namespace Elnotia
             this.panelDS = new System.Windows.Forms.Panel();
             this.timer1 = new System.Windows.Forms.Timer();
             this.pbProgress = new System.Windows.Forms.PictureBox();
-            this.BtStop = new Elnotia.ExtButton();
-            this.btPause = new Elnotia.ExtButton();
-            this.BtPlay = new Elnotia.ExtButton();
-            this.BtVolume = new Elnotia.ExtButton();
-            this.audioBar1 = new Elnotia.Pue7Utils.AudioBar();
+            this.BtStop = new ExtButton();
+            this.btPause = new ExtButton();
+            this.BtPlay = new ExtButton();
+            this.BtVolume = new ExtButton();
+            this.audioBar1 = new AudioBar();
             this.SuspendLayout();
             // 
             // panelDS

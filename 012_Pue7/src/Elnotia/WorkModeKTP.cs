@@ -1,8 +1,9 @@
 using System.Text;using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
-using Elnotia.DataBase;
-using Elnotia.MultiDeviceCommunication;
-using Elnotia.Utils;
+
+using Pue7;
+using Pue7.DataBase;
+using Pue7.MultiDeviceCommunication;
 
 namespace Elnotia
 {

@@ -1,8 +1,9 @@
 using System;
 using System.Text;using System.Windows.Forms;
-using Elnotia.DataBase;
-using Elnotia.MultiDeviceCommunication;
-using Elnotia.Utils;
+
+using Pue7;
+using Pue7.DataBase;
+using Pue7.MultiDeviceCommunication;
 
 namespace Elnotia
 {
@@ -259,7 +260,7 @@ namespace Elnotia
 
     bool readyToStart;
 
-    Elnotia.MultiDeviceCommunication.IWeighingModule lastActivePlatform;
+    IWeighingModule lastActivePlatform;
 
     protected override void CalculateNewWeight()
     {

@@ -1,5 +1,4 @@
 using System;
-using Pue7.MultiDevice;
 using System.Windows.Forms;
 using System.Threading;
 

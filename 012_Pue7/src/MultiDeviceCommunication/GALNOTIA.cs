@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Globalization;
 using System.Text;
-using Pue7.EnumeratorsFile;
 using Pue7.DataBase;
 using System.Threading;
 using System.Net;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Pue7.UserInterface;
 using System.Drawing;
 
 namespace Pue7.MultiDeviceCommunication

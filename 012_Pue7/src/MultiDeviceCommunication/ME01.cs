@@ -4,7 +4,6 @@ using System.IO;
 using Pue7.DataBase;
 using System.Threading;
 using System.Globalization;
-using Pue7.AppSettings;
 
 namespace Pue7.MultiDeviceCommunication
 {

@@ -1,5 +1,4 @@
 using Pue7.DataBase;
-using Pue7.Properties;
 
 using System;
 using System.IO;

@@ -12,8 +12,8 @@ namespace Pue7.MultiDeviceCommunication
     /// Moduł wagowy MW04 sterujący konkretnymi platformami (w Pue7 i HY)
     /// </summary>
     internal class MW04 : Device, IStoringParametersDevice,
-        Pue7.ILinearityWeighingModule, Pue7.ICalibrationWeighingModule,
-        Pue7.IParametersWeighingModule, Pue7.IWeighingModule,
+        ILinearityWeighingModule, ICalibrationWeighingModule,
+        IParametersWeighingModule, IWeighingModule,
         Pue7.IByteEditableParametersWeighingModule,
         Pue7.IIntEditableParametersWeighingModule,
         Pue7.IFloatEditableParametersWeighingModule,

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
-using Pue7.UserInterface;
 
 namespace Pue7.MultiDeviceCommunication
 {

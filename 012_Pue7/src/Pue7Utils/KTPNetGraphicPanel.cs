@@ -11,13 +11,9 @@ namespace Pue7.Pue7Utils
 
     using Microsoft.WindowsCE.Forms;
 
-    using MwGraph;
 
     using DataBase;
-    using Io;
-    using PidsController;
 
-    using PlcStates;
 
     using ResourcesDLL.Properties;
 

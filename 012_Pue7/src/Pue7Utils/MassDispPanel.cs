@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Pue7.MultiDeviceCommunication;
+using Pue7XXXX;
 
 namespace Pue7.Pue7Utils
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Pue7;
-using Pue7.Bargraf;
 #if WindowsCE
 using Microsoft.WindowsCE.Forms;
 #endif

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Pue7.MultiDeviceCommunication;
+using Pue7;
 
 namespace Pue7XXXX {
     public enum EBargrafType : byte {

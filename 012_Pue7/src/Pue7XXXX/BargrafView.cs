@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Pue7;
 
 namespace Pue7XXXX
 {
@@ -13,7 +14,11 @@ namespace Pue7XXXX
         {
             this.model = model;
         }
-        public abstract Size ViewSize { get; }
+        /// <summary>The size the view draws in; views that can be resized take a new one.</summary>
+        public virtual Size ViewSize { get { return DefaultSize; } set { } }
+        public virtual Size DefaultSize { get { return Size.Empty; } }
+        /// <summary>Takes the colours and options of the bar graph configuration.</summary>
+        public virtual void SetConfig(BargrafConfig cfg) { }
         public abstract void NewData();
         public abstract void Paint(PaintEventArgs e);
     }

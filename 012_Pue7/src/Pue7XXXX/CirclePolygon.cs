@@ -1,4 +1,5 @@
 using System.Drawing;
+using Pue7;
 
 
 namespace Pue7XXXX

@@ -1,5 +1,4 @@
 using Pue7.MultiDeviceCommunication;
-using ResourceDLL;
 
 namespace VELLEFEN
 {

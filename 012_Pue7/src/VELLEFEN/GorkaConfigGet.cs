@@ -1,4 +1,3 @@
-using ResourceDLL;
 
 namespace VELLEFEN
 {

@@ -3,7 +3,6 @@ namespace VELLEFEN
     using System;
     using System.Windows.Forms;
 
-    using ResourceDLL;
 
     /// <summary>
     /// Builds configuration text that GorkaConfigGet.Read can parse. Each call appends one

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using InTheHand.Net.Bluetooth;
-using MwGraph.Library;
-using VELLEFEN.Properties;
 using Microsoft.Win32;
 
 namespace VELLEFEN

@@ -10,8 +10,12 @@ namespace Rendatro.Pue7
 	{
 		public const string SCALES_DIRECTORY_NAME = "PUE7_SCALES";
 		
-		public static readonly string StartupPath =
-			@"C:\Users\TEST\Desktop\Materiały\Źródła\EdytorKartotek_Solution\EdytorKartotekOld\_output\e2r_edytor_kartotek";
+		/// <summary>
+		/// Folder of the scales' data: the "Pue7StartupPath" setting of the program's .config file
+		/// (environment variables such as %TEMP% are expanded), else the program's own folder.
+		/// </summary>
+		public static readonly string StartupPath = Environment.ExpandEnvironmentVariables(
+			System.Configuration.ConfigurationManager.AppSettings["Pue7StartupPath"] ?? System.Windows.Forms.Application.StartupPath);
 		
 		/// <summary>
 		/// Static fields initialize in textual order, so StartupPath must stay declared above

@@ -59,7 +59,11 @@ namespace Rendatro.Streaming
     public enum FrameDirection : byte
     {
         Request = 0x00000006, // = Komputer
-        Response = 0x00000007 // = Pue7
+        Response = 0x00000007, // = Pue7
+        // Names the other parts read for the same two bytes.
+        Query = Request, Host = Request, HostToDevice = Request, W2S = Request, UpDirection = Request,
+        AppToRs = Request, Custom = Request, GET = Request, PC_to_Scale_Request = Request,
+        Answer = Response
     }
 
     public interface IFrameContent

@@ -5,7 +5,6 @@ using System.Text;
 using Rendatro.Pue7;
 using System.ComponentModel;
 using System.Linq;
-using Rendatro.Globals;
 
 namespace Rendatro.Streaming
 {

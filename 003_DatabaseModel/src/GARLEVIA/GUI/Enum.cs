@@ -18,6 +18,10 @@ namespace DatabaseModel.GARLEVIA.GUI
         Database = 1 << 0,
         CFR = 1 << 1,
         Reports = 1 << 2,
-        All = Database | CFR | Reports
+        All = Database | CFR | Reports,
+        // Names the callers read the same flags by (SQLiteHelper, GetSetScaleDatabaseXtraForm).
+        ReadUserData = Database, TablesOnly = Database,
+        ReadCfrData = CFR, CFRT = CFR,
+        ReadReportData = Reports
     }
 }

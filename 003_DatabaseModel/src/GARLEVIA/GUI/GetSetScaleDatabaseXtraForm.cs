@@ -8,7 +8,7 @@ using DatabaseModel.GARLEVIA.DataSet;
 using Rendatro.Messaging.Y2;
 using System.Threading;
 using NLog;
-using Translations.TransDict;
+using static Translations.TransDict;
 using Rendatro.Messaging.Y2.DB;
 using System.IO;
 

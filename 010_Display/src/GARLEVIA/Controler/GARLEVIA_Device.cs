@@ -7,7 +7,6 @@ using Display.Controler;
 using System.Windows.Forms;
 using Display.Model;
 using System.IO;
-using Translations.TransDict;
 using Rendatro.Streaming;
 using Rendatro.Communication;
 using Display.GARLEVIA.Model;
@@ -24,6 +23,7 @@ using DevExpress.XtraSplashScreen;
 using DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters;
 using Display.DialogForms;
 using MiroVex;
+using ELanguage = Pue7.ELanguage;
 
 namespace Display.GARLEVIA.Controler
 {

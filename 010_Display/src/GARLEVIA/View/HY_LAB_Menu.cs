@@ -11,6 +11,7 @@ using Display.CommonObjects;
 using Display.Properties;
 using MiroVex.Static;
 using taldaNia;
+using Etxt = Pue7.Etxt;
 
 namespace Display.GARLEVIA.View
 {

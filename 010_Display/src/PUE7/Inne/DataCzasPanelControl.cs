@@ -8,7 +8,6 @@ namespace Display.PUE7.Inne
     using System.Windows.Forms;
     using System.Collections.Generic;
     using Translations;
-    using Static;
     using Totalizer = PoloczenieLibrary.PoloczenieClass;
     /// <summary>
     /// UserControl wyświetlający listę opcji dotyczących daty i czasu

@@ -1,4 +1,3 @@
-using Display.PUE7.Jednostki.Lang;
 using PoloczenieLibrary;
 using Rendatro.Devices.Database.Parameters;
 using System.Collections.Generic;

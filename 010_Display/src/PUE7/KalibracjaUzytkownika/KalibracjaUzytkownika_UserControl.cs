@@ -2,8 +2,6 @@ using DevicesControls;
 using PoloczenieLibrary;
 using Rendatro.Devices.Database.Parameters;
 using System.Windows.Forms;
-using Display.PUE7.Pomiar_PomiarLib.Lang;
-using Rendatro.Devices.Database.Tables;
 
 namespace Display.PUE7.KalibracjaUzytkownika
 {

@@ -6,7 +6,6 @@ using DevicesControls;
 using System.Windows.Forms;
 using Translations;
 using MiroVex;
-using KBStreaming.Implementation;
 using KBStreaming;
 
 namespace Display.PUE7.ModyPracy

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Display.ModelControl.Interface;
 using Rendatro.Devices.Database.Parameters;
 using DevicesControls;
 

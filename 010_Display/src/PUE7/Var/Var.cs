@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Pue7.Translator;
 
 namespace Pue7.Var {
 

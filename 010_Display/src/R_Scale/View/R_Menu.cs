@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using taldaNia;
 using Display.R_Scale.Controler;
 using Display.R.View.BaseControl;
-using Display.R_Scale.View.Alibi;
 
 namespace Display.R_Scale.View
 {

@@ -10,8 +10,6 @@ using PoloczenieLibrary;
 using Display.WLC.View;
 using MiroVex.Helpers.KBExtensions;
 using MiroVex;
-using DatabaseModel.WLC.GUI;
-using DatabaseModel.WLC.DataSet;
 using DatabaseModel.Helper;
 using DatabaseModel.CommonBase;
 using Display.WLC.Model;

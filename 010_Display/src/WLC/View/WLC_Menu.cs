@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DevExpress.Utils;
 using Display.WLC.Controler;
-using Display.WLC.View.Alibi;
 using Display.WLC.View.BaseControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;

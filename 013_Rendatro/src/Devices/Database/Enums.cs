@@ -126,6 +126,8 @@ namespace Rendatro.Devices.Database
         /// <summary>
         /// Adding a member after NoUnit goes past 255 and will not compile with a byte base type.
         /// </summary>
-        NoUnit
+        NoUnit,
+        // Name read by 010 and 011 for no unit.
+        None = NoUnit
     }
 }

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using Rendatro.Communication.Localization;
 using Rendatro.Streaming;
-using Rendatro.Devices.PUE7.Database;
-using Rendatro.Devices.Additional.Database;
 using Rendatro.Devices.PUE7.ResourceAccess;
 
 namespace Rendatro.Devices.Database

@@ -153,7 +153,7 @@ namespace Rendatro.Devices.Database
                 // The key is "SzarzaType." followed by the enum member name, so renaming a member
                 // changes the key. A value with no named member puts its number into the key
                 // instead.
-                return MESSAGES.Message["SzarzaType." + TypSzarzy];
+                return BelreRo.MESSAGES.Message.get_("SzarzaType." + TypSzarzy);
             }
         }
 
@@ -361,7 +361,7 @@ namespace Rendatro.Devices.Database
         public string StatusName
         {
             // The key is "RecState." followed by the Status member name.
-            get { return MESSAGES.Message["RecState." + Status]; }
+            get { return BelreRo.MESSAGES.Message.get_("RecState." + Status); }
         }
 
         [DisplayNameEx("LiczbaWazen")]

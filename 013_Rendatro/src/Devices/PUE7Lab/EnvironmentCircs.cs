@@ -5,7 +5,7 @@ using Rendatro.Streaming;
 
 namespace Rendatro.Devices.PUE7Lab
 {
-    public class EnvironmentCircs : SequentialSerializer
+    public partial class EnvironmentCircs : SequentialSerializer
     {
         public UInt32 id;
         public DateTime time;

@@ -5,7 +5,7 @@ using Rendatro.Streaming;
 
 namespace Rendatro.Devices.PUE7Lab
 {
-    public class KTPAverageTaresRecord : SequentialSerializer
+    public partial class KTPAverageTaresRecord : SequentialSerializer
     {
         /// <summary>
         /// Ext* fields are not part of the blob but do take part in Equals.

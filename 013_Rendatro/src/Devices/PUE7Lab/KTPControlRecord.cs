@@ -8,7 +8,7 @@ namespace Rendatro.Devices.PUE7Lab
     // Celem klasy jest zbudowanie wektora bajtow danych
     // ktory do bazy zostanie zapisany jako BLOB. Nie wszystko jest
     // szeregowane - pola Ext* nie sa zapisywane w tej klasie.
-    public class KTPControlRecord : SequentialSerializer
+    public partial class KTPControlRecord : SequentialSerializer
     {
         /// <summary>
         /// Ext* fields are never written or read by this class; they are filled in elsewhere and

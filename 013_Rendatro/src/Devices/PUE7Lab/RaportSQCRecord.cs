@@ -5,7 +5,7 @@ using Rendatro.Streaming;
 
 namespace Rendatro.Devices.PUE7Lab
 {
-    public class RaportSQCRecord : SequentialSerializer
+    public partial class RaportSQCRecord : SequentialSerializer
     {
         public uint id;
         public string nrPartii;

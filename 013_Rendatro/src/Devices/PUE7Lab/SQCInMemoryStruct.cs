@@ -8,7 +8,7 @@ namespace Rendatro.Devices.PUE7Lab
 {
     // Celem klasy jest zapisanie parametrow sqc po zakonczeniu serii pomiarowej
     // po to, by wykorzystac je w raporcie
-    public class SQCRuntimeData : SequentialSerializer
+    public partial class SQCRuntimeData : SequentialSerializer
     {
         public int MaxCount;
         public int count;
@@ -87,7 +87,7 @@ namespace Rendatro.Devices.PUE7Lab
         }
     }
 
-    public class SQCWazeniaTemp : SequentialSerializer
+    public partial class SQCWazeniaTemp : SequentialSerializer
     {
         public List<ShortWazenieRecord> Wazenia = new List<ShortWazenieRecord>();
         public int IndexStart;
@@ -152,7 +152,7 @@ namespace Rendatro.Devices.PUE7Lab
         }
     }
 
-    public class ShortWazenieRecord : SequentialSerializer
+    public partial class ShortWazenieRecord : SequentialSerializer
     {
         public DateTime time;
         public double NetAct_Value;

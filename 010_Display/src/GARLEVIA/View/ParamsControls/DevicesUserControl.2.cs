@@ -12,7 +12,6 @@ using MiroVex;
 using MiroVex.Helpers.KBExtensions;
 using NLog;
 using Pue7;
-using Pue7.KBConfigExtensions;
 
 namespace Display.GARLEVIA.View.ParamsControls
 {

@@ -2,8 +2,8 @@ using MiroVex;
 using System.Windows.Forms;
 using Rendatro.Pue7;
 using printView = Display.GARLEVIA.View.BaseControl;
-using Display.GARLEVIA.Presenter;
 using MiroVex.Helpers.KBExtensions;
+using Etxt = Pue7.Etxt;
 
 namespace Display.GARLEVIA.View.ParamsControls {
     public partial class DevicesUserControl : printView.BaseControl {

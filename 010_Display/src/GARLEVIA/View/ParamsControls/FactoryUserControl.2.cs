@@ -10,9 +10,7 @@ using DevExpress.Utils;
 using Pue7;
 using Rendatro.Pue7;
 
-using Display.GARLEVIA.View.Factory;
 using MiroVex.Helpers.KBExtensions;
-using MiroVex.Diagnostics;
 
 using Display.GARLEVIA.View.BaseControl;
 

@@ -4,13 +4,11 @@ using System.Linq;
 using System.Reflection;
 using System.Security.AccessControl;
 using System.Windows.Forms;
-using Display.GARLEVIA.Utilities;
 using Display.GARLEVIA.View.BaseControl;
 using DevExpress.XtraEditors.Controls;
 using MiroVex;
 using MiroVex.Helpers.KBExtensions;
 using Pue7;
-using PUEDatabaseModel;
 
 namespace Display.GARLEVIA.View.ParamsControls
 {

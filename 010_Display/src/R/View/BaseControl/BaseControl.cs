@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Display.Controler;
 using Display.R_Scale.Controler;
-using Display.Resources;
 using Pue7;
 using Pue7.ConfigSingleton;
 using taldaNia;

@@ -12,7 +12,6 @@ using Pue7;
 using Pue7.ConfigSingleton;
 using taldaNia;
 using MiroVex;
-using DatabaseModel.WLC.DataSet;
 using Display.WLC.Controler;
 
 namespace Display.WLC.View.BaseControl

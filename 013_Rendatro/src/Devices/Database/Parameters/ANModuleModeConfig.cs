@@ -1,14 +1,7 @@
 using System;
-using Rendatro.ResourcesLibrary;
 using Rendatro.Communication;
 using System.IO;
-using Rendatro.Command;
-using Rendatro.Report;
 using System.Runtime.Serialization.Formatters.Binary;
-using Rendatro.Devices.Database.Airbag.Configuration;
-using Rendatro.Devices.Database.Airbag;
-using Rendatro.DevicesConsts;
-using BelreRo.Logger;
 
 
 namespace Rendatro.Devices.Database.Parameters

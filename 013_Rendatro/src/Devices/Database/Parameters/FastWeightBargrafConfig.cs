@@ -1,4 +1,4 @@
-using Rendatro.DevicesConsts;
+using DevicesConsts = Rendatro.Devices.Database.Parameters;
 using System;
 
 namespace Rendatro.Devices.Database.Parameters

@@ -1,5 +1,3 @@
-using Rendatro.Communication.Lan;
-using Rendatro.Devices.DeviceInfo;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using System;
 
 
-using Rendatro.BelreRo;
 using System.IO;
 using System.IO.Ports;
 

@@ -47,16 +47,16 @@ namespace Rendatro.Devices.Database.Parameters
     
             public Param()
             {
-                Com1 = new PortComConfig(Rendatro.Communication.EBaudRate.D_9600,
-                    Rendatro.Communication.EDataBits.D_8, System.IO.Ports.StopBits.One,
+                Com1 = new PortComConfig(EBaudRate.D_9600,
+                    EDataBits.D_8, System.IO.Ports.StopBits.One,
                     System.IO.Ports.Parity.None, System.IO.Ports.Handshake.None);
 
-                Com2 = new PortComConfig(Rendatro.Communication.EBaudRate.D_9600,
-                    Rendatro.Communication.EDataBits.D_8, System.IO.Ports.StopBits.One,
+                Com2 = new PortComConfig(EBaudRate.D_9600,
+                    EDataBits.D_8, System.IO.Ports.StopBits.One,
                     System.IO.Ports.Parity.None, System.IO.Ports.Handshake.None);
 
-                RS485 = new PortComConfig(Rendatro.Communication.EBaudRate.D_9600,
-                    Rendatro.Communication.EDataBits.D_8, System.IO.Ports.StopBits.One,
+                RS485 = new PortComConfig(EBaudRate.D_9600,
+                    EDataBits.D_8, System.IO.Ports.StopBits.One,
                     System.IO.Ports.Parity.None, System.IO.Ports.Handshake.None);
 
                 Tcp = new PortTcpConfig(0);
@@ -405,7 +405,17 @@ namespace Rendatro.Devices.Database.Parameters
             ConfigPart16 = ConfigPart15 + 1,
             ConfigPart17 = ConfigPart16 + 1,
             ConfigPart18 = ConfigPart17 + 1,
-            ConfigPart19 = ConfigPart18 + 1
+            ConfigPart19 = ConfigPart18 + 1,
+            // Groups of settings the editor (010, 011) tracks as sent or not; they are keys only and
+            // have no part of their own in the block (PartSerialize writes the whole block for them).
+            ADDITIONAL_INTERFACE_INFO, Actions, CFGdi, CardReader, ChecksumRequest, CzytnikKodow,
+            CzytnikKodow2, Database, DevicesAdvancedSettings, Display, DisplayOne, Dolna, DolnaNazwyWag,
+            Download, Ewidencja, Ews, Extra, ExtraGlobal, FunkcjeNaEkranieDotykowym, FunkcjeNaEkranieGłównym,
+            FunkcjeNaPrzyciskach, FunkcjeNaPrzyciskachKTPNet, FunkcjeNaSensorach, Gestosc, Global, Global2,
+            GlobalConfig, HandlingAttachment, ID, INTERFACE_SETTINGS, Identyfikatory, Komunikacja, Licencing,
+            LicensesScales, Modbus, Modes, Nazwa, Output, PageCalibr, PageGlobal, Parametry, PartsN,
+            Permission, Printer1, Printer2, Printouts, Receptury, Specific, Statystyki, Sygnalizatory, USER,
+            Weightmode, Wyswietlacz
         }
 
         /// <summary>

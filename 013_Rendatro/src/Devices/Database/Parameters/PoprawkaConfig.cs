@@ -1,5 +1,4 @@
 using System;
-using BelreRo.Files;
 using System.IO;
 
 namespace Rendatro.Devices.Database.Parameters

@@ -1,4 +1,3 @@
-using Rendatro.Drukowanie;
 
 namespace Rendatro.Devices.Database.Parameters
 {

@@ -1,4 +1,3 @@
-using Rendatro.DevicesConsts;
 using System;
 
 namespace Rendatro.Devices.Database.Parameters

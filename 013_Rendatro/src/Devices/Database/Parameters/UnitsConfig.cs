@@ -1,4 +1,3 @@
-using Rendatro.DevicesConsts;
 using System;
 using System.IO;
 

@@ -1,4 +1,3 @@
-using BelreRo.User_Controls;
 using System.Windows.Forms;
 using System.IO;
 using BelreRo;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using Rendatro.Common;
 using Rendatro.Utils;
 
 namespace Rendatro.Devices.Database.Recepturowanie

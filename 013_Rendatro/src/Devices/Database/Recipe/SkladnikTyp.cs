@@ -1,4 +1,3 @@
-using Rendatro.Common;
 using Rendatro.Utils;
 using System.ComponentModel;
 using System.Xml.Serialization;

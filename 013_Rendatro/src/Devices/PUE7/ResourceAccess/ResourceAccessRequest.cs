@@ -2,7 +2,6 @@ using System;
 
 using Rendatro.Devices.PUE7Lab;
 using Rendatro.Devices.Database;
-using Rendatro.Devices.PUE7.RAM;
 
 namespace Rendatro.Devices.PUE7.ResourceAccess
 {

@@ -8,11 +8,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Mask;
-using Display.Model.Database;
 using Display.Model;
 using Display.Properties;
 using DevExpress.XtraSplashScreen;
-using Display.View.Database.EditForms;
 using DevExpress.Utils.Menu;
 
 namespace Display.PUE7_HY.View.Database.EditForms

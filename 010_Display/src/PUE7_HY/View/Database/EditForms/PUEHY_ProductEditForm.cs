@@ -1,10 +1,7 @@
 using DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters;
-using Display.PUE7_HY.View.Database.EditForms.Dialogs;
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using PUEViews.View.Database.EditForms;
-using PUEViews.View.HelpForms;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,0 +1,11 @@
+namespace System
+{
+    internal static class StringExtensionsEx
+    {
+        /// <summary>string.Format called on the format string.</summary>
+        public static string FormatEx(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+    }
+}

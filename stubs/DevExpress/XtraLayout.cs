@@ -1,0 +1,319 @@
+// Stands in for DevExpress WinForms (DevExpress.XtraLayout): a panel that lays out its items in rows,
+// written from the callers in this code base. Items are placed in rows (InsertType.Right/Left in the
+// same row, Top/Bottom or a plain AddItem in a new row); a row is as high as its highest item, fixed-width
+// controls (MaximumSize.Width set) keep their width and the others share what is left.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    /// <summary>Where an item goes relative to another one; the default places it to the right.</summary>
+    public enum InsertType { Right, Left, Top, Bottom, Automatic }
+
+    public partial struct Padding
+    {
+        public Padding(int all) : this(all, all, all, all) { }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+        public int Width { get { return Left + Right; } }
+        public int Height { get { return Top + Bottom; } }
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public partial class BaseLayoutItem : ISupportInitialize
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public string CustomizationFormText { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size TextSize { get; set; }
+        public int TextToControlDistance { get; set; }
+        public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
+        public LayoutGroup Parent { get; internal set; }
+
+        /// <summary>The smallest size the item takes in its row, padding included.</summary>
+        public virtual Size MinSize { get { return new Size(Size.Width, Size.Height); } }
+
+        /// <summary>Whether the item keeps its minimum width instead of sharing free row width.</summary>
+        internal virtual bool FixedWidth { get { return false; } }
+
+        internal virtual void Arrange(Rectangle bounds) { Location = bounds.Location; Size = bounds.Size; }
+
+        internal LayoutControl Owner { get { return Parent == null ? null : Parent.Owner; } }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class EmptySpaceItem : BaseLayoutItem
+    {
+        public bool AllowHotTrack { get; set; }
+        public override Size MinSize { get { return new Size(Math.Min(Size.Width, 10), 0); } }
+    }
+
+    public partial class LayoutControlItem : BaseLayoutItem
+    {
+        private Control control;
+
+        public LayoutControlItem() { }
+
+        public LayoutControlItem(LayoutControl layout, Control control) { Control = control; }
+
+        public Control Control
+        {
+            get { return control; }
+            set
+            {
+                if (control != null && Owner != null) Owner.Controls.Remove(control);
+                control = value;
+                if (Owner != null) Owner.Adopt(this);
+            }
+        }
+
+        public override Size MinSize
+        {
+            get
+            {
+                if (control == null) return new Size(Padding.Width, Padding.Height);
+                Size pref = control.PreferredSize;
+                int w = control.MinimumSize.Width > 0 ? control.MinimumSize.Width : Math.Max(pref.Width, 10);
+                int h = control.MinimumSize.Height > 0 ? control.MinimumSize.Height : Math.Max(pref.Height, control.Height);
+                if (control.MaximumSize.Width > 0) w = Math.Min(w, control.MaximumSize.Width);
+                if (control.MaximumSize.Height > 0) h = Math.Min(h, control.MaximumSize.Height);
+                return new Size(w + Padding.Width, h + Padding.Height);
+            }
+        }
+
+        internal override bool FixedWidth { get { return control != null && control.MaximumSize.Width > 0; } }
+
+        internal override void Arrange(Rectangle bounds)
+        {
+            base.Arrange(bounds);
+            if (control == null) return;
+            control.Bounds = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top,
+                Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
+        }
+    }
+
+    /// <summary>The items of a group in row order.</summary>
+    public partial class LayoutGroupItemCollection : IEnumerable<BaseLayoutItem>
+    {
+        private readonly LayoutGroup group;
+        internal LayoutGroupItemCollection(LayoutGroup group) { this.group = group; }
+
+        public int Count { get { return group.Rows.Sum(r => r.Count); } }
+        public BaseLayoutItem this[int index] { get { return this.ElementAt(index); } }
+
+        /// <summary>Adds designer items, one row per Location.Y, ordered by Location.X.</summary>
+        public void AddRange(BaseLayoutItem[] items)
+        {
+            foreach (var row in items.GroupBy(i => i.Location.Y).OrderBy(g => g.Key))
+            {
+                var list = row.OrderBy(i => i.Location.X).ToList();
+                group.AddItem(list[0]);
+                for (int i = 1; i < list.Count; i++)
+                    group.AddItem(list[i], list[i - 1], InsertType.Right);
+            }
+        }
+
+        public IEnumerator<BaseLayoutItem> GetEnumerator() { return group.Rows.SelectMany(r => r).ToList().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public partial class LayoutGroup : BaseLayoutItem
+    {
+        internal readonly List<List<BaseLayoutItem>> Rows = new List<List<BaseLayoutItem>>();
+        internal LayoutControl OwnerControl;
+
+        public LayoutGroup() { Items = new LayoutGroupItemCollection(this); Padding = new Utils.Padding(0); }
+
+        public LayoutGroupItemCollection Items { get; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+
+        internal new LayoutControl Owner { get { return OwnerControl ?? base.Owner; } }
+
+        public BaseLayoutItem AddItem(BaseLayoutItem item)
+        {
+            Detach(item);
+            Rows.Add(new List<BaseLayoutItem> { item });
+            return Attach(item);
+        }
+
+        public BaseLayoutItem AddItem(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType insertType)
+        {
+            int r = Rows.FindIndex(row => row.Contains(baseItem));
+            if (r < 0) return AddItem(item);
+            Detach(item);
+            r = Rows.FindIndex(row => row.Contains(baseItem));
+            var row0 = Rows[r];
+            switch (insertType)
+            {
+                case InsertType.Right: row0.Insert(row0.IndexOf(baseItem) + 1, item); break;
+                case InsertType.Left: row0.Insert(row0.IndexOf(baseItem), item); break;
+                case InsertType.Top: Rows.Insert(r, new List<BaseLayoutItem> { item }); break;
+                default: Rows.Insert(r + 1, new List<BaseLayoutItem> { item }); break;
+            }
+            return Attach(item);
+        }
+
+        public BaseLayoutItem Add(BaseLayoutItem item) { return AddItem(item); }
+
+        public void Remove(BaseLayoutItem item)
+        {
+            if (!Detach(item)) return;
+            var lc = item as LayoutControlItem;
+            if (lc != null && lc.Control != null && Owner != null) Owner.Controls.Remove(lc.Control);
+            Changed();
+        }
+
+        public void Clear()
+        {
+            foreach (var item in Items.ToList()) Remove(item);
+        }
+
+        private bool Detach(BaseLayoutItem item)
+        {
+            bool found = false;
+            foreach (var row in Rows) found |= row.Remove(item);
+            Rows.RemoveAll(row => row.Count == 0);
+            if (found) item.Parent = null;
+            return found;
+        }
+
+        private BaseLayoutItem Attach(BaseLayoutItem item)
+        {
+            item.Parent = this;
+            if (Owner != null) Owner.Adopt(item);
+            Changed();
+            return item;
+        }
+
+        internal void Changed() { if (Owner != null) Owner.RequestLayout(); }
+
+        private Rectangle Inner(Rectangle bounds)
+        {
+            int top = Padding.Top, border = 0;
+            if (GroupBordersVisible) { border = 2; if (TextVisible) top += 20; }
+            return new Rectangle(bounds.X + Padding.Left + border, bounds.Y + top + border,
+                Math.Max(0, bounds.Width - Padding.Width - 2 * border), Math.Max(0, bounds.Height - top - Padding.Bottom - 2 * border));
+        }
+
+        public override Size MinSize
+        {
+            get
+            {
+                int w = 0, h = 0;
+                foreach (var row in Rows)
+                {
+                    w = Math.Max(w, row.Sum(i => i.MinSize.Width));
+                    h += row.Max(i => i.MinSize.Height);
+                }
+                int border = GroupBordersVisible ? 4 : 0, text = GroupBordersVisible && TextVisible ? 20 : 0;
+                return new Size(w + Padding.Width + border, h + Padding.Height + border + text);
+            }
+        }
+
+        internal override void Arrange(Rectangle bounds)
+        {
+            base.Arrange(bounds);
+            var inner = Inner(bounds);
+            int y = inner.Y;
+            foreach (var row in Rows)
+            {
+                int height = row.Max(i => i.MinSize.Height);
+                int free = inner.Width - row.Sum(i => i.MinSize.Width);
+                int flexible = row.Count(i => !i.FixedWidth);
+                int x = inner.X;
+                foreach (var item in row)
+                {
+                    int w = item.MinSize.Width;
+                    if (!item.FixedWidth && flexible > 0 && free > 0) w += free / flexible;
+                    item.Arrange(new Rectangle(x, y, w, height));
+                    x += w;
+                }
+                y += height;
+            }
+        }
+    }
+
+    public partial class LayoutControlGroup : LayoutGroup
+    {
+    }
+
+    public partial class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+    }
+
+    /// <summary>A panel that places the controls of its Root group's items.</summary>
+    public partial class LayoutControl : Panel, ISupportInitialize, IStyleController
+    {
+        private LayoutControlGroup root;
+        private int updating;
+
+        public LayoutControl() { Root = new LayoutControlGroup(); }
+
+        public bool AllowCustomizationMenu { get; set; }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+
+        public LayoutControlGroup Root
+        {
+            get { return root; }
+            set
+            {
+                if (root != null) root.OwnerControl = null;
+                root = value;
+                if (root != null) { root.OwnerControl = this; Adopt(root); }
+                RequestLayout();
+            }
+        }
+
+        public void BeginUpdate() { updating++; }
+
+        public void EndUpdate()
+        {
+            if (updating > 0) updating--;
+            RequestLayout();
+        }
+
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
+
+        /// <summary>Makes the controls of an item (and of a group's items) children of this panel.</summary>
+        internal void Adopt(BaseLayoutItem item)
+        {
+            var lc = item as LayoutControlItem;
+            if (lc != null && lc.Control != null && lc.Control.Parent != this) Controls.Add(lc.Control);
+            var g = item as LayoutGroup;
+            if (g != null) foreach (var i in g.Items) Adopt(i);
+        }
+
+        internal void RequestLayout()
+        {
+            if (updating == 0) PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (updating == 0 && root != null)
+                root.Arrange(new Rectangle(Point.Empty, ClientSize));
+        }
+    }
+}

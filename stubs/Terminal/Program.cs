@@ -1,0 +1,45 @@
+// Stands in for a weighing terminal: the command-line entry of the stand-in (see TerminalServer).
+// Usage: Terminal.exe <port> [family] [password] [key=value ...] [@settings-file]
+//   port 0 picks a free port; keys: family, password, version, name, serial, factory, address;
+//   a settings file holds key=value lines.
+using System;
+using System.IO;
+using System.Threading;
+
+namespace Terminal
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: Terminal.exe <port> [family] [password] [key=value ...] [@settings-file]");
+                return 2;
+            }
+            var settings = new TerminalSettings();
+            int positional = 0;
+            for (int i = 1; i < args.Length; i++)
+            {
+                string a = args[i];
+                if (a.StartsWith("@"))
+                {
+                    foreach (string line in File.ReadAllLines(a.Substring(1)))
+                        if (line.Contains("=") && !line.TrimStart().StartsWith("#"))
+                            settings.Set(line.Substring(0, line.IndexOf('=')), line.Substring(line.IndexOf('=') + 1).Trim());
+                }
+                else if (a.Contains("="))
+                    settings.Set(a.Substring(0, a.IndexOf('=')), a.Substring(a.IndexOf('=') + 1));
+                else if (positional++ == 0)
+                    settings.Family = a;
+                else
+                    settings.Password = a;
+            }
+            var server = new TerminalServer(settings, int.Parse(args[0]));
+            server.Start();
+            Console.WriteLine("Terminal listening on 127.0.0.1:" + server.Port + " (family \"" + settings.Family + "\")");
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+}
