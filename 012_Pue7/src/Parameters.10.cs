@@ -432,7 +432,7 @@ namespace Pue7
                 #region Numer partii
                 if ((visibleMask & (1 << 1)) > 0)
                 {
-                    StdRecord record;
+                    IRecord record;
                     record = new RecordString(
                             Etxt.enumKTPNumerPartii,
                             new GetSetData<string>(delegate(string d, bool w)
@@ -453,7 +453,7 @@ namespace Pue7
                     #region Licznosc partii lub probki
                     if ((visibleMask & (1 << 2)) > 0)
                     {
-                        StdRecord record = null;
+                        IRecord record = null;
                         // Without internal control, the record edits the batch size (1 to 999999);
                         // with internal control, it edits the sample size (1 to 1000).
                         if (ktpTowar.KontrolaWewnetrzna == ENoYes.No)
@@ -505,7 +505,7 @@ namespace Pue7
                         }       
 
                         #region Wyznaczanie sredniej tary
-                        StdRecord record = null;
+                        IRecord record = null;
                         record = new RecordEnum2<ENoYes>(
                             Etxt.enumKTPCzyWyznaczacSredniaTare,
                             ENoYesE.I,
@@ -603,7 +603,7 @@ namespace Pue7
                         #region Numer szarzy
                         if ((visibleMask & (1 << 6)) > 0)
                         {
-                            StdRecord record;
+                            IRecord record;
                             record = new RecordInt(
                                     Etxt.paramSzarza,
                                     new GetSetData<int>(delegate(int d, bool w)
@@ -625,7 +625,7 @@ namespace Pue7
                     // 5.
                     if(ktpTowar.unitKtp == EUnitKTP.ml && (visibleMask & (1 << 7)) > 0)
                     {
-                        StdRecord record;
+                        IRecord record;
                         record = new RecordDouble (
                                 Etxt.enumKTPGestosc,
                                 new GetSetData<double> (delegate(double d, bool w)

@@ -7,6 +7,7 @@ using Microsoft.WindowsCE.Forms;
 #else
 #endif
 using InTheHand.Net.Sockets;
+using RecordENoYes = Pue7.Record<Pue7.ENoYes>;
 
 
 namespace Pue7

@@ -52,7 +52,10 @@ namespace Pue7
         /// <summary>
         /// EModTransakcje takes 16, the last value in use. EModSQC is 15 because it follows None.
         /// </summary>
-        EModTransakcje
+        EModTransakcje,
+        /// <summary>Names under which the callers read these members.</summary>
+        Weighing = EModWazenie,
+        EModUniwersalny = EModWazenie
     }
 	///Typy kontrolek
 	public enum EKontrolki : byte
@@ -1610,7 +1613,9 @@ namespace Pue7
         /// Filtr
         Filtr,
         /// Ciężar szarży
-        Wartosc
+        Wartosc,
+        /// <summary>Names under which the callers read these members.</summary>
+        Sz_Odczyt = Wartosc
 
     }
 
@@ -1646,7 +1651,12 @@ namespace Pue7
         Qwerty,
         Special,
         National,
-        Digits
+        Digits,
+        /// <summary>Names under which the callers read these members.</summary>
+        Default = Qwerty,
+        LacinaWWW = Qwerty,
+        Cyrylica = National,
+        CapitalLettersCyrillic = National
     }
 
 
@@ -1723,7 +1733,9 @@ namespace Pue7
 		/// Trzy wagi
 		D_3,
 		/// Cztery wagi
-		D_4
+		D_4,
+		/// <summary>Read as a count of printers beyond the first: none.</summary>
+		BRAK = D_1
 	}
 
 	/// Liczba submodów

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters;
 using DatabaseModel.Helper;
+using DatabaseModel.PUE7_HY.DataSet;
 using DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters;
 using DatabaseModel.R.DataSet.R_DataSetTableAdapters;
 using Xunit;
@@ -94,6 +95,34 @@ namespace DatabaseModel.Tests
             Insert(weighting, ("id", 1L), ("posted", false), ("lot_number", "L1"));
             Assert.Equal(1, Call(weighting, "Update", ("id", 1L), ("posted", true), ("lot_number", "L2"), ("Original_id", 1L), ("Original_posted", false), ("Original_lot_number", "L1")));
             Assert.Equal((true, "L2"), ((bool)weighting.GetData().Single()["posted"], (string)weighting.GetData().Single()["lot_number"]));
+        }
+
+        [Fact]
+        public void TableAdapterManagerWritesAddedThenChangedRowsOnItsConnection()
+        {
+            var data = new PUE71_HY_DataSet();
+            using (var tam = new PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters.TableAdapterManager())
+            {
+                tam.Connection = SQLiteHelper.GetConnection("Data Source=" + Path.Combine(dir, "pue71.dat"));
+                tam.OPERATORTableAdapter = new OPERATORTableAdapter();
+                tam.ENoYesTableAdapter = new ENoYesTableAdapter();
+                var op = data.OPERATOR.NewOPERATORRow();
+                op.id = tam.OPERATORTableAdapter.GetNextId().Value;
+                op["name"] = "Jan";
+                data.OPERATOR.AddOPERATORRow(op);
+                var no = data.ENoYes.NewENoYesRow();
+                no.id = 0;
+                no.name = "No";
+                data.ENoYes.AddENoYesRow(no);
+                Assert.Equal(2, tam.UpdateAll(data));
+
+                op["name"] = "Anna";
+                Assert.Equal(1, tam.UpdateAll(data));
+                Assert.Equal(System.Data.ConnectionState.Closed, tam.Connection.State);
+            }
+            Assert.Equal("Anna", (string)new OPERATORTableAdapter().GetData().Single()["name"]);
+            Assert.Equal(2L, new OPERATORTableAdapter().GetNextId());
+            Assert.Equal("No", (string)new ENoYesTableAdapter().GetData().Single()["name"]);
         }
     }
 }

@@ -42,6 +42,15 @@ namespace DatabaseModel.Common
 
         public TRow this[int index] => (TRow)Rows[index];
 
+        /// <summary>The designer's AddXRow(values...): a new row with the values in column order, added to the table.</summary>
+        protected TRow AddRow(params object[] values)
+        {
+            var row = (TRow)NewRow();
+            row.ItemArray = values;
+            Rows.Add(row);
+            return row;
+        }
+
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) =>
             (DataRow)Activator.CreateInstance(typeof(TRow), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { builder }, null);
 

@@ -9,7 +9,7 @@ namespace DatabaseModel.Common
     /// a designer table adapter (Adapter, Connection, CommandCollection, ClearBeforeFill, Fill, GetData,
     /// Update) over the commands SQLiteAdapterBuilder makes from the typed DataTable.
     /// </summary>
-    public abstract class SpecTableAdapter<TTable> : Component where TTable : DataTable, new()
+    public abstract class SpecTableAdapter<TTable> : Component, IManagedTableAdapter where TTable : DataTable, new()
     {
         private SQLiteDataAdapter _adapter;
         private SQLiteConnection _connection;
@@ -30,6 +30,10 @@ namespace DatabaseModel.Common
             get { if (_connection == null) _connection = new SQLiteConnection(ConnectionString); return _connection; }
             set { _connection = value; SQLiteAdapterBuilder.SetConnection(Adapter, CommandCollection, value); }
         }
+
+        SQLiteConnection IManagedTableAdapter.Connection { get => Connection; set => Connection = value; }
+
+        SQLiteDataAdapter IManagedTableAdapter.Adapter => Adapter;
 
         protected SQLiteCommand[] CommandCollection
         {

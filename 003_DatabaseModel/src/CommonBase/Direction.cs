@@ -6,6 +6,8 @@ namespace DatabaseModel.CommonBase
     public enum Direction
     {
         Download,
-        Upload
+        Upload,
+        // Names the callers read a download by (010 WLC_Device, R_Device).
+        GetFromScale = Download, Load = Download
     }
 }

@@ -47,6 +47,8 @@ namespace DatabaseModel.Helper
             LocalDb = 2,
             WLC = 3,
             R = 4,
+            // Name 010 PUEHY_Device reads the PUE7 HY database by.
+            HY_PUE7 = Pue7Hy10,
         }
 
         #endregion Enums

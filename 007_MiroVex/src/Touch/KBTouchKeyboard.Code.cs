@@ -137,7 +137,6 @@ namespace MiroVex.Touch
                     TextEditor.RemoveKey();
                     return true;
                 case Keys.Return:
-                    bOK_Click(this, EventArgs.Empty);
                     return true;
                 case Keys.Escape:
                     bCancel_Click(this, EventArgs.Empty);

@@ -176,7 +176,7 @@ namespace Display.PUEHY
     /// Copies one work-mode flag from Mastermoddost into its check box. This is the reverse
     /// direction of SetValueMD.
     /// </summary>
-    private void GetValueMD(Display.Model.EMode mod, MiroVex.KBCheckEdit control)
+    private void GetValueMD(EMode mod, MiroVex.KBCheckEdit control)
     {
       // Exceptions do not propagate, so one failing mode does not stop the others from being
       // loaded.
@@ -195,7 +195,7 @@ namespace Display.PUEHY
     /// <summary>
     /// Writes one work-mode check box back into Mastermoddost.
     /// </summary>
-    private void SetValueMD(Display.Model.EMode mod, MiroVex.KBCheckEdit control)
+    private void SetValueMD(EMode mod, MiroVex.KBCheckEdit control)
     {
       // Exceptions do not propagate out of the CheckedChanged handler.
       try

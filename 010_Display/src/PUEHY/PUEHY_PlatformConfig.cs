@@ -20,10 +20,10 @@ namespace Display.PUEHY
             this.ReportChanging = false;
             this.ProgLO = 0f;
             this.Range = 0f;
-            this.Port = ModuleParameters.EExtModulePorts.None;
+            this.Port = EExtModulePorts.None;
             this.Div1 = EDiv.D_0_001;
-            this.Unit = ModuleParameters.ECalibrUnit.g;
-            this.Type = Display.Model.ModuleParameters.EModuleType.Standard;
+            this.Unit = ECalibrUnit.g;
+            this.Type = EModuleType.Standard;
             this.ModuleAddress = 0;
             this.AddressIP = 0;
             this.PortIP = 0;
@@ -90,7 +90,7 @@ namespace Display.PUEHY
             // reads go on from wherever the stream now stands.
             try
             {
-                this.Port = (ModuleParameters.EExtModulePorts)r.ReadByte();
+                this.Port = (EExtModulePorts)r.ReadByte();
             }
             catch
             {
@@ -104,14 +104,14 @@ namespace Display.PUEHY
             }
             try
             {
-                this.Unit = (ModuleParameters.ECalibrUnit)r.ReadByte();
+                this.Unit = (ECalibrUnit)r.ReadByte();
             }
             catch
             {
             }
             try
             {
-                this.Type = (ModuleParameters.EModuleType)r.ReadByte();
+                this.Type = (EModuleType)r.ReadByte();
             }
             catch
             {
@@ -271,11 +271,11 @@ namespace Display.PUEHY
             }
         }
 
-        public ModuleParameters.EExtModulePorts Port
+        public EExtModulePorts Port
         {
             get
             {
-                return (ModuleParameters.EExtModulePorts)this[MemberName.GetMemberName(this, x => x.Port)].Value;
+                return (EExtModulePorts)this[MemberName.GetMemberName(this, x => x.Port)].Value;
             }
             set
             {
@@ -296,11 +296,11 @@ namespace Display.PUEHY
             }
         }
 
-        public ModuleParameters.ECalibrUnit Unit
+        public ECalibrUnit Unit
         {
             get
             {
-                return (ModuleParameters.ECalibrUnit)this[MemberName.GetMemberName(this, x => x.Unit)].Value;
+                return (ECalibrUnit)this[MemberName.GetMemberName(this, x => x.Unit)].Value;
             }
             set
             {
@@ -309,11 +309,11 @@ namespace Display.PUEHY
         }
 
 
-        public Display.Model.ModuleParameters.EModuleType Type
+        public EModuleType Type
         {
             get
             {
-                return (Display.Model.ModuleParameters.EModuleType)this[MemberName.GetMemberName(this, x => x.Type)].Value;
+                return (EModuleType)this[MemberName.GetMemberName(this, x => x.Type)].Value;
             }
             set
             {

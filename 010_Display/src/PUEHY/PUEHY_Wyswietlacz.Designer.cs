@@ -68,10 +68,10 @@ namespace Display.PUEHY
         private MiroVex.KBCheckEdit kbCheckEditRozmiarWykresu3;
         private MiroVex.KBCheckEdit kbCheckEditRozmiarWykresu2;
         private MiroVex.KBCheckEdit kbCheckEditRozmiarWykresu1;
-#endif
 
         private EMode mode;
         private int numer;
+#endif
 
         public override void Reload()
         {

@@ -82,13 +82,38 @@ namespace Pue7.DataBase {
     public enum ETransactionStatus : byte { Ustawienia = 0, Wazenie = 1, Zakonczona = 2 };
 
     [Flags]
-    public enum EStatusKontroliKTP : byte { OK = 0, ErrorT1 = 1, ErrorT2 = 2, ErrorAvg = 4, ErrorInterrupted = 8 };
+    public enum EStatusKontroliKTP : byte { OK = 0, ErrorT1 = 1, ErrorT2 = 2, ErrorAvg = 4, ErrorInterrupted = 8, Error2T1 = ErrorT2, ErrorAverage = ErrorAvg };
     [Flags]
     public enum EStatusKontroliKTPNet : byte { OK = 0, ErrorT1 = 1, ErrorT2 = 2, ErrorAvg = 4, ErrorInterrupted = 8,
-        ErrorT1Plus = 16, ErrorT2Plus = 32, ErrorAvgPlus = 64, ErrorQualifying = 128};
+        ErrorT1Plus = 16, ErrorT2Plus = 32, ErrorAvgPlus = 64, ErrorQualifying = 128,
+        /// <summary>Names under which the callers read these members.</summary>
+        Ok = OK,
+        ErrorNt = ErrorT1,
+        ErrorT1Ds = ErrorT1,
+        ErrorT1Rs = ErrorQualifying,
+        Error2Nt = ErrorT2,
+        Error2T1 = ErrorT2,
+        ErrorAverage = ErrorAvg,
+        ErrorNtPlus = ErrorT1Plus,
+        ErrorT1PlusDs = ErrorT1Plus,
+        Error2NtPlus = ErrorT2Plus,
+        Error2T1Plus = ErrorT2Plus,
+        ErrorAveragePlus = ErrorAvgPlus,
+        ErrorBiasRange = ErrorAvgPlus};
     [Flags]
     public enum EWarningStatusKTPNet : byte { OK = 0, WarningT1 = 1, WarningT2 = 2, WarningAvg = 4,
-        WarningT1Plus = 8, WarningT2Plus = 16, WarningAvgPlus = 32, WarningQualifying = 64};
+        WarningT1Plus = 8, WarningT2Plus = 16, WarningAvgPlus = 32, WarningQualifying = 64,
+        /// <summary>Names under which the callers read these members.</summary>
+        WarningNt = WarningT1,
+        Warning2Nt = WarningT2,
+        Warning2T1 = WarningT2,
+        WarningNtPlus = WarningT1Plus,
+        Warning2NtPlus = WarningT2Plus,
+        Warning2T1Plus = WarningT2Plus,
+        WarningAverage = WarningAvg,
+        WarningAverageOdchStand = WarningAvg,
+        WarningAveragePlus = WarningAvgPlus,
+        WarningAverageBias = WarningAvgPlus};
     /// <summary>
     /// This one is not Flags: it stores a single outcome, so 3 means ErrorT1 and not ErrorAvg with
     /// ErrorAvgPlus.
@@ -101,7 +126,7 @@ namespace Pue7.DataBase {
     public enum ETransactionDirection : byte { InDirection = 0, OutDirection = 1 };
 
     public enum EStatusKontrolaTabl : byte { EUnfinished = 0, EUserInterrupted = 1, EFinished = 2 };
-    public enum EStatusKomparacji : int { EUnfinished = 0, EUserInterrupted = 1, EFinished = 2 };
+    public enum EStatusKomparacji : int { EUnfinished = 0, EUserInterrupted = 1, EFinished = 2, Przerwany = EUserInterrupted, Zakonczony = EFinished };
 
 
 
@@ -109,7 +134,7 @@ namespace Pue7.DataBase {
     /// Jednostki w karcie ktp
     /// </summary>
     public enum EUnitKTP : byte { g = 0, ml = 1 };
-    public enum ETypOdchylki : byte { masowa = 0, procentowa = 1 };
+    public enum ETypOdchylki : byte { masowa = 0, procentowa = 1, Jednostkowa = masowa, kgNominalna = masowa, wyrazona_w_jednostkach_wagowych = masowa };
 
     /// <summary>
     /// Values are stored as bytes, so new currencies go at the end; inserting one would move every

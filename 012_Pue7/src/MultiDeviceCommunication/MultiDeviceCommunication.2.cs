@@ -34,7 +34,9 @@ namespace Pue7.MultiDeviceCommunication {
         start = 1,
         error = 2,
         nieuzywanaWartoscEnum = 3,
-        commError = 4
+        commError = 4,
+        /// <summary>Names under which the callers read these members.</summary>
+        end = stop
     };
     public enum DosageStatus : int {
         STOP=0,
@@ -98,6 +100,9 @@ namespace Pue7.MultiDeviceCommunication {
         Przerwany = 4,
         PostawOdwaznikWKolejnymPunkcie = 5,
         NieznanyBlad = 6,
+        /// <summary>Names under which the callers read these members.</summary>
+        OK = Ok,
+        Poprawny = Ok
     }
     public enum EZerTarStatus : int {
         Error = -1,
@@ -105,7 +110,9 @@ namespace Pue7.MultiDeviceCommunication {
         InProcess = 1,
         ExceededRange = 2,
         ExceededTime = 3,
-        Interrupted = 4
+        Interrupted = 4,
+        /// <summary>Names under which the callers read these members.</summary>
+        Succeed = OK
     };
     public enum ERange : byte {
         Range1 = 0,

@@ -26,7 +26,9 @@ namespace Pue7.MultiDeviceCommunication {
 	nonStandard=128,
 	ml=252, 
         pcs=253, percent=254,
-        NoUnit=255 	// default value when not applicable - 255
+        NoUnit=255, 	// default value when not applicable - 255
+        /// <summary>Names under which the callers read these members.</summary>
+        Gram = g
     };
 
 

@@ -89,6 +89,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictDensityMethodDataTable() : base("DictDensityMethod",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictDensityMethodDataTable(DataTable table) : base(table) { }
+            public DictDensityMethodRow AddDictDensityMethodRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictDensityMethodRow : DataRow { internal DictDensityMethodRow(DataRowBuilder rb) : base(rb) { } }
@@ -98,6 +99,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictDensityUnitDataTable() : base("DictDensityUnit",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictDensityUnitDataTable(DataTable table) : base(table) { }
+            public DictDensityUnitRow AddDictDensityUnitRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictDensityUnitRow : DataRow { internal DictDensityUnitRow(DataRowBuilder rb) : base(rb) { } }
@@ -107,6 +109,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictFluidDataTable() : base("DictFluid",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictFluidDataTable(DataTable table) : base(table) { }
+            public DictFluidRow AddDictFluidRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictFluidRow : DataRow { internal DictFluidRow(DataRowBuilder rb) : base(rb) { } }
@@ -116,33 +119,52 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictKtpModeDataTable() : base("DictKtpMode",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictKtpModeDataTable(DataTable table) : base(table) { }
+            public DictKtpModeRow AddDictKtpModeRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictKtpModeRow : DataRow { internal DictKtpModeRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictKtpModeRow : DataRow
+        {
+            internal DictKtpModeRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictKtpUnitDataTable : SpecTable<DictKtpUnitRow>
         {
             public DictKtpUnitDataTable() : base("DictKtpUnit",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictKtpUnitDataTable(DataTable table) : base(table) { }
+            public DictKtpUnitRow AddDictKtpUnitRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictKtpUnitRow : DataRow { internal DictKtpUnitRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictKtpUnitRow : DataRow
+        {
+            internal DictKtpUnitRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictLandrynkiDataTable : SpecTable<DictLandrynkiRow>
         {
             public DictLandrynkiDataTable() : base("DictLandrynki",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictLandrynkiDataTable(DataTable table) : base(table) { }
+            public DictLandrynkiRow AddDictLandrynkiRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictLandrynkiRow : DataRow { internal DictLandrynkiRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictLandrynkiRow : DataRow
+        {
+            internal DictLandrynkiRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictMicroWeightStatusDataTable : SpecTable<DictMicroWeightStatusRow>
         {
             public DictMicroWeightStatusDataTable() : base("DictMicroWeightStatus",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictMicroWeightStatusDataTable(DataTable table) : base(table) { }
+            public DictMicroWeightStatusRow AddDictMicroWeightStatusRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictMicroWeightStatusRow : DataRow { internal DictMicroWeightStatusRow(DataRowBuilder rb) : base(rb) { } }
@@ -152,33 +174,52 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictLanguageDataTable() : base("DictLanguage",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictLanguageDataTable(DataTable table) : base(table) { }
+            public DictLanguageRow AddDictLanguageRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictLanguageRow : DataRow { internal DictLanguageRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictLanguageRow : DataRow
+        {
+            internal DictLanguageRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictModeDataTable : SpecTable<DictModeRow>
         {
             public DictModeDataTable() : base("DictMode",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictModeDataTable(DataTable table) : base(table) { }
+            public DictModeRow AddDictModeRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictModeRow : DataRow { internal DictModeRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictModeRow : DataRow
+        {
+            internal DictModeRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictPermissionDataTable : SpecTable<DictPermissionRow>
         {
             public DictPermissionDataTable() : base("DictPermission",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictPermissionDataTable(DataTable table) : base(table) { }
+            public DictPermissionRow AddDictPermissionRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictPermissionRow : DataRow { internal DictPermissionRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictPermissionRow : DataRow
+        {
+            internal DictPermissionRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictPipetteControlResultDataTable : SpecTable<DictPipetteControlResultRow>
         {
             public DictPipetteControlResultDataTable() : base("DictPipetteControlResult",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictPipetteControlResultDataTable(DataTable table) : base(table) { }
+            public DictPipetteControlResultRow AddDictPipetteControlResultRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictPipetteControlResultRow : DataRow { internal DictPipetteControlResultRow(DataRowBuilder rb) : base(rb) { } }
@@ -188,15 +229,22 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictPipetteTypeDataTable() : base("DictPipetteType",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictPipetteTypeDataTable(DataTable table) : base(table) { }
+            public DictPipetteTypeRow AddDictPipetteTypeRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictPipetteTypeRow : DataRow { internal DictPipetteTypeRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictPipetteTypeRow : DataRow
+        {
+            internal DictPipetteTypeRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictStatusKontrolaTablDataTable : SpecTable<DictStatusKontrolaTablRow>
         {
             public DictStatusKontrolaTablDataTable() : base("DictStatusKontrolaTabl",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictStatusKontrolaTablDataTable(DataTable table) : base(table) { }
+            public DictStatusKontrolaTablRow AddDictStatusKontrolaTablRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictStatusKontrolaTablRow : DataRow { internal DictStatusKontrolaTablRow(DataRowBuilder rb) : base(rb) { } }
@@ -206,6 +254,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictStatusKontroliKTPDataTable() : base("DictStatusKontroliKTP",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictStatusKontroliKTPDataTable(DataTable table) : base(table) { }
+            public DictStatusKontroliKTPRow AddDictStatusKontroliKTPRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictStatusKontroliKTPRow : DataRow { internal DictStatusKontroliKTPRow(DataRowBuilder rb) : base(rb) { } }
@@ -215,6 +264,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictStatusRecepturyDataTable() : base("DictStatusReceptury",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictStatusRecepturyDataTable(DataTable table) : base(table) { }
+            public DictStatusRecepturyRow AddDictStatusRecepturyRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictStatusRecepturyRow : DataRow { internal DictStatusRecepturyRow(DataRowBuilder rb) : base(rb) { } }
@@ -224,15 +274,22 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictStatusWypoziomowaniaDataTable() : base("DictStatusWypoziomowania",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictStatusWypoziomowaniaDataTable(DataTable table) : base(table) { }
+            public DictStatusWypoziomowaniaRow AddDictStatusWypoziomowaniaRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictStatusWypoziomowaniaRow : DataRow { internal DictStatusWypoziomowaniaRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictStatusWypoziomowaniaRow : DataRow
+        {
+            internal DictStatusWypoziomowaniaRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictTypKontroliKTPDataTable : SpecTable<DictTypKontroliKTPRow>
         {
             public DictTypKontroliKTPDataTable() : base("DictTypKontroliKTP",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictTypKontroliKTPDataTable(DataTable table) : base(table) { }
+            public DictTypKontroliKTPRow AddDictTypKontroliKTPRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictTypKontroliKTPRow : DataRow { internal DictTypKontroliKTPRow(DataRowBuilder rb) : base(rb) { } }
@@ -242,6 +299,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictUnitDataTable() : base("DictUnit",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictUnitDataTable(DataTable table) : base(table) { }
+            public DictUnitRow AddDictUnitRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictUnitRow : DataRow { internal DictUnitRow(DataRowBuilder rb) : base(rb) { } }
@@ -251,15 +309,22 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictVolumeTypeDataTable() : base("DictVolumeType",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictVolumeTypeDataTable(DataTable table) : base(table) { }
+            public DictVolumeTypeRow AddDictVolumeTypeRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictVolumeTypeRow : DataRow { internal DictVolumeTypeRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictVolumeTypeRow : DataRow
+        {
+            internal DictVolumeTypeRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictWazRoznStatusProbkiDataTable : SpecTable<DictWazRoznStatusProbkiRow>
         {
             public DictWazRoznStatusProbkiDataTable() : base("DictWazRoznStatusProbki",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictWazRoznStatusProbkiDataTable(DataTable table) : base(table) { }
+            public DictWazRoznStatusProbkiRow AddDictWazRoznStatusProbkiRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictWazRoznStatusProbkiRow : DataRow { internal DictWazRoznStatusProbkiRow(DataRowBuilder rb) : base(rb) { } }
@@ -269,6 +334,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictWSKontrolaMasyPoczatkowejDataTable() : base("DictWSKontrolaMasyPoczatkowej",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictWSKontrolaMasyPoczatkowejDataTable(DataTable table) : base(table) { }
+            public DictWSKontrolaMasyPoczatkowejRow AddDictWSKontrolaMasyPoczatkowejRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictWSKontrolaMasyPoczatkowejRow : DataRow { internal DictWSKontrolaMasyPoczatkowejRow(DataRowBuilder rb) : base(rb) { } }
@@ -278,6 +344,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictWSProfilTypDataTable() : base("DictWSProfilTyp",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictWSProfilTypDataTable(DataTable table) : base(table) { }
+            public DictWSProfilTypRow AddDictWSProfilTypRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictWSProfilTypRow : DataRow { internal DictWSProfilTypRow(DataRowBuilder rb) : base(rb) { } }
@@ -287,6 +354,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictWSSposobZakonczeniaDataTable() : base("DictWSSposobZakonczenia",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictWSSposobZakonczeniaDataTable(DataTable table) : base(table) { }
+            public DictWSSposobZakonczeniaRow AddDictWSSposobZakonczeniaRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictWSSposobZakonczeniaRow : DataRow { internal DictWSSposobZakonczeniaRow(DataRowBuilder rb) : base(rb) { } }
@@ -296,6 +364,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictWSStatusDataTable() : base("DictWSStatus",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictWSStatusDataTable(DataTable table) : base(table) { }
+            public DictWSStatusRow AddDictWSStatusRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictWSStatusRow : DataRow { internal DictWSStatusRow(DataRowBuilder rb) : base(rb) { } }
@@ -305,9 +374,15 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictWsUnitDataTable() : base("DictWsUnit",
                 "ID:l* Name:s! DisplayName:s") { }
             internal DictWsUnitDataTable(DataTable table) : base(table) { }
+            public DictWsUnitRow AddDictWsUnitRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictWsUnitRow : DataRow { internal DictWsUnitRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictWsUnitRow : DataRow
+        {
+            internal DictWsUnitRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class EtykietyDataTable : SpecTable<EtykietyRow>
         {
@@ -569,6 +644,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictEOperationTypeDataTable() : base("DictEOperationType",
                 "ID:l* name:s displayText:s") { }
             internal DictEOperationTypeDataTable(DataTable table) : base(table) { }
+            public DictEOperationTypeRow AddDictEOperationTypeRow(long ID, string name, string displayText) => AddRow(ID, name, displayText);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictEOperationTypeRow : DataRow { internal DictEOperationTypeRow(DataRowBuilder rb) : base(rb) { } }
@@ -578,6 +654,7 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictETableDataTable() : base("DictETable",
                 "ID:l* name:s displayText:s") { }
             internal DictETableDataTable(DataTable table) : base(table) { }
+            public DictETableRow AddDictETableRow(long ID, string name, string displayText) => AddRow(ID, name, displayText);
             public DataColumn IDColumn => Columns["ID"];
         }
         public partial class DictETableRow : DataRow { internal DictETableRow(DataRowBuilder rb) : base(rb) { } }
@@ -599,27 +676,50 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictTrybProgowTDataTable() : base("DictTrybProgowT",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictTrybProgowTDataTable(DataTable table) : base(table) { }
+            public DictTrybProgowTRow AddDictTrybProgowTRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictTrybProgowTRow : DataRow { internal DictTrybProgowTRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictTrybProgowTRow : DataRow
+        {
+            internal DictTrybProgowTRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class DictTrybSredniejKTPDataTable : SpecTable<DictTrybSredniejKTPRow>
         {
             public DictTrybSredniejKTPDataTable() : base("DictTrybSredniejKTP",
                 "ID:l* Name:s DisplayName:s") { }
             internal DictTrybSredniejKTPDataTable(DataTable table) : base(table) { }
+            public DictTrybSredniejKTPRow AddDictTrybSredniejKTPRow(long ID, string Name, string DisplayName) => AddRow(ID, Name, DisplayName);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictTrybSredniejKTPRow : DataRow { internal DictTrybSredniejKTPRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictTrybSredniejKTPRow : DataRow
+        {
+            internal DictTrybSredniejKTPRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string DisplayName { get => (string)this["DisplayName"]; set => this["DisplayName"] = value; }
+        }
 
         public partial class WazRoznProbkaDataTable : SpecTable<WazRoznProbkaRow>
         {
             public WazRoznProbkaDataTable() : base("WazRoznProbka",
                 "Name:s Tara:d Temperatura:f Wilgotnosc:f Cisnienie:f IDWazRoznStatusProbki:l") { }
             internal WazRoznProbkaDataTable(DataTable table) : base(table) { }
+            public WazRoznProbkaRow NewWazRoznProbkaRow() => (WazRoznProbkaRow)NewRow();
+            public void AddWazRoznProbkaRow(WazRoznProbkaRow row) => Rows.Add(row);
             public DataColumn IDWazRoznStatusProbkiColumn => Columns["IDWazRoznStatusProbki"];
         }
-        public partial class WazRoznProbkaRow : DataRow { internal WazRoznProbkaRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class WazRoznProbkaRow : DataRow
+        {
+            internal WazRoznProbkaRow(DataRowBuilder rb) : base(rb) { }
+            public string Name { get => (string)this["Name"]; set => this["Name"] = value; }
+            public double Tara { get => (double)this["Tara"]; set => this["Tara"] = value; }
+            public float Temperatura { get => (float)this["Temperatura"]; set => this["Temperatura"] = value; }
+            public float Wilgotnosc { get => (float)this["Wilgotnosc"]; set => this["Wilgotnosc"] = value; }
+            public float Cisnienie { get => (float)this["Cisnienie"]; set => this["Cisnienie"] = value; }
+            public long IDWazRoznStatusProbki { get => (long)this["IDWazRoznStatusProbki"]; set => this["IDWazRoznStatusProbki"] = value; }
+        }
 
         public partial class WeighingDataTable : SpecTable<WeighingRow>
         {
@@ -652,9 +752,15 @@ namespace DatabaseModel.GARLEVIA.DataSet
             public DictMetodaKTPDataTable() : base("DictMetodaKTP",
                 "ID:l* name:s displayText:s") { }
             internal DictMetodaKTPDataTable(DataTable table) : base(table) { }
+            public DictMetodaKTPRow AddDictMetodaKTPRow(long ID, string name, string displayText) => AddRow(ID, name, displayText);
             public DataColumn IDColumn => Columns["ID"];
         }
-        public partial class DictMetodaKTPRow : DataRow { internal DictMetodaKTPRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class DictMetodaKTPRow : DataRow
+        {
+            internal DictMetodaKTPRow(DataRowBuilder rb) : base(rb) { }
+            public long ID { get => (long)this["ID"]; set => this["ID"] = value; }
+            public string displayText { get => (string)this["displayText"]; set => this["displayText"] = value; }
+        }
 
         public partial class PipetyDataTable : SpecTable<PipetyRow>
         {

@@ -5,7 +5,9 @@ namespace DatabaseModel.GARLEVIA.GUI
     public enum Direction
     {
         Download,
-        Upload
+        Upload,
+        // Names the callers read the same directions by (010 GARLEVIA_Device).
+        FromScale = Download, ToScale = Upload
     }
 
     /// <summary>
@@ -22,6 +24,8 @@ namespace DatabaseModel.GARLEVIA.GUI
         // Names the callers read the same flags by (SQLiteHelper, GetSetScaleDatabaseXtraForm).
         ReadUserData = Database, TablesOnly = Database,
         ReadCfrData = CFR, CFRT = CFR,
-        ReadReportData = Reports
+        ReadReportData = Reports,
+        // Names 010 GARLEVIA_Device reads: dictionaries and user tables, CFR tables, report tables.
+        ReadAllDictionaries = Database, ReadDatabase = CFR, ReadWariableTables = Reports
     }
 }

@@ -97,6 +97,12 @@ namespace DatabaseModel.GARLEVIA.GUI
             this.Close();
         }
 
+        /// <summary>Transfer without a CFR date range (010 GARLEVIA_Device sends the database this way).</summary>
+        public GetSetScaleDatabaseXtraForm(string connectionString, Direction direction, HY4_DataSet dataSet)
+            : this(connectionString, direction, dataSet, null, null)
+        {
+        }
+
         /// <summary>
         /// The chained constructor runs first; this replaces its ReadFromScale.All default.
         /// </summary>
@@ -210,11 +216,14 @@ namespace DatabaseModel.GARLEVIA.GUI
                 statusLabel.Text = "{4} {0}: {1} z {2} - {3}".FormatEx(tableName, progress.Value, progress.Max, ex, table);
         }
 
+        /// <summary>The direction's own name; ToString could give an alias sharing its value (FromScale, ToScale).</summary>
+        private string DirectionName => _direction == Direction.Download ? nameof(Direction.Download) : nameof(Direction.Upload);
+
         void _dbManager_Disconnected()
         {
             // The key is built from the enum name, e.g. Direction.Download gives
             // "DatabaseModel.Download".
-            var text = Slownik.Translate("DatabaseModel." + _direction, false);
+            var text = Slownik.Translate("DatabaseModel." + DirectionName, false);
             text = text + " - " + Slownik.Translate("DatabaseModel.Disconnected", false);
 
             if (this.InvokeRequired)
@@ -224,7 +233,7 @@ namespace DatabaseModel.GARLEVIA.GUI
         }
         void _dbManager_Connected()
         {
-            var text = Slownik.Translate("DatabaseModel." + _direction, false);
+            var text = Slownik.Translate("DatabaseModel." + DirectionName, false);
             text = text + " - " + Slownik.Translate("DatabaseModel.Connected", false);
 
             if (this.InvokeRequired)

@@ -142,7 +142,11 @@ namespace DatabaseModel.PUE7_HY.DataSet
 
         public delegate void ARTICLERowChangeEventHandler(object sender, ARTICLERowChangeEvent e);
 
-        public partial class ARTICLERow : DataRow { internal ARTICLERow(DataRowBuilder rb) : base(rb) { } }
+        public partial class ARTICLERow : DataRow
+        {
+            internal ARTICLERow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public class ARTICLERowChangeEvent : EventArgs
         {
@@ -172,6 +176,8 @@ namespace DatabaseModel.PUE7_HY.DataSet
 
             public ESredniaRow NewESredniaRow() => (ESredniaRow)NewRow();
 
+            public void AddESredniaRow(ESredniaRow row) => Rows.Add(row);
+
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new ESredniaRow(builder);
 
             protected override Type GetRowType() => typeof(ESredniaRow);
@@ -189,7 +195,13 @@ namespace DatabaseModel.PUE7_HY.DataSet
 
         public delegate void ESredniaRowChangeEventHandler(object sender, ESredniaRowChangeEvent e);
 
-        public partial class ESredniaRow : DataRow { internal ESredniaRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class ESredniaRow : DataRow
+        {
+            internal ESredniaRow(DataRowBuilder rb) : base(rb) { }
+            public byte id { get => (byte)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string nameDisplay { get => (string)this["nameDisplay"]; set => this["nameDisplay"] = value; }
+        }
 
         public class ESredniaRowChangeEvent : EventArgs
         {
@@ -203,40 +215,74 @@ namespace DatabaseModel.PUE7_HY.DataSet
             public EUnitKTPDataTable() : base("EUnitKTP",
                 "id:b* name:s displayName:s") { }
             internal EUnitKTPDataTable(DataTable table) : base(table) { }
+            public EUnitKTPRow NewEUnitKTPRow() => (EUnitKTPRow)NewRow();
+            public void AddEUnitKTPRow(EUnitKTPRow row) => Rows.Add(row);
         }
-        public partial class EUnitKTPRow : DataRow { internal EUnitKTPRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class EUnitKTPRow : DataRow
+        {
+            internal EUnitKTPRow(DataRowBuilder rb) : base(rb) { }
+            public byte id { get => (byte)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string displayName { get => (string)this["displayName"]; set => this["displayName"] = value; }
+        }
 
         public partial class PACKAGEDataTable : SpecTable<PACKAGERow>
         {
             public PACKAGEDataTable() : base("PACKAGE",
                 "id:l* name:s code:s mass:m") { }
             internal PACKAGEDataTable(DataTable table) : base(table) { }
+            public PACKAGERow NewPACKAGERow() => (PACKAGERow)NewRow();
+            public void AddPACKAGERow(PACKAGERow row) => Rows.Add(row);
         }
-        public partial class PACKAGERow : DataRow { internal PACKAGERow(DataRowBuilder rb) : base(rb) { } }
+        public partial class PACKAGERow : DataRow
+        {
+            internal PACKAGERow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class EWalutaDataTable : SpecTable<EWalutaRow>
         {
             public EWalutaDataTable() : base("EWaluta",
                 "id:b* name:s nameDisplay:s") { }
             internal EWalutaDataTable(DataTable table) : base(table) { }
+            public EWalutaRow NewEWalutaRow() => (EWalutaRow)NewRow();
+            public void AddEWalutaRow(EWalutaRow row) => Rows.Add(row);
         }
-        public partial class EWalutaRow : DataRow { internal EWalutaRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class EWalutaRow : DataRow
+        {
+            internal EWalutaRow(DataRowBuilder rb) : base(rb) { }
+            public byte id { get => (byte)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string nameDisplay { get => (string)this["nameDisplay"]; set => this["nameDisplay"] = value; }
+        }
 
         public partial class UNIV_VARDataTable : SpecTable<UNIV_VARRow>
         {
             public UNIV_VARDataTable() : base("UNIV_VAR",
                 "id:l* name:s value:l code:s") { }
             internal UNIV_VARDataTable(DataTable table) : base(table) { }
+            public UNIV_VARRow NewUNIV_VARRow() => (UNIV_VARRow)NewRow();
+            public void AddUNIV_VARRow(UNIV_VARRow row) => Rows.Add(row);
         }
-        public partial class UNIV_VARRow : DataRow { internal UNIV_VARRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class UNIV_VARRow : DataRow
+        {
+            internal UNIV_VARRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class OPERATORDataTable : SpecTable<OPERATORRow>
         {
             public OPERATORDataTable() : base("OPERATOR",
                 "id:l* name:s code:s password:s permission:l card_number:s traceability_id:l mode:l auto_mode:B") { }
             internal OPERATORDataTable(DataTable table) : base(table) { }
+            public OPERATORRow NewOPERATORRow() => (OPERATORRow)NewRow();
+            public void AddOPERATORRow(OPERATORRow row) => Rows.Add(row);
         }
-        public partial class OPERATORRow : DataRow { internal OPERATORRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class OPERATORRow : DataRow
+        {
+            internal OPERATORRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class RECIPE_DETAILSDataTable : SpecTable<RECIPE_DETAILSRow>
         {
@@ -289,16 +335,28 @@ namespace DatabaseModel.PUE7_HY.DataSet
             public WAREHOUSEDataTable() : base("WAREHOUSE",
                 "id:l* name:s code:s description:s") { }
             internal WAREHOUSEDataTable(DataTable table) : base(table) { }
+            public WAREHOUSERow NewWAREHOUSERow() => (WAREHOUSERow)NewRow();
+            public void AddWAREHOUSERow(WAREHOUSERow row) => Rows.Add(row);
         }
-        public partial class WAREHOUSERow : DataRow { internal WAREHOUSERow(DataRowBuilder rb) : base(rb) { } }
+        public partial class WAREHOUSERow : DataRow
+        {
+            internal WAREHOUSERow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class LABELDataTable : SpecTable<LABELRow>
         {
             public LABELDataTable() : base("LABEL",
                 "id:l* name:s code:s template:s printer1:B printer2:B printer3:B image:y") { }
             internal LABELDataTable(DataTable table) : base(table) { }
+            public LABELRow NewLABELRow() => (LABELRow)NewRow();
+            public void AddLABELRow(LABELRow row) => Rows.Add(row);
         }
-        public partial class LABELRow : DataRow { internal LABELRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class LABELRow : DataRow
+        {
+            internal LABELRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class ConfigDataTable : SpecTable<ConfigRow>
         {
@@ -313,8 +371,16 @@ namespace DatabaseModel.PUE7_HY.DataSet
             public ETypOdchylkiDataTable() : base("ETypOdchylki",
                 "id:b* name:s nameDisplay:s") { }
             internal ETypOdchylkiDataTable(DataTable table) : base(table) { }
+            public ETypOdchylkiRow NewETypOdchylkiRow() => (ETypOdchylkiRow)NewRow();
+            public void AddETypOdchylkiRow(ETypOdchylkiRow row) => Rows.Add(row);
         }
-        public partial class ETypOdchylkiRow : DataRow { internal ETypOdchylkiRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class ETypOdchylkiRow : DataRow
+        {
+            internal ETypOdchylkiRow(DataRowBuilder rb) : base(rb) { }
+            public byte id { get => (byte)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string nameDisplay { get => (string)this["nameDisplay"]; set => this["nameDisplay"] = value; }
+        }
 
         public partial class ACT_OPERDataTable : SpecTable<ACT_OPERRow>
         {
@@ -330,48 +396,92 @@ namespace DatabaseModel.PUE7_HY.DataSet
                 "id:l+ type:s type_etxt:s time:t oper_name:s oper_id:l rec_id:l rec_name:s table_name:s table_etxt:s "
                 + "column_name:s column_etxt:s old_value:s new_value:s old_id:l new_id:l EXTERNAL_SOURCE:B!") { }
             internal CFR_LOGSDataTable(DataTable table) : base(table) { }
+            public CFR_LOGSRow NewCFR_LOGSRow() => (CFR_LOGSRow)NewRow();
+            public void AddCFR_LOGSRow(CFR_LOGSRow row) => Rows.Add(row);
         }
-        public partial class CFR_LOGSRow : DataRow { internal CFR_LOGSRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class CFR_LOGSRow : DataRow
+        {
+            internal CFR_LOGSRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class CUSTOMERDataTable : SpecTable<CUSTOMERRow>
         {
             public CUSTOMERDataTable() : base("CUSTOMER",
                 "id:l* name:s code:s nip:s address:s postal_code:s discount:l city:s label_id:l") { }
             internal CUSTOMERDataTable(DataTable table) : base(table) { }
+            public CUSTOMERRow NewCUSTOMERRow() => (CUSTOMERRow)NewRow();
+            public void AddCUSTOMERRow(CUSTOMERRow row) => Rows.Add(row);
         }
-        public partial class CUSTOMERRow : DataRow { internal CUSTOMERRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class CUSTOMERRow : DataRow
+        {
+            internal CUSTOMERRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+        }
 
         public partial class ETypKontroliKTPDataTable : SpecTable<ETypKontroliKTPRow>
         {
             public ETypKontroliKTPDataTable() : base("ETypKontroliKTP",
                 "id:b* name:s displayText:s") { }
             internal ETypKontroliKTPDataTable(DataTable table) : base(table) { }
+            public ETypKontroliKTPRow NewETypKontroliKTPRow() => (ETypKontroliKTPRow)NewRow();
+            public void AddETypKontroliKTPRow(ETypKontroliKTPRow row) => Rows.Add(row);
         }
-        public partial class ETypKontroliKTPRow : DataRow { internal ETypKontroliKTPRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class ETypKontroliKTPRow : DataRow
+        {
+            internal ETypKontroliKTPRow(DataRowBuilder rb) : base(rb) { }
+            public byte id { get => (byte)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string displayText { get => (string)this["displayText"]; set => this["displayText"] = value; }
+        }
 
         public partial class ENoYesDataTable : SpecTable<ENoYesRow>
         {
             public ENoYesDataTable() : base("ENoYes",
                 "id:b* name:s displayName:s") { }
             internal ENoYesDataTable(DataTable table) : base(table) { }
+            public ENoYesRow NewENoYesRow() => (ENoYesRow)NewRow();
+            public void AddENoYesRow(ENoYesRow row) => Rows.Add(row);
         }
-        public partial class ENoYesRow : DataRow { internal ENoYesRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class ENoYesRow : DataRow
+        {
+            internal ENoYesRow(DataRowBuilder rb) : base(rb) { }
+            public byte id { get => (byte)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string displayName { get => (string)this["displayName"]; set => this["displayName"] = value; }
+        }
 
         public partial class EPermissionDataTable : SpecTable<EPermissionRow>
         {
             public EPermissionDataTable() : base("EPermission",
                 "id:l* name:s displayName:s") { }
             internal EPermissionDataTable(DataTable table) : base(table) { }
+            public EPermissionRow NewEPermissionRow() => (EPermissionRow)NewRow();
+            public void AddEPermissionRow(EPermissionRow row) => Rows.Add(row);
         }
-        public partial class EPermissionRow : DataRow { internal EPermissionRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class EPermissionRow : DataRow
+        {
+            internal EPermissionRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string displayName { get => (string)this["displayName"]; set => this["displayName"] = value; }
+        }
 
         public partial class EModeDataTable : SpecTable<EModeRow>
         {
             public EModeDataTable() : base("EMode",
                 "id:l* name:s displayName:s") { }
             internal EModeDataTable(DataTable table) : base(table) { }
+            public EModeRow NewEModeRow() => (EModeRow)NewRow();
+            public void AddEModeRow(EModeRow row) => Rows.Add(row);
         }
-        public partial class EModeRow : DataRow { internal EModeRow(DataRowBuilder rb) : base(rb) { } }
+        public partial class EModeRow : DataRow
+        {
+            internal EModeRow(DataRowBuilder rb) : base(rb) { }
+            public long id { get => (long)this["id"]; set => this["id"] = value; }
+            public string name { get => (string)this["name"]; set => this["name"] = value; }
+            public string displayName { get => (string)this["displayName"]; set => this["displayName"] = value; }
+        }
 
         public partial class LogsDataTable : SpecTable<LogsRow>
         {

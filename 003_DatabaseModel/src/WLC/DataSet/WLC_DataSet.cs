@@ -1,4 +1,4 @@
-// Written in place of the missing WLC_DataSet and its Alibi table adapter, from the CREATE script
+// Written in place of the missing WLC_DataSet, its Alibi table adapter and TableAdapterManager, from the CREATE script
 // CreateWLCScript in Helper/SQLiteHelper.cs.
 using System.Data;
 using DatabaseModel.Common;
@@ -30,5 +30,14 @@ namespace DatabaseModel.WLC.DataSet.WLC_DataSetTableAdapters
     public partial class AlibiTableAdapter : SpecTableAdapter<WLC_DataSet.AlibiDataTable>
     {
         protected override string ConnectionString => Settings.Default.wlcConnectionString;
+    }
+
+    /// <summary>Coordinates the adapters of WLC_DataSet in one UpdateAll.</summary>
+    public partial class TableAdapterManager : SpecTableAdapterManager<WLC_DataSet>
+    {
+        public AlibiTableAdapter AlibiTableAdapter { get; set; }
+
+        internal override System.Collections.Generic.IEnumerable<(IManagedTableAdapter Adapter, System.Func<WLC_DataSet, DataTable> Table)> Slots =>
+            new (IManagedTableAdapter, System.Func<WLC_DataSet, DataTable>)[] { (AlibiTableAdapter, d => d.Alibi) };
     }
 }

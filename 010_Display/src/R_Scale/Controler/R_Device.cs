@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Display.Controler;
 using Display.DialogForms;
 using Display.Properties;
 using Display.R_Scale.Model;

@@ -9,7 +9,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// Drying report record. The byte layout is fixed by the order of writes in DoSerialize and
     /// reads in DoDeserialize, and both must be changed together.
     /// </summary>
-    public class RaportSuszeniaRecord : SequentialSerializer
+    public partial class RaportSuszeniaRecord : SequentialSerializer
     {
         #region Fields
 
@@ -325,7 +325,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// Operator record. The password is stored and sent as an ordinary length-prefixed string, like
     /// the other text fields.
     /// </summary>
-    public class OperatorRecord : SequentialSerializer
+    public partial class OperatorRecord : SequentialSerializer
     {
         #region Static methods
 
@@ -405,7 +405,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// powder. The first group of fields is always present in the stream, and the block starting at
     /// tolerancja is optional trailing data.
     /// </summary>
-    public class GoodsRecord : SequentialSerializer
+    public partial class GoodsRecord : SequentialSerializer
     {
         #region Static methods
 
@@ -655,7 +655,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// Contractor record. All fields are required in the stream; there is no tolerance for shorter
     /// records.
     /// </summary>
-    public class ContractorRecord : SequentialSerializer
+    public partial class ContractorRecord : SequentialSerializer
     {
         #region Static methods
 
@@ -723,7 +723,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// Label record. The template text is written with a null check in place, so a null template
     /// comes back as "".
     /// </summary>
-    public class LabelRecord : SequentialSerializer
+    public partial class LabelRecord : SequentialSerializer
     {
         #region Static methods
 
@@ -771,7 +771,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// <summary>
     /// Warehouse record; the layout is name, code, id, then the description.
     /// </summary>
-    public class StockroomRecord : SequentialSerializer
+    public partial class StockroomRecord : SequentialSerializer
     {
         #region Static methods
 
@@ -819,7 +819,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// <summary>
     /// Packaging record; the mass is a double written last.
     /// </summary>
-    public class PackageRecord : SequentialSerializer
+    public partial class PackageRecord : SequentialSerializer
     {
         #region Static methods
 
@@ -868,7 +868,7 @@ namespace Rendatro.Devices.PUE7Lab
     /// Universal value record. name and wartosc start as "" and are written with a null check, so
     /// both always round-trip as strings and never as null.
     /// </summary>
-    public class UniversalValuesRecord : SequentialSerializer
+    public partial class UniversalValuesRecord : SequentialSerializer
     {
         #region Fields
 

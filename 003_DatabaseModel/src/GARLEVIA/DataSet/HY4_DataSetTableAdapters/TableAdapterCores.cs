@@ -8,13 +8,17 @@ using DatabaseModel.Properties;
 
 namespace DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters
 {
-    public partial class AssortmentTableAdapter
+    public partial class AssortmentTableAdapter : IManagedTableAdapter
     {
         private readonly AdapterCore<HY4_DataSet.AssortmentDataTable> core = new AdapterCore<HY4_DataSet.AssortmentDataTable>(() => Settings.Default.HY4ConnectionString);
 
         protected internal SQLiteDataAdapter Adapter => core.Adapter;
 
         internal SQLiteConnection Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteConnection IManagedTableAdapter.Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteDataAdapter IManagedTableAdapter.Adapter => core.Adapter;
 
         protected SQLiteCommand[] CommandCollection => core.Commands;
 
@@ -29,13 +33,17 @@ namespace DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters
         public virtual int Update(DataRow[] dataRows) => core.Update(dataRows);
     }
 
-    public partial class WeighingTableAdapter
+    public partial class WeighingTableAdapter : IManagedTableAdapter
     {
         private readonly AdapterCore<HY4_DataSet.WeighingDataTable> core = new AdapterCore<HY4_DataSet.WeighingDataTable>(() => Settings.Default.HY4ConnectionString);
 
         protected internal SQLiteDataAdapter Adapter => core.Adapter;
 
         internal SQLiteConnection Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteConnection IManagedTableAdapter.Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteDataAdapter IManagedTableAdapter.Adapter => core.Adapter;
 
         protected SQLiteCommand[] CommandCollection => core.Commands;
 
@@ -50,13 +58,17 @@ namespace DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters
         public virtual int Update(DataRow[] dataRows) => core.Update(dataRows);
     }
 
-    public partial class KontroleKTPTableAdapter
+    public partial class KontroleKTPTableAdapter : IManagedTableAdapter
     {
         private readonly AdapterCore<HY4_DataSet.KontroleKTPDataTable> core = new AdapterCore<HY4_DataSet.KontroleKTPDataTable>(() => Settings.Default.HY4ConnectionString);
 
         protected internal SQLiteDataAdapter Adapter => core.Adapter;
 
         internal SQLiteConnection Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteConnection IManagedTableAdapter.Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteDataAdapter IManagedTableAdapter.Adapter => core.Adapter;
 
         protected SQLiteCommand[] CommandCollection => core.Commands;
 

@@ -6,7 +6,7 @@ namespace DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters {
     /// <summary>
     ///TableAdapterManager is used to coordinate TableAdapters in the dataset to enable Hierarchical Update scenarios
     ///</summary>
-    public partial class TableAdapterManager : global::System.ComponentModel.Component {
+    public partial class TableAdapterManager {
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,5 +1,8 @@
 // Written in place of the missing designer code: the table adapters of the HY4_DataSet tables
-// that have no adapter file of their own, and the adapter fields of TableAdapterManager.
+// that have no adapter file of their own, and the adapter fields, properties and UpdateAll of TableAdapterManager.
+using System;
+using System.Collections.Generic;
+using System.Data;
 using DatabaseModel.Common;
 using DatabaseModel.Properties;
 
@@ -66,7 +69,8 @@ namespace DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters
     public partial class WarunkiSrodowiskoweTableAdapter : HY4TableAdapter<HY4_DataSet.WarunkiSrodowiskoweDataTable> { }
     public partial class KalibracjePipetTableAdapter : HY4TableAdapter<HY4_DataSet.KalibracjePipetDataTable> { }
 
-    public partial class TableAdapterManager
+    /// <summary>Coordinates the adapters of HY4_DataSet in one UpdateAll.</summary>
+    public partial class TableAdapterManager : SpecTableAdapterManager<HY4_DataSet>
     {
         private DictWsUnitTableAdapter _dictWsUnitTableAdapter;
         private DictTrybSredniejKTPTableAdapter _dictTrybSredniejKTPTableAdapter;
@@ -125,5 +129,92 @@ namespace DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters
         private GestoscReportsTableAdapter _gestoscReportsTableAdapter;
         private WarunkiSrodowiskoweTableAdapter _warunkiSrodowiskoweTableAdapter;
         private KalibracjePipetTableAdapter _kalibracjePipetTableAdapter;
+
+        public DictWsUnitTableAdapter DictWsUnitTableAdapter { get => _dictWsUnitTableAdapter; set => _dictWsUnitTableAdapter = value; }
+        public DictTrybSredniejKTPTableAdapter DictTrybSredniejKTPTableAdapter { get => _dictTrybSredniejKTPTableAdapter; set => _dictTrybSredniejKTPTableAdapter = value; }
+        public DictTrybProgowTTableAdapter DictTrybProgowTTableAdapter { get => _dictTrybProgowTTableAdapter; set => _dictTrybProgowTTableAdapter = value; }
+        public DictKtpModeTableAdapter DictKtpModeTableAdapter { get => _dictKtpModeTableAdapter; set => _dictKtpModeTableAdapter = value; }
+        public DictKtpUnitTableAdapter DictKtpUnitTableAdapter { get => _dictKtpUnitTableAdapter; set => _dictKtpUnitTableAdapter = value; }
+        public DictLanguageTableAdapter DictLanguageTableAdapter { get => _dictLanguageTableAdapter; set => _dictLanguageTableAdapter = value; }
+        public DictPermissionTableAdapter DictPermissionTableAdapter { get => _dictPermissionTableAdapter; set => _dictPermissionTableAdapter = value; }
+        public EtykietyTableAdapter EtykietyTableAdapter { get => _etykietyTableAdapter; set => _etykietyTableAdapter = value; }
+        public KontrahenciTableAdapter KontrahenciTableAdapter { get => _kontrahenciTableAdapter; set => _kontrahenciTableAdapter = value; }
+        public MagazynyTableAdapter MagazynyTableAdapter { get => _magazynyTableAdapter; set => _magazynyTableAdapter = value; }
+        public DictVolumeTypeTableAdapter DictVolumeTypeTableAdapter { get => _dictVolumeTypeTableAdapter; set => _dictVolumeTypeTableAdapter = value; }
+        public DictUnitTableAdapter DictUnitTableAdapter { get => _dictUnitTableAdapter; set => _dictUnitTableAdapter = value; }
+        public OpakowaniaTableAdapter OpakowaniaTableAdapter { get => _opakowaniaTableAdapter; set => _opakowaniaTableAdapter = value; }
+        public DictStatusWypoziomowaniaTableAdapter DictStatusWypoziomowaniaTableAdapter { get => _dictStatusWypoziomowaniaTableAdapter; set => _dictStatusWypoziomowaniaTableAdapter = value; }
+        public OperatorzyTableAdapter OperatorzyTableAdapter { get => _operatorzyTableAdapter; set => _operatorzyTableAdapter = value; }
+        public DictPipetteTypeTableAdapter DictPipetteTypeTableAdapter { get => _dictPipetteTypeTableAdapter; set => _dictPipetteTypeTableAdapter = value; }
+        public DictModeTableAdapter DictModeTableAdapter { get => _dictModeTableAdapter; set => _dictModeTableAdapter = value; }
+        public DictLandrynkiTableAdapter DictLandrynkiTableAdapter { get => _dictLandrynkiTableAdapter; set => _dictLandrynkiTableAdapter = value; }
+        public AssortmentTableAdapter AssortmentTableAdapter { get => _assortmentTableAdapter; set => _assortmentTableAdapter = value; }
+        public RecepturyTableAdapter RecepturyTableAdapter { get => _recepturyTableAdapter; set => _recepturyTableAdapter = value; }
+        public DictEOperationTypeTableAdapter DictEOperationTypeTableAdapter { get => _dictEOperationTypeTableAdapter; set => _dictEOperationTypeTableAdapter = value; }
+        public DictETableTableAdapter DictETableTableAdapter { get => _dictETableTableAdapter; set => _dictETableTableAdapter = value; }
+        public WeighingTableAdapter WeighingTableAdapter { get => _weighingTableAdapter; set => _weighingTableAdapter = value; }
+        public ProgramSuszeniaTableAdapter ProgramSuszeniaTableAdapter { get => _programSuszeniaTableAdapter; set => _programSuszeniaTableAdapter = value; }
+        public PipetyTableAdapter PipetyTableAdapter { get => _pipetyTableAdapter; set => _pipetyTableAdapter = value; }
+        public DictWSSposobZakonczeniaTableAdapter DictWSSposobZakonczeniaTableAdapter { get => _dictWSSposobZakonczeniaTableAdapter; set => _dictWSSposobZakonczeniaTableAdapter = value; }
+        public DictWSStatusTableAdapter DictWSStatusTableAdapter { get => _dictWSStatusTableAdapter; set => _dictWSStatusTableAdapter = value; }
+        public DictPipetteControlResultTableAdapter DictPipetteControlResultTableAdapter { get => _dictPipetteControlResultTableAdapter; set => _dictPipetteControlResultTableAdapter = value; }
+        public DictStatusKontrolaTablTableAdapter DictStatusKontrolaTablTableAdapter { get => _dictStatusKontrolaTablTableAdapter; set => _dictStatusKontrolaTablTableAdapter = value; }
+        public DictMicroWeightStatusTableAdapter DictMicroWeightStatusTableAdapter { get => _dictMicroWeightStatusTableAdapter; set => _dictMicroWeightStatusTableAdapter = value; }
+        public DictStatusKontroliKTPTableAdapter DictStatusKontroliKTPTableAdapter { get => _dictStatusKontroliKTPTableAdapter; set => _dictStatusKontroliKTPTableAdapter = value; }
+        public DictStatusRecepturyTableAdapter DictStatusRecepturyTableAdapter { get => _dictStatusRecepturyTableAdapter; set => _dictStatusRecepturyTableAdapter = value; }
+        public DictFluidTableAdapter DictFluidTableAdapter { get => _dictFluidTableAdapter; set => _dictFluidTableAdapter = value; }
+        public DictDensityUnitTableAdapter DictDensityUnitTableAdapter { get => _dictDensityUnitTableAdapter; set => _dictDensityUnitTableAdapter = value; }
+        public DictWazRoznStatusProbkiTableAdapter DictWazRoznStatusProbkiTableAdapter { get => _dictWazRoznStatusProbkiTableAdapter; set => _dictWazRoznStatusProbkiTableAdapter = value; }
+        public DictWSKontrolaMasyPoczatkowejTableAdapter DictWSKontrolaMasyPoczatkowejTableAdapter { get => _dictWSKontrolaMasyPoczatkowejTableAdapter; set => _dictWSKontrolaMasyPoczatkowejTableAdapter = value; }
+        public DictWSProfilTypTableAdapter DictWSProfilTypTableAdapter { get => _dictWSProfilTypTableAdapter; set => _dictWSProfilTypTableAdapter = value; }
+        public DictDensityMethodTableAdapter DictDensityMethodTableAdapter { get => _dictDensityMethodTableAdapter; set => _dictDensityMethodTableAdapter = value; }
+        public DictTypKontroliKTPTableAdapter DictTypKontroliKTPTableAdapter { get => _dictTypKontroliKTPTableAdapter; set => _dictTypKontroliKTPTableAdapter = value; }
+        public ZmienneUniwTableAdapter ZmienneUniwTableAdapter { get => _zmienneUniwTableAdapter; set => _zmienneUniwTableAdapter = value; }
+        public CFRTableAdapter CFRTableAdapter { get => _cFRTableAdapter; set => _cFRTableAdapter = value; }
+        public WazRoznProbkaTableAdapter WazRoznProbkaTableAdapter { get => _wazRoznProbkaTableAdapter; set => _wazRoznProbkaTableAdapter = value; }
+        public WazRoznSeriaTableAdapter WazRoznSeriaTableAdapter { get => _wazRoznSeriaTableAdapter; set => _wazRoznSeriaTableAdapter = value; }
+        public SrednieTaryKTPTableAdapter SrednieTaryKTPTableAdapter { get => _srednieTaryKTPTableAdapter; set => _srednieTaryKTPTableAdapter = value; }
+        public TabletkarkaKontrolaTableAdapter TabletkarkaKontrolaTableAdapter { get => _tabletkarkaKontrolaTableAdapter; set => _tabletkarkaKontrolaTableAdapter = value; }
+        public RaportySuszeniaTableAdapter RaportySuszeniaTableAdapter { get => _raportySuszeniaTableAdapter; set => _raportySuszeniaTableAdapter = value; }
+        public RaportyRecepturTableAdapter RaportyRecepturTableAdapter { get => _raportyRecepturTableAdapter; set => _raportyRecepturTableAdapter = value; }
+        public MikroWazeniaTableAdapter MikroWazeniaTableAdapter { get => _mikroWazeniaTableAdapter; set => _mikroWazeniaTableAdapter = value; }
+        public KontroleKTPTableAdapter KontroleKTPTableAdapter { get => _kontroleKTPTableAdapter; set => _kontroleKTPTableAdapter = value; }
+        public GestoscReportsTableAdapter GestoscReportsTableAdapter { get => _gestoscReportsTableAdapter; set => _gestoscReportsTableAdapter = value; }
+        public WarunkiSrodowiskoweTableAdapter WarunkiSrodowiskoweTableAdapter { get => _warunkiSrodowiskoweTableAdapter; set => _warunkiSrodowiskoweTableAdapter = value; }
+        public KalibracjePipetTableAdapter KalibracjePipetTableAdapter { get => _kalibracjePipetTableAdapter; set => _kalibracjePipetTableAdapter = value; }
+
+        internal override IEnumerable<(IManagedTableAdapter Adapter, Func<HY4_DataSet, DataTable> Table)> Slots => new (IManagedTableAdapter, Func<HY4_DataSet, DataTable>)[]
+        {
+            (_dictWsUnitTableAdapter, d => d.DictWsUnit), (_dictTrybSredniejKTPTableAdapter, d => d.DictTrybSredniejKTP),
+            (_dictTrybProgowTTableAdapter, d => d.DictTrybProgowT), (_dictKtpModeTableAdapter, d => d.DictKtpMode),
+            (_dictKtpUnitTableAdapter, d => d.DictKtpUnit), (_dictLanguageTableAdapter, d => d.DictLanguage),
+            (_dictPermissionTableAdapter, d => d.DictPermission), (_etykietyTableAdapter, d => d.Etykiety),
+            (_kontrahenciTableAdapter, d => d.Kontrahenci), (_magazynyTableAdapter, d => d.Magazyny),
+            (_dictVolumeTypeTableAdapter, d => d.DictVolumeType), (_dictUnitTableAdapter, d => d.DictUnit),
+            (_opakowaniaTableAdapter, d => d.Opakowania), (_dictStatusWypoziomowaniaTableAdapter, d => d.DictStatusWypoziomowania),
+            (_operatorzyTableAdapter, d => d.Operatorzy), (_dictPipetteTypeTableAdapter, d => d.DictPipetteType),
+            (_dictModeTableAdapter, d => d.DictMode), (_dictLandrynkiTableAdapter, d => d.DictLandrynki),
+            (_assortmentTableAdapter, d => d.Assortment), (_recepturyTableAdapter, d => d.Receptury),
+            (_dictEOperationTypeTableAdapter, d => d.DictEOperationType), (_dictETableTableAdapter, d => d.DictETable),
+            (_weighingTableAdapter, d => d.Weighing), (_dictMetodaKTPTableAdapter, d => d.DictMetodaKTP),
+            (_programSuszeniaTableAdapter, d => d.ProgramSuszenia), (_pipetyTableAdapter, d => d.Pipety),
+            (_dictWSSposobZakonczeniaTableAdapter, d => d.DictWSSposobZakonczenia), (_dictWSStatusTableAdapter, d => d.DictWSStatus),
+            (_dictPipetteControlResultTableAdapter, d => d.DictPipetteControlResult),
+            (_dictStatusKontrolaTablTableAdapter, d => d.DictStatusKontrolaTabl), (_dictMicroWeightStatusTableAdapter, d => d.DictMicroWeightStatus),
+            (_dictStatusKontroliKTPTableAdapter, d => d.DictStatusKontroliKTP), (_dictStatusRecepturyTableAdapter, d => d.DictStatusReceptury),
+            (_dictFluidTableAdapter, d => d.DictFluid), (_dictDensityUnitTableAdapter, d => d.DictDensityUnit),
+            (_dictWazRoznStatusProbkiTableAdapter, d => d.DictWazRoznStatusProbki),
+            (_dictWSKontrolaMasyPoczatkowejTableAdapter, d => d.DictWSKontrolaMasyPoczatkowej),
+            (_dictWSProfilTypTableAdapter, d => d.DictWSProfilTyp), (_dictDensityMethodTableAdapter, d => d.DictDensityMethod),
+            (_dictTypKontroliKTPTableAdapter, d => d.DictTypKontroliKTP), (_zmienneUniwTableAdapter, d => d.ZmienneUniw),
+            (_cFRTableAdapter, d => d.CFR), (_wazRoznProbkaTableAdapter, d => d.WazRoznProbka), (_profilTableAdapter, d => d.Profil),
+            (_wazRoznSeriaTableAdapter, d => d.WazRoznSeria), (_srednieTaryKTPTableAdapter, d => d.SrednieTaryKTP),
+            (_ustawieniaSuszeniaTableAdapter, d => d.UstawieniaSuszenia), (_tabletkarkaKontrolaTableAdapter, d => d.TabletkarkaKontrola),
+            (_skladnikiRecepturyTableAdapter, d => d.SkladnikiReceptury), (_raportySuszeniaTableAdapter, d => d.RaportySuszenia),
+            (_raportyRecepturTableAdapter, d => d.RaportyReceptur), (_pipetVolumesTableAdapter, d => d.PipetVolumes),
+            (_mikroWazeniaTableAdapter, d => d.MikroWazenia), (_kontroleKTPTableAdapter, d => d.KontroleKTP),
+            (_gestoscReportsTableAdapter, d => d.GestoscReports), (_warunkiSrodowiskoweTableAdapter, d => d.WarunkiSrodowiskowe),
+            (_kalibracjePipetTableAdapter, d => d.KalibracjePipet),
+        };
     }
 }

@@ -12,7 +12,7 @@ namespace DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-        public virtual object GetNextId() {
+        public virtual long? GetNextId() {
             global::System.Data.SQLite.SQLiteCommand command = this.CommandCollection[1];
             global::System.Data.ConnectionState previousConnectionState = ((global::System.Data.Common.DbConnection)(command.Connection)).State;
             if (((command.Connection.State & global::System.Data.ConnectionState.Open) 
@@ -33,7 +33,7 @@ namespace DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters {
                 return null;
             }
             else {
-                return ((object)(returnValue));
+                return ((long)(returnValue));
             }
         }
     }

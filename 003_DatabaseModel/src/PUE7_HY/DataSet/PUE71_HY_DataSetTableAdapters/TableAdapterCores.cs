@@ -8,7 +8,7 @@ using DatabaseModel.Properties;
 
 namespace DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters
 {
-    public partial class ARTICLETableAdapter
+    public partial class ARTICLETableAdapter : IManagedTableAdapter
     {
         private readonly AdapterCore<PUE71_HY_DataSet.ARTICLEDataTable> core = new AdapterCore<PUE71_HY_DataSet.ARTICLEDataTable>(() => Settings.Default.pue71ConnectionString,
             "SELECT IFNULL(MAX(id) + 1, 1) AS new_id FROM ARTICLE");
@@ -16,6 +16,10 @@ namespace DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters
         protected internal SQLiteDataAdapter Adapter => core.Adapter;
 
         internal SQLiteConnection Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteConnection IManagedTableAdapter.Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteDataAdapter IManagedTableAdapter.Adapter => core.Adapter;
 
         protected SQLiteCommand[] CommandCollection => core.Commands;
 
@@ -30,13 +34,17 @@ namespace DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters
         public virtual int Update(DataRow[] dataRows) => core.Update(dataRows);
     }
 
-    public partial class WEIGHTINGTableAdapter
+    public partial class WEIGHTINGTableAdapter : IManagedTableAdapter
     {
         private readonly AdapterCore<PUE71_HY_DataSet.WEIGHTINGDataTable> core = new AdapterCore<PUE71_HY_DataSet.WEIGHTINGDataTable>(() => Settings.Default.pue71ConnectionString);
 
         protected internal SQLiteDataAdapter Adapter => core.Adapter;
 
         internal SQLiteConnection Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteConnection IManagedTableAdapter.Connection { get => core.Connection; set => core.Connection = value; }
+
+        SQLiteDataAdapter IManagedTableAdapter.Adapter => core.Adapter;
 
         protected SQLiteCommand[] CommandCollection => core.Commands;
 

@@ -160,7 +160,7 @@ namespace Display.GARLEVIA.View.ParamsControls
         private MiroVex.KBComboControl kbComboControlPortModulSrodowiskowy;
         private System.ComponentModel.IContainer components = null;
 
-        public DevicesUserControl(Controler.Device device)
+        public DevicesUserControl(Display.Controler.Device device)
             : base(device)
         {
             InitializeComponent();

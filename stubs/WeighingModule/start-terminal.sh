@@ -1,0 +1,40 @@
+#!/bin/sh
+# Starts the terminal program (012_Pue7) as its users start it, under Mono and Xvfb, on the
+# weighing module stand-in (weighing-module.c) and the coredll stand-in (stubs/coredll).
+#
+# Usage: stubs/WeighingModule/start-terminal.sh [path/to/Pue7.exe [arguments...]]
+#   default exe: 012_Pue7/bin/Debug/net48/Pue7.exe (dotnet build 012_Pue7/Pue7.csproj)
+# The terminal's working folder is the exe's folder; COM2 there links to the module's pty.
+# Set the load: echo "mass 1.234 stable" > "$MODULE_INPUT" (default: WeighingModule.in in the
+# working folder; "mass <value> [stable|unstable] [platform]", "inputs <n>").
+# The module keeps its parameters and FRAM in WeighingModule.fram in the working folder.
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(cd "$here/../.." && pwd)
+exe=${1:-$root/012_Pue7/bin/Debug/net48/Pue7.exe}
+[ $# -gt 0 ] && shift
+[ -f "$exe" ] || { echo "start-terminal: no $exe (dotnet build 012_Pue7/Pue7.csproj)" >&2; exit 1; }
+workdir=$(cd "$(dirname "$exe")" && pwd)
+
+make -s -C "$here"
+make -s -C "$root/stubs/coredll"
+
+# The code keeps its files under \Hard Disk\, which MONO_IOMAP=all maps to /Hard Disk/.
+mkdir -p "/Hard Disk" || { echo "start-terminal: cannot create /Hard Disk (run as a user who can)" >&2; exit 1; }
+
+input=${MODULE_INPUT:-$workdir/WeighingModule.in}
+[ -f "$input" ] || echo "mass 0 stable" > "$input"
+rm -f "$workdir/COM2"
+"$here/weighing-module" -d "$workdir" -i "$input" -f "$workdir/WeighingModule.fram" < /dev/null &
+module=$!
+trap 'kill $module 2>/dev/null' EXIT
+trap 'exit 130' INT TERM
+i=0
+while [ ! -L "$workdir/COM2" ] && [ $i -lt 50 ]; do sleep 0.1; i=$((i + 1)); done
+
+cd "$workdir"
+export MONO_IOMAP=all
+export LD_LIBRARY_PATH="$root/stubs/coredll${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+# The preload goes to mono only: it answers the modem-line ioctls that Mono's SerialPort.Open
+# makes on COM2, which a pty refuses.
+xvfb-run -a -s "-screen 0 800x600x24" env LD_PRELOAD="$here/libptymodem.so" mono "$exe" "$@"

@@ -1,0 +1,44 @@
+using System;
+using Rendatro.Devices.PUE7Lab;
+using Xunit;
+
+namespace Rendatro.Tests
+{
+    public class PUE7LabRecordTests
+    {
+        [Fact]
+        public void ADryingReportRoundTripsWithItsSettingsBlockInTheMiddle()
+        {
+            var report = new RaportSuszeniaRecord
+            {
+                id = 7,
+                timeStart = new DateTime(2024, 5, 6, 7, 8, 9),
+                ZmUniwWart5 = "probka",
+                status = EWSStatus.Finished,
+                temperStart = 21.5f,
+                temperStop = 105f,
+                idMagazyn = 3,
+                idKontrahent = 4
+            };
+            report.ustawienia.profilTyp = EProfilTyp.Schodkowy;
+            report.ustawienia.profilTempSuszenia = 105f;
+            report.ustawienia.endSposob = ESposobZakonczenia.Czasowe;
+            report.ustawienia.endTimeSeconds = 600;
+            report.ustawienia.kontrolaMasyPocz = EKontrolaMasyPoczatkowej.Koniecznie;
+
+            var copy = RaportSuszeniaRecord.Create(report.Serializer.Serialize());
+
+            Assert.Equal(report.timeStart, copy.timeStart);
+            Assert.Equal("probka", copy.ZmUniwWart5);
+            Assert.Equal(EWSStatus.Finished, copy.status);
+            Assert.Equal(EProfilTyp.Schodkowy, copy.ustawienia.profilTyp);
+            Assert.Equal(105f, copy.ustawienia.profilTempSuszenia);
+            Assert.Equal(ESposobZakonczenia.Czasowe, copy.ustawienia.endSposob);
+            Assert.Equal(600, copy.ustawienia.endTimeSeconds);
+            Assert.Equal(EKontrolaMasyPoczatkowej.Koniecznie, copy.ustawienia.kontrolaMasyPocz);
+            Assert.Equal(105f, copy.temperStop);
+            Assert.Equal(4u, copy.idKontrahent);
+            Assert.Equal(report.Serializer.GetValues(), copy.Serializer.GetValues());
+        }
+    }
+}
