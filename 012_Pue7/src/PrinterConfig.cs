@@ -5,46 +5,49 @@ namespace Pue7
 {
     /// <summary>
     /// One printer: its port (a serial port, TCP at AddressIP:PortIP, USB or Bluetooth), type and
-    /// code page, a print template for each kind of printout ("\\default" until
+    /// code page, a print template for each kind of printout ("\\default" or empty until
     /// Parameters.checkfordefaultpatterns fills it) and, per EWzorceWydrukow slot, whether this
-    /// printer prints that kind (PrzydzialWzorcow).
+    /// printer prints that kind (PrzydzialWzorcow). The stored layout is that of the PC-side
+    /// PrinterConfig, which reads the terminal's configuration file.
     /// </summary>
     public struct PrinterConfig
     {
-        /// <summary>Slots are indexed by EWzorceWydrukow, whose last value is INNE (99).</summary>
+        /// <summary>Slots are indexed by EWzorceWydrukow, up to INNE (99); 0..24 are stored.</summary>
         public const int PRZYDZIAL_COUNT = 100;
 
         public EPrinterPorts Port;
-        public EPrinterType Typ;
         public int CodePage;
+        public ENoYes[] PrzydzialWzorcow;
         public uint AddressIP;
         public int PortIP;
+        public EPrinterType Typ;
         public long BluetoothAdres;
-        public ENoYes[] PrzydzialWzorcow;
 
         public string WzorzecWydrukuWazenia;
-        public string WzorzecWydrukuRaportuWazen;
-        public string WzorzecWydrukuStatystykZ;
-        public string WzorzecWydrukuStatystykZZ;
         public string WzorzecWydrukuTowaru;
         public string WzorzecWydrukuOperatora;
+        public string WzorzecWydrukuOpakowania;
         public string WzorzecWydrukuKontrahenta;
         public string WzorzecWydrukuMagazynu;
-        public string WzorzecWydrukuOpakowania;
-        public string WzorzecWydrukuKalibracji;
+        public string WzorzecWydrukuStatystykZ;
+        public string WzorzecWydrukuStatystykZZ;
+        public string WzorzecWydrukuSamochodu;
+        public string WzorzecWydrukuTransakcjiSam;
         public string WzorzecWydrukuRaportuDozownik;
+        public string WzorzecWydrukuKalibracji;
+        public string WzorzecWydrukuWarunkowSrodowiskowych;
         public string WzorzecWydrukuRaportuRecepturProstych;
         public string WzorzecWydrukuSkladnikaRecepturProstych;
-        public string WzorzecWydrukuGestosci;
         public string WzorzecWydrukuKTPNetRaportu;
         public string WzorzecWydrukuKTPNetSredniejTary;
-        public string WzorzecWydrukuRaportuSamochodowki;
+        public string WzorzecWydrukuRaportuSqc;
         public string WzorzecWydrukuSamochodowkiBiletuWjazdowego;
         public string WzorzecWydrukuSamochodowkiBiletuWyjazdowego;
         public string WzorzecWydrukuSamochodowkiBiletuWolnegoWazenia;
-        public string WzorzecWydrukuSamochodu;
-        public string WzorzecWydrukuTransakcjiSam;
-        public string WzorzecWydrukuWarunkowSrodowiskowych;
+        public string WzorzecWydrukuRaportuSamochodowki;
+        public string WzorzecWydrukuRaportuRecepturZbiorczych;
+        public string WzorzecWydrukuRaportuWazen;
+        public string WzorzecWydrukuGestosci;
         public string WzorzecWydrukuRaportuWazenRoznicowych;
 
         /// <summary>
@@ -54,38 +57,40 @@ namespace Pue7
         public PrinterConfig(int index)
         {
             Port = index == 0 ? EPrinterPorts.Com1 : EPrinterPorts.None;
-            Typ = EPrinterType.Standard;
             CodePage = 1250;
             AddressIP = 0;
             PortIP = 9100;
+            Typ = EPrinterType.Standard;
             BluetoothAdres = 0;
             PrzydzialWzorcow = new ENoYes[PRZYDZIAL_COUNT];
             for (int i = 0; i < PRZYDZIAL_COUNT; i++)
                 PrzydzialWzorcow[i] = index == 0 ? ENoYes.Yes : ENoYes.No;
-            WzorzecWydrukuWazenia = "\\default";
-            WzorzecWydrukuRaportuWazen = "\\default";
-            WzorzecWydrukuStatystykZ = "\\default";
-            WzorzecWydrukuStatystykZZ = "\\default";
-            WzorzecWydrukuTowaru = "\\default";
-            WzorzecWydrukuOperatora = "\\default";
-            WzorzecWydrukuKontrahenta = "\\default";
-            WzorzecWydrukuMagazynu = "\\default";
-            WzorzecWydrukuOpakowania = "\\default";
-            WzorzecWydrukuKalibracji = "\\default";
+            WzorzecWydrukuWazenia = "{0}";
+            WzorzecWydrukuTowaru = "{50}\r\n{51}\r\n\r\n";
+            WzorzecWydrukuOperatora = "{75}\r\n{76}\r\n\r\n";
+            WzorzecWydrukuOpakowania = "{80}\r\n{81}\r\n{82}\r\n\r\n";
+            WzorzecWydrukuKontrahenta = "{85}\r\n{86}\r\n\r\n";
+            WzorzecWydrukuMagazynu = "{130}\r\n{131}\r\n\r\n";
+            WzorzecWydrukuStatystykZ = "N={15} SUM={16}\r\n\r\n";
+            WzorzecWydrukuStatystykZZ = "N2={20} SUM2={21}\r\n\r\n";
+            WzorzecWydrukuSamochodu = "{210}\r\n{211}\r\n\r\n";
+            WzorzecWydrukuTransakcjiSam = "{4}\r\n{6}{10}\r\n{210}\r\n";
             WzorzecWydrukuRaportuDozownik = "\\default";
+            WzorzecWydrukuKalibracji = "\\default";
+            WzorzecWydrukuWarunkowSrodowiskowych = "";
             WzorzecWydrukuRaportuRecepturProstych = "\\default";
-            WzorzecWydrukuSkladnikaRecepturProstych = "\\default";
-            WzorzecWydrukuGestosci = "\\default";
+            WzorzecWydrukuSkladnikaRecepturProstych = "{6}{10}\r\n";
             WzorzecWydrukuKTPNetRaportu = "\\default";
             WzorzecWydrukuKTPNetSredniejTary = "\\default";
-            WzorzecWydrukuRaportuSamochodowki = "\\default";
-            WzorzecWydrukuSamochodowkiBiletuWjazdowego = "\\default";
-            WzorzecWydrukuSamochodowkiBiletuWyjazdowego = "\\default";
-            WzorzecWydrukuSamochodowkiBiletuWolnegoWazenia = "\\default";
-            WzorzecWydrukuSamochodu = "\\default";
-            WzorzecWydrukuTransakcjiSam = "\\default";
-            WzorzecWydrukuWarunkowSrodowiskowych = "\\default";
-            WzorzecWydrukuRaportuWazenRoznicowych = "\\default";
+            WzorzecWydrukuRaportuSqc = "";
+            WzorzecWydrukuSamochodowkiBiletuWjazdowego = "";
+            WzorzecWydrukuSamochodowkiBiletuWyjazdowego = "";
+            WzorzecWydrukuSamochodowkiBiletuWolnegoWazenia = "";
+            WzorzecWydrukuRaportuSamochodowki = "";
+            WzorzecWydrukuRaportuRecepturZbiorczych = "";
+            WzorzecWydrukuRaportuWazen = "";
+            WzorzecWydrukuGestosci = "";
+            WzorzecWydrukuRaportuWazenRoznicowych = "";
         }
 
         /// <summary>
@@ -100,101 +105,102 @@ namespace Pue7
         public void Read(BinaryReader r, int version)
         {
             Port = (EPrinterPorts)r.ReadByte();
+            CodePage = r.ReadInt32();
             WzorzecWydrukuWazenia = r.ReadString();
-            WzorzecWydrukuRaportuWazen = r.ReadString();
-            WzorzecWydrukuStatystykZ = r.ReadString();
-            WzorzecWydrukuStatystykZZ = r.ReadString();
             WzorzecWydrukuTowaru = r.ReadString();
             WzorzecWydrukuOperatora = r.ReadString();
+            WzorzecWydrukuOpakowania = r.ReadString();
             WzorzecWydrukuKontrahenta = r.ReadString();
             WzorzecWydrukuMagazynu = r.ReadString();
-            WzorzecWydrukuOpakowania = r.ReadString();
-            WzorzecWydrukuKalibracji = r.ReadString();
+            WzorzecWydrukuStatystykZ = r.ReadString();
+            WzorzecWydrukuStatystykZZ = r.ReadString();
+            WzorzecWydrukuSamochodu = r.ReadString();
+            WzorzecWydrukuTransakcjiSam = r.ReadString();
             WzorzecWydrukuRaportuDozownik = r.ReadString();
+            WzorzecWydrukuKalibracji = r.ReadString();
+            WzorzecWydrukuWarunkowSrodowiskowych = r.ReadString();
             WzorzecWydrukuRaportuRecepturProstych = r.ReadString();
             WzorzecWydrukuSkladnikaRecepturProstych = r.ReadString();
-            WzorzecWydrukuGestosci = r.ReadString();
             WzorzecWydrukuKTPNetRaportu = r.ReadString();
             WzorzecWydrukuKTPNetSredniejTary = r.ReadString();
-            WzorzecWydrukuRaportuSamochodowki = r.ReadString();
+            WzorzecWydrukuRaportuSqc = r.ReadString();
+            AddressIP = r.ReadUInt32();
+            PortIP = r.ReadInt32();
+            Typ = (EPrinterType)r.ReadByte();
             WzorzecWydrukuSamochodowkiBiletuWjazdowego = r.ReadString();
             WzorzecWydrukuSamochodowkiBiletuWyjazdowego = r.ReadString();
             WzorzecWydrukuSamochodowkiBiletuWolnegoWazenia = r.ReadString();
-            WzorzecWydrukuSamochodu = r.ReadString();
-            WzorzecWydrukuTransakcjiSam = r.ReadString();
-            WzorzecWydrukuWarunkowSrodowiskowych = r.ReadString();
-            WzorzecWydrukuRaportuWazenRoznicowych = r.ReadString();
+            WzorzecWydrukuRaportuSamochodowki = r.ReadString();
+            WzorzecWydrukuRaportuRecepturZbiorczych = r.ReadString();
+            WzorzecWydrukuRaportuWazen = r.ReadString();
         }
 
         public void Write(BinaryWriter w)
         {
             w.Write((byte)Port);
+            w.Write(CodePage);
             w.Write(WzorzecWydrukuWazenia);
-            w.Write(WzorzecWydrukuRaportuWazen);
-            w.Write(WzorzecWydrukuStatystykZ);
-            w.Write(WzorzecWydrukuStatystykZZ);
             w.Write(WzorzecWydrukuTowaru);
             w.Write(WzorzecWydrukuOperatora);
+            w.Write(WzorzecWydrukuOpakowania);
             w.Write(WzorzecWydrukuKontrahenta);
             w.Write(WzorzecWydrukuMagazynu);
-            w.Write(WzorzecWydrukuOpakowania);
-            w.Write(WzorzecWydrukuKalibracji);
+            w.Write(WzorzecWydrukuStatystykZ);
+            w.Write(WzorzecWydrukuStatystykZZ);
+            w.Write(WzorzecWydrukuSamochodu);
+            w.Write(WzorzecWydrukuTransakcjiSam);
             w.Write(WzorzecWydrukuRaportuDozownik);
+            w.Write(WzorzecWydrukuKalibracji);
+            w.Write(WzorzecWydrukuWarunkowSrodowiskowych);
             w.Write(WzorzecWydrukuRaportuRecepturProstych);
             w.Write(WzorzecWydrukuSkladnikaRecepturProstych);
-            w.Write(WzorzecWydrukuGestosci);
             w.Write(WzorzecWydrukuKTPNetRaportu);
             w.Write(WzorzecWydrukuKTPNetSredniejTary);
-            w.Write(WzorzecWydrukuRaportuSamochodowki);
+            w.Write(WzorzecWydrukuRaportuSqc);
+            w.Write(AddressIP);
+            w.Write(PortIP);
+            w.Write((byte)Typ);
             w.Write(WzorzecWydrukuSamochodowkiBiletuWjazdowego);
             w.Write(WzorzecWydrukuSamochodowkiBiletuWyjazdowego);
             w.Write(WzorzecWydrukuSamochodowkiBiletuWolnegoWazenia);
-            w.Write(WzorzecWydrukuSamochodu);
-            w.Write(WzorzecWydrukuTransakcjiSam);
-            w.Write(WzorzecWydrukuWarunkowSrodowiskowych);
-            w.Write(WzorzecWydrukuRaportuWazenRoznicowych);
+            w.Write(WzorzecWydrukuRaportuSamochodowki);
+            w.Write(WzorzecWydrukuRaportuRecepturZbiorczych);
+            w.Write(WzorzecWydrukuRaportuWazen);
         }
 
         /// <summary>
-        /// The printout assignment and the TCP address, added after the first layout.
+        /// The printout assignment of slots 0..23 and the density template; files up to version
+        /// 255 do not have them.
         /// </summary>
         public void ReadNew(BinaryReader r, int version)
         {
-            int count = r.ReadByte();
-            for (int i = 0; i < count; i++)
-            {
-                ENoYes value = (ENoYes)r.ReadByte();
-                if (i < PrzydzialWzorcow.Length)
-                    PrzydzialWzorcow[i] = value;
-            }
-            AddressIP = r.ReadUInt32();
-            PortIP = r.ReadInt32();
-            CodePage = r.ReadInt32();
+            if (version <= 255)
+                return;
+            for (int i = 0; i < 24; i++)
+                PrzydzialWzorcow[i] = (ENoYes)r.ReadByte();
+            WzorzecWydrukuGestosci = r.ReadString();
         }
 
         public void WriteNew(BinaryWriter w)
         {
-            w.Write((byte)PrzydzialWzorcow.Length);
-            for (int i = 0; i < PrzydzialWzorcow.Length; i++)
+            for (int i = 0; i < 24; i++)
                 w.Write((byte)PrzydzialWzorcow[i]);
-            w.Write(AddressIP);
-            w.Write(PortIP);
-            w.Write(CodePage);
+            w.Write(WzorzecWydrukuGestosci);
         }
 
         /// <summary>
-        /// The Bluetooth address and the printer type, added last.
+        /// The differential weighing template and its assignment (slot 24).
         /// </summary>
         public void ReadNew2(BinaryReader r, int version)
         {
-            BluetoothAdres = r.ReadInt64();
-            Typ = (EPrinterType)r.ReadByte();
+            WzorzecWydrukuRaportuWazenRoznicowych = r.ReadString();
+            PrzydzialWzorcow[24] = (ENoYes)r.ReadByte();
         }
 
         public void WriteNew2(BinaryWriter w)
         {
-            w.Write(BluetoothAdres);
-            w.Write((byte)Typ);
+            w.Write(WzorzecWydrukuRaportuWazenRoznicowych);
+            w.Write((byte)PrzydzialWzorcow[24]);
         }
     }
 }
