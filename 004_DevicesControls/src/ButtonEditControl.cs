@@ -5,7 +5,7 @@ namespace DevicesControls
     /// <summary>
     /// A labelled button; ButtonClicked is raised on its click.
     /// </summary>
-    public class ButtonEditControl : CustomEditControl
+    public class ButtonEditControl : LabeledEditControl
     {
         public event EventHandler ButtonClicked;
 

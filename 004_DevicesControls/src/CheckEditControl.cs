@@ -22,6 +22,14 @@ namespace DevicesControls
         /// </summary>
         public event System.EventHandler CheckChanged;
 
+        /// <summary>
+        /// Binds Checked to the given state, as 010 calls it with a bool alone.
+        /// </summary>
+        public void SetData(bool data)
+        {
+            SetData(data, "Checked");
+        }
+
         public bool Checked
         {
             get { return ((DevExpress.XtraEditors.CheckEdit)mainControl).Checked; }

@@ -236,7 +236,7 @@ namespace DevicesControls
         /// <summary>
         /// Text shown to the user; no dictionary reaches this library, so it is returned as given.
         /// </summary>
-        protected string Translate(string text)
+        public string Translate(string text)
         {
             return text;
         }

@@ -35,6 +35,15 @@ namespace MiroVex
             }
         }
 
+        /// <summary>
+        /// Raised by the check box when Checked changes.
+        /// </summary>
+        public event System.EventHandler CheckedChanged
+        {
+            add { checkBox1.CheckedChanged += value; }
+            remove { checkBox1.CheckedChanged -= value; }
+        }
+
         [Bindable(true)]
         public bool Checked
         {

@@ -29,6 +29,14 @@ namespace MiroVex
             set { spacingY = value; PerformLayout(); }
         }
 
+        /// <summary>
+        /// Places the controls now, so their positions (and the panel's extent) are current.
+        /// </summary>
+        public void LayouT()
+        {
+            PerformLayout();
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             places[e.Control] = e.Control.Location;

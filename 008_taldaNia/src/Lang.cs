@@ -50,5 +50,12 @@ namespace taldaNia {
         public string Translation(string key) {
             return Translation(key,key);
         }
+        /// <summary>
+        /// By text the key is its own default; by ID a missing key defaults to the part after its
+        /// last dot ("Form.Caption" gives "Caption").
+        /// </summary>
+        public string Translate(string key,bool byText = true) {
+            return byText ? Translation(key) : Translation(key,System.Text.RegularExpressions.Regex.Match(key,@"(?<=\.)[^\.]*$").Value);
+        }
     }
 }

@@ -7,11 +7,13 @@ namespace Pue7
     /// Bar code reader settings: the port, the start and end bytes of a code (Prefiks, Sufiks, as
     /// hex text), and for each kind of record how a scanned code is matched (Wybor...) and which
     /// part of it is used: from Offset for Length characters, or between the ZnacznikPocz and
-    /// ZnacznikKoniec markers.
+    /// ZnacznikKoniec markers. The stored layout is that of the PC-side BarCodeReaderConfig.
     /// </summary>
     public struct BarCodeReaderConfig : IRemoteConfig
     {
         public EBarCodeReaderPorts Port;
+        public byte Offset;
+        public byte Length;
         public string Prefiks;
         public string Sufiks;
         public EBarCodeReaderWybor WyborTowar;
@@ -20,10 +22,25 @@ namespace Pue7
         public EBarCodeReaderWybor WyborMagazynSource;
         public EBarCodeReaderWybor WyborMagazynDest;
         public EBarCodeReaderWybor WyborDozownik;
+        public string ZnacznikPoczTowar;
+        public string ZnacznikKoniecTowar;
+        public string ZnacznikPoczKontrahent;
+        public string ZnacznikKoniecKontrahent;
+        public string ZnacznikPoczOpakowanie;
+        public string ZnacznikKoniecOpakowanie;
+        public string ZnacznikPoczMagazynSource;
+        public string ZnacznikKoniecMagazynSource;
+        public string ZnacznikPoczMagazynDest;
+        public string ZnacznikKoniecMagazynDest;
+        public string ZnacznikPoczDozownik;
+        public string ZnacznikKoniecDozownik;
         public EBarCodeReaderWybor WyborSamochod;
-        public EBarCodeReaderWybor WyborNumerSerii;
-        public EBarCodeReaderWybor WyborNumerPartii;
-        public EBarCodeReaderWybor WyborZmienneUniw;
+        public string ZnacznikPoczSamochod;
+        public string ZnacznikKoniecSamochod;
+        public string ZnacznikPoczNrSerii;
+        public string ZnacznikKoniecNrSerii;
+        public string ZnacznikPoczZmienneUniw1;
+        public string ZnacznikKoniecZmienneUniw1;
         public int OffsetTowar;
         public int LengthTowar;
         public int OffsetKontrahent;
@@ -38,56 +55,43 @@ namespace Pue7
         public int LengthSamochod;
         public int OffsetNrSerii;
         public int LengthNrSerii;
-        public int OffsetNrPartii;
-        public int LengthNrPartii;
+        public EBarCodeReaderWybor WyborZmienneUniw;
         public int OffsetZmienneUniw1;
         public int LengthZmienneUniw1;
-        public int OffsetZmienneUniw2;
-        public int LengthZmienneUniw2;
-        public int OffsetZmienneUniw3;
-        public int LengthZmienneUniw3;
-        public string ZnacznikPoczTowar;
-        public string ZnacznikKoniecTowar;
-        public string ZnacznikPoczKontrahent;
-        public string ZnacznikKoniecKontrahent;
-        public string ZnacznikPoczOpakowanie;
-        public string ZnacznikKoniecOpakowanie;
-        public string ZnacznikPoczMagazynSource;
-        public string ZnacznikKoniecMagazynSource;
-        public string ZnacznikPoczMagazynDest;
-        public string ZnacznikKoniecMagazynDest;
-        public string ZnacznikPoczDozownik;
-        public string ZnacznikKoniecDozownik;
-        public string ZnacznikPoczSamochod;
-        public string ZnacznikKoniecSamochod;
-        public string ZnacznikPoczNrSerii;
-        public string ZnacznikKoniecNrSerii;
+        public ENoYes WyborNumerSerii;
+        public ENoYes WyborNumerPartii;
+        public int OffsetNrPartii;
+        public int LengthNrPartii;
         public string ZnacznikPoczNrPartii;
         public string ZnacznikKoniecNrPartii;
-        public string ZnacznikPoczZmienneUniw1;
-        public string ZnacznikKoniecZmienneUniw1;
-        public string ZnacznikPoczZmienneUniw2;
-        public string ZnacznikKoniecZmienneUniw2;
-        public string ZnacznikPoczZmienneUniw3;
-        public string ZnacznikKoniecZmienneUniw3;
         public EBarCodeReaderWybor WyborRecepturaProsta;
-        public int OffsetRecepturaProsta;
-        public int LengthRecepturaProsta;
         public string ZnacznikPoczRecepturaProsta;
         public string ZnacznikKoniecRecepturaProsta;
+        public int OffsetRecepturaProsta;
+        public int LengthRecepturaProsta;
         public EBarCodeReaderWybor WyborRecepturaProstaSkladnik;
-        public int OffsetRecepturaProstaSkladnik;
-        public int LengthRecepturaProstaSkladnik;
         public string ZnacznikPoczRecepturaProstaSkladnik;
         public string ZnacznikKoniecRecepturaProstaSkladnik;
-        public string EmptyBarcode;
+        public int OffsetRecepturaProstaSkladnik;
+        public int LengthRecepturaProstaSkladnik;
+        public string ZnacznikPoczZmienneUniw2;
+        public string ZnacznikKoniecZmienneUniw2;
+        public int OffsetZmienneUniw2;
+        public int LengthZmienneUniw2;
+        public string ZnacznikPoczZmienneUniw3;
+        public string ZnacznikKoniecZmienneUniw3;
+        public int OffsetZmienneUniw3;
+        public int LengthZmienneUniw3;
 
-        /// <summary>The last code read; kept while the program runs, not saved.</summary>
+        /// <summary>The last code read and the code used to test the reader; not saved.</summary>
         public string LastBarCode;
+        public string EmptyBarcode;
 
         public BarCodeReaderConfig(int olej)
         {
             Port = EBarCodeReaderPorts.None;
+            Offset = 0;
+            Length = 0;
             Prefiks = "01";
             Sufiks = "0d";
             WyborTowar = EBarCodeReaderWybor.KodEAN;
@@ -96,10 +100,25 @@ namespace Pue7
             WyborMagazynSource = EBarCodeReaderWybor.None;
             WyborMagazynDest = EBarCodeReaderWybor.None;
             WyborDozownik = EBarCodeReaderWybor.None;
+            ZnacznikPoczTowar = "";
+            ZnacznikKoniecTowar = "";
+            ZnacznikPoczKontrahent = "";
+            ZnacznikKoniecKontrahent = "";
+            ZnacznikPoczOpakowanie = "";
+            ZnacznikKoniecOpakowanie = "";
+            ZnacznikPoczMagazynSource = "";
+            ZnacznikKoniecMagazynSource = "";
+            ZnacznikPoczMagazynDest = "";
+            ZnacznikKoniecMagazynDest = "";
+            ZnacznikPoczDozownik = "";
+            ZnacznikKoniecDozownik = "";
             WyborSamochod = EBarCodeReaderWybor.None;
-            WyborNumerSerii = EBarCodeReaderWybor.None;
-            WyborNumerPartii = EBarCodeReaderWybor.None;
-            WyborZmienneUniw = EBarCodeReaderWybor.None;
+            ZnacznikPoczSamochod = "";
+            ZnacznikKoniecSamochod = "";
+            ZnacznikPoczNrSerii = "";
+            ZnacznikKoniecNrSerii = "";
+            ZnacznikPoczZmienneUniw1 = "";
+            ZnacznikKoniecZmienneUniw1 = "";
             OffsetTowar = 0;
             LengthTowar = 0;
             OffsetKontrahent = 0;
@@ -114,55 +133,42 @@ namespace Pue7
             LengthSamochod = 0;
             OffsetNrSerii = 0;
             LengthNrSerii = 0;
-            OffsetNrPartii = 0;
-            LengthNrPartii = 0;
+            WyborZmienneUniw = EBarCodeReaderWybor.None;
             OffsetZmienneUniw1 = 0;
             LengthZmienneUniw1 = 0;
-            OffsetZmienneUniw2 = 0;
-            LengthZmienneUniw2 = 0;
-            OffsetZmienneUniw3 = 0;
-            LengthZmienneUniw3 = 0;
-            ZnacznikPoczTowar = "";
-            ZnacznikKoniecTowar = "";
-            ZnacznikPoczKontrahent = "";
-            ZnacznikKoniecKontrahent = "";
-            ZnacznikPoczOpakowanie = "";
-            ZnacznikKoniecOpakowanie = "";
-            ZnacznikPoczMagazynSource = "";
-            ZnacznikKoniecMagazynSource = "";
-            ZnacznikPoczMagazynDest = "";
-            ZnacznikKoniecMagazynDest = "";
-            ZnacznikPoczDozownik = "";
-            ZnacznikKoniecDozownik = "";
-            ZnacznikPoczSamochod = "";
-            ZnacznikKoniecSamochod = "";
-            ZnacznikPoczNrSerii = "";
-            ZnacznikKoniecNrSerii = "";
+            WyborNumerSerii = ENoYes.No;
+            WyborNumerPartii = ENoYes.No;
+            OffsetNrPartii = 0;
+            LengthNrPartii = 0;
             ZnacznikPoczNrPartii = "";
             ZnacznikKoniecNrPartii = "";
-            ZnacznikPoczZmienneUniw1 = "";
-            ZnacznikKoniecZmienneUniw1 = "";
-            ZnacznikPoczZmienneUniw2 = "";
-            ZnacznikKoniecZmienneUniw2 = "";
-            ZnacznikPoczZmienneUniw3 = "";
-            ZnacznikKoniecZmienneUniw3 = "";
             WyborRecepturaProsta = EBarCodeReaderWybor.None;
-            OffsetRecepturaProsta = 0;
-            LengthRecepturaProsta = 0;
             ZnacznikPoczRecepturaProsta = "";
             ZnacznikKoniecRecepturaProsta = "";
+            OffsetRecepturaProsta = 0;
+            LengthRecepturaProsta = 0;
             WyborRecepturaProstaSkladnik = EBarCodeReaderWybor.None;
-            OffsetRecepturaProstaSkladnik = 0;
-            LengthRecepturaProstaSkladnik = 0;
             ZnacznikPoczRecepturaProstaSkladnik = "";
             ZnacznikKoniecRecepturaProstaSkladnik = "";
-            EmptyBarcode = "";
-            LastBarCode = string.Empty;
+            OffsetRecepturaProstaSkladnik = 0;
+            LengthRecepturaProstaSkladnik = 0;
+            ZnacznikPoczZmienneUniw2 = "";
+            ZnacznikKoniecZmienneUniw2 = "";
+            OffsetZmienneUniw2 = 0;
+            LengthZmienneUniw2 = 0;
+            ZnacznikPoczZmienneUniw3 = "";
+            ZnacznikKoniecZmienneUniw3 = "";
+            OffsetZmienneUniw3 = 0;
+            LengthZmienneUniw3 = 0;
+            LastBarCode = " ";
+            EmptyBarcode = " ";
         }
 
         public void Read(BinaryReader r, int version)
         {
             Port = (EBarCodeReaderPorts)r.ReadByte();
+            Offset = r.ReadByte();
+            Length = r.ReadByte();
             Prefiks = r.ReadString();
             Sufiks = r.ReadString();
             WyborTowar = (EBarCodeReaderWybor)r.ReadByte();
@@ -171,10 +177,25 @@ namespace Pue7
             WyborMagazynSource = (EBarCodeReaderWybor)r.ReadByte();
             WyborMagazynDest = (EBarCodeReaderWybor)r.ReadByte();
             WyborDozownik = (EBarCodeReaderWybor)r.ReadByte();
+            ZnacznikPoczTowar = r.ReadString();
+            ZnacznikKoniecTowar = r.ReadString();
+            ZnacznikPoczKontrahent = r.ReadString();
+            ZnacznikKoniecKontrahent = r.ReadString();
+            ZnacznikPoczOpakowanie = r.ReadString();
+            ZnacznikKoniecOpakowanie = r.ReadString();
+            ZnacznikPoczMagazynSource = r.ReadString();
+            ZnacznikKoniecMagazynSource = r.ReadString();
+            ZnacznikPoczMagazynDest = r.ReadString();
+            ZnacznikKoniecMagazynDest = r.ReadString();
+            ZnacznikPoczDozownik = r.ReadString();
+            ZnacznikKoniecDozownik = r.ReadString();
             WyborSamochod = (EBarCodeReaderWybor)r.ReadByte();
-            WyborNumerSerii = (EBarCodeReaderWybor)r.ReadByte();
-            WyborNumerPartii = (EBarCodeReaderWybor)r.ReadByte();
-            WyborZmienneUniw = (EBarCodeReaderWybor)r.ReadByte();
+            ZnacznikPoczSamochod = r.ReadString();
+            ZnacznikKoniecSamochod = r.ReadString();
+            ZnacznikPoczNrSerii = r.ReadString();
+            ZnacznikKoniecNrSerii = r.ReadString();
+            ZnacznikPoczZmienneUniw1 = r.ReadString();
+            ZnacznikKoniecZmienneUniw1 = r.ReadString();
             OffsetTowar = r.ReadInt32();
             LengthTowar = r.ReadInt32();
             OffsetKontrahent = r.ReadInt32();
@@ -189,43 +210,32 @@ namespace Pue7
             LengthSamochod = r.ReadInt32();
             OffsetNrSerii = r.ReadInt32();
             LengthNrSerii = r.ReadInt32();
-            OffsetNrPartii = r.ReadInt32();
-            LengthNrPartii = r.ReadInt32();
+            WyborZmienneUniw = (EBarCodeReaderWybor)r.ReadByte();
             OffsetZmienneUniw1 = r.ReadInt32();
             LengthZmienneUniw1 = r.ReadInt32();
-            OffsetZmienneUniw2 = r.ReadInt32();
-            LengthZmienneUniw2 = r.ReadInt32();
-            OffsetZmienneUniw3 = r.ReadInt32();
-            LengthZmienneUniw3 = r.ReadInt32();
-            ZnacznikPoczTowar = r.ReadString();
-            ZnacznikKoniecTowar = r.ReadString();
-            ZnacznikPoczKontrahent = r.ReadString();
-            ZnacznikKoniecKontrahent = r.ReadString();
-            ZnacznikPoczOpakowanie = r.ReadString();
-            ZnacznikKoniecOpakowanie = r.ReadString();
-            ZnacznikPoczMagazynSource = r.ReadString();
-            ZnacznikKoniecMagazynSource = r.ReadString();
-            ZnacznikPoczMagazynDest = r.ReadString();
-            ZnacznikKoniecMagazynDest = r.ReadString();
-            ZnacznikPoczDozownik = r.ReadString();
-            ZnacznikKoniecDozownik = r.ReadString();
-            ZnacznikPoczSamochod = r.ReadString();
-            ZnacznikKoniecSamochod = r.ReadString();
-            ZnacznikPoczNrSerii = r.ReadString();
-            ZnacznikKoniecNrSerii = r.ReadString();
+            WyborNumerSerii = (ENoYes)r.ReadByte();
+            WyborNumerPartii = (ENoYes)r.ReadByte();
+            OffsetNrPartii = r.ReadInt32();
+            LengthNrPartii = r.ReadInt32();
             ZnacznikPoczNrPartii = r.ReadString();
             ZnacznikKoniecNrPartii = r.ReadString();
-            ZnacznikPoczZmienneUniw1 = r.ReadString();
-            ZnacznikKoniecZmienneUniw1 = r.ReadString();
-            ZnacznikPoczZmienneUniw2 = r.ReadString();
-            ZnacznikKoniecZmienneUniw2 = r.ReadString();
-            ZnacznikPoczZmienneUniw3 = r.ReadString();
-            ZnacznikKoniecZmienneUniw3 = r.ReadString();
+            WyborRecepturaProsta = (EBarCodeReaderWybor)r.ReadByte();
+            ZnacznikPoczRecepturaProsta = r.ReadString();
+            ZnacznikKoniecRecepturaProsta = r.ReadString();
+            OffsetRecepturaProsta = r.ReadInt32();
+            LengthRecepturaProsta = r.ReadInt32();
+            WyborRecepturaProstaSkladnik = (EBarCodeReaderWybor)r.ReadByte();
+            ZnacznikPoczRecepturaProstaSkladnik = r.ReadString();
+            ZnacznikKoniecRecepturaProstaSkladnik = r.ReadString();
+            OffsetRecepturaProstaSkladnik = r.ReadInt32();
+            LengthRecepturaProstaSkladnik = r.ReadInt32();
         }
 
         public void Write(BinaryWriter w)
         {
             w.Write((byte)Port);
+            w.Write(Offset);
+            w.Write(Length);
             w.Write(Prefiks);
             w.Write(Sufiks);
             w.Write((byte)WyborTowar);
@@ -234,10 +244,25 @@ namespace Pue7
             w.Write((byte)WyborMagazynSource);
             w.Write((byte)WyborMagazynDest);
             w.Write((byte)WyborDozownik);
+            w.Write(ZnacznikPoczTowar);
+            w.Write(ZnacznikKoniecTowar);
+            w.Write(ZnacznikPoczKontrahent);
+            w.Write(ZnacznikKoniecKontrahent);
+            w.Write(ZnacznikPoczOpakowanie);
+            w.Write(ZnacznikKoniecOpakowanie);
+            w.Write(ZnacznikPoczMagazynSource);
+            w.Write(ZnacznikKoniecMagazynSource);
+            w.Write(ZnacznikPoczMagazynDest);
+            w.Write(ZnacznikKoniecMagazynDest);
+            w.Write(ZnacznikPoczDozownik);
+            w.Write(ZnacznikKoniecDozownik);
             w.Write((byte)WyborSamochod);
-            w.Write((byte)WyborNumerSerii);
-            w.Write((byte)WyborNumerPartii);
-            w.Write((byte)WyborZmienneUniw);
+            w.Write(ZnacznikPoczSamochod);
+            w.Write(ZnacznikKoniecSamochod);
+            w.Write(ZnacznikPoczNrSerii);
+            w.Write(ZnacznikKoniecNrSerii);
+            w.Write(ZnacznikPoczZmienneUniw1);
+            w.Write(ZnacznikKoniecZmienneUniw1);
             w.Write(OffsetTowar);
             w.Write(LengthTowar);
             w.Write(OffsetKontrahent);
@@ -252,71 +277,52 @@ namespace Pue7
             w.Write(LengthSamochod);
             w.Write(OffsetNrSerii);
             w.Write(LengthNrSerii);
-            w.Write(OffsetNrPartii);
-            w.Write(LengthNrPartii);
+            w.Write((byte)WyborZmienneUniw);
             w.Write(OffsetZmienneUniw1);
             w.Write(LengthZmienneUniw1);
-            w.Write(OffsetZmienneUniw2);
-            w.Write(LengthZmienneUniw2);
-            w.Write(OffsetZmienneUniw3);
-            w.Write(LengthZmienneUniw3);
-            w.Write(ZnacznikPoczTowar);
-            w.Write(ZnacznikKoniecTowar);
-            w.Write(ZnacznikPoczKontrahent);
-            w.Write(ZnacznikKoniecKontrahent);
-            w.Write(ZnacznikPoczOpakowanie);
-            w.Write(ZnacznikKoniecOpakowanie);
-            w.Write(ZnacznikPoczMagazynSource);
-            w.Write(ZnacznikKoniecMagazynSource);
-            w.Write(ZnacznikPoczMagazynDest);
-            w.Write(ZnacznikKoniecMagazynDest);
-            w.Write(ZnacznikPoczDozownik);
-            w.Write(ZnacznikKoniecDozownik);
-            w.Write(ZnacznikPoczSamochod);
-            w.Write(ZnacznikKoniecSamochod);
-            w.Write(ZnacznikPoczNrSerii);
-            w.Write(ZnacznikKoniecNrSerii);
+            w.Write((byte)WyborNumerSerii);
+            w.Write((byte)WyborNumerPartii);
+            w.Write(OffsetNrPartii);
+            w.Write(LengthNrPartii);
             w.Write(ZnacznikPoczNrPartii);
             w.Write(ZnacznikKoniecNrPartii);
-            w.Write(ZnacznikPoczZmienneUniw1);
-            w.Write(ZnacznikKoniecZmienneUniw1);
-            w.Write(ZnacznikPoczZmienneUniw2);
-            w.Write(ZnacznikKoniecZmienneUniw2);
-            w.Write(ZnacznikPoczZmienneUniw3);
-            w.Write(ZnacznikKoniecZmienneUniw3);
+            w.Write((byte)WyborRecepturaProsta);
+            w.Write(ZnacznikPoczRecepturaProsta);
+            w.Write(ZnacznikKoniecRecepturaProsta);
+            w.Write(OffsetRecepturaProsta);
+            w.Write(LengthRecepturaProsta);
+            w.Write((byte)WyborRecepturaProstaSkladnik);
+            w.Write(ZnacznikPoczRecepturaProstaSkladnik);
+            w.Write(ZnacznikKoniecRecepturaProstaSkladnik);
+            w.Write(OffsetRecepturaProstaSkladnik);
+            w.Write(LengthRecepturaProstaSkladnik);
         }
 
         /// <summary>
-        /// The recipe fields and the test code, added after the first layout.
+        /// The markers and positions of universal variables 2 and 3, added after the first layout.
         /// </summary>
         public void ReadNew(BinaryReader r, int version)
         {
-            WyborRecepturaProsta = (EBarCodeReaderWybor)r.ReadByte();
-            OffsetRecepturaProsta = r.ReadInt32();
-            LengthRecepturaProsta = r.ReadInt32();
-            ZnacznikPoczRecepturaProsta = r.ReadString();
-            ZnacznikKoniecRecepturaProsta = r.ReadString();
-            WyborRecepturaProstaSkladnik = (EBarCodeReaderWybor)r.ReadByte();
-            OffsetRecepturaProstaSkladnik = r.ReadInt32();
-            LengthRecepturaProstaSkladnik = r.ReadInt32();
-            ZnacznikPoczRecepturaProstaSkladnik = r.ReadString();
-            ZnacznikKoniecRecepturaProstaSkladnik = r.ReadString();
-            EmptyBarcode = r.ReadString();
+            ZnacznikPoczZmienneUniw2 = r.ReadString();
+            ZnacznikKoniecZmienneUniw2 = r.ReadString();
+            OffsetZmienneUniw2 = r.ReadInt32();
+            LengthZmienneUniw2 = r.ReadInt32();
+            ZnacznikPoczZmienneUniw3 = r.ReadString();
+            ZnacznikKoniecZmienneUniw3 = r.ReadString();
+            OffsetZmienneUniw3 = r.ReadInt32();
+            LengthZmienneUniw3 = r.ReadInt32();
         }
 
         public void WriteNew(BinaryWriter w)
         {
-            w.Write((byte)WyborRecepturaProsta);
-            w.Write(OffsetRecepturaProsta);
-            w.Write(LengthRecepturaProsta);
-            w.Write(ZnacznikPoczRecepturaProsta);
-            w.Write(ZnacznikKoniecRecepturaProsta);
-            w.Write((byte)WyborRecepturaProstaSkladnik);
-            w.Write(OffsetRecepturaProstaSkladnik);
-            w.Write(LengthRecepturaProstaSkladnik);
-            w.Write(ZnacznikPoczRecepturaProstaSkladnik);
-            w.Write(ZnacznikKoniecRecepturaProstaSkladnik);
-            w.Write(EmptyBarcode);
+            w.Write(ZnacznikPoczZmienneUniw2);
+            w.Write(ZnacznikKoniecZmienneUniw2);
+            w.Write(OffsetZmienneUniw2);
+            w.Write(LengthZmienneUniw2);
+            w.Write(ZnacznikPoczZmienneUniw3);
+            w.Write(ZnacznikKoniecZmienneUniw3);
+            w.Write(OffsetZmienneUniw3);
+            w.Write(LengthZmienneUniw3);
         }
 
         /// <summary>
@@ -328,6 +334,8 @@ namespace Pue7
             switch (var[pos])
             {
                 case "Port": Port = (EBarCodeReaderPorts)(byte)int.Parse(value); return true;
+                case "Offset": Offset = (byte)int.Parse(value); return true;
+                case "Length": Length = (byte)int.Parse(value); return true;
                 case "Prefiks": Prefiks = value; return true;
                 case "Sufiks": Sufiks = value; return true;
                 case "WyborTowar": WyborTowar = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
@@ -336,10 +344,25 @@ namespace Pue7
                 case "WyborMagazynSource": WyborMagazynSource = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
                 case "WyborMagazynDest": WyborMagazynDest = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
                 case "WyborDozownik": WyborDozownik = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
+                case "ZnacznikPoczTowar": ZnacznikPoczTowar = value; return true;
+                case "ZnacznikKoniecTowar": ZnacznikKoniecTowar = value; return true;
+                case "ZnacznikPoczKontrahent": ZnacznikPoczKontrahent = value; return true;
+                case "ZnacznikKoniecKontrahent": ZnacznikKoniecKontrahent = value; return true;
+                case "ZnacznikPoczOpakowanie": ZnacznikPoczOpakowanie = value; return true;
+                case "ZnacznikKoniecOpakowanie": ZnacznikKoniecOpakowanie = value; return true;
+                case "ZnacznikPoczMagazynSource": ZnacznikPoczMagazynSource = value; return true;
+                case "ZnacznikKoniecMagazynSource": ZnacznikKoniecMagazynSource = value; return true;
+                case "ZnacznikPoczMagazynDest": ZnacznikPoczMagazynDest = value; return true;
+                case "ZnacznikKoniecMagazynDest": ZnacznikKoniecMagazynDest = value; return true;
+                case "ZnacznikPoczDozownik": ZnacznikPoczDozownik = value; return true;
+                case "ZnacznikKoniecDozownik": ZnacznikKoniecDozownik = value; return true;
                 case "WyborSamochod": WyborSamochod = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
-                case "WyborNumerSerii": WyborNumerSerii = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
-                case "WyborNumerPartii": WyborNumerPartii = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
-                case "WyborZmienneUniw": WyborZmienneUniw = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
+                case "ZnacznikPoczSamochod": ZnacznikPoczSamochod = value; return true;
+                case "ZnacznikKoniecSamochod": ZnacznikKoniecSamochod = value; return true;
+                case "ZnacznikPoczNrSerii": ZnacznikPoczNrSerii = value; return true;
+                case "ZnacznikKoniecNrSerii": ZnacznikKoniecNrSerii = value; return true;
+                case "ZnacznikPoczZmienneUniw1": ZnacznikPoczZmienneUniw1 = value; return true;
+                case "ZnacznikKoniecZmienneUniw1": ZnacznikKoniecZmienneUniw1 = value; return true;
                 case "OffsetTowar": OffsetTowar = int.Parse(value); return true;
                 case "LengthTowar": LengthTowar = int.Parse(value); return true;
                 case "OffsetKontrahent": OffsetKontrahent = int.Parse(value); return true;
@@ -354,49 +377,33 @@ namespace Pue7
                 case "LengthSamochod": LengthSamochod = int.Parse(value); return true;
                 case "OffsetNrSerii": OffsetNrSerii = int.Parse(value); return true;
                 case "LengthNrSerii": LengthNrSerii = int.Parse(value); return true;
-                case "OffsetNrPartii": OffsetNrPartii = int.Parse(value); return true;
-                case "LengthNrPartii": LengthNrPartii = int.Parse(value); return true;
+                case "WyborZmienneUniw": WyborZmienneUniw = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
                 case "OffsetZmienneUniw1": OffsetZmienneUniw1 = int.Parse(value); return true;
                 case "LengthZmienneUniw1": LengthZmienneUniw1 = int.Parse(value); return true;
-                case "OffsetZmienneUniw2": OffsetZmienneUniw2 = int.Parse(value); return true;
-                case "LengthZmienneUniw2": LengthZmienneUniw2 = int.Parse(value); return true;
-                case "OffsetZmienneUniw3": OffsetZmienneUniw3 = int.Parse(value); return true;
-                case "LengthZmienneUniw3": LengthZmienneUniw3 = int.Parse(value); return true;
-                case "ZnacznikPoczTowar": ZnacznikPoczTowar = value; return true;
-                case "ZnacznikKoniecTowar": ZnacznikKoniecTowar = value; return true;
-                case "ZnacznikPoczKontrahent": ZnacznikPoczKontrahent = value; return true;
-                case "ZnacznikKoniecKontrahent": ZnacznikKoniecKontrahent = value; return true;
-                case "ZnacznikPoczOpakowanie": ZnacznikPoczOpakowanie = value; return true;
-                case "ZnacznikKoniecOpakowanie": ZnacznikKoniecOpakowanie = value; return true;
-                case "ZnacznikPoczMagazynSource": ZnacznikPoczMagazynSource = value; return true;
-                case "ZnacznikKoniecMagazynSource": ZnacznikKoniecMagazynSource = value; return true;
-                case "ZnacznikPoczMagazynDest": ZnacznikPoczMagazynDest = value; return true;
-                case "ZnacznikKoniecMagazynDest": ZnacznikKoniecMagazynDest = value; return true;
-                case "ZnacznikPoczDozownik": ZnacznikPoczDozownik = value; return true;
-                case "ZnacznikKoniecDozownik": ZnacznikKoniecDozownik = value; return true;
-                case "ZnacznikPoczSamochod": ZnacznikPoczSamochod = value; return true;
-                case "ZnacznikKoniecSamochod": ZnacznikKoniecSamochod = value; return true;
-                case "ZnacznikPoczNrSerii": ZnacznikPoczNrSerii = value; return true;
-                case "ZnacznikKoniecNrSerii": ZnacznikKoniecNrSerii = value; return true;
+                case "WyborNumerSerii": WyborNumerSerii = (ENoYes)(byte)int.Parse(value); return true;
+                case "WyborNumerPartii": WyborNumerPartii = (ENoYes)(byte)int.Parse(value); return true;
+                case "OffsetNrPartii": OffsetNrPartii = int.Parse(value); return true;
+                case "LengthNrPartii": LengthNrPartii = int.Parse(value); return true;
                 case "ZnacznikPoczNrPartii": ZnacznikPoczNrPartii = value; return true;
                 case "ZnacznikKoniecNrPartii": ZnacznikKoniecNrPartii = value; return true;
-                case "ZnacznikPoczZmienneUniw1": ZnacznikPoczZmienneUniw1 = value; return true;
-                case "ZnacznikKoniecZmienneUniw1": ZnacznikKoniecZmienneUniw1 = value; return true;
-                case "ZnacznikPoczZmienneUniw2": ZnacznikPoczZmienneUniw2 = value; return true;
-                case "ZnacznikKoniecZmienneUniw2": ZnacznikKoniecZmienneUniw2 = value; return true;
-                case "ZnacznikPoczZmienneUniw3": ZnacznikPoczZmienneUniw3 = value; return true;
-                case "ZnacznikKoniecZmienneUniw3": ZnacznikKoniecZmienneUniw3 = value; return true;
                 case "WyborRecepturaProsta": WyborRecepturaProsta = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
-                case "OffsetRecepturaProsta": OffsetRecepturaProsta = int.Parse(value); return true;
-                case "LengthRecepturaProsta": LengthRecepturaProsta = int.Parse(value); return true;
                 case "ZnacznikPoczRecepturaProsta": ZnacznikPoczRecepturaProsta = value; return true;
                 case "ZnacznikKoniecRecepturaProsta": ZnacznikKoniecRecepturaProsta = value; return true;
+                case "OffsetRecepturaProsta": OffsetRecepturaProsta = int.Parse(value); return true;
+                case "LengthRecepturaProsta": LengthRecepturaProsta = int.Parse(value); return true;
                 case "WyborRecepturaProstaSkladnik": WyborRecepturaProstaSkladnik = (EBarCodeReaderWybor)(byte)int.Parse(value); return true;
-                case "OffsetRecepturaProstaSkladnik": OffsetRecepturaProstaSkladnik = int.Parse(value); return true;
-                case "LengthRecepturaProstaSkladnik": LengthRecepturaProstaSkladnik = int.Parse(value); return true;
                 case "ZnacznikPoczRecepturaProstaSkladnik": ZnacznikPoczRecepturaProstaSkladnik = value; return true;
                 case "ZnacznikKoniecRecepturaProstaSkladnik": ZnacznikKoniecRecepturaProstaSkladnik = value; return true;
-                case "EmptyBarcode": EmptyBarcode = value; return true;
+                case "OffsetRecepturaProstaSkladnik": OffsetRecepturaProstaSkladnik = int.Parse(value); return true;
+                case "LengthRecepturaProstaSkladnik": LengthRecepturaProstaSkladnik = int.Parse(value); return true;
+                case "ZnacznikPoczZmienneUniw2": ZnacznikPoczZmienneUniw2 = value; return true;
+                case "ZnacznikKoniecZmienneUniw2": ZnacznikKoniecZmienneUniw2 = value; return true;
+                case "OffsetZmienneUniw2": OffsetZmienneUniw2 = int.Parse(value); return true;
+                case "LengthZmienneUniw2": LengthZmienneUniw2 = int.Parse(value); return true;
+                case "ZnacznikPoczZmienneUniw3": ZnacznikPoczZmienneUniw3 = value; return true;
+                case "ZnacznikKoniecZmienneUniw3": ZnacznikKoniecZmienneUniw3 = value; return true;
+                case "OffsetZmienneUniw3": OffsetZmienneUniw3 = int.Parse(value); return true;
+                case "LengthZmienneUniw3": LengthZmienneUniw3 = int.Parse(value); return true;
             }
             return false;
         }
@@ -409,6 +416,8 @@ namespace Pue7
         {
             return ""
                 + act + ".Port=" + (int)Port + "\n"
+                + act + ".Offset=" + Offset + "\n"
+                + act + ".Length=" + Length + "\n"
                 + act + ".Prefiks=" + Prefiks + "\n"
                 + act + ".Sufiks=" + Sufiks + "\n"
                 + act + ".WyborTowar=" + (int)WyborTowar + "\n"
@@ -417,10 +426,25 @@ namespace Pue7
                 + act + ".WyborMagazynSource=" + (int)WyborMagazynSource + "\n"
                 + act + ".WyborMagazynDest=" + (int)WyborMagazynDest + "\n"
                 + act + ".WyborDozownik=" + (int)WyborDozownik + "\n"
+                + act + ".ZnacznikPoczTowar=" + ZnacznikPoczTowar + "\n"
+                + act + ".ZnacznikKoniecTowar=" + ZnacznikKoniecTowar + "\n"
+                + act + ".ZnacznikPoczKontrahent=" + ZnacznikPoczKontrahent + "\n"
+                + act + ".ZnacznikKoniecKontrahent=" + ZnacznikKoniecKontrahent + "\n"
+                + act + ".ZnacznikPoczOpakowanie=" + ZnacznikPoczOpakowanie + "\n"
+                + act + ".ZnacznikKoniecOpakowanie=" + ZnacznikKoniecOpakowanie + "\n"
+                + act + ".ZnacznikPoczMagazynSource=" + ZnacznikPoczMagazynSource + "\n"
+                + act + ".ZnacznikKoniecMagazynSource=" + ZnacznikKoniecMagazynSource + "\n"
+                + act + ".ZnacznikPoczMagazynDest=" + ZnacznikPoczMagazynDest + "\n"
+                + act + ".ZnacznikKoniecMagazynDest=" + ZnacznikKoniecMagazynDest + "\n"
+                + act + ".ZnacznikPoczDozownik=" + ZnacznikPoczDozownik + "\n"
+                + act + ".ZnacznikKoniecDozownik=" + ZnacznikKoniecDozownik + "\n"
                 + act + ".WyborSamochod=" + (int)WyborSamochod + "\n"
-                + act + ".WyborNumerSerii=" + (int)WyborNumerSerii + "\n"
-                + act + ".WyborNumerPartii=" + (int)WyborNumerPartii + "\n"
-                + act + ".WyborZmienneUniw=" + (int)WyborZmienneUniw + "\n"
+                + act + ".ZnacznikPoczSamochod=" + ZnacznikPoczSamochod + "\n"
+                + act + ".ZnacznikKoniecSamochod=" + ZnacznikKoniecSamochod + "\n"
+                + act + ".ZnacznikPoczNrSerii=" + ZnacznikPoczNrSerii + "\n"
+                + act + ".ZnacznikKoniecNrSerii=" + ZnacznikKoniecNrSerii + "\n"
+                + act + ".ZnacznikPoczZmienneUniw1=" + ZnacznikPoczZmienneUniw1 + "\n"
+                + act + ".ZnacznikKoniecZmienneUniw1=" + ZnacznikKoniecZmienneUniw1 + "\n"
                 + act + ".OffsetTowar=" + OffsetTowar + "\n"
                 + act + ".LengthTowar=" + LengthTowar + "\n"
                 + act + ".OffsetKontrahent=" + OffsetKontrahent + "\n"
@@ -435,49 +459,33 @@ namespace Pue7
                 + act + ".LengthSamochod=" + LengthSamochod + "\n"
                 + act + ".OffsetNrSerii=" + OffsetNrSerii + "\n"
                 + act + ".LengthNrSerii=" + LengthNrSerii + "\n"
-                + act + ".OffsetNrPartii=" + OffsetNrPartii + "\n"
-                + act + ".LengthNrPartii=" + LengthNrPartii + "\n"
+                + act + ".WyborZmienneUniw=" + (int)WyborZmienneUniw + "\n"
                 + act + ".OffsetZmienneUniw1=" + OffsetZmienneUniw1 + "\n"
                 + act + ".LengthZmienneUniw1=" + LengthZmienneUniw1 + "\n"
-                + act + ".OffsetZmienneUniw2=" + OffsetZmienneUniw2 + "\n"
-                + act + ".LengthZmienneUniw2=" + LengthZmienneUniw2 + "\n"
-                + act + ".OffsetZmienneUniw3=" + OffsetZmienneUniw3 + "\n"
-                + act + ".LengthZmienneUniw3=" + LengthZmienneUniw3 + "\n"
-                + act + ".ZnacznikPoczTowar=" + ZnacznikPoczTowar + "\n"
-                + act + ".ZnacznikKoniecTowar=" + ZnacznikKoniecTowar + "\n"
-                + act + ".ZnacznikPoczKontrahent=" + ZnacznikPoczKontrahent + "\n"
-                + act + ".ZnacznikKoniecKontrahent=" + ZnacznikKoniecKontrahent + "\n"
-                + act + ".ZnacznikPoczOpakowanie=" + ZnacznikPoczOpakowanie + "\n"
-                + act + ".ZnacznikKoniecOpakowanie=" + ZnacznikKoniecOpakowanie + "\n"
-                + act + ".ZnacznikPoczMagazynSource=" + ZnacznikPoczMagazynSource + "\n"
-                + act + ".ZnacznikKoniecMagazynSource=" + ZnacznikKoniecMagazynSource + "\n"
-                + act + ".ZnacznikPoczMagazynDest=" + ZnacznikPoczMagazynDest + "\n"
-                + act + ".ZnacznikKoniecMagazynDest=" + ZnacznikKoniecMagazynDest + "\n"
-                + act + ".ZnacznikPoczDozownik=" + ZnacznikPoczDozownik + "\n"
-                + act + ".ZnacznikKoniecDozownik=" + ZnacznikKoniecDozownik + "\n"
-                + act + ".ZnacznikPoczSamochod=" + ZnacznikPoczSamochod + "\n"
-                + act + ".ZnacznikKoniecSamochod=" + ZnacznikKoniecSamochod + "\n"
-                + act + ".ZnacznikPoczNrSerii=" + ZnacznikPoczNrSerii + "\n"
-                + act + ".ZnacznikKoniecNrSerii=" + ZnacznikKoniecNrSerii + "\n"
+                + act + ".WyborNumerSerii=" + (int)WyborNumerSerii + "\n"
+                + act + ".WyborNumerPartii=" + (int)WyborNumerPartii + "\n"
+                + act + ".OffsetNrPartii=" + OffsetNrPartii + "\n"
+                + act + ".LengthNrPartii=" + LengthNrPartii + "\n"
                 + act + ".ZnacznikPoczNrPartii=" + ZnacznikPoczNrPartii + "\n"
                 + act + ".ZnacznikKoniecNrPartii=" + ZnacznikKoniecNrPartii + "\n"
-                + act + ".ZnacznikPoczZmienneUniw1=" + ZnacznikPoczZmienneUniw1 + "\n"
-                + act + ".ZnacznikKoniecZmienneUniw1=" + ZnacznikKoniecZmienneUniw1 + "\n"
-                + act + ".ZnacznikPoczZmienneUniw2=" + ZnacznikPoczZmienneUniw2 + "\n"
-                + act + ".ZnacznikKoniecZmienneUniw2=" + ZnacznikKoniecZmienneUniw2 + "\n"
-                + act + ".ZnacznikPoczZmienneUniw3=" + ZnacznikPoczZmienneUniw3 + "\n"
-                + act + ".ZnacznikKoniecZmienneUniw3=" + ZnacznikKoniecZmienneUniw3 + "\n"
                 + act + ".WyborRecepturaProsta=" + (int)WyborRecepturaProsta + "\n"
-                + act + ".OffsetRecepturaProsta=" + OffsetRecepturaProsta + "\n"
-                + act + ".LengthRecepturaProsta=" + LengthRecepturaProsta + "\n"
                 + act + ".ZnacznikPoczRecepturaProsta=" + ZnacznikPoczRecepturaProsta + "\n"
                 + act + ".ZnacznikKoniecRecepturaProsta=" + ZnacznikKoniecRecepturaProsta + "\n"
+                + act + ".OffsetRecepturaProsta=" + OffsetRecepturaProsta + "\n"
+                + act + ".LengthRecepturaProsta=" + LengthRecepturaProsta + "\n"
                 + act + ".WyborRecepturaProstaSkladnik=" + (int)WyborRecepturaProstaSkladnik + "\n"
-                + act + ".OffsetRecepturaProstaSkladnik=" + OffsetRecepturaProstaSkladnik + "\n"
-                + act + ".LengthRecepturaProstaSkladnik=" + LengthRecepturaProstaSkladnik + "\n"
                 + act + ".ZnacznikPoczRecepturaProstaSkladnik=" + ZnacznikPoczRecepturaProstaSkladnik + "\n"
                 + act + ".ZnacznikKoniecRecepturaProstaSkladnik=" + ZnacznikKoniecRecepturaProstaSkladnik + "\n"
-                + act + ".EmptyBarcode=" + EmptyBarcode + "\n";
+                + act + ".OffsetRecepturaProstaSkladnik=" + OffsetRecepturaProstaSkladnik + "\n"
+                + act + ".LengthRecepturaProstaSkladnik=" + LengthRecepturaProstaSkladnik + "\n"
+                + act + ".ZnacznikPoczZmienneUniw2=" + ZnacznikPoczZmienneUniw2 + "\n"
+                + act + ".ZnacznikKoniecZmienneUniw2=" + ZnacznikKoniecZmienneUniw2 + "\n"
+                + act + ".OffsetZmienneUniw2=" + OffsetZmienneUniw2 + "\n"
+                + act + ".LengthZmienneUniw2=" + LengthZmienneUniw2 + "\n"
+                + act + ".ZnacznikPoczZmienneUniw3=" + ZnacznikPoczZmienneUniw3 + "\n"
+                + act + ".ZnacznikKoniecZmienneUniw3=" + ZnacznikKoniecZmienneUniw3 + "\n"
+                + act + ".OffsetZmienneUniw3=" + OffsetZmienneUniw3 + "\n"
+                + act + ".LengthZmienneUniw3=" + LengthZmienneUniw3 + "\n";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Pue7
     {
         public readonly T[] TabPart;
         private IEnumEdit<T> fullEnum;
-        public EnumPartEdit(IEnumEdit<T> fullEnum, T[] tabPart)
+        public EnumPartEdit(IEnumEdit<T> fullEnum, params T[] tabPart)
         {
             this.fullEnum = fullEnum;
             TabPart = tabPart;

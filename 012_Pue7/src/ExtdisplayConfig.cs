@@ -13,7 +13,7 @@ namespace Pue7
         public ExtdisplayConfig(int olej)
         {
             Port = EExtDisplayPorts.None;
-            Wzorzec = "";
+            Wzorzec = "{141}";
         }
 
         public void Read(BinaryReader r, int version)

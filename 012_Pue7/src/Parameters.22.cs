@@ -20,6 +20,12 @@ namespace Pue7
         public static event Action ParametersChanged;
 
         /// <summary>
+        /// Run by the port editors when a port changes, before the catalog is rebuilt. Nothing in the
+        /// code assigns it, so it stays a no-op (the save on exit raises ParametersChanged).
+        /// </summary>
+        private static Action acv = delegate { };
+
+        /// <summary>
         /// Hooks the save sequence onto the catalog. Each call adds another anonymous handler, so
         /// calling it twice for one catalog runs the whole save twice on exit.
         /// </summary>

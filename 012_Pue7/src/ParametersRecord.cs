@@ -326,6 +326,11 @@ namespace Pue7
             this(txt, device, index, permission, txt)
         {
         }
+        /// <summary>Open to every user (EPermission.None).</summary>
+        public ParametersRecordByte(Etxt txt, IByteEditableParametersWeighingModule device, int index):
+            this(txt, device, index, DataBase.EPermission.None)
+        {
+        }
 
         // metody uzupelniajace wymagania interfejsu IRecord
         public override String GetValue(int index)

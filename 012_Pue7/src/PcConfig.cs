@@ -5,7 +5,7 @@ namespace Pue7
     /// <summary>
     /// The link to a PC: its port and the terminal's address in the frames, whether each weighing
     /// is sent at once (TransmisjaCiagla) with the WzorzecWydrukuWazenia template, and the E2R
-    /// system options.
+    /// system options. The stored layout is that of the PC-side PcConfig.
     /// </summary>
     public struct PcConfig
     {
@@ -30,20 +30,20 @@ namespace Pue7
         {
             Port = (EPcPorts)r.ReadByte();
             Address = r.ReadByte();
-            TransmisjaCiagla = (ENoYes)r.ReadByte();
             WzorzecWydrukuWazenia = r.ReadString();
             E2rEnabled = (ENoYes)r.ReadByte();
             E2rBlokujTowar = (ENoYes)r.ReadByte();
+            TransmisjaCiagla = (ENoYes)r.ReadByte();
         }
 
         public void Write(BinaryWriter w)
         {
             w.Write((byte)Port);
             w.Write(Address);
-            w.Write((byte)TransmisjaCiagla);
             w.Write(WzorzecWydrukuWazenia);
             w.Write((byte)E2rEnabled);
             w.Write((byte)E2rBlokujTowar);
+            w.Write((byte)TransmisjaCiagla);
         }
     }
 }

@@ -258,7 +258,9 @@ namespace Pue7
         /// Nigdy
 		Nigdy,
         /// Gdy waga stabilna
-		KiedyStabilny
+		KiedyStabilny,
+		/// <summary>Names under which the callers read these members.</summary>
+		Gdy_waga_nie_stabilna = KiedyStabilny
 	}
 
 	/// rodzaj wyświetlanego wyniku

@@ -483,7 +483,7 @@ namespace Pue7
 
         public abstract uint Convert(T value);
 
-        protected EnumEdit(Etxt[] tab)
+        protected EnumEdit(params Etxt[] tab)
         {
             TabEtxt = tab;
         }

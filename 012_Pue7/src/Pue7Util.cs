@@ -103,7 +103,15 @@ namespace Pue7
             return GetEnumNameText(value.GetType(), value);
         }
 
-        public static string GetEnumNameText(Enum value)
+        public static string GetEnumNameText(this Enum value)
+        {
+            return GetEnumNameText(value.GetType(), value);
+        }
+
+        /// <summary>
+        /// For a value of a generic parameter that holds an enum.
+        /// </summary>
+        public static string GetEnumNameText(object value)
         {
             return GetEnumNameText(value.GetType(), value);
         }

@@ -108,6 +108,8 @@ namespace Pue7
 
         public RecordString(Etxt name, String folderName, GetSetData<String> func, EPermission permission) :
             this(name, folderName, null, func, permission, null, name, null) { }
+        public RecordString(Etxt name, GetSetData<String> func, EPermission permission) :
+            this(name, null, func, permission) { }
         public RecordString(Etxt name, GetSetData<String> func, EPermission permission, int? maxLength) :
             this(name, null, null, func, permission, maxLength, name, null) { }
         public RecordString(Etxt name, String folderName, GetSetData<String> func, EPermission permission, int? maxLength) :
@@ -303,6 +305,11 @@ namespace Pue7
 
         public RecordFloat(Etxt name, GetSetData<float> func, EPermission permission) :
             this(name, null, func, permission, null, null, name) { }
+        /// <summary>Open to every user (EPermission.None).</summary>
+        public RecordFloat(Etxt name, GetSetData<float> func) :
+            this(name, func, EPermission.None) { }
+        public RecordFloat(Etxt name, GetSetData<float> func, EPermission permission, float? min) :
+            this(name, func, permission, min, null) { }
         public RecordFloat(Etxt name, GetSetData<float> func, EPermission permission, float? min, float? max) :
             this(name, null, func, permission, min, max, name) { }
         public RecordFloat(Etxt name, GetSetData<float> func, EPermission permission, float? min, float? max, Etxt image) :

@@ -37,6 +37,8 @@ namespace Pue7
       { }
       public RecordEnum2(string name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission, Etxt image, bool changeImage,bool forceText) : this(Etxt.enumD_0, null, name, type, func, permission, image, changeImage, forceText)
       { }
+      /// <summary>Open to every user (EPermission.None).</summary>
+      public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func) : this(name, type, func, DataBase.EPermission.None) { }
       public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission) : this(name, null, null, type, func, permission, name, false, false) { }
       public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission, string image) : this(name, null, null, type, func, permission, name, false, false) { }
       public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission, Etxt image, EnumEditWithImages<T> icon) : this(name, null, null, type, func, permission, image, false, false,

@@ -21,11 +21,13 @@ namespace Pue7
     public class StdCatalog : ICatalog
     {
         private readonly List<IRecord> records = new List<IRecord>();
-        private readonly Etxt name;
+        /// <summary>The title as Etxt (_invalid when given as text).</summary>
+        public readonly Etxt name;
         /// <summary>The title given as text (null when given as Etxt); records show it as their folder.</summary>
         public readonly string nameString;
         private readonly ECatalogActions actions;
         private readonly Image image;
+        private readonly string value;
         private bool built;
         private bool enabled = true;
         private Color color = Color.Empty;
@@ -54,6 +56,22 @@ namespace Pue7
         {
             nameString = name;
         }
+
+        public StdCatalog(string name, Etxt image)
+            : this(name, ECatalogActions.Empty, image)
+        { }
+
+        /// <summary>
+        /// value is shown beside the title when the catalog is a record of its parent.
+        /// </summary>
+        public StdCatalog(string name, string value, ECatalogActions actions, Etxt image)
+            : this(name, actions, image)
+        {
+            this.value = value;
+        }
+
+        /// <summary>A number the creator keeps with the catalog (e.g. which configuration it edits).</summary>
+        public int AdditionalIndex { get; set; }
 
         public EItemSize ImagesSize { get; set; }
 
@@ -126,7 +144,7 @@ namespace Pue7
 
         public string GetIndexName(int index) { return null; }
 
-        public string GetValue(int index) { return null; }
+        public string GetValue(int index) { return value; }
 
         public uint GetId(int idx) { return 0; }
 

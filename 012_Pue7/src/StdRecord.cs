@@ -16,7 +16,6 @@ namespace Pue7
         private readonly ERecordActions recordActions;
         private readonly ERecordActions defaultAction;
         private readonly EPermission permission;
-        private readonly Image image;
         private bool enabled = true;
         private Color color = Color.Empty;
 
@@ -25,6 +24,8 @@ namespace Pue7
         public event ValueNameDelegate NameEvent;
 
         public uint Id;
+
+        public Image Image { get; set; }
 
         public StdRecord(Etxt name, ERecordActions recordActions, ERecordActions defaultAction)
             : this(name, null, recordActions, defaultAction, EPermission.None, name) { }
@@ -57,6 +58,11 @@ namespace Pue7
             : this(name, Etxt._invalid, value, recordActions, defaultAction, permission, Pue7Util.GetImage(image)) { }
         public StdRecord(string name, string value, ERecordActions recordActions, ERecordActions defaultAction, EPermission permission, string image)
             : this(name, Etxt._invalid, value, recordActions, defaultAction, permission, Pue7Util.GetImage(image)) { }
+        /// <summary>
+        /// The image given directly; when it is null, the image of that name.
+        /// </summary>
+        public StdRecord(string name, string value, ERecordActions recordActions, ERecordActions defaultAction, EPermission permission, string imageName, Image image)
+            : this(name, Etxt._invalid, value, recordActions, defaultAction, permission, image ?? Pue7Util.GetImage(imageName)) { }
 
         private StdRecord(string nameString, Etxt name, string value, ERecordActions recordActions, ERecordActions defaultAction, EPermission permission, Image image)
         {
@@ -66,7 +72,7 @@ namespace Pue7
             this.recordActions = recordActions;
             this.defaultAction = defaultAction;
             this.permission = permission;
-            this.image = image;
+            Image = image;
         }
 
         public ERecordActions RecordActions { get { return G.CheckPermission(permission) ? recordActions : ERecordActions.None; } }
@@ -110,10 +116,18 @@ namespace Pue7
 
         public Color ItemColor { get { return color; } set { color = value; } }
 
-        public Image GetImage(int index) { return image; }
+        public Image GetImage(int index) { return Image; }
 
         public Image GetImageValue(int index) { return null; }
 
         public Color SpecialColor(int index) { return Color.Empty; }
+    }
+
+    /// <summary>
+    /// The GetSetData helper read under the menu record's name: the one of Record&lt;T&gt;.
+    /// </summary>
+    public static class StdRecord<T>
+    {
+        public static T Edit(T data, bool write, ref T destination) { return Record<T>.Edit(data, write, ref destination); }
     }
 }

@@ -21,15 +21,15 @@ namespace Pue7 {
 		/// A list item carries its element type in its own type, so TabNum holds numbers and TabStr
 		/// strings.
 		/// </summary>
-		public static VarItem TabNum() { return new VarItem( 0, "", 0 ) { table = new List<VarItem>(), isTable = true }; }
+		public static VarItem TabNum() { return new VarItem( 0, "", 0d ) { table = new List<VarItem>(), isTable = true }; }
 		public static VarItem TabStr() { return new VarItem( 0, "", "" ) { table = new List<VarItem>(), isTable = true }; }
-		public static VarItem EmptyNum() { return new VarItem( 0, "", 0 ); }
+		public static VarItem EmptyNum() { return new VarItem( 0, "", 0d ); }
 		public static VarItem EmptyStr() { return new VarItem( 0, "", "" ); }
 		public static VarItem Positive() { return new VarItem( 0, "", 1 ); }
 		/// <summary>
 		/// Falsehood is the number 0, indistinguishable from EmptyNum.
 		/// </summary>
-		public static VarItem Negative() { return new VarItem( 0, "", 0 ); }
+		public static VarItem Negative() { return new VarItem( 0, "", 0d ); }
 		public static VarItem Error( int pc ) { return new VarItem( pc, "", EVItemType.evitVarError ); }
 		public static VarItem EndBlock() { return new VarItem( 0, "", EVItemType.evitBlockEnd ); }
 		public static VarItem EndOnline() { return new VarItem( 0, "", EVItemType.evitOnlineEnd ); }

@@ -2247,7 +2247,9 @@ namespace Pue7
         public enum Pue7MessageBoxButtons : byte
         {
             Ok = 0,
-            OkCancel = 1
+            OkCancel = 1,
+            /// <summary>Names under which the callers read these members.</summary>
+            ok = Ok
         }
 
         public class Pue7MessageBoxButtonsE : EnumEdit<Pue7MessageBoxButtons>

@@ -47,7 +47,7 @@ namespace DevExpress.XtraLayout
         public LayoutGroup Parent { get; internal set; }
 
         /// <summary>The smallest size the item takes in its row, padding included.</summary>
-        public virtual Size MinSize { get { return new Size(Size.Width, Size.Height); } }
+        public virtual Size MinSize { get { return new Size(Size.Width, Size.Height); } set { CustomMinSize = value; } }
 
         /// <summary>Whether the item keeps its minimum width instead of sharing free row width.</summary>
         internal virtual bool FixedWidth { get { return false; } }
@@ -89,6 +89,7 @@ namespace DevExpress.XtraLayout
         {
             get
             {
+                if (SizeConstraintsType == SizeConstraintsType.Custom && !CustomMinSize.IsEmpty) return CustomMinSize;
                 if (control == null) return new Size(Padding.Width, Padding.Height);
                 Size pref = control.PreferredSize;
                 int w = control.MinimumSize.Width > 0 ? control.MinimumSize.Width : Math.Max(pref.Width, 10);

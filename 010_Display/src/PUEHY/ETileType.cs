@@ -12,6 +12,12 @@ namespace Display.PUEHY
         TileQn,
         TileErrorT1Plus,
         TileError2T1Plus,
-        TileResult
+        TileResult,
+        /// <summary>Tile sizes PUEHY_DisplayElementsConfig names; new values after TileResult.</summary>
+        MediumTile,
+        WideTile,
+        BigTile,
+        MediumWallTile,
+        SmallTile
     }
 }

@@ -570,6 +570,43 @@ namespace Display.PUEHY
         // Uwaga!
         // po edycji, w InstrumentsManager.GetAction
         // dopisac nowa akcje z uwzglednieniem jej powyzszego numeru!
+        /// <summary>Names the configuration classes read these actions by (PUEHY_DisplayConfig, PUEHY_DisplayElementsConfig, PUEHY_DisplayQuaterConfig, PUEHY_ParametersDatabase).</summary>
+        NocoŚrodek = None,
+        Nic = None,
+        NotAssigned = None,
+        ZeroSetting = ActionZeroing,
+        Zero = ActionZeroing,
+        FuncZero = ActionZeroing,
+        ActionZero0 = ActionZeroing,
+        ActionZero2 = ActionZeroing2,
+        Tara = ActionTarring,
+        FuncTare = ActionTarring,
+        TakeOffTare = ActionRemoveTare,
+        ActionTakeOff = ActionRemoveTare,
+        Drukowanie = ActionPrint,
+        Menu = ActionSetup,
+        LocalMode_OnOff = ActionSetupLocal,
+        Statystyki = ActionStatisticsZPrint,
+        ActionChengeGraphType = ActionChangeGraphType,
+        ActionSelectTransakcja = ActionSelectTransaction,
+        Przelacz_ekran = ActionSwitchGraphToText,
+        Ustaw_zakres = ActionSetMinMax,
+        StartOnliner = ActionStart,
+        StopOnliner = ActionStop,
+        /// <summary>Actions the configuration classes name that the list above lacks; new values after the last one.</summary>
+        Naprzemiennie = ActionSelectRecipeOrder + 1,
+        ActionJump1,
+        ActionJump2,
+        ActionJump3,
+        UpList,
+        DnList,
+        Select,
+        ActionSelect,
+        SetupTakeOffRTareNumber,
+        TxtTagWeight,
+        TxtPackWeight,
+        TxtProduct,
+        TxtTraceability
     }
 
     /// <summary>

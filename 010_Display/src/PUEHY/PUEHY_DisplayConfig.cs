@@ -221,7 +221,7 @@ namespace Display.PUEHY
                 // old value in place and the loop keeps reading. Casting a byte to an enum does
                 // not check it, so an undefined value is stored as is.
                 for (int i = 0; i < 26; i++) 
-                    try { Actions[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { Actions[i] = (EAction)reader.ReadByte(); }
                     catch { }
 
                 // ReadString, ReadBoolean and ReadInt32 have no inner catch. A failure in any of
@@ -236,10 +236,10 @@ namespace Display.PUEHY
                 catch { }
                 Fontbold = reader.ReadBoolean();
                 for (int i = 26; i <38; i++)
-                    try { Actions[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { Actions[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 38; i < 42; i++)
-                    try { Actions[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { Actions[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniadozowwibr[i] = reader.ReadString();
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniagestosc[i]  = reader.ReadString();
@@ -252,34 +252,34 @@ namespace Display.PUEHY
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniawazenie[i] = reader.ReadString();
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniawazeniezwierzat[i] = reader.ReadString();
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsDozowWibr[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsDozowWibr[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsGestosc[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsGestosc[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsKomparator[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsKomparator[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsKtp[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsKtp[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsLiczenieSztuk[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsLiczenieSztuk[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsOdchylki[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsOdchylki[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsDozownik[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsDozownik[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsSamochodowka[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsSamochodowka[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsWazenie[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsWazenie[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++) 
-                    try { ActionsWazenieZwierzat[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsWazenieZwierzat[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 try { Fontcolor = (EColors)reader.ReadByte(); }
                 catch { }
@@ -291,22 +291,22 @@ namespace Display.PUEHY
                 Brightness = reader.ReadInt32();
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniarecepturyproste[i] = reader.ReadString();
                 for (int i = 0; i < 42; i++)
-                    try { ActionsRecepturyProste[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsRecepturyProste[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 42; i++)
-                    try { ActionsKtpNet[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsKtpNet[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniaktpnet[i] = reader.ReadString();
                 for (int i = 0; i < 4; i++)
-                    try { Displaybargraftype[i] = (PUEHY_DisplayConfig.EBargrafType)reader.ReadByte(); }
+                    try { Displaybargraftype[i] = (EBargrafType)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniasqc[i] = reader.ReadString();
                 for (int i = 0; i < 42; i++)
-                    try { ActionsSqc[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsSqc[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 for (int i = 0; i < 3; i++) Wzorzecwyswietlaniatransakcje[i] = reader.ReadString();
                 for (int i = 0; i < 42; i++)
-                    try { ActionsTransakcje[i] = (PUEHY_DisplayConfig.EAction)reader.ReadByte(); }
+                    try { ActionsTransakcje[i] = (EAction)reader.ReadByte(); }
                     catch { }
                 // Both access lists are read last. A short record that ends earlier leaves their
                 // existing values unchanged.

@@ -18,6 +18,9 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_GlobalConfig : ModuleParameters
     {
+        // The file calls MemberName.GetMemberName unqualified (using static does not bring an extension method into plain calls).
+        private static string GetMemberName<T>(T instance, System.Linq.Expressions.Expression<Func<T, object>> expression) => MemberName.GetMemberName(instance, expression);
+
         public PUEHY_GlobalConfig(EModuleName name = EModuleName.PUE7, string version = "")
             : base(name, version)
         {

@@ -12,7 +12,7 @@ namespace Display.PUEHY
         {
             ReportChanging = false;
 
-            DrukujRaport = false;
+            DrukujRaport = true;
             TrybWyboruSamochodu = ETrybWyboruSamochodu.Z_listy;
             defaultDirection = EDirection.Wjazd;
 
@@ -20,6 +20,27 @@ namespace Display.PUEHY
 
             Modyfied = false;
         }
+
+        #region SERIALIZATION
+        /// <summary>
+        /// The terminal's block: default direction, car selection mode and report flag, one byte
+        /// each.
+        /// </summary>
+        public void Serialize(System.IO.BinaryWriter w)
+        {
+            w.Write((byte)defaultDirection);
+            w.Write((byte)TrybWyboruSamochodu);
+            w.Write(DrukujRaport);
+        }
+
+        public bool Deserialize(System.IO.BinaryReader r)
+        {
+            defaultDirection = (EDirection)r.ReadByte();
+            TrybWyboruSamochodu = (ETrybWyboruSamochodu)r.ReadByte();
+            DrukujRaport = r.ReadBoolean();
+            return true;
+        }
+        #endregion
 
         /// <summary>Print the report after a transaction.</summary>
         public bool DrukujRaport

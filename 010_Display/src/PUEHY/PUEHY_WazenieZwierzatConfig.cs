@@ -12,13 +12,32 @@ namespace Display.PUEHY
         {
             ReportChanging = false;
 
-            CzasUsredniania = 0;
+            CzasUsredniania = 5;
             PracaAutomatyczna = false;
 
             ReportChanging = true;
 
             Modyfied = false;
         }
+
+        #region SERIALIZATION
+        /// <summary>
+        /// The terminal's block: the averaging time as a 4-byte int, then the automatic mode flag
+        /// as one byte.
+        /// </summary>
+        public void Serialize(System.IO.BinaryWriter w)
+        {
+            w.Write(CzasUsredniania);
+            w.Write(PracaAutomatyczna);
+        }
+
+        public bool Deserialize(System.IO.BinaryReader r)
+        {
+            CzasUsredniania = r.ReadInt32();
+            PracaAutomatyczna = r.ReadBoolean();
+            return true;
+        }
+        #endregion
 
         /// <summary>The averaging time of a reading.</summary>
         public int CzasUsredniania

@@ -76,8 +76,7 @@ namespace Pue7.DataBase {
     };
 
     public enum ESelectType : byte {
-        Standard = 0, ByName = 1, ByCode = 2
-    };
+        Standard = 0, ByName = 1, ByCode = 2, Select = Standard, Empty = Standard, Wszystkie = Standard, Romova = Standard, WEIGHT_REPORT = Standard };
 
     public enum ETransactionStatus : byte { Ustawienia = 0, Wazenie = 1, Zakonczona = 2 };
 

@@ -842,6 +842,22 @@ namespace Pue7.DataBase
             return null;
         }
 
+        /// <summary>
+        /// Handler of the catalog that edits rec_copy. When it closes, the copy replaces the edited
+        /// record, or is added as a new one when no record was being edited (rec unset).
+        /// </summary>
+        bool editedRecord_ActionEvent(ECatalogActions action)
+        {
+            if (action != ECatalogActions.CatActionExit || !allowEdit)
+                return false;
+            if (rec == null)
+                Add(rec_copy);
+            else
+                Update(rec, rec_copy);
+            rec = default(T);
+            return false;
+        }
+
         public virtual bool Action(ERecordActions action, int index)
         {
             CatalogPerformRecordsList ce = delegate(StdCatalog catalog)

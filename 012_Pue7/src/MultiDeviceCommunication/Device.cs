@@ -237,6 +237,11 @@ namespace Pue7.MultiDeviceCommunication
 
 			throw new System.IO.IOException();
 		}
+		/// <summary>The repeat count given as a number (3 for repeat3).</summary>
+		internal RecvFrame Send(string Query, int repeat, int timeout)
+		{
+			return Send(Query, (RepeatCount)repeat, timeout);
+		}
 		internal RecvFrame Send(string Query, RepeatCount repeat)
 		{
 			return Send(Query, repeat, default_timeout);

@@ -128,6 +128,8 @@ namespace Rendatro.Devices.Database
         /// </summary>
         NoUnit,
         // Name read by 010 and 011 for no unit.
-        None = NoUnit
+        None = NoUnit,
+        // Names read by 010 (WagaKontrolki Communicator).
+        NotDefined = NoUnit, Nsd = nonStandard
     }
 }

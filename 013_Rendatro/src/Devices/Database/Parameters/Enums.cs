@@ -512,7 +512,10 @@ namespace Rendatro.Devices.Database.Parameters
         LanguageTurecki,
         LanguageTajski,
         LanguageChinski,
-        LanguageRumunski
+        LanguageRumunski,
+        // Names read by 010 (MainForm.ChooseLanguage).
+        PL = LanguagePolski, DE = LanguageNiemiecki, FR = LanguageFrancuski, RU = LanguageRosyjski, ES = LanguageHiszpanski, CZ = LanguageCzeski, HU = LanguageWegierski,
+        EE = LanguageEstonski, IT = LanguageWloski, LT = LanguageLotewski, GR = LanguageGrecki, TR = LanguageTurecki, TH = LanguageTajski, CN = LanguageChinski, RO = LanguageRumunski
     }
 
     /// <summary>
@@ -573,7 +576,15 @@ namespace Rendatro.Devices.Database.Parameters
         EModKTPNET = 13,
         None = 14,
         EModSQC = 15,
-        EModTransakcje = 16
+        EModTransakcje = 16,
+        // Names read by 010's button-function page (FunkcjePrzyciskowPanelControl); KTPnet2 is only compared, never set.
+        Wazenie = EModWazenie, LiczenieSztuk = EModLiczenieSztuk, Odchylki = EModOdchylki, KTP = EModKTP, Komparator = EModKomparator,
+        DozowanieNaWibracji = EModDozowWibr, WagaSamochodowa = EModSamochodowka, Pipetowanie = EModProcDozownika, WazenieZwierzat = EModWazenieZwierzat,
+        Gestosc = EModGestosc, RecepturyProste = EModRecepturyProste, KTPnet = EModKTPNET, KTPnet2 = None, SQC = EModSQC, Transakcje = EModTransakcje,
+        // Names read by 010's text-information page (InformacjeTekstowePanelControl), each the mode whose display pattern its case copies; TEST is no mode.
+        Mass_Measurement = EModWazenie, Weighing = EModLiczenieSztuk, Percent_Determination = EModOdchylki, Formulation = EModKTP, Counting = EModKomparator,
+        Dosing_Oscilation = EModDozowWibr, Samochodowka = EModSamochodowka, Dozownik = EModProcDozownika, Anymal_Measurement = EModWazenieZwierzat,
+        Density_Determination = EModGestosc, Prosta_Receptura = EModRecepturyProste, TEST = None, NET_Formulation = EModKTPNET, Transactions = EModTransakcje
     }
 
     public enum EModuleType : byte
@@ -590,7 +601,9 @@ namespace Rendatro.Devices.Database.Parameters
     public enum ENoYes : byte
     {
         No,
-        Yes
+        Yes,
+        // Names read by 010.
+        NO = No, YES = Yes
     }
 
     public enum EOstatniaCyfra : byte
@@ -655,7 +668,9 @@ namespace Rendatro.Devices.Database.Parameters
         Com1 = 1,
         Com2 = 2,
         Tcp = 3,
-        RS485 = 4
+        RS485 = 4,
+        // Names read by 010.
+        PCComPort1 = Com1, PCComPort2 = Com2
     }
 
     public enum EPortAutomatKomparatora : byte

@@ -79,9 +79,9 @@ namespace Rendatro.Devices.Database.Parameters
 
 		/// <summary>
 		/// Rebuilds the tree written by Write; version is passed to sub-keys but not otherwise used
-		/// here.
+		/// here, so 010 reads the WiFi key without one.
 		/// </summary>
-		public void Read(BinaryReader r, int version)
+		public void Read(BinaryReader r, int version = 0)
 		{
 		    name = r.ReadString();
 		    path = r.ReadString();
