@@ -32,6 +32,8 @@ using System.Drawing;
 using DatabaseModel.PUE7_HY.DataSet;
 using Display.Helpers;
 using Display.PUEHY;
+using Translator = Translations.Translator;
+using ELanguage = Pue7.ELanguage;
 
 namespace Edytor_Parametrów {
     internal static partial class Program {

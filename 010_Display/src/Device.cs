@@ -31,6 +31,8 @@ namespace Display
     public enum EWindow : int
     {
         MainForm = 0,
-        RemoteDesktop = 1
+        RemoteDesktop = 1,
+        /// <summary>The name the program reads the remote desktop window by.</summary>
+        Remote = RemoteDesktop
     }
 }

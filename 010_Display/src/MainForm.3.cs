@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.LookAndFeel;
 using Display.Properties;
 using DevExpress.XtraLayout;
-using DevExpress.XtraEditors.DXErrorProvider;
 namespace Display
 {
     public partial class MainForm : XtraForm

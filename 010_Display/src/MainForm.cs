@@ -36,6 +36,9 @@ using System.Timers;
 using System.Threading.Tasks;
 
 using Task = System.Threading.Tasks.Task;
+using ELanguage = Pue7.ELanguage;
+using Translator = Translations.Translator;
+using POperacje = Rendatro.Devices.Database.Parameters.Parameters.Part;
 
 #endregion
 

@@ -108,7 +108,7 @@ namespace Pue7
         {
             try
             {
-                return System.Text.Encoding.Default.GetString(Pue7Util.HexStringToByteArray(hex ?? ""));
+                return System.Text.Encoding.ASCII.GetString(Pue7Util.HexStringToByteArray(hex ?? ""));
             }
             catch (Exception)
             {
@@ -124,7 +124,7 @@ namespace Pue7
             {
                 int nLength = System.Math.Min(buf.Length, port.Available);
                 nLength = port.Read(buf, 0, nLength);
-                String inputData = System.Text.Encoding.Default.GetString(buf, 0, nLength);
+                String inputData = System.Text.Encoding.ASCII.GetString(buf, 0, nLength);
 
                 // Without a start marker every chunk starts a code.
                 int pos = start.Length > 0 ? inputData.LastIndexOf(start) : -1;

@@ -85,6 +85,10 @@ namespace Pue7
 
         /// <summary>The last code read and the code used to test the reader; not saved.</summary>
         public string LastBarCode;
+        /// <summary>
+        /// The last code as read, with its start and end bytes (not stored).
+        /// </summary>
+        public string FullBarCode { get { return BaseDevice.BarCode.FullBarcode; } }
         public string EmptyBarcode;
 
         public BarCodeReaderConfig(int olej)

@@ -159,7 +159,7 @@ namespace Pue7
             {
                 lf.Width++;
             }
-            Font dst = Font.FromLogFont(lf);
+            Font dst = Pue7Util.FontFromLogFont(lf);
             return dst;
         }
          

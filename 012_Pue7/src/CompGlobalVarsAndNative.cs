@@ -82,7 +82,7 @@ namespace Pue7{
 			logFont.Width++;
 		}
 
-            Font font = System.Drawing.Font.FromLogFont(logFont);
+            Font font = Pue7Util.FontFromLogFont(logFont);
             return font;
         }
 		public override void Paint(System.Drawing.Graphics g)
@@ -175,7 +175,7 @@ namespace Pue7{
 			logFont.Width++;
 		}
 
-            Font font = System.Drawing.Font.FromLogFont(logFont);
+            Font font = Pue7Util.FontFromLogFont(logFont);
             return font;
         }
 		public override void Paint(System.Drawing.Graphics g)
@@ -229,7 +229,7 @@ namespace Pue7{
 			logFont.Width++;
 		}
 
-            Font font = System.Drawing.Font.FromLogFont(logFont);
+            Font font = Pue7Util.FontFromLogFont(logFont);
             return font;
         }
 		public override void Paint(System.Drawing.Graphics g) {

@@ -9,6 +9,25 @@ namespace Pue7
 	/// </summary>
 	public class Config
 	{
+		/// <summary>
+		/// Positions of the file databases in BazyDanych.FileDataBaseNames, as the report menus
+		/// use them.
+		/// </summary>
+		public static class DataBase
+		{
+			public enum EFileBase
+			{
+				WAZENIA = 0,
+				ROZLICZENIA = 1,
+				RECEPTURY = 2,
+				ZAWARTOSC = 3,
+				KONTROLA = 4,
+				TARAOPAKOWAN = 5,
+				RECEPTURY_SAMOCHODOWE = 8,
+				WAZENIA_ROZNICOWE = 11
+			}
+		}
+
 		public const int OUTPUTS_COUNT = 20;
 		public static readonly string PendrivePath = "\\Hard Disk2\\";
 		public static readonly string InternalPath = "\\Hard Disk\\";

@@ -50,6 +50,13 @@ namespace Pue7
         public EPermission KTPTara;                         /*23*/   // constant mass material's weight
         public EPermission KTPGestosc;                      /*24*/   // constant mass material's density
 
+        // Not stored: the levels of the device menus (bar code reader, communication parameters,
+        // production settings, E2R system), set by the constructor.
+        public EPermission BarCodeReader;
+        public EPermission Parameters;
+        public EPermission Production;
+        public EPermission E2rSettings;
+
         /// <summary>
         /// The int argument is ignored. It exists because a C# struct cannot declare its own
         /// parameterless constructor, so calling with any int fills in the defaults, while new
@@ -96,6 +103,10 @@ namespace Pue7
             KTPTara                     = EPermission.Oper;         // Podaj wagę materiału
             KTPLicznoscProbki           = EPermission.Oper;         // Zmiana licznosci probki w MU
             KTPGestosc                  = EPermission.OperZaawans;  // Podaj geste materiału
+            BarCodeReader               = EPermission.Admin;
+            Parameters                  = EPermission.Admin;
+            Production                  = EPermission.Admin;
+            E2rSettings                 = EPermission.Admin;
         }
 
         /// <summary>

@@ -39,6 +39,19 @@ namespace Pue7 {
         /// Every preset allocates all three arrays, so a preset outside 0 to 5 leaves them null and
         /// later calls to Read, Write or Clone will throw.
         /// </summary>
+        /// <summary>
+        /// The presets that the work modes' own layouts start from: the picklist layout for
+        /// transactions, the three KTPNet layouts, and the truck scale layout (preset 0 is the
+        /// standard one).
+        /// </summary>
+        public static class KtpNetType {
+            public const int Transakcje = 1;
+            public const int KTPNet1 = 2;
+            public const int KTPNet2 = 3;
+            public const int KTPNet3 = 4;
+            public const int Samochodowka = 5;
+        }
+
         public DisplayElementsConfig(int preset) {
             Rebuild(preset);
         }

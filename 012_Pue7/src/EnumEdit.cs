@@ -85,6 +85,24 @@ namespace Pue7
         }
 
         #endregion
+
+        /// <summary>The same list without the given values.</summary>
+        public EnumPartEdit<T> sub(T[] values)
+        {
+            System.Collections.Generic.List<T> list = new System.Collections.Generic.List<T>(TabPart);
+            list.RemoveAll(v => Array.IndexOf(values, v) >= 0);
+            return new EnumPartEdit<T>(fullEnum, list.ToArray());
+        }
+
+        /// <summary>The same list with the given values appended, those not on it yet.</summary>
+        public EnumPartEdit<T> add(T[] values)
+        {
+            System.Collections.Generic.List<T> list = new System.Collections.Generic.List<T>(TabPart);
+            foreach (T v in values)
+                if (!list.Contains(v))
+                    list.Add(v);
+            return new EnumPartEdit<T>(fullEnum, list.ToArray());
+        }
     }
     /// <summary>
     /// Enum editor driven by a table of value and text pairs; the list order follows the table

@@ -371,7 +371,7 @@ namespace Pue7
 			if (lf.Width%2!=0)
 				lf.Width = lf.Width + 1;
 
-			System.Drawing.Font dest = System.Drawing.Font.FromLogFont(lf);					
+			System.Drawing.Font dest = Pue7Util.FontFromLogFont(lf);					
 			return dest;
 		}
 		

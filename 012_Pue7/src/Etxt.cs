@@ -1755,6 +1755,28 @@ namespace Pue7
         /// </summary>
         LAST,
         /// <summary>No text: the PC-side labels (013) read this name. Same value as LAST.</summary>
-        DEFAULT = LAST
+        DEFAULT = LAST,
+
+        // Names read by 010 (KonfiguracjaBazDanychPanelControl).
+        ecBaza_danych = uniwTabela,
+        ecProdukt = menuBazaTowarow, ecOperator = menuBazaOperatorow, ecKlient = menuBazaKontrahentow,
+        ecDozowania_parametry_receptury = menuDozownik, ecDozowania_parametry_produktu = menuBazaReceptur, ecDozowania_parametry_opakowania = menuBazaOpakowan,
+        ecMagazyny = menuBazaMagazynow, ecEtykiety = menuBazaEtykiet, ecZmienne_uniwersalne = menuZmienneUniwersalne,
+        ecZmienne_dodatkowe = menuBazaZmiennychDodatkowych, ecSamochody = menuBazaSamochodow, ecGrafiki = menuBazaGrafik,
+        ecProcesy_identyfikacji = menuBazaTraceability, ecTlumaczenia = menuCustomTranslations,
+        // ecHarmonogramy: its table is menuHarmonogramyKTP in 010's copy (src/PUE7/Etxt.cs:1541), which 012's Etxt lacks: needs a member there first.
+        ecWazenia = menuBazaWazen, ecRaporty_dozowan = menuRaportyDozownika, ecRaporty_receptur = menuBazaRaportowReceptur,
+        ecRaporty_gestosci = menuBazaGestosci, ecRaporty_kontroli = menuBazaKontroli, ecRaporty_srednich_tar = menuBazaSredniaTara,
+        ecRaporty_wagi_samochodowej = menuBazaRaportowSamochodowych, ecRaporty_wazen_roznicowych = menuRaportWazenRoznicowych,
+        ecNazwa = uniwNazwa, ecOpis = uniwOpis, ecKod = uniwKod, ecKod_EAN = uniwKodEan, ecMasa_sztuki = paramMasaSztuki,
+        ecMasa_wzorca = uniwMasaWzorca, ecMasa = enumMasa, ecMasa_dozowania_szybkiego = paramMasaDozowSzybkiego,
+        ecWyjscia_dozowania = paramWyjsciaDozowania, ecWyjscia_dozowania_szybkiego = paramWyjsciaDozowaniaSzybkiego,
+        ecPoprawka = uniwPoprawka, ecPoprawka_maksymalna = paramPoprawkaMax, ecTyp_odchylki = paramTypOdchylki,
+        ecOdchylka_dolna = paramOdchylkaDolna, ecOdchylka_gorna = paramOdchylkaGorna, ecMin = uniwMin, ecMax = uniwMax,
+        ecTarcza = uniwTara, ecCena = uniwCena, ecKTP = enumKTP, ecLicz_dni_waznosci = uniwLiczbaDniWaznosci, ecData = uniwData,
+        ecVat = uniwVat, ecSkladniki = uniwSkladniki, ecEtykieta = uniwEtykieta, ecEtykieta_z = uniwEtykietaZ, ecEtykieta_zz = uniwEtykietaZZ,
+        ecGrafika = uniwCustomImg, ecKategoria = paramCategory, ecProces_identyfikacji = uniwTraceability, ecWaluta = uniwWaluta,
+        ecHaslo = uniwHaslo, ecUprawnienia = uniwUprawnienia, ecNumer_Karty = uniwNrKarty, ecTryb_pracy = menuModyPracy,
+        ecNIP = uniwNIP, ecAdres = uniwAdres, ecKod_pocztowy = uniwKodPocztowy, ecMiejscowosc = uniwMiejscowosc, ecRabat = uniwRabat,
     };
 };

@@ -349,8 +349,8 @@ namespace Pue7
 			bool waitMinMax = false;
 			bool waitOK = false;
 			
-			if(waitForStableMinMax == EBargrafSygnalizacja.WaitForStable) waitMinMax = true;
-			if(waitForStableOK == EBargrafSygnalizacja.WaitForStable) waitOK = true;
+			if(waitForStableMinMax == EBargrafSygnalizacja.stabilny) waitMinMax = true;
+			if(waitForStableOK == EBargrafSygnalizacja.stabilny) waitOK = true;
 
 			if (Double.IsNaN(value)) return -1;
 			if (min>max) return -1;

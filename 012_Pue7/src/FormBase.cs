@@ -707,7 +707,7 @@ private void InitializeComponent()
         {
             if (G.HY && Config.ExtModuleCfg.moduleprofibus == ENoYes.Yes)
                 Pue7Profibus.CreateProfibus(Config.ExtModuleCfg.address, new Control());
-            if (Config.Komparator.KaruzelaType != EKomparatorKaruzelaType.Brak)
+            if (Config.Komparator.KaruzelaType != EKaruzelaType.NONE)
                 WorkModeKomparator.karuzela = new Karuzela();
             if (G.HY && Config.ExtModuleCfg.moduleAN == ENoYes.Yes)
                 AnalogModule.CreateAnalogModule(new Control());
@@ -1999,7 +1999,7 @@ private void InitializeComponent()
                 {
                     but.Visible = false;
                 }
-                else if (action == EAction.ActionSetKontrola2 && Config.Global.LiczbaDostepnychKontroli == ELiczbaDostepnychKontroli.Jedna)
+                else if (action == EAction.ActionSetKontrola2 && Config.Global.LiczbaDostepnychKontroli == ELiczbaSubmodow.D_1)
                     but.Visible = false;
                 else
                 {
@@ -2507,7 +2507,7 @@ private void InitializeComponent()
 
             f.Width = (int)(src.Size * mul * szerokosc);
             if (f.Width % 2 != 0) f.Width += 1;
-            Font toRet = Font.FromLogFont(f);
+            Font toRet = Pue7Util.FontFromLogFont(f);
             return toRet;
         }
 

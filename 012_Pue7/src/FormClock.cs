@@ -9,6 +9,7 @@ using Microsoft.WindowsCE.Forms;
 using Pue7.Menu;
 using Pue7.MultiDeviceCommunication;
 using ResourcesDLL.Properties;
+using static Pue7.Config;
 
 #endregion
 
@@ -369,7 +370,7 @@ namespace Pue7
                 logFont.Width++;
             }
 
-            Font result = Font.FromLogFont(logFont);
+            Font result = Pue7Util.FontFromLogFont(logFont);
             return result;
         }
 

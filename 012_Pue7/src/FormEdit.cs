@@ -659,6 +659,36 @@ namespace Pue7
             return dr;
         }
 
+        public static DialogResult EditDouble(string title, ref double data, EViewFormat show, double? min)
+        {
+            return EditDouble(title, ref data, show, min, null);
+        }
+
+        public static DialogResult EditDouble(Etxt txt, ref double data)
+        {
+            return EditDouble(txt, ref data, EViewFormat.Default, null, null);
+        }
+
+        public static DialogResult EditText(string title, ref string text, Boolean show)
+        {
+            return EditText(title, ref text, show, null, false);
+        }
+
+        public static DialogResult EditText(string title, ref string text, Boolean show, int? maxLength)
+        {
+            return EditText(title, ref text, show, maxLength, false);
+        }
+
+        public static DialogResult EditText(Etxt txt, ref string text, Boolean show)
+        {
+            return EditText(txt, ref text, show, null, false);
+        }
+
+        public static DialogResult EditText(Etxt txt, ref string text, Boolean show, int? maxLength)
+        {
+            return EditText(txt, ref text, show, maxLength, false);
+        }
+
         public static DialogResult EditTextWithBarcode(string title, ref string text,
             int? maxLength, int offset, int length, Boolean keyboardVisible, Boolean autoEnter)
         {

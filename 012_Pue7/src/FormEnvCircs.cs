@@ -45,10 +45,10 @@ namespace Pue7
 		void UpdateState()
 		{
 			EnvCircs envCircs = EnvironmentManager.Instance.lastEnvCircs;
-			AlertState alertsState = EnvironmentManager.Instance.alertsState;
+			EnvAlerts alertsState = EnvironmentManager.Instance.alertsState;
 			StringBuilder s = new StringBuilder();
 			// A sensor set to off gets no row at all.
-			if (Config.EnvironmentParams.InternalSensor1 != EnvironmentParamsConfig.StateEnum.off)
+			if (Config.EnvironmentParams.InternalSensor1 != SensorState.None)
 			{
 				s.Append("TS    ");
 				// A NaN reading prints blanks instead, so the row keeps its width. For example,
@@ -56,7 +56,7 @@ namespace Pue7
 				s.Append(float.IsNaN(envCircs.TSTemperature) ? "        " : string.Format("{0,7}°C", envCircs.TSTemperature.ToString("0.##")));
 				s.Append("\r\n");
 			}
-			if (Config.EnvironmentParams.InternalSensor2 != EnvironmentParamsConfig.StateEnum.off)
+			if (Config.EnvironmentParams.InternalSensor2 != SensorState.None)
 			{
 				s.Append("THS  ");
 				s.Append(float.IsNaN(envCircs.THSTemperature) ? "        " : string.Format("{0,7}°C", envCircs.THSTemperature.ToString("0.##")));
@@ -64,7 +64,7 @@ namespace Pue7
 				s.Append(float.IsNaN(envCircs.THSHumidity) ? "      " : string.Format("{0,5}%", envCircs.THSHumidity.ToString("F0")));
 				s.Append("\r\n");
 			}
-			if (Config.EnvironmentParams.EnvironmentModule != EnvironmentParamsConfig.StateEnum.off)
+			if (Config.EnvironmentParams.EnvironmentModule != SensorState.None)
 			{
 				s.Append("THBS");
 				s.Append(float.IsNaN(envCircs.THBSTemperature2) ? "       " : string.Format("{0,7}°C", envCircs.THBSTemperature2.ToString("0.##")));

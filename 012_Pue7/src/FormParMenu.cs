@@ -174,6 +174,14 @@ namespace Pue7
       ButtonMenuActionList actionList;
 
 		/// <summary>
+		/// Sets the index in the menu being shown.
+		/// </summary>
+		public void SetIndex(int index)
+		{
+			SetIndex(index, 0);
+		}
+
+		/// <summary>
 		/// Used to set current state of menu
 		/// </summary>
 		public void SetIndex(int index, int stackPos)

@@ -74,7 +74,7 @@ namespace Pue7
                 logFont.Width = logFont.Width + 1;
             }
 
-            Font font = Font.FromLogFont(logFont);
+            Font font = Pue7Util.FontFromLogFont(logFont);
             return font;
         }
 

@@ -165,7 +165,7 @@ namespace Pue7 {
       // even value 12.
       lf.Width = (int)(src.Size * mul * szerokosc);
       if (lf.Width % 2 != 0) lf.Width++;
-      Font dst = (Font)Font.FromLogFont(lf);
+      Font dst = (Font)Pue7Util.FontFromLogFont(lf);
       return dst;
     }
   }//*************************************************************************

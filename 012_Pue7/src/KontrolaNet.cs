@@ -675,7 +675,7 @@ namespace Pue7
                 {
                     // Zeroing must succeed and the operator must confirm the summary before the
                     // transition's action runs.
-                    if (MassDisplay.ActivePlatformGlobal.ZeroingAndCheck() == ZeroError.None
+                    if (MassDisplay.ActivePlatformGlobal.ZeroingAndCheck() == EZerTarStatus.OK
                         && ShowInfo(true))
                     {
                         return true;
@@ -715,7 +715,7 @@ namespace Pue7
                 MassDisplay.ActiveDisplay.ForceChangePlatform((byte)Config.KtpNet[IndexKontroli].PlatformaKontroli);
                 if (MassDisplay.ActivePlatformGlobal != null)
                 {
-                    if (MassDisplay.ActivePlatformGlobal.ZeroingAndCheck() == ZeroError.None
+                    if (MassDisplay.ActivePlatformGlobal.ZeroingAndCheck() == EZerTarStatus.OK
                         && ShowInfoSredniaTara(true))
                     {
                         return true;

@@ -120,7 +120,7 @@ namespace Pue7
                 if (_cancelMassLock)
                     _cancelMassLock = false;
                 else
-                    if (Config.Global.ZatrzaskMasy == ENoYes.Yes && ZENDELIO.Mode == global::MeasMode.Default)
+                    if (Config.Global.ZatrzaskMasy == ENoYes.Yes && ZENDELIO.Mode == EMode.EModWazenie)
                         meas.setLocked(this.meas);
 
                 this.meas = meas;

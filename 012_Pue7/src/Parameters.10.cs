@@ -264,7 +264,7 @@ namespace Pue7
                     // The else branch also runs for E1 when the action is already
                     // ActionSetKontrola, and it turns that into ActionSetKontrola1. So with E1,
                     // the two values swap places rather than all converging on one.
-                    if (Config.DisplayElementsKTPNet[i].Actions[j] == EAction.ActionSetKontrola1 && tmp == ELiczbaSubmodow.E1)
+                    if (Config.DisplayElementsKTPNet[i].Actions[j] == EAction.ActionSetKontrola1 && tmp == ELiczbaSubmodow.D_1)
                         Config.DisplayElementsKTPNet[i].Actions[j] = EAction.ActionSetKontrola;
                     else if (Config.DisplayElementsKTPNet[i].Actions[j] == EAction.ActionSetKontrola)
                         Config.DisplayElementsKTPNet[i].Actions[j] = EAction.ActionSetKontrola1;
@@ -488,7 +488,7 @@ namespace Pue7
                     #endregion
 
                     #region Tryb standardowy
-                    if (ktpTowar.trybKtp == EKtpType.Standardowy)
+                    if (ktpTowar.trybKtp == DataBase.ETypKontroliKTP.NieniszczSredniaTara)
                     {
                         bool canAccessToRecord = (accessMask & (1 << 3)) != 0;
 

@@ -126,11 +126,11 @@ namespace Pue7 {
 				catalog1.Add(new RecordFloat(
 					Etxt.paramGestoscCieczyWzorcowej,
 					new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Gestosc.gestoscCieczy); }),
-					EPermission.Admin, 0, null, c: Etxt.uniwGestosc));
+					EPermission.Admin, 0, null, image: Etxt.uniwGestosc));
 				catalog1.Add(new RecordFloat(
 					Etxt.paramObjetoscNurnika,
 					new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Gestosc.objetoscNurnika); }),
-					EPermission.Admin, 0.00000001f, null, c: Etxt.uniwObjetosc));
+					EPermission.Admin, 0.00000001f, null, image: Etxt.uniwObjetosc));
 
 				catalog1.Add(new RecordEnum2<ENoYes>(Etxt.paramPytajONrProbki, ENoYesE.I, new GetSetData<ENoYes>(delegate(ENoYes d, bool w) { return StdRecord<ENoYes>.Edit(d, w, ref Config.Gestosc.PytajONrProbki); }),
 					EPermission.Admin, Etxt.uniwNrSerii));
@@ -141,7 +141,7 @@ namespace Pue7 {
 				catalog1.Add(new RecordFloat(
 					Etxt.paramObjetoscPiknometru,
 					new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Gestosc.ObjetoscPiknometru); }),
-					EPermission.Admin, 0, null, c: Etxt.uniwObjetosc));
+					EPermission.Admin, 0, null, image: Etxt.uniwObjetosc));
 
 				catalog1.Add(new RecordEnum2<EDensityUnit>(Etxt.uniwJednostka, EDensityUnitE.I, new GetSetData<EDensityUnit>(delegate(EDensityUnit d, bool w) { return StdRecord<EDensityUnit>.Edit(d, w, ref Config.Gestosc.unit); }),
 					EPermission.Admin));
@@ -155,11 +155,11 @@ namespace Pue7 {
 					catalog1.Add(new RecordFloat(
 						Etxt.paramGestoscWzorcaSt,
 						new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Gestosc.GestoscWzorcaSt); }),
-						EPermission.Admin, 0, null, c: Etxt.uniwGestosc));
+						EPermission.Admin, 0, null, image: Etxt.uniwGestosc));
 					catalog1.Add(new RecordFloat(
 						Etxt.paramGestoscWzorcaAl,
 						new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Gestosc.GestoscWzorcaAlu); }),
-						EPermission.Admin, 0, null, c: Etxt.uniwGestosc));
+						EPermission.Admin, 0, null, image: Etxt.uniwGestosc));
 				}
 				AddEwidencjaParameters(catalog1, EMode.EModGestosc);
 			};
@@ -258,7 +258,7 @@ namespace Pue7 {
 							return ret;
 						}),
 						EPermission.Operator));
-					if (G.Transakcja.rodzaj != ERodzTrans.Brak) {
+					if (G.Transakcja.rodzaj != ERodzTrans.Nieokreslona) {
 						StdRecord recordContahent = new StdRecord(Etxt.uniwKontrahent, G.Kontrahent != null ? G.Kontrahent.name : Txt.Get(Etxt.enumNone),
 							ERecordActions.Open, ERecordActions.Open, EPermission.Operator, Etxt.uniwKontrahent);
 

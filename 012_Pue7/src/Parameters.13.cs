@@ -125,7 +125,7 @@ namespace Pue7
                 return Record<string>.Edit(d, w, ref Config.Printer[printerIndex].WzorzecWydrukuRaportuWazenRoznicowych);
             })), Config.Permission.WzorceWydrukow, default(int?), Etxt.menuWydruki));
             // Any value other than No turns on the environmental-conditions template.
-            if (Config.EnvironmentParams.EnvironmentModule != ENoYes.No)
+            if (Config.EnvironmentParams.EnvironmentModule != SensorState.None)
             {
                 catalog.Add(new RecordMultiLine((Etxt)590, new GetSetData<string>((delegate (string d, bool w) {
                     return Record<string>.Edit(d, w, ref Config.Printer[printerIndex].WzorzecWydrukuWarunkowSrodowiskowych);

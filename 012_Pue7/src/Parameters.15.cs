@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Pue7.DataBase;
+using static Pue7.WiFiUSB;
 
 namespace Pue7
 {

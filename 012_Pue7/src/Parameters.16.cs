@@ -32,7 +32,7 @@ namespace Pue7
                                                         ERecordActions.Open,
                                                         Pue7.DataBase.EPermission.God,
                                                         Etxt.uniwBluetooth);
-            recNetworkScan.ActionEvent += (ERecordActions a, int i) =>
+            recNetworkScan.ActionEvent += (ERecordActions a, int index) =>
             {
                 bool r = bl.ChangeToATMode();
 

@@ -101,7 +101,7 @@ namespace Pue7
                 // or two controls are configured.
                 if (ZENDELIO.Mode == EMode.EModKTPNET)
                 {
-                    if (Config.Global.LiczbaDostepnychKontroli == ELiczbaDostepnychKontroli.Jedna)
+                    if (Config.Global.LiczbaDostepnychKontroli == ELiczbaSubmodow.D_1)
                     {
                         actionEnum = ActionEnumKTPNetSingle;
                     }

@@ -159,6 +159,11 @@ namespace Pue7
             : base(txt, device, index, permission)
         {
         }
+        /// <summary>With the permission of the module's other calibration records (EPermission.Normal).</summary>
+        public ParametersRecordFloat(Etxt txt, IFloatEditableParametersWeighingModule device, int index)
+            : this(txt, device, index, DataBase.EPermission.Normal)
+        {
+        }
 
         // metody uzupelniajace wymagania interfejsu IRecord
         public override uint GetId(int index)

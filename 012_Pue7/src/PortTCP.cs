@@ -69,6 +69,14 @@ namespace Pue7
             return "TCP " + config.Port;
         }
 
+        /// <summary>
+        /// A client is connected.
+        /// </summary>
+        public bool Connected
+        {
+            get { return socket != null; }
+        }
+
         public override int Available
         {
             get

@@ -1670,7 +1670,9 @@ namespace Pue7
         /// Srednia - 34 punktów
 		Srednia,
         /// Duza - 55 punktow
-		Duza
+		Duza,
+		/// <summary>Name under which the callers read Duza.</summary>
+		Large = Duza
 	}
     /// Rozmiary czcionek
     public enum EFontSize : byte
@@ -1921,7 +1923,11 @@ namespace Pue7
         /// </summary>
         TarringOK,
         ZeroingOK,
-        Error
+        Error,
+        /// wyjście ustawiane przez mastera Profibus (rozkaz SetOuts)
+        Heap,
+        /// wyjście sterowane przez dozowanie (zewnętrzny moduł wagowy)
+        Outs
 	}
 
 
@@ -2268,7 +2274,9 @@ namespace Pue7
         /// Wydruk wszystkich statysttyk
         Print = 1,
         /// wyczyszczenie wszystkich statystyk
-        Clear = 2
+        Clear = 2,
+        /// wydruk i wyzerowanie statystyk
+        Zero = Print | Clear
     }
 
     /// <summary>

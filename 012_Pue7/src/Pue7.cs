@@ -58,7 +58,19 @@ namespace Pue7
         /// A control created on the UI thread is used only to marshal received data onto that
         /// thread.
         /// </summary>
-        public static readonly Control SyncObject = new Control();
+        public static readonly Control SyncObject = CreateSyncObject();
+
+        /// <summary>
+        /// Windows CE gives a control its window when it is made; the desktop framework only when
+        /// Handle is first read, and until then InvokeRequired is false on every thread. The handle
+        /// is read here, so it belongs to the thread that starts the program.
+        /// </summary>
+        private static Control CreateSyncObject()
+        {
+            Control control = new Control();
+            IntPtr handle = control.Handle;
+            return control;
+        }
 
         public void RegisterDeviceForReceiveData(BaseDevice device)
         {
@@ -356,7 +368,7 @@ namespace Pue7
             BaseDevice.NullObject = new MultiDeviceConnection(1, 16, BasePort.NullObject);
             
             BaseDevice.ParametersChangedAll();
-            Parameters.ParametersChanged += new Pue7.DataBase.Parameters.Action(BaseDevice.ParametersChangedAll);
+            Parameters.ParametersChanged += new Pue7.Parameters.Action(BaseDevice.ParametersChangedAll);
         }
 
         public static void ParametersChangedAll()

@@ -18,6 +18,9 @@ namespace Pue7
     {
         #region Images
 
+        // Declared before the images below: static fields are set in text order.
+        private static readonly Dictionary<string, Image> images = new Dictionary<string, Image>();
+
         public static readonly Image IMAGE_YES = ResourcesDLL.Properties.Resources.ENOYES_YES;
         public static readonly Image IMAGE_NO = ResourcesDLL.Properties.Resources.ENOYES_NO;
         public static readonly Image IMAGE_KAFELKI = GetImage("Kafelki");
@@ -25,8 +28,6 @@ namespace Pue7
         public static readonly Image IMAGE_WJAZD = GetImage(Etxt.imgSmallEDIRECTION_WJAZD);
         public static readonly Image IMAGE_WYJAZD = GetImage(Etxt.imgSmallEDIRECTION_WYJAZD);
         public static readonly Image IMAGE_WOLNEWAZENIE = GetImage(Etxt.imgSmallEDIRECTION_WOLNEWAZENIE);
-
-        private static readonly Dictionary<string, Image> images = new Dictionary<string, Image>();
 
         public static Image GetImage(Etxt name)
         {
@@ -50,6 +51,23 @@ namespace Pue7
                 }
             }
             return image;
+        }
+
+        /// <summary>
+        /// The font a Windows CE LogFont describes. Windows CE builds it with Font.FromLogFont; the
+        /// desktop framework (Mono) takes only its own LOGFONT there, so the font is made from the
+        /// face, the height in pixels and the weight, italic, underline and strike-out flags.
+        /// </summary>
+        public static Font FontFromLogFont(Microsoft.WindowsCE.Forms.LogFont lf)
+        {
+            FontStyle style = FontStyle.Regular;
+            if (lf.Weight >= Microsoft.WindowsCE.Forms.LogFontWeight.Bold) style |= FontStyle.Bold;
+            if (lf.Italic != 0) style |= FontStyle.Italic;
+            if (lf.Underline != 0) style |= FontStyle.Underline;
+            if (lf.StrikeOut != 0) style |= FontStyle.Strikeout;
+            // Height 0 asks for the default size.
+            float height = lf.Height != 0 ? Math.Abs(lf.Height) : 12f;
+            return new Font(lf.FaceName ?? FontFamily.GenericSansSerif.Name, height, style, GraphicsUnit.Pixel);
         }
 
         #endregion
@@ -393,11 +411,13 @@ namespace Pue7
         }
 
         /// <summary>
-        /// Builds the parameter menu once at start, so that its first opening is quick.
+        /// Builds the shared value lists of the parameter menu (Parameters' predefined enumerators,
+        /// made in its static constructor) once at start, so that the first opening of the menu is
+        /// quick. The menu tree itself reads the main form, which does not exist yet here.
         /// </summary>
         public static void PreBuiltCatalogs()
         {
-            Parameters.PrepareParametersMenuTree().Rebuild();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Parameters).TypeHandle);
         }
 
         /// <summary>

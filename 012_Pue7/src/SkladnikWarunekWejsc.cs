@@ -190,7 +190,7 @@ namespace Pue7
         /// <summary>
         /// Klasa pomocnicza do wykonania Skladnika WarunekWejsc. Wykorzystywana wyłącznie podczas wykonywania metody Execute.
         /// </summary>
-        private class ExecuteState
+        internal class ExecuteState
         {
             /// <summary>
             /// Lista zboczy opadających.

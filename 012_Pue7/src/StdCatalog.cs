@@ -24,7 +24,7 @@ namespace Pue7
         /// <summary>The title as Etxt (_invalid when given as text).</summary>
         public readonly Etxt name;
         /// <summary>The title given as text (null when given as Etxt); records show it as their folder.</summary>
-        public readonly string nameString;
+        public string nameString;
         private readonly ECatalogActions actions;
         private readonly Image image;
         private readonly string value;
@@ -91,14 +91,16 @@ namespace Pue7
         }
 
         /// <summary>
-        /// Drops the records and asks the PerformRecordList handlers for them again.
+        /// Drops the records and asks the PerformRecordList handlers for them again; a catalog
+        /// filled by Add alone (no handler) keeps its records.
         /// </summary>
         public void Rebuild()
         {
-            records.Clear();
             built = true;
-            if (PerformRecordList != null)
-                PerformRecordList(this);
+            if (PerformRecordList == null)
+                return;
+            records.Clear();
+            PerformRecordList(this);
         }
 
         public IRecord this[int index]

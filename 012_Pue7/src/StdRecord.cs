@@ -27,6 +27,8 @@ namespace Pue7
 
         public Image Image { get; set; }
 
+        public StdRecord(Etxt name, ERecordActions recordActions)
+            : this(name, recordActions, recordActions) { }
         public StdRecord(Etxt name, ERecordActions recordActions, ERecordActions defaultAction)
             : this(name, null, recordActions, defaultAction, EPermission.None, name) { }
         public StdRecord(Etxt name, ERecordActions recordActions, ERecordActions defaultAction, EPermission permission)

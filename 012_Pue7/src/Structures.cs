@@ -104,7 +104,9 @@ namespace Pue7 {
         Range3 = 0x0020, 
         Null = 0x0040, 
         LH = 0x0080, 
-        Full = 0x0100
+        Full = 0x0100,
+        /// <summary>Names under which Pue7Profibus reads these bits.</summary>
+        IsMass = OK, Stab = Stable, Zero = IsZero, Tare = IsTare
 
     }
     /// <summary>

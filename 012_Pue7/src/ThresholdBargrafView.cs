@@ -126,7 +126,7 @@ namespace Pue7
         private bool trybMinMax = false;
 
         private Brush BrushBackGround = new SolidBrush(Color.LightCyan);
-        public EColors lastbrushBackGround = EColors.NULL;
+        public EColors lastbrushBackGround = (EColors)byte.MaxValue;
         private Brush BrushOK = new SolidBrush(Color.FromArgb(210, 255, 255));
         private Pen borderPen = new Pen(Color.Black, 1);
         /// <summary>

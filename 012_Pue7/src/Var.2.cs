@@ -422,7 +422,7 @@ namespace Pue7
 
 					tara = WorkModeKTPNet.Instance.Tara * multi;
 					taraLength = ((decimal)WorkModeKTPNet.Instance.Tara % 1).ToString().Length - 2;
-					if (Config.KtpNet[0].ForceBrutto == false)
+					if (Config.KtpNet[0].ForceBrutto == ENoYes.No)
 						tara = 0;
 					double dNetto = WorkModeKTPNet.Instance != null ? G.Pomiar.Mass.NetAct.Value - tara : G.Pomiar.Mass.NetAct.Value;
 					if (G.Pomiar.Mass.NetAct.Unit == Unit.ml)
@@ -882,13 +882,13 @@ namespace Pue7
 		}
 		public static string WartoscZ(string format, IFormatProvider provider)
 		{
-			StatZBase s = ZENDELIO.Statistics.Z;
+			SingleStatistic s = ZENDELIO.Statistics.Z;
 			return PrepareWartosc(s.Sum, s.Unit == Unit.pcs, false, format, provider);
 		}
 
 		public static string WartoscZZ(string format, IFormatProvider provider)
 		{
-			StatZBase s = ZENDELIO.Statistics.ZZ;
+			SingleStatistic s = ZENDELIO.Statistics.ZZ;
 			return PrepareWartosc(s.Sum, s.Unit == Unit.pcs, false, format, provider);
 		}
 		public static string StatystykiLiczbaZ(string format, IFormatProvider provider)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Pue7.DataBase;
 using Pue7.MultiDeviceCommunication;
 using System.Collections.Generic;
+using EZmienne = Pue7.DataBase.AkcjaDodajZmienna.VariableType;
 
 namespace Pue7
 {
@@ -691,7 +692,7 @@ namespace Pue7
 					RaportZmiennaSpecjalna rzs = G.dbZmiennaSpecjalna.FindRecordByID(rap.idPierwszejZmiennejSpecjalnej + (uint)i);
 					if (rzs != null) {
 						if (rzs.idTraceability != rap.id || rzs.index != nr) continue;
-						if (rzs.typ == EZmienne.String) return rzs.stringValue.Text;
+						if (rzs.typ == (byte)EZmienne.String) return rzs.stringValue.Text;
 						// Non-string values are printed with the default double ToString, not with
 						// the given format.
 						return rzs.doubleValue.ToString();

@@ -861,7 +861,7 @@ namespace Pue7
 			// For internal controls, the permitted count derived from the disqualifying count is
 			// printed. A disqualifying count of 0 means there is no limit and is shown as "-". For
 			// all other controls, the stored qualifying count is printed as it is.
-			if (G.RaportKontroliKTPNet.KontrolaWewnetrzna != KontrolaWewnetrzna.Nie) {
+			if (G.RaportKontroliKTPNet.KontrolaWewnetrzna != ENoYes.No) {
 				if (G.RaportKontroliKTPNet.liczbaDyskwalifikujacaT1 == 0) {
 					return "-";
 				}

@@ -306,7 +306,7 @@ namespace Pue7
 			Vars[331] = new Var(new Func(WazenieRoznicoweDataZakonczenia), Etxt.uniwWazenieRoznicowe, Etxt.uniwDataZakonczenia);
 			Vars[332] = new Var(new Func(WazenieRoznicoweLiczbaWazen), Etxt.uniwWazenieRoznicowe, Etxt.uniwLiczbaWazen);
 			Vars[333] = new Var(new Func(WazenieRoznicowePomiary), Etxt.uniwWazenieRoznicowe, Etxt.uniwPomiary);
-			Vars[334] = new Var(new Func(WazenieRoznicowePomiar), Etxt.uniwWazenieRoznicowe, Etxt.uniwPomiar);
+			Vars[334] = new Var(new Func(WazenieRoznicowePomiary), Etxt.uniwWazenieRoznicowe, Etxt.uniwPomiar);
 
 			Vars[340] = new Var(new Func(ZmiennaDodNNazwa), Etxt.uniwZmiennaDodatkowa, Etxt.uniwNazwa);
 			Vars[341] = new Var(new Func(ZmiennaDodNWartosc), Etxt.uniwZmiennaDodatkowa, Etxt.uniwWartosc);

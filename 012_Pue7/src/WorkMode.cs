@@ -787,7 +787,7 @@ namespace Pue7
                 WorkModeRecepturyProste.Instance.UseScanner();
             }
             if (InProcess) return;
-            if ((Config.Pc.E2rEnabled != EE2rEnabled.No) && (Config.Pc.E2rBlokujTowar != ENoYes.No))
+            if ((Config.Pc.E2rEnabled != ENoYes.No) && (Config.Pc.E2rBlokujTowar != ENoYes.No))
             {//blokada wprowadzania reczne blokuje tez skaner
                 Pue7MessageBox.ShowSingle(Etxt.msgBrakUprawnien, 3000);
                 return;
@@ -1228,7 +1228,7 @@ namespace Pue7
         public void SelectTowar(ESelectType type)
         {
             if (InProcess) return;
-            if ((Config.Pc.E2rEnabled != EE2rEnabled.No) && (Config.Pc.E2rBlokujTowar != ENoYes.No) || (!G.CheckPermission(Config.Permission.SelectBazaTowarow)))
+            if ((Config.Pc.E2rEnabled != ENoYes.No) && (Config.Pc.E2rBlokujTowar != ENoYes.No) || (!G.CheckPermission(Config.Permission.SelectBazaTowarow)))
             {//blokada wprowadzania reczne
                 Pue7MessageBox.ShowSingle(Etxt.msgBrakUprawnien, 3000);
                 return;
@@ -2203,7 +2203,7 @@ namespace Pue7
             {
                 masa = -masa;
                 masaFast = -masaFast;
-                if (MassDisplay.ActiveDisplay.ActivePlatform.TarringAndCheck() != EOperationResult.AllOK)
+                if (MassDisplay.ActiveDisplay.ActivePlatform.TarringAndCheck() != EZerTarStatus.OK)
                     return false;
             }
             masa = masa + G.Pomiar.Mass.BruttoCal;

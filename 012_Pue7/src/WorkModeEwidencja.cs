@@ -84,13 +84,13 @@ namespace Pue7
                 case ETrybTary.Pojedyncza:
                     // A single tare is applied only if it is positive. A keyboard entry of 0 is
                     // also applied, which lets the operator clear the tare.
-                    if (tare > 0 || source == ETareSource.Keyboard)
+                    if (tare > 0 || source == ETareSource.Reczne)
                         activePlatform.SetTare(tare);
                     break;
                 case ETrybTary.SumaAktualnych:
                     // Only a keyboard tare is kept. Product tare and packaging mass × count are
                     // then added on top. Example: a product tare of 0.5 plus 2 × 0.1 gives 0.7.
-                    if (source != ETareSource.Keyboard)
+                    if (source != ETareSource.Reczne)
                         tare = 0;
                     if (G.Towar != null && G.Towar.tara > 0) tare += G.Towar.tara;
                     if (G.Opakowanie != null && G.Opakowanie.masa > 0) tare += G.Opakowanie.masa * G.OpakowanieLiczba;
@@ -484,7 +484,7 @@ namespace Pue7
 
             // When E2R communication is on, both an operator and a product are required, except in
             // the truck mode.
-            if (Config.Pc.E2rEnabled != EKomunikacja.NieUzywana && !(FormBase.Instance.mod is WorkModeSamochodowka))
+            if (Config.Pc.E2rEnabled != ENoYes.No && !(FormBase.Instance.mod is WorkModeSamochodowka))
             {
                 if (G.Oper == null)
                 {
@@ -613,7 +613,7 @@ namespace Pue7
 
             uint value = GetValue();
 
-            if (Config.BazyDanych.WazenieRoznicoweTypSzarzy == ENoYes.Yes)
+            if (Config.BazyDanych.WazenieRoznicoweTypSzarzy == EWazenieRoznicoweTypSzarzy.Wartosc)
             {
                 // Entries pile up until the list holds WazenieRoznicoweWartosc items. After that,
                 // every weighing is paired with the oldest entry, which is then removed; it is not

@@ -299,7 +299,7 @@ public class WorkModeGestosc : WorkModeEwidencja
 		}
 		// The sample number is reset every run; cancelling its dialog aborts the start.
 		nrProbki = string.Empty;
-		if (Config.Gestosc.PytajONrProbki == ENoYes.Yes && FormEdit.EditText(Etxt.uniwNrProbki, ref nrProbki, writeOnly: true, 16, Numeric: false) != DialogResult.OK)
+		if (Config.Gestosc.PytajONrProbki == ENoYes.Yes && FormEdit.EditText(Etxt.uniwNrProbki, ref nrProbki, true, 16, false) != DialogResult.OK)
 		{
 			return false;
 		}

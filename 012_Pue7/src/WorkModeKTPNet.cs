@@ -20,7 +20,7 @@ namespace Pue7
             get
             {
                 if (Config.KtpNet[0].ForceBrutto==ENoYes.No)
-                    return this.G.Pomiar.Mass.Tare;
+                    return G.Pomiar.Mass.Tare;
                 else
                     return this.tara;
             }
@@ -204,9 +204,9 @@ namespace Pue7
                     break;
                 }
             }
-            if ((this.Config.Display.GlobalBargrafType != EBargrafType.None) | (this.Config.Display.GlobalBargrafType != EBargrafType.ProgresBarMagnifier))
+            if ((Config.Display.GlobalBargrafType != EBargrafType.None) | (Config.Display.GlobalBargrafType != EBargrafType.ProgresBarMagnifier))
             {
-                this.Config.Display.GlobalBargrafType = EBargrafType.ProgresBarMagnifier;
+                Config.Display.GlobalBargrafType = EBargrafType.ProgresBarMagnifier;
             }
             this.form.UpdateGraph();
 
@@ -243,8 +243,8 @@ namespace Pue7
             HideGraphShowText();
             if (!foundUnfinished)
             {
-                this.G.Oper = this.kontrola[0].Oper;
-                this.form.OperUpdate(this.G.Oper);
+                G.Oper = this.kontrola[0].Oper;
+                this.form.OperUpdate(G.Oper);
                 this.kontrola[0].InicjalizujWykres();
                 this.aktSubMod = -1;
             }
@@ -319,22 +319,22 @@ namespace Pue7
             });
             this.AddAction(EAction.ActionAddSubMod1, delegate
             {
-                bool force = this.Config.Global.PytajOHaslo == ENoYes.No;
+                bool force = Config.Global.PytajOHaslo == ENoYes.No;
                 this.ChangeSubMod(0, force);
             });
             this.AddAction(EAction.ActionAddSubMod2, delegate
             {
-                bool force = this.Config.Global.PytajOHaslo == ENoYes.No;
+                bool force = Config.Global.PytajOHaslo == ENoYes.No;
                 this.ChangeSubMod(1, force);
             });
             this.AddAction(EAction.ActionAddSubMod3, delegate
             {
-                bool force = this.Config.Global.PytajOHaslo == ENoYes.No;
+                bool force = Config.Global.PytajOHaslo == ENoYes.No;
                 this.ChangeSubMod(2, force);
             });
             this.AddAction(EAction.ActionAddSubMod4, delegate
             {
-                bool force = this.Config.Global.PytajOHaslo == ENoYes.No;
+                bool force = Config.Global.PytajOHaslo == ENoYes.No;
                 this.ChangeSubMod(3, force);
             });
             this.AddAction(EAction.ActionClear, delegate
@@ -346,7 +346,7 @@ namespace Pue7
                 }
 
                 this.ChangeSubMod(-1, false);
-                if (Config.Global.LiczbaDostepnychKontroli == ELiczbaDostepnychKontroli.JednaSamoczynnie && Config.Global.PytajOHaslo== ENoYes.Yes)
+                if (Config.Global.LiczbaDostepnychKontroli == ELiczbaSubmodow.D_1 && Config.Global.PytajOHaslo== ENoYes.Yes)
                 {
                     if (InProcess)
                         ChangeSubMod(0, false);
@@ -374,7 +374,7 @@ namespace Pue7
             });
             this.AddAction(EAction.ActionStartBezPytaniaSubMod1, delegate
             {
-                bool force = this.Config.Global.PytajOHaslo == ENoYes.No;
+                bool force = Config.Global.PytajOHaslo == ENoYes.No;
                 this.ChangeSubMod(0, force);
             });
             this.AddAction(EAction.ActionNotatka, delegate
@@ -500,7 +500,7 @@ namespace Pue7
 
             if ((MassDisplay.ActivePlatformGlobal != null) && (newSubMod >= 0 && kontrola[newSubMod].InProcess()))
             {
-                if (MassDisplay.ActivePlatformGlobal.ZeroingAndCheck() != EZeroing.OK)
+                if (MassDisplay.ActivePlatformGlobal.ZeroingAndCheck() != EZerTarStatus.OK)
                 {
                     Pue7MessageBox.Show(Txt.Get(Etxt.msgBladZerowania), 3000);
                     return;
@@ -516,9 +516,9 @@ namespace Pue7
                 if (kontrola[aktSubMod].KontrolaRecord != null)
                     MassDisplay.ActiveDisplay.ForceChangePlatform(kontrola[aktSubMod].KontrolaRecord.indexPlatformy);
                 SetVirtualTare(kontrola[aktSubMod].Tara);
-                if (this.Config.KtpNet[0].ForceBrutto == ENoYes.No)
+                if (Config.KtpNet[0].ForceBrutto == ENoYes.No)
                 {
-                    this.MassDisplay.ActivePlatformGlobal.SetTare(kontrola[aktSubMod].Tara);
+                    MassDisplay.ActivePlatformGlobal.SetTare(kontrola[aktSubMod].Tara);
                 }
                 if (this.kontrola[aktSubMod].Oper == null || this.kontrola[aktSubMod].Oper.id == 0U)
                 {
@@ -592,7 +592,7 @@ namespace Pue7
             FormBase.Instance.ListPanelRebuild();
             FormBase.Instance.RefreshKTPNetGraphic(true);
             DisplayElementsConfig deConfig = this.getDisplayElementsConfig();
-            FormBase.Instance.SoftButtonUpdate(this.Config.Display, ref deConfig);
+            FormBase.Instance.SoftButtonUpdate(Config.Display, ref deConfig);
         }
 
         public bool NeedRebiuld(int newSubmod, int oldSubmod)
@@ -722,9 +722,9 @@ namespace Pue7
             if ((this.PermitZeroing) && (MassDisplay.ActivePlatformGlobal != null) && (MassDisplay.ActivePlatformGlobal.Zeroing()) && (aktSubMod >= 0))
             {
                 SetVirtualTare(kontrola[aktSubMod].Tara);
-                if (this.Config.KtpNet[0].ForceBrutto == ENoYes.No)
+                if (Config.KtpNet[0].ForceBrutto == ENoYes.No)
                 {
-                    this.MassDisplay.ActivePlatformGlobal.SetTare(kontrola[aktSubMod].Tara);
+                    MassDisplay.ActivePlatformGlobal.SetTare(kontrola[aktSubMod].Tara);
                 }
             }
         }
@@ -770,7 +770,7 @@ namespace Pue7
                 kompensacjaGestosci = 0.9998499751091003 / (kontrola[aktSubMod].Towar.gestosc - 0.0012000000569969416);
             }
             double tara = this.Tara * kompensacjaGestosci;
-            if (this.Config.KtpNet[0].ForceBrutto == ENoYes.No)
+            if (Config.KtpNet[0].ForceBrutto == ENoYes.No)
             {
                 tara = 0;
             }
@@ -801,7 +801,7 @@ namespace Pue7
             {
                 bool InProcess = kontrola[aktSubMod].InProcess();
                 ChangeSubMod(-1, false);
-                if (Config.Global.LiczbaDostepnychKontroli == ELiczbaDostepnychKontroli.JednaSamoczynnie && Config.Global.PytajOHaslo == ENoYes.Yes)
+                if (Config.Global.LiczbaDostepnychKontroli == ELiczbaSubmodow.D_1 && Config.Global.PytajOHaslo == ENoYes.Yes)
                 {
                     if (InProcess)
                         ChangeSubMod(0, false);
@@ -820,13 +820,13 @@ namespace Pue7
             if (aktSubMod >= 0 && kontrola[aktSubMod].InProcess())
                 return;
 
-            this.G.Wazenie.idOper = (uint)(oper != null ? oper.id : 0);
+            G.Wazenie.idOper = (uint)(oper != null ? oper.id : 0);
             this.form.OperUpdate(oper);
             if (aktSubMod >= 0)
             {
                 kontrola[aktSubMod].Oper = oper;
             }
-            this.G.Oper = oper;
+            G.Oper = oper;
             Pue7Util.PlayString("Wybierz towar");
         }
         public void OperUpdate(OperRecord oper, int submod)
@@ -838,12 +838,12 @@ namespace Pue7
             if (!force && kontrola[submod].InProcess())
                 return;
 
-            this.G.Wazenie.idOper = (uint)(oper != null ? oper.id : 0);
+            G.Wazenie.idOper = (uint)(oper != null ? oper.id : 0);
             this.form.OperUpdate(oper);
 
             kontrola[submod].Oper = oper;
 
-            this.G.Oper = kontrola[submod].Oper;
+            G.Oper = kontrola[submod].Oper;
         }
 
         public override void Login(ESelectType type)
@@ -853,7 +853,7 @@ namespace Pue7
                 return;
             }
             Pue7Util.PlayString("Zaloguj operatora");
-            this.G.dbOper.OpenMenuForSelect(delegate (OperRecord oper)
+            G.dbOper.OpenMenuForSelect(delegate (OperRecord oper)
             {
                 if (oper != null)
                 {
@@ -915,7 +915,7 @@ namespace Pue7
         public override EBargrafType BargrafType { get { return base.BargrafType; } }
 
         public override ESelectType GetLoginType { get {
-                switch (this.Config.Global.TrybLogowania)
+                switch (Config.Global.TrybLogowania)
                 {
                     case ETrybWyboru.Standard:
                         return ESelectType.Standard;
@@ -930,7 +930,7 @@ namespace Pue7
                 }
             } }
         public override ESelectType GetAsortSelectType { get {
-                switch (this.Config.Global.TrybWyboruTowaru)
+                switch (Config.Global.TrybWyboruTowaru)
                 {
                     case ETrybWyboru.Standard:
                         return ESelectType.Standard;
@@ -1101,7 +1101,7 @@ namespace Pue7
         protected override void ShowMenu()
         {
             if (InProcess == false)
-                FormParMenu.OpenMenu(this.Parameters.PrepareParametersMenuTree());
+                FormParMenu.OpenMenu(Parameters.PrepareParametersMenuTree());
         }
 
         private void ShowWaznia()
@@ -1114,12 +1114,12 @@ namespace Pue7
             {
                 return;
             }
-            StdCatalog z = this.Parameters.CreateTMPWazeniaKTPNet();
+            StdCatalog z = Parameters.CreateTMPWazeniaKTPNet();
             if (z == null)
             {
                 return;
             }
-            this.Parameters.AddSaveAction(z);
+            Parameters.AddSaveAction(z);
             z.Action(ERecordActions.Open, 0);
         }
 
@@ -1128,12 +1128,12 @@ namespace Pue7
 
         public override StdCatalog PrepareLocalParameters()
         {
-            return this.Parameters.CreateParametersKTPNet();
+            return Parameters.CreateParametersKTPNet();
         }
 
         public override StdCatalog PrepareAlternateLocalParameters()
         {
-            return this.Parameters.CreateAlternateParametersKTPNet();
+            return Parameters.CreateAlternateParametersKTPNet();
         }
 
         protected override bool SprawdzMinMax()
@@ -1153,9 +1153,9 @@ namespace Pue7
         protected override void SetTare(double tare, ETareSource source)
         {
             SetVirtualTare(tare);
-            if (this.Config.KtpNet[0].ForceBrutto == ENoYes.No)
+            if (Config.KtpNet[0].ForceBrutto == ENoYes.No)
             {
-                this.MassDisplay.ActivePlatformGlobal.SetTare(tare);
+                MassDisplay.ActivePlatformGlobal.SetTare(tare);
             }
         }
 
@@ -1165,9 +1165,9 @@ namespace Pue7
             {
                 return;
             }
-            if (this.Config.KtpNet[0].ForceBrutto == ENoYes.Yes)
+            if (Config.KtpNet[0].ForceBrutto == ENoYes.Yes)
             {
-                this.kontrola[this.aktSubMod].meas = this.G.Pomiar.Clone();
+                this.kontrola[this.aktSubMod].meas = G.Pomiar.Clone();
                 this.kontrola[this.aktSubMod].meas.Mass.NetCal.Value -= this.Tara;
                 double kompensacja = 1;
                 if (this.kontrola[this.aktSubMod].Towar.unitKtp == EUnitKTP.ml)
@@ -1180,7 +1180,7 @@ namespace Pue7
             }
             else
             {
-                this.kontrola[this.aktSubMod].meas = this.G.Pomiar.Clone();
+                this.kontrola[this.aktSubMod].meas = G.Pomiar.Clone();
             }
             this.kontrola[this.aktSubMod].state.HandleEvent(EEventKTP.DodajWazenie);
         }

@@ -593,7 +593,7 @@ namespace Pue7
 
         private bool CzyMoznaRozpoczacKomparacje()
         {
-            if (Config.Pc.E2rEnabled != default(EE2rEnabled))
+            if (Config.Pc.E2rEnabled != default(ENoYes))
             {
                 if (G.Oper == null)
                 {

@@ -28,7 +28,7 @@ namespace Pue7
             Instance = this;
             AddAction(EAction.ActionStop, CancelAction);
             AddAction(EAction.ActionStart, AcceptAction);
-            AddAction(EAction.ActionModeTrans, () => SelectTransakcje(ESelectType.Standard));
+            AddAction(EAction.ActionSelectTransaction, () => SelectTransakcje(ESelectType.Standard));
             _wazenia = new List<WazenieRecord>();
             _zestawOpakNag = new ZestawyOpakNag();
             _zestawDane = new List<ZestawyOpakNag.ZestawPozycje>();

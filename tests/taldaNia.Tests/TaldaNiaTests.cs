@@ -36,6 +36,17 @@ public class TaldaNiaTests : IDisposable
     }
 
     [Fact]
+    public void LangTranslateByIdFallsBackToTheLastPartOfTheKey()
+    {
+        var lang = new Lang(FileWith("HY4.Known.Text=Znany"));
+        Assert.Equal("Znany", lang.Translate("HY4.Known.Text", false));
+        // A missing ID gives the text after its last dot and is stored under the whole ID.
+        Assert.Equal("Caption", lang.Translate("HY4.Missing.Caption", false));
+        Assert.Equal("Caption", lang.Value("", "HY4.Missing.Caption"));
+        Assert.Equal("Plain text", lang.Translate("Plain text"));
+    }
+
+    [Fact]
     public void IniFileSavesAndReloadsEscapedTexts()
     {
         var path = Path.Combine(dir, "save.ini");

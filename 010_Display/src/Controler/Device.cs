@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using DevExpress.XtraEditors;
 using Display.Model;
 using taldaNia;
@@ -9,7 +10,7 @@ namespace Display.Controler
     /// of the main window that the controller fills (the menu on the left, the pages on the right),
     /// the last weight read and the dictionary the controller's pages are translated with.
     /// </summary>
-    public abstract class Device : ITranslatable
+    public abstract class Device : ITranslatable, INotifyPropertyChanged
     {
         private Lang _slownik;
 
@@ -19,7 +20,7 @@ namespace Display.Controler
             MainPanel = main;
         }
 
-        public PanelControl MenuPanel { get; private set; }
+        public PanelControl MenuPanel { get; set; }
 
         public PanelControl MainPanel { get; private set; }
 
@@ -69,5 +70,12 @@ namespace Display.Controler
         public virtual string SlownikSection { get { return GetType().FullName; } }
 
         public event OnSlownikChange SlownikChanged;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void NotifyPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

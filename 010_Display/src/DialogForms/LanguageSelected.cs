@@ -21,6 +21,9 @@ namespace Display.DialogForms
         RU = 13,
         TH = 14,
         CN = 15,
-        NONE = 16
+        NONE = 16,
+        /// <summary>Names the editor reads two of the languages by.</summary>
+        Polski = PL,
+        Angielski = GB
     }
 }

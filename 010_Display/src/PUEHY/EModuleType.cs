@@ -10,6 +10,9 @@ namespace Display.PUEHY
         MW01,
         MW04,
         GALNOTIA,
-        HRP
+        HRP,
+        /// <summary>Module kinds the globals page names; new values after the last.</summary>
+        HBD01_HBK,
+        None
     }
 }

@@ -12,6 +12,11 @@ namespace Display.PUEHY
         Półautomatyczny_każdy_stabilny ,
         Półatomatyczny_pierwszy_stabilny ,
         Ręczny_każdy_niestabilny ,
-        Ręczny_pierwszy_niestabilny 
+        Ręczny_pierwszy_niestabilny,
+        /// <summary>Modes the KTP and SQC pages name (PUEHY_ModyPracy.4); new values after the last.</summary>
+        Knt,
+        Salda,
+        Sqc,
+        Wmpp 
     }
 }

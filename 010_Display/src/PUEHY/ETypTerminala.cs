@@ -12,6 +12,13 @@ namespace Display.PUEHY
         HTY,
         PUEHY,
         PUE_HY10,
-        HRP
+        HRP,
+        /// <summary>Terminal kinds the globals page offers (TranslateTypWagi); new values after the last.</summary>
+        NieOkreslony,
+        Statyczna,
+        WagaCieczy,
+        Sredniowazowa12MHz,
+        SredniowazowaAC,
+        Filtr
     }
 }

@@ -141,6 +141,11 @@ namespace Display.PUEHY
         TCP,
         RS485,
         Com3,
+        /// <summary>Names the factory page reads: the RJ45 sockets of the extra modules are the third RS232 and the RS485 ports; WBSpecial ports are new values after the last.</summary>
+        RJ45_RS232_3 = Com3,
+        RJ45_RS485 = RS485,
+        WBSpecial = Com3 + 1,
+        WBSpecial2
     }
 
     // dla interfejsu subskrybent
@@ -275,6 +280,8 @@ namespace Display.PUEHY
         Liniowy,
         Kontrolny,
         Obszar_roboczy,
+        /// <summary>The control bar graph of the HY 10 (offered only there); a new value after the last.</summary>
+        ANORO1_Kontrolny
     }
 
 #if EBARGRAF_SYGNALIZACJA_MYEVENTAPPS // repeat left out: PUEHY_BargrafConfig.cs holds the fuller EBargrafSygnalizacja that the callers read
@@ -319,6 +326,9 @@ namespace Display.PUEHY
         Nazwa,
         Kod,
         Kod_EAN,
+        /// <summary>Choices the devices page removes from its list; new values after the last.</summary>
+        WybranyPort,
+        OdbiorZaleznie
     }
 
     public enum EDirection : byte
@@ -758,6 +768,8 @@ namespace Display.PUEHY
         Platrofma_3,
         Platrofma_4,
         Platrofma_aktualna,
+        /// <summary>No platform (the factory page removes it from the list); a new value after the last.</summary>
+        None
     }
 
     public enum EKomparatorMetoda : byte

@@ -62,6 +62,9 @@ namespace Display.PUEHY
             get { return this.GetType().FullName; }
         }
 
+        /// <summary>The pages call the Enum_Texts extension without "this.".</summary>
+        protected System.Collections.Generic.Dictionary<T, string> Enum_Texts<T>() => Display.Static.KBTranslationExtensions.Enum_Texts<T>(this);
+
         public event OnSlownikChange SlownikChanged
         {
             add

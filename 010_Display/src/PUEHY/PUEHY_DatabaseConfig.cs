@@ -55,6 +55,11 @@ namespace Display.PUEHY
                     this[MemberName.GetMemberName<DBVisConfig>(this, x => x.ImgField)].Value = value;
                 }
             }
+
+            /// <summary>The names the globals page reads: Baza is the database, Tabela the field.</summary>
+            public Etxt Baza { get { return DatabaseName; } }
+
+            public Etxt Tabela { get { return DatabaseFieldName; } }
             public bool Visible
             {
                 get

@@ -38,6 +38,8 @@ using DatabaseModel.Helper;
 
 using Label = Display.PUE7_HY.Model.Databases.BOObjects.Label;
 using PUE71_HY_DataSetTableAdapters = DatabaseModel.PUE7_HY.DataSet.PUE71_HY_DataSetTableAdapters;
+using EModuleName = Display.Model.ModuleParameters.EModuleName;
+using Part = Rendatro.Devices.Database.Parameters.Parameters.Part;
 
 namespace Display.PUEHY
 {

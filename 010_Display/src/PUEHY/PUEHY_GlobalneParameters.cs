@@ -110,6 +110,7 @@ namespace Display.PUEHY
             visible[ETypTerminala.Filtr] = translates[ETypTerminala.Filtr];
             return visible;
         }
+#if PUEHY_GLOBALNE_DEFAULTS_HANDLERS // left out: two handlers wired by no piece, reading types and controls the page does not have (ParametersEquilibrium, KBAplicationProperty, chWzr...)
         private void DomyslnaKonfiguracja_Click(object sender, EventArgs e)
         {
             // The button and dialog texts are replaced by AutoTranslate further down. The "Tak"
@@ -205,6 +206,7 @@ namespace Display.PUEHY
             monit.AutoTranslate("DomyślneBottomPlate", this);
             monit.ShowDialog();
         }
+#endif
         protected override void Dispose(bool disposing)
         {
             // Releases the designer's components container only on explicit disposal, then lets

@@ -4,8 +4,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
-using DevExpress.XtraPrinting;
-using DevExpress.Printing;
 
 namespace Display.PUEHY {
     public partial class PUEHY_Urzadzenia : PUEHY_BasicPanel {    

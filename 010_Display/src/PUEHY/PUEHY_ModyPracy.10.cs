@@ -5,18 +5,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Display.Properties;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Rendatro.Pue7;
 using DevicesControls;
 using MiroVex;
-using DevExpress.Printing.Preview;
-using DevExpress.Printing;
 using NLog;
 using Microsoft.Win32;
-using DevExpress.XtraWizard;
 using DevExpress.Utils;
 using Serwis;
 

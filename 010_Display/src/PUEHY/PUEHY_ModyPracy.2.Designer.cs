@@ -2,7 +2,7 @@ using MiroVex;
 
 namespace Display.PUEHY
 {
-    public partial class PUEHY_ModyPracy : Display.Base.PUEHY_BasicPanel
+    public partial class PUEHY_ModyPracy : PUEHY_BasicPanel
     {
         private void InitializeComponentPart5()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using DatabaseModel;
-using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevicesControls;
 using MiroVex;

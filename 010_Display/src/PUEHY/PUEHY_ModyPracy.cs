@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevicesControls;
 using MiroVex;
 using System;

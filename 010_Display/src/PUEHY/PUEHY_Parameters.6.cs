@@ -11,8 +11,9 @@ namespace Display.PUEHY
    /// Modyfied flag, or partial reset methods, mark what still differs from what the device holds.
    /// ResetParamModyfication clears these flags one group at a time after that group has been sent.
    /// </summary>
-   public class PUEHY_Parameters : Display.Model.ModuleParameters
+   public partial class PUEHY_Parameters : Display.Model.ModuleParameters
    {
+#if PUEHY_PARAMETERS_6_PROPERTIES // repeat left out: the partial pieces (PUEHY_Parameters.cs, .2-.5) declare these properties and Modyfied; this piece adds ResetParamModyfication(int)
       #region Public properties
 
       public PUEHY_GlobalConfig Global { get; set; }
@@ -166,14 +167,17 @@ namespace Display.PUEHY
       public PUEHY_StandardPrintoutsConfig StandardPrintoutFooter { get; set; }
 
       #endregion
+#endif
 
       #region Public methods
 
+#if PUEHY_PARAMETERS_6_PROPERTIES
       /// <summary>
       /// This flag belongs to the whole parameter set. ResetParamModyfication never sets or clears
       /// it; only the flags of the blocks named in each case are cleared.
       /// </summary>
       public override bool Modyfied { get; set; }
+#endif
 
       /// <summary>
       /// Clears the change flags of the settings that make up transfer group 'numer'. Numbers with

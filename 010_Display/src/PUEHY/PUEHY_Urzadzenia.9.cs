@@ -18,7 +18,7 @@ namespace Display.PUEHY
         /// Each device combo has its own handler on ExtModuleCfg, so one device's port list can be
         /// unhooked or altered without touching the others.
         /// </summary>
-        private void ExtModuleCfg_propertyChanged_1(object s, PropertyChangedEventArgs e)
+        private void ExtModuleCfg_KomunikacjaKojakowaChanged(object s, PropertyChangedEventArgs e)
         {
             // Only the modulers232_3 and modulers485 flags change which ports exist, so other
             // ExtModuleCfg changes leave the port list and the current selection alone.
@@ -36,7 +36,7 @@ namespace Display.PUEHY
         #endregion
 
         #region ExtModuleCfg.propertyChanged 2
-        private void ExtModuleCfg_propertyChanged_2(object s, PropertyChangedEventArgs e)
+        private void ExtModuleCfg_NumerPortuDrukarkaChanged(object s, PropertyChangedEventArgs e)
         {
             if (
                 e.PropertyName == MemberName.GetMemberName<PUEHY_ExternalSocketModuleConfig>(Device.Parameters.ExtModuleCfg, x => x.modulers232_3)
@@ -58,7 +58,7 @@ namespace Display.PUEHY
         /// Runs on every DevicesAdvancedSettings change, so the printer tabs follow the configured
         /// count without reopening the panel.
         /// </summary>
-        private void DevicesAdvantagesSettingsConfig_propertyChanged(object s, PropertyChangedEventArgs e)
+        private void DevicesAdvancedSettings_LiczbaDrukarekChanged(object s, PropertyChangedEventArgs e)
         {
             // The member name is taken from the lambda rather than written as a string literal, so
             // renaming LiczbaDrukarek keeps this filter in step with the property.
@@ -70,13 +70,13 @@ namespace Display.PUEHY
                 // shows the second tab, 2 or more shows the third as well. Both flags are
                 // recomputed from the value each time, so a lowered count hides a tab again.
                 xtraTabPageDrukarka2.PageVisible = Device.Parameters.DevicesAdvancedSettings.LiczbaDrukarek > 0;
-                xtraTabPageDrukarka3.PageVisible = Device.Parameters.DevicesAdvancedSettings.LiczbaDrukarek > 1;
+                xtraTabPageDrukarka3.PageVisible = Device.Parameters.DevicesAdvancedSettings.LiczbaDrukarek > (ELiczbaDrukarek)1;
             }
         }
         #endregion
 
         #region ExtModuleCfg.propertyChanged 3
-        private void ExtModuleCfg_propertyChanged_3(object s, PropertyChangedEventArgs e)
+        private void ExtModuleCfg_ComPortChanged(object s, PropertyChangedEventArgs e)
         {
             if (
                 e.PropertyName == MemberName.GetMemberName<PUEHY_ExternalSocketModuleConfig>(Device.Parameters.ExtModuleCfg, x => x.modulers232_3)
@@ -90,7 +90,7 @@ namespace Display.PUEHY
         #endregion
 
         #region ExtModuleCfg.propertyChanged 4
-        private void ExtModuleCfg_propertyChanged_4(object s, PropertyChangedEventArgs e)
+        private void ExtModuleCfg_ComPortCardReaderChanged(object s, PropertyChangedEventArgs e)
         {
             if (
                 e.PropertyName == MemberName.GetMemberName<PUEHY_ExternalSocketModuleConfig>(Device.Parameters.ExtModuleCfg, x => x.modulers232_3)
@@ -104,7 +104,7 @@ namespace Display.PUEHY
         #endregion
 
         #region ExtModuleCfg.propertychanged 5
-        private void ExtModuleCfg_propertychanged_5(object s, PropertyChangedEventArgs e)
+        private void ExtModuleCfg_ComPortExtDisplayChanged(object s, PropertyChangedEventArgs e)
         {
             if (
                 e.PropertyName == MemberName.GetMemberName<PUEHY_ExternalSocketModuleConfig>(Device.Parameters.ExtModuleCfg, x => x.modulers232_3)
@@ -118,7 +118,7 @@ namespace Display.PUEHY
         #endregion
 
         #region ExtModuleCfg.propertyChanged 6
-        private void ExtModuleCfg_propertyChanged_6(object s, PropertyChangedEventArgs e)
+        private void ExtModuleCfg_ComPortModbusReaderChanged(object s, PropertyChangedEventArgs e)
         {
             if (
                 e.PropertyName == MemberName.GetMemberName<PUEHY_ExternalSocketModuleConfig>(Device.Parameters.ExtModuleCfg, x => x.modulers232_3)

@@ -1,5 +1,4 @@
 using DevExpress.XtraCharts;
-using DevExpress.XtraRichEdit;
 using MiroVex;
 using KBStreaming;
 using System;

@@ -13,6 +13,7 @@ namespace Display.PUEHY
 
         #region Wyświetlacz
 
+#if PUEHY_WYSWIETLACZ_7_CHECKDISPLAYS // left out with the CheckDisplay of this piece: called by nothing, reads busy and CheckBoxEnable1-4 that no piece declares
         private void CheckDisplays()
         {
             // Handlers are attached only when busy is false. If busy is set, none of the four
@@ -57,6 +58,7 @@ namespace Display.PUEHY
                 }
             }
         }
+#endif
 
 #if PUEHY_WYSWIETLACZ_7_CHECKDISPLAY // repeat left out: PUEHY_Wyswietlacz.4.cs holds the CheckDisplay(KBCheckEdit) that is built
         /// <summary>

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using MiroVex;
 using KBStreaming;
@@ -7,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout.Customization;
 using DatabaseModel;
 
 namespace Display.PUEHY

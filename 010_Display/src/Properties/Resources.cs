@@ -19,7 +19,7 @@ namespace Display.Properties
         internal static Bitmap Control_Panel_32 { get { return Blank(); } }
         internal static Bitmap Default_32x32 { get { return Blank(); } }
         internal static Bitmap Dozownik_32 { get { return Blank(); } }
-        internal static Bitmap E2R___warunki_ { get { return Blank(); } }
+        internal static Bitmap E2R___warunki_środowiskowe { get { return Blank(); } }
         internal static Bitmap Filtry_32 { get { return Blank(); } }
         internal static Bitmap Func_32 { get { return Blank(); } }
         internal static Bitmap HardwareChip_32 { get { return Blank(); } }

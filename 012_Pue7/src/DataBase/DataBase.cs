@@ -62,9 +62,10 @@ namespace Pue7.DataBase {
         ReadOnly = God,
         ViewPrint = God,
         Nobody = GodNoPermission,
-        NoPerm = GodNoPermission
+        NoPerm = GodNoPermission,
+        nil = None
     };
-    public enum EListDataBase : byte { None = 0, DbTowary = 1,
+    public enum EListDataBase : byte { None = 0, DbTowary = 1, Project = DbTowary,
 		/// <summary>
 		/// 0xff marks the global entry, kept apart from the real database numbers.
 		/// </summary>
@@ -119,7 +120,9 @@ namespace Pue7.DataBase {
     /// </summary>
     public enum EStatusWazenieKTPNet : byte { OK = 0,
         ErrorAvg = 1, ErrorAvgPlus = 2,
-        ErrorT1 = 3, ErrorT1Plus = 4, ErrorT2 = 5, ErrorT2Plus = 6
+        ErrorT1 = 3, ErrorT1Plus = 4, ErrorT2 = 5, ErrorT2Plus = 6,
+        /// <summary>Name under which KontrolaNet reads ErrorT1.</summary>
+        ErrorT1Rs = ErrorT1
 
     }
     public enum ETransactionDirection : byte { InDirection = 0, OutDirection = 1 };
@@ -132,8 +135,8 @@ namespace Pue7.DataBase {
     /// <summary>
     /// Jednostki w karcie ktp
     /// </summary>
-    public enum EUnitKTP : byte { g = 0, ml = 1 };
-    public enum ETypOdchylki : byte { masowa = 0, procentowa = 1, Jednostkowa = masowa, kgNominalna = masowa, wyrazona_w_jednostkach_wagowych = masowa };
+    public enum EUnitKTP : byte { g = 0, ml = 1, kg = g };
+    public enum ETypOdchylki : byte { masowa = 0, procentowa = 1, Masa = masowa, Jednostkowa = masowa, kgNominalna = masowa, wyrazona_w_jednostkach_wagowych = masowa };
 
     /// <summary>
     /// Values are stored as bytes, so new currencies go at the end; inserting one would move every
@@ -185,10 +188,10 @@ namespace Pue7.DataBase {
     public enum ETypKontroliKTP : byte { NieniszczSredniaTara = 0, NieniszczPustePelne = 1, NiszczPelnePuste = 2, NiszczPustePelne = 3 };
 
     [Flags]
-    public enum EStatusReceptury : byte { OK = 0, ErrorInterrupted = 1 };
+    public enum EStatusReceptury : byte { OK = 0, ErrorInterrupted = 1, Abort = ErrorInterrupted };
     [Flags]
-    public enum EStatusRecepturyProstej : byte { OK = 0, ErrorInterrupted = 1 };
-    public enum EStatusTransakcjiSam : byte { Rozpoczeta = 0, Zakonczona = 1, Przerwana = 2 };
+    public enum EStatusRecepturyProstej : byte { OK = 0, ErrorInterrupted = 1, Przerwany = ErrorInterrupted };
+    public enum EStatusTransakcjiSam : byte { Rozpoczeta = 0, Zakonczona = 1, Przerwana = 2, StartTransakcjiWag = Rozpoczeta };
 
     public enum ELandrynki : byte { None, Min, Ok, Max };
 
@@ -196,6 +199,8 @@ namespace Pue7.DataBase {
 
     public enum ESkladnikPlatform : byte { Platforma1 = 0, Platforma2 = 1, Platforma3 = 2, Platforma4 = 3 };
     public enum ESkladnikStatus : byte { Standard = 0, ZReki = 1 };
+    /// <summary>Whether a portion preload (RecepturyProsteConfig.Nawazka) is used; stored as that ENoYes byte.</summary>
+    public enum ESkladnikPreload : byte { Inactive = 0 };
 
     public delegate bool Compare<T>(T record);
     public delegate bool CheckCanShowDelegate(int idx);
@@ -295,7 +300,9 @@ namespace Pue7.DataBase {
     {
         Wjazd = 0,
         Wyjazd = 1,
-        WazenieWolne = 2
+        WazenieWolne = 2,
+        /// <summary>Name under which the direction editors read the first direction.</summary>
+        Brak = Wjazd
     }
 
 }

@@ -150,7 +150,7 @@ namespace Pue7.DataBase
         public T Get(int index)
         {
             if (index < 0 || index >= list.Count)
-                return null;
+                return default(T);
             return list[index];
         }
 
@@ -222,6 +222,11 @@ namespace Pue7.DataBase
             this.nameString = nameString;
             OpenMenuForSelect(func, type, null, canShow);
             this.nameString = null;
+        }
+
+        public void OpenMenuForSelect(String nameString, RecordSelected<T> func, ESelectType type)
+        {
+            OpenMenuForSelect(nameString, func, type, null);
         }
 
         public virtual void OpenMenuForSelect(RecordSelected<T> func, ESelectType type)
@@ -700,7 +705,7 @@ namespace Pue7.DataBase
                 case ECatalogActions.CatActionDeselect:
                     if ( RecordSelected != null )
                     {
-                        RecordSelected(null);
+                        RecordSelected(default(T));
                         FormParMenu.CloseMenu();
                     }
                     break;

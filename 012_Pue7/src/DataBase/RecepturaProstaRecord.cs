@@ -48,6 +48,7 @@ namespace Pue7.DataBase
             None,
             ByRow,
             ByColumn,
+            ByAK,
         }
 
         // Dane w bazie danych:

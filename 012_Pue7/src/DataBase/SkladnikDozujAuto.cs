@@ -19,6 +19,8 @@ namespace Pue7.DataBase
 
 		public SkladnikDozujAuto(DozownikPlatformy platforma) : base(SkladnikTyp.DozujAuto, platforma) { }
 
+		protected SkladnikDozujAuto(SkladnikTyp typ, DozownikPlatformy platforma) : base(typ, platforma) { }
+
 		public override bool Equals(Skladnik skl)
 		{
 			SkladnikDozujAuto ss = skl as SkladnikDozujAuto;

@@ -332,7 +332,7 @@ namespace Pue7.DataBase
             // Only as many platforms as the device has weighing modules can be chosen; any other
             // count falls back to one.
             var eSkladnikPlatform = Plaform1;
-            byte modules = Pue7Device.Instance.WeighingModuleCount;
+            byte modules = (byte)Pue7Device.Instance.WeighingModuleCount;
             switch (modules)
             {
                 case 1: eSkladnikPlatform = Plaform1; break;
@@ -551,7 +551,7 @@ namespace Pue7.DataBase
                             if (activePlatfroma != i)
                             {
                                 var device = Pue7Device.Instance;
-                                byte modules = device.WeighingModuleCount;
+                                byte modules = (byte)device.WeighingModuleCount;
                                 int platformIndex = i;
 
                                 // Refuses an index beyond the installed module count. Index i is
@@ -1004,7 +1004,7 @@ namespace Pue7.DataBase
                     var mearMeas = state.module.GetMeas();
                     if (mearMeas.IsStab)
                     {
-                        double becBrutto = mearMeas.Mass.BruttoCal.Value;
+                        double becBrutto = mearMeas.Mass.BruttoCal;
                         if (Config.RecepturyProste.ZawszeTaruj == ENoYes.Yes)
                         {
                             FormBase.Instance.mod.ActionTarring();
@@ -1532,7 +1532,7 @@ namespace Pue7.DataBase
                 {
                     // In column batching the method returns after one batch and leaves the batch
                     // counter to the caller.
-                    if (G.RecepturaProsta.typSzarzy == RecepturaProstaRecord.ETypSzarzy.Column)
+                    if (G.RecepturaProsta.typSzarzy == RecepturaProstaRecord.ESzarzaType.ByColumn)
                         break;
                     nawazka = 0;
                     szarza++;

@@ -69,7 +69,7 @@ namespace Pue7.DataBase
           // Retries with no delay between attempts; only an OK response or an abort ends the loop.
           while (false == state.Abort)
           {
-              if (state.module.TarringAndCheck() == Rsp_ResponseCode.OK)
+              if (state.module.TarringAndCheck() == EZerTarStatus.OK)
                   break;
           }
       }

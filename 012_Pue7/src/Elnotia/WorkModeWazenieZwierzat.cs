@@ -1,3 +1,4 @@
+using FormElnotia = Pue7.FormPue7;
 using System;
 using System.Text;using System.Windows.Forms;
 

@@ -26,7 +26,7 @@ namespace Pue7.MultiDeviceCommunication
       // the startup and parameter-change paths on one method.
       this.ParametersChanged();
 
-      this.envModule = new Pue7.ModulSrodowiskowy();
+      this.envModule = new ModulSrodowiskowy();
     }
 
     public static EnvironmentManager Instance
@@ -159,7 +159,7 @@ namespace Pue7.MultiDeviceCommunication
         saveEnvCircs = true;
       }
 
-      Pue7.ITemperatureCorrectionWeighingModule weighingModule =
+      ITemperatureCorrectionWeighingModule weighingModule =
         Pue7.MassDisplay.ActivePlatformGlobal as ITemperatureCorrectionWeighingModule;
 
       // Internal sensors are read only when the active platform implements the interface.

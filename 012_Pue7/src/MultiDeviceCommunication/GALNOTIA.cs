@@ -254,7 +254,7 @@ namespace Pue7.MultiDeviceCommunication
 		/// the polling thread. Parameters start as an empty buffer, so ParametersReaded stays false
 		/// until the first successful read.
 		/// </summary>
-		public GALNOTIA(int ScaleIndex):base(1, READ_MEAS_TIMEOUT, 3)
+		public GALNOTIA(int ScaleIndex):base(1, READ_MEAS_TIMEOUT, (RepeatCount)3)
 		{
 			StoringParametersDeviceCollection.AddDevice(this);
 			scaleIndex = ScaleIndex;

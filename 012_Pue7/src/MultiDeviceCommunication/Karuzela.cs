@@ -184,7 +184,7 @@ namespace Pue7.MultiDeviceCommunication
             {
                 // The reply carries the order in field 2, the status in field 3 and the suborder
                 // in field 4.
-                RecvFrame inFrame = Send("3\t" + (byte)AKKCommand.GET_STATUS + "\t");
+                RecvFrame inFrame = Send("3\t" + (byte)EOrder.GET_STATUS + "\t");
                 order = (EOrder)inFrame.AsInt(2);
                 status = inFrame.AsInt(3);
                 suborder = (ESuborder)inFrame.AsInt(4);
@@ -203,7 +203,7 @@ namespace Pue7.MultiDeviceCommunication
 
             try
             {
-                RecvFrame inFrame = Send("3\t" + (byte)AKKCommand.REMOVE_ALERT + "\t");
+                RecvFrame inFrame = Send("3\t" + (byte)EOrder.REMOVE_ALERTS + "\t");
                 status = inFrame.Status;
 
                 return true;

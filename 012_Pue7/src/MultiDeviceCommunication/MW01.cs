@@ -475,15 +475,15 @@ namespace Pue7.MultiDeviceCommunication
         /// <summary>
         /// Działka wagi na 1 zakresie, w kilogramach
         /// </summary>
-        public double Div1Double { get { return Pue7.Pue7WeighingModule.EDzialkaToDouble(Div1); } }
+        public double Div1Double { get { return Pue7WeighingModule.EDzialkaToDouble(Div1); } }
         /// <summary>
         /// Działka wagi na 2 zakresie, w kilogramach
         /// </summary>
-        public double Div2Double { get { return Pue7.Pue7WeighingModule.EDzialkaToDouble(Div2); } }
+        public double Div2Double { get { return Pue7WeighingModule.EDzialkaToDouble(Div2); } }
         /// <summary>
         /// Działka wagi na 3 zakresie, w kilogramach
         /// </summary>
-        public double Div3Double { get { return Pue7.Pue7WeighingModule.EDzialkaToDouble(Div3); } }
+        public double Div3Double { get { return Pue7WeighingModule.EDzialkaToDouble(Div3); } }
         /// <summary>
         /// Wartość granicy LegalOverload dla wagi.
         /// </summary>
@@ -667,9 +667,9 @@ namespace Pue7.MultiDeviceCommunication
 
             catGlowny.PerformRecordList += (StdCatalog catalog) =>
             {
-                catalog.Add(new ParametersRecordEnum(Etxt.paramDiv1, this, typeof(Pue7.DataBase.EDiv), PARAM_INDEX_DIV_1, Pue7.DataBase.EPermission.None));
-                catalog.Add(new ParametersRecordEnum(Etxt.paramDiv2, this, typeof(Pue7.DataBase.EDiv), PARAM_INDEX_DIV_2, Pue7.DataBase.EPermission.None));
-                catalog.Add(new ParametersRecordEnum(Etxt.paramDiv3, this, typeof(Pue7.DataBase.EDiv), PARAM_INDEX_DIV_3, Pue7.DataBase.EPermission.None));
+                catalog.Add(new ParametersRecordEnum(Etxt.paramDiv1, this, typeof(EDiv), PARAM_INDEX_DIV_1, Pue7.DataBase.EPermission.None));
+                catalog.Add(new ParametersRecordEnum(Etxt.paramDiv2, this, typeof(EDiv), PARAM_INDEX_DIV_2, Pue7.DataBase.EPermission.None));
+                catalog.Add(new ParametersRecordEnum(Etxt.paramDiv3, this, typeof(EDiv), PARAM_INDEX_DIV_3, Pue7.DataBase.EPermission.None));
                 catalog.Add(new ParametersRecordFloat(Etxt.paramZakresWagi, this, Pue7.MultiDeviceCommunication.MW01.PARAM_INDEX_ZAKRES_WAGI, Pue7.DataBase.EPermission.None));
 
                 catalog.Add(new ParametersRecordFloat(Etxt.paramProgZakresu2, this, PARAM_INDEX_PROG_ZAKRESU_2_WAGI, Pue7.DataBase.EPermission.None));
@@ -814,16 +814,16 @@ namespace Pue7.MultiDeviceCommunication
             // Weighing parameters are offered only once the module's table has been read.
             if (!this.ParametersReaded) return;
             catalog.Device = this;
-            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltrMediany, this, typeof(Pue7.DataBase.EFiltrMediany), 48, Pue7.DataBase.EPermission.Normal));
-            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltr, this, typeof(Pue7.DataBase.EFiltrKroczacy), 49, Pue7.DataBase.EPermission.Normal));
-            catalog.Add(new ParametersRecordEnum(Etxt.paramAutozero, this, typeof(Pue7.DataBase.ENoYes), 25, Pue7.DataBase.EPermission.Normal));
+            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltrMediany, this, typeof(EFiltrMediany), 48, Pue7.DataBase.EPermission.Normal));
+            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltr, this, typeof(EFiltrKroczacy), 49, Pue7.DataBase.EPermission.Normal));
+            catalog.Add(new ParametersRecordEnum(Etxt.paramAutozero, this, typeof(ENoYes), 25, Pue7.DataBase.EPermission.Normal));
         }
         /// <summary>
         /// Metoda przygotowuje katalog z parametrami kalibracji użytkownika z wagi.
         /// </summary>
         public void PrepareUserCalibration(ParametersCatalog catalog)
         {
-            if (!Pue7.Pue7Device.Instance.Legalized)
+            if (!Pue7Device.Instance.Legalized)
             {
                 catalog.Device = this;
             }

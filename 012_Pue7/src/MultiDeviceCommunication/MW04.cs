@@ -82,7 +82,7 @@ namespace Pue7.MultiDeviceCommunication
         private static MultiDeviceConnection tcpConn = null;
 
         public MW04(int ScaleIndex)
-            : base((byte)Config.PlatformConfig[ScaleIndex].ModuleAddress, READ_MEAS_TIMEOUT, 3)
+            : base((byte)Config.PlatformConfig[ScaleIndex].ModuleAddress, READ_MEAS_TIMEOUT, (RepeatCount)3)
         {
             StoringParametersDeviceCollection.AddDevice(this);
             scaleIndex = ScaleIndex;

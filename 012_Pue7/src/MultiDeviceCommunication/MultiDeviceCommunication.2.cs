@@ -13,6 +13,8 @@ namespace Pue7.MultiDeviceCommunication {
     public enum EDosingOptions : byte {
         None = 0x0,
         DosingAtMinus = 0x1,
+        /// <summary>Name under which the recipe steps read it (weighing out).</summary>
+        NegativeMass = DosingAtMinus,
     };
     public enum EDosingStatus : int {
         stop = 0,
@@ -112,7 +114,8 @@ namespace Pue7.MultiDeviceCommunication {
         ExceededTime = 3,
         Interrupted = 4,
         /// <summary>Names under which the callers read these members.</summary>
-        Succeed = OK
+        Succeed = OK,
+        None = OK
     };
     public enum ERange : byte {
         Range1 = 0,

@@ -95,7 +95,7 @@ namespace Pue7.MultiDeviceCommunication
         /// Standard constructor.
         /// </summary>
         public DozownikTabletek()
-            : base(1, UNIW_TIMEOUT, Device.RepeatCount.RepeatCount3)
+            : base(1, UNIW_TIMEOUT, RepeatCount.repeat3)
         {
             // The subscription keeps this device referenced by Parameters, and Dispose does not
             // remove it.

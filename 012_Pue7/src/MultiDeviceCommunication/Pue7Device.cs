@@ -818,7 +818,7 @@ namespace Pue7.MultiDeviceCommunication
         }
 
         //---------------------------------------------------------------
-        internal void WriteOutputsAsync(int mask, int state, EventHandler<AsyncResponseEventArgs> Callback)
+        internal void WriteOutputsAsync(int mask, int state, EventHandler<AsyncResponseEventArgs> Callback = null)
         {
             this.SendAsync("7\t1\t" + mask + '\t' + state + '\t', Callback, RepeatCount.once);
         }

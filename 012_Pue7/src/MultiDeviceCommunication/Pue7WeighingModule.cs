@@ -110,7 +110,7 @@ namespace Pue7.MultiDeviceCommunication
                 // lock setting is on.
                 _cancelMassLock = false;
             }
-            else if (Config.Global.ZatrzaskMasy == Pue7.ENoYes.Yes && ZENDELIO.Mode == Pue7.ZENDELIO.ENVG.ZENDELIO_OFF)
+            else if (Config.Global.ZatrzaskMasy == Pue7.ENoYes.Yes && ZENDELIO.Mode == EMode.EModWazenie) // read as ZENDELIO.ENVG.ZENDELIO_OFF, which stands nowhere: taken as the plain weighing mode
             {
                 // Locking is applied against the previous measurement, so this must happen before
                 // this.meas is overwritten below.

@@ -22,6 +22,14 @@ namespace Pue7.MultiDeviceCommunication {
 	// Added for network
 	def1=16,
 	def2=17,
+	// Units the unit lists offer past the standard ones; no copy of this list gives their codes,
+	// so they take the next free positions.
+	mikrog=18,
+	t=19,
+	gl=20,
+	pct=21,
+	prochent_carata=22,
+	GN=23,
 	// contains Tradex commands as is in standard commands string
 	nonStandard=128,
 	ml=252, 

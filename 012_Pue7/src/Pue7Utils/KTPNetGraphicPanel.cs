@@ -679,7 +679,7 @@ namespace Pue7.Pue7Utils
             // Width is forced to an even value: 19 * 0.6 = 11.4 truncates to 11, which becomes 12.
             if (lf.Width % 2 != 0) lf.Width++;
 
-            Font tmp = Font.FromLogFont(lf);
+            Font tmp = Pue7Util.FontFromLogFont(lf);
 
             return tmp;
         }

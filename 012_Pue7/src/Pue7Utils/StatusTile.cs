@@ -337,7 +337,7 @@ namespace Pue7.Pue7Utils
             // and stays 6, while 7 would become 8.
             if (logFont.Width % 2 != 0) logFont.Width++;
 
-            Font f = System.Drawing.Font.FromLogFont(logFont);
+            Font f = Pue7Util.FontFromLogFont(logFont);
             return f;
         }
     }

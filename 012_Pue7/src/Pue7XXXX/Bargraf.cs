@@ -8,7 +8,7 @@ namespace Pue7XXXX
     /// <summary>
     /// Kontrolka bargrafa.
     /// </summary>
-    public class Bargraf : UserControl
+    public partial class Bargraf : UserControl
     {
         private System.ComponentModel.IContainer components = null;
         private EBargrafType type = EBargrafType.Diodes;

@@ -24,6 +24,7 @@ using DatabaseModel.GARLEVIA.DataSet.HY4_DataSetTableAdapters;
 using Display.DialogForms;
 using MiroVex;
 using ELanguage = Pue7.ELanguage;
+using EPermission = Pue7.EPermission;
 
 namespace Display.GARLEVIA.Controler
 {

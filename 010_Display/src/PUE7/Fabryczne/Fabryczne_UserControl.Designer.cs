@@ -36,7 +36,7 @@ namespace Display.PUE7.Fabryczne
             if (liczbaPlatform == 0)
             {
                 this.MainList_customListEditControl.MainGroup.GroupBordersVisible = false;
-                if (this.waga.Params.Platform[0].Type != Rendatro.Devices.Database.Parameters.EModuleType.INDUCTION_MODULE)
+                if (this.waga.Params.Platform[0].Type != Rendatro.Devices.Database.Parameters.EModuleType.WagaZKomendaNT)
                     panels.Add(new TabbedPlatformaPanelControl(this.waga, 0));
                 this.MainList_customListEditControl.MainGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(0);
             }
@@ -46,7 +46,7 @@ namespace Display.PUE7.Fabryczne
                 this.MainList_customListEditControl.MainGroup.GroupBordersVisible = true;
                 for (int i = 0; i < liczbaPlatform + 1; i++)
                 {
-                    if (this.waga.Params.Platform[i].Type == Rendatro.Devices.Database.Parameters.EModuleType.INDUCTION_MODULE) continue;
+                    if (this.waga.Params.Platform[i].Type == Rendatro.Devices.Database.Parameters.EModuleType.WagaZKomendaNT) continue;
                     int indeks = i + 1;
                     var but = new DevicesControls.ButtonEditControl();
 
@@ -64,7 +64,7 @@ namespace Display.PUE7.Fabryczne
         private Control GetPlatformControl(int indeks)
         {
             Control panel;
-            if (this.waga.Params.Platform[indeks-1].Type == Rendatro.Devices.Database.Parameters.EModuleType.INDUCTION_MODULE)
+            if (this.waga.Params.Platform[indeks-1].Type == Rendatro.Devices.Database.Parameters.EModuleType.WagaZKomendaNT)
                 panel = new NtPlatformaPanelControl(this.waga, indeks - 1);
             else
                 panel = new TabbedPlatformaPanelControl(this.waga, indeks - 1);

@@ -753,14 +753,14 @@ namespace Display.PUE7.Fabryczne
                     // The menu and the factory control are rebuilt from the updated parameters,
                     // which replaces this panel. Drawing is suspended around this to avoid
                     // repainting the main window in between.
-                    Static.Drawing.SuspendDrawing(MainForm.OknoMain);
+                    DevicesControls.Static.Drawing.SuspendDrawing(MainForm.OknoMain);
 					MainForm.OknoMain.SetUpMenu();
 					PUE7Menu pm = MainForm.OknoMain.MenuLeft as PUE7Menu;
 					// The new Fabryczne_UserControl is created on the same Parameters object, so
 					// it shows the values just copied.
 					pm.SetActiveControl(pm.FabryczneControl = new Fabryczne_UserControl(this.waga));
 					Int32 liczbaplatform = Parameters.Pue71 ? waga.Params.DolnaPlyta71.liczba_platform : waga.Params.DolnaPlyta.liczba_platform;
-					Static.Drawing.ResumeDrawing(MainForm.OknoMain);
+					DevicesControls.Static.Drawing.ResumeDrawing(MainForm.OknoMain);
 				}
 			} },
 			{

@@ -1,12 +1,13 @@
+extern alias rendatro;
 namespace Display.PUE7.Globalne
 {
     using DevicesControls;
     using DevExpress.XtraLayout;
-    using DevExpress.XtraWizard;
     using MiroVex;
     using Rendatro.Devices.Database.Parameters;
     using System;
     using System.Linq;
+    using Etxt = rendatro::Pue7.Etxt;
 
     public class KonfiguracjaBazDanychPanelControl : TabbedPanelControl
     {

@@ -9,6 +9,7 @@ namespace Display.PUE7.Inne
     using System.Collections.Generic;
     using Translations;
     using Totalizer = PoloczenieLibrary.PoloczenieClass;
+    using Display.Static;
     /// <summary>
     /// UserControl wyświetlający listę opcji dotyczących daty i czasu
     /// </summary>

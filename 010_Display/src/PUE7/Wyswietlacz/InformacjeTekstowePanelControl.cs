@@ -116,7 +116,7 @@ namespace Display.PUE7.Wyswietlacz
         {
             // Defaults are chosen by device variant. A null set means no default configuration was
             // loaded, and the error dialog below reports it without changing anything.
-            var d = Parameters.Pue71 ? Display.PUE7.MainForm.DefaultValuesPUE71 : Display.PUE7.MainForm.DefaultValuesPUE7;
+            var d = Parameters.Pue71 ? MainForm.DefaultValuesPUE71 : MainForm.DefaultValuesPUE7;
 
             if (d == null)
             {
@@ -239,7 +239,7 @@ namespace Display.PUE7.Wyswietlacz
                 // Drawing of the main window is suspended while the editors are rebuilt, so the
                 // old values are not shown partly replaced. The rebuilt editors then read the
                 // restored values.
-                Static.Drawing.SuspendDrawing(MainForm.OknoMain);
+                DevicesControls.Static.Drawing.SuspendDrawing(MainForm.OknoMain);
                 
                 UpperLista.SetDataList(SetKontrolkiUpperPanel());
 
@@ -247,7 +247,7 @@ namespace Display.PUE7.Wyswietlacz
                                    // through SetList.
                                    Mody[SelectedMode].SetDataList(KontrolkiSetUp(SelectedMode));
 
-                Static.Drawing.ResumeDrawing(MainForm.OknoMain);
+                DevicesControls.Static.Drawing.ResumeDrawing(MainForm.OknoMain);
             }
         }
 

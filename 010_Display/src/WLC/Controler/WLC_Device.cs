@@ -13,6 +13,8 @@ using MiroVex;
 using DatabaseModel.Helper;
 using DatabaseModel.CommonBase;
 using Display.WLC.Model;
+using DatabaseModel.WLC.DataSet;
+using DatabaseModel.WLC.GUI;
 
 namespace Display.WLC.Controler
 {

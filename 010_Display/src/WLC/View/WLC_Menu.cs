@@ -10,7 +10,6 @@ using DevExpress.XtraTab;
 using taldaNia;
 using Display.Properties;
 using MiroVex.Static;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 namespace Display.WLC.View

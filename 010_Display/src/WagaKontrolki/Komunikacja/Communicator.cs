@@ -61,10 +61,10 @@ namespace WagaKontrolki.Komunikacja
                 switch (Unit)
                 {
                     case Unit.NotDefined: return string.Empty;
-                    case Unit.Percent: return "%";
+                    case Unit.percent: return "%";
                     case Unit.Nsd: return "nSd";
-                    case Unit.Def1: return PoloczenieLibrary.PoloczenieClass.UnitNameDef1;
-                    case Unit.Def2: return PoloczenieLibrary.PoloczenieClass.UnitNameDef2;
+                    case Unit.def1: return PoloczenieLibrary.PoloczenieClass.UnitNameDef1;
+                    case Unit.def2: return PoloczenieLibrary.PoloczenieClass.UnitNameDef2;
                     // Units without a special label use their enum name as text.
                     default: return Unit.ToString();
                 }

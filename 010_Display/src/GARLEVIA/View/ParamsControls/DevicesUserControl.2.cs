@@ -12,6 +12,7 @@ using MiroVex;
 using MiroVex.Helpers.KBExtensions;
 using NLog;
 using Pue7;
+using EPrinterPorts = Pue7.EPrinterPorts;
 
 namespace Display.GARLEVIA.View.ParamsControls
 {

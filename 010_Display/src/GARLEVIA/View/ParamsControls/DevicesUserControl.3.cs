@@ -4,6 +4,7 @@ using Rendatro.Pue7;
 using printView = Display.GARLEVIA.View.BaseControl;
 using MiroVex.Helpers.KBExtensions;
 using Etxt = Pue7.Etxt;
+using Txt = Pue7.Txt;
 
 namespace Display.GARLEVIA.View.ParamsControls {
     public partial class DevicesUserControl : printView.BaseControl {

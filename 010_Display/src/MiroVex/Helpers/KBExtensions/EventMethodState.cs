@@ -15,6 +15,10 @@ namespace MiroVex.Helpers.KBExtensions
         /// <summary>
         /// Metoda zostanie usunieta
         /// </summary>
-        Remove
+        Remove,
+        /// <summary>Names the GARLEVIA pages read these by.</summary>
+        AddEvent = Add,
+        RemoveEvent = Remove,
+        remove = Remove
     }
 }

@@ -415,7 +415,7 @@ namespace Rendatro.Devices.Database.Parameters
             GlobalConfig, HandlingAttachment, ID, INTERFACE_SETTINGS, Identyfikatory, Komunikacja, Licencing,
             LicensesScales, Modbus, Modes, Nazwa, Output, PageCalibr, PageGlobal, Parametry, PartsN,
             Permission, Printer1, Printer2, Printouts, Receptury, Specific, Statystyki, Sygnalizatory, USER,
-            Weightmode, Wyswietlacz
+            Ustawienia, Weightmode, Wyswietlacz
         }
 
         /// <summary>

@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DatabaseModel;
 using Display.PUE7_HY.View.Database.EditForms;
-using static Display.PUE7_HY.View.Database.EditForms.EditFormsUtils;
 
 namespace Display.PUE7_HY.View.Database.EditForms
 {

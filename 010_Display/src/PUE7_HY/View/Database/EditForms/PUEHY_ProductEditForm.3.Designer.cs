@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Mask;
 using Display.Model;
 using Display.Properties;
 using DevExpress.XtraSplashScreen;
-using DevExpress.Utils.Menu;
 
 namespace Display.PUE7_HY.View.Database.EditForms
 {

@@ -1,0 +1,65 @@
+using System;
+using System.Text;
+using Pue7;
+using Xunit;
+
+namespace Pue7.Tests
+{
+    /// <summary>
+    /// Codes from a serial bar code reader, framed by Config.BarCode's start and end bytes, reach the
+    /// screen that pushed the last listener.
+    /// </summary>
+    public class BarCodeReaderTests
+    {
+        /// <summary>A port that hands out the bytes it was given.</summary>
+        class FeedPort : BasePort
+        {
+            byte[] data = new byte[0];
+            int pos;
+
+            public void Feed(string text)
+            {
+                data = Encoding.ASCII.GetBytes(text);
+                pos = 0;
+            }
+
+            public override int Available { get { return data.Length - pos; } }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                count = Math.Min(count, Available);
+                Array.Copy(data, pos, buffer, offset, count);
+                pos += count;
+                return count;
+            }
+        }
+
+        [Fact]
+        public void A_framed_code_reaches_the_top_listener()
+        {
+            Config.BarCode.Prefiks = "01";
+            Config.BarCode.Sufiks = "0d";
+            string got = null, under = null;
+            BaseDevice.BarCode.Push(code => under = code);
+            BaseDevice.BarCode.Push(code => got = code);
+            try
+            {
+                FeedPort port = new FeedPort();
+                // Bytes before the start byte are dropped; a code may come in two pieces.
+                port.Feed("zz\u000159012");
+                BaseDevice.BarCode.DataReceived(port);
+                Assert.Null(got);
+                port.Feed("34\r");
+                BaseDevice.BarCode.DataReceived(port);
+                Assert.Equal("5901234", got);
+                Assert.Null(under);
+                Assert.Equal("\u00015901234\r", BaseDevice.BarCode.FullBarcode);
+            }
+            finally
+            {
+                BaseDevice.BarCode.Pop();
+                BaseDevice.BarCode.Pop();
+            }
+        }
+    }
+}
