@@ -1778,5 +1778,9 @@ namespace Pue7
         ecGrafika = uniwCustomImg, ecKategoria = paramCategory, ecProces_identyfikacji = uniwTraceability, ecWaluta = uniwWaluta,
         ecHaslo = uniwHaslo, ecUprawnienia = uniwUprawnienia, ecNumer_Karty = uniwNrKarty, ecTryb_pracy = menuModyPracy,
         ecNIP = uniwNIP, ecAdres = uniwAdres, ecKod_pocztowy = uniwKodPocztowy, ecMiejscowosc = uniwMiejscowosc, ecRabat = uniwRabat,
+        // The KTP schedules table (010 reads it). Past LAST, so no existing value moves (LAST is the
+        // count of the terminal's texts); the terminal itself has no text for it.
+        menuHarmonogramyKTP = LAST + 1,
+        ecHarmonogramy = menuHarmonogramyKTP,
     };
 };

@@ -10,7 +10,6 @@ namespace DevExpress.XtraWaitForm
     /// <summary>A small form showing a caption and a description while a job runs.</summary>
     public partial class WaitForm : DevExpress.XtraEditors.XtraForm
     {
-        public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
     }
 }

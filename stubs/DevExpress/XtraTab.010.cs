@@ -12,21 +12,18 @@ namespace DevExpress.XtraTab
 
     public partial class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
     public partial class TabPageChangingEventArgs : TabPageChangedEventArgs
     {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
+        public TabPageChangingEventArgs(XtraTabPage page) : base(page) { }
         public bool Cancel { get; set; }
     }
 
     public partial class XtraTabControl
     {
-        private XtraTabPage shownPage;
-
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event TabPageChangedEventHandler SelectedPageChanged;
 
@@ -41,7 +38,7 @@ namespace DevExpress.XtraTab
         {
             if (SelectedPageChanging != null)
             {
-                var args = new TabPageChangingEventArgs(shownPage, e.TabPage as XtraTabPage);
+                var args = new TabPageChangingEventArgs(e.TabPage as XtraTabPage);
                 SelectedPageChanging(this, args);
                 e.Cancel = args.Cancel;
                 if (e.Cancel) return;
@@ -52,15 +49,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelected(TabControlEventArgs e)
         {
             base.OnSelected(e);
-            var prev = shownPage;
-            shownPage = e.TabPage as XtraTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, shownPage));
-        }
-
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            if (shownPage == null) shownPage = SelectedTab as XtraTabPage;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(e.TabPage as XtraTabPage));
         }
     }
 }

@@ -23,26 +23,6 @@ namespace InTheHand.Net
             return address;
         }
 
-        public override bool Equals(object obj)
-        {
-            return obj is BluetoothAddress && ((BluetoothAddress)obj).address == address;
-        }
-
-        public override int GetHashCode()
-        {
-            return address.GetHashCode();
-        }
-
-        public static bool operator ==(BluetoothAddress a, BluetoothAddress b)
-        {
-            return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
-        }
-
-        public static bool operator !=(BluetoothAddress a, BluetoothAddress b)
-        {
-            return !(a == b);
-        }
-
         public override string ToString()
         {
             return address.ToString("X12");
@@ -54,11 +34,9 @@ namespace InTheHand.Net
         public BluetoothEndPoint(BluetoothAddress address, Guid service)
         {
             Address = address;
-            Service = service;
         }
 
         public BluetoothAddress Address { get; private set; }
-        public Guid Service { get; private set; }
     }
 }
 

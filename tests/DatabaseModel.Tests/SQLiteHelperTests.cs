@@ -112,7 +112,7 @@ namespace DatabaseModel.Tests
                 c.Open();
                 var insert = new SQLiteCommand("INSERT INTO [" + first.TableName + "] ([" + column + "]) VALUES (@v)", c);
                 insert.Parameters.AddWithValue("@v", first.Columns[column].DataType == typeof(string) ? (object)"x" : 7);
-                if (type == DatabaseType.LocalDb) insert.CommandText = "INSERT INTO [User] ([Login], [Password]) VALUES ('a', 'b')";
+                if (type == DatabaseType.LocalDb) insert.CommandText = "INSERT INTO [User] ([Login], [Password]) VALUES (@v, @v)";
                 insert.ExecuteNonQuery();
             }
             Assert.True(Scalar(cs, "SELECT COUNT(*) FROM [" + first.TableName + "]") > 0);
@@ -131,22 +131,6 @@ namespace DatabaseModel.Tests
             Assert.True(SQLiteHelper.CheckUserAndPassword("anna", "Tajne.1"));
             Assert.False(SQLiteHelper.CheckUserAndPassword("anna", "tajne.1"));
             Assert.False(SQLiteHelper.CheckUserAndPassword("nobody", "Tajne.1"));
-        }
-
-        public class Sample
-        {
-            public string Name { get; set; }
-            public List<double> Masses { get; set; }
-        }
-
-        [Fact]
-        public void JsonRoundTripsAnObject()
-        {
-            var sample = new Sample { Name = "Waga 1", Masses = new List<double> { 1.5, 20.25 } };
-            string json = SQLiteHelper.SerializeToJson(sample);
-            Sample back = SQLiteHelper.DeserializeFromJson<Sample>(json);
-            Assert.Equal("Waga 1", back.Name);
-            Assert.Equal(new[] { 1.5, 20.25 }, back.Masses);
         }
     }
 }

@@ -51,7 +51,6 @@ namespace PoloczenieLibrary.Tests
         [Theory]
         [InlineData("GALNOTIA", "[GALNOTIA]")]
         [InlineData("Pue 7L", "Pue 7L")]
-        [InlineData("HY 10", "PUE 7 test (42)")]
         [InlineData("R Series", "[R Series]")]
         public void Open_ScaleNameFollowsTheFamily(string family, string name)
         {

@@ -14,10 +14,6 @@ namespace DatabaseModel.R.GUI
     {
         public GetSetScaleDatabaseForm(string connectionString, Direction direction, R.DataSet.R_DataSet dataSet, int amount)
         {
-            ConnectionString = connectionString;
-            Direction = direction;
-            DataSet = dataSet;
-            Amount = amount;
             Text = "Alibi";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             ClientSize = new System.Drawing.Size(320, 90);
@@ -26,13 +22,5 @@ namespace DatabaseModel.R.GUI
             Controls.Add(ok);
             AcceptButton = ok;
         }
-
-        public string ConnectionString { get; private set; }
-
-        public Direction Direction { get; private set; }
-
-        public R.DataSet.R_DataSet DataSet { get; private set; }
-
-        public int Amount { get; private set; }
     }
 }
