@@ -34,6 +34,7 @@ using Display.Helpers;
 using Display.PUEHY;
 using Translator = Translations.Translator;
 using ELanguage = Pue7.ELanguage;
+using PoloczenieLibrary.Pipes;
 
 namespace Edytor_Parametrów {
     internal static partial class Program {

@@ -18,6 +18,7 @@ namespace Edytor_Parametrów
     using DevicesControls;
     using PoloczenieLibrary;
     using Translations;
+    using DevicesControls.WinformsHelpers;
 
     public class RemoteDesktop : Form
     {

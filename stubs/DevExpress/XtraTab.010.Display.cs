@@ -7,3 +7,14 @@ namespace DevExpress.XtraTab
         public new System.Windows.Forms.Padding Padding { get; set; }
     }
 }
+
+namespace DevExpress.XtraTab
+{
+    public partial class TabPageChangingEventArgs
+    {
+        /// <summary>The change from prevPage to page (010 PUEHY_WyswietlaczStronaGlowna raises one itself).</summary>
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : this(page)
+        {
+        }
+    }
+}

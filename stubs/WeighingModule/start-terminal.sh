@@ -3,7 +3,8 @@
 # weighing module stand-in (weighing-module.c) and the coredll stand-in (stubs/coredll).
 #
 # Usage: stubs/WeighingModule/start-terminal.sh [path/to/Pue7.exe [arguments...]]
-#   default exe: 012_Pue7/bin/Debug/net48/Pue7.exe (dotnet build 012_Pue7/Pue7.csproj)
+#   without an exe it builds 012 (dotnet build 012_Pue7/Pue7.csproj) and starts
+#   012_Pue7/bin/Debug/net48/Pue7.exe
 # The terminal's working folder is the exe's folder; COM2 there links to the module's pty.
 # Set the load: echo "mass 1.234 stable" > "$MODULE_INPUT" (default: WeighingModule.in in the
 # working folder; "mass <value> [stable|unstable] [platform]", "inputs <n>").
@@ -11,8 +12,12 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
-exe=${1:-$root/012_Pue7/bin/Debug/net48/Pue7.exe}
-[ $# -gt 0 ] && shift
+if [ $# -gt 0 ]; then
+  exe=$1; shift
+else
+  exe=$root/012_Pue7/bin/Debug/net48/Pue7.exe
+  dotnet build "$root/012_Pue7/Pue7.csproj" -nologo -v q
+fi
 [ -f "$exe" ] || { echo "start-terminal: no $exe (dotnet build 012_Pue7/Pue7.csproj)" >&2; exit 1; }
 workdir=$(cd "$(dirname "$exe")" && pwd)
 
@@ -34,6 +39,8 @@ while [ ! -L "$workdir/COM2" ] && [ $i -lt 50 ]; do sleep 0.1; i=$((i + 1)); don
 
 cd "$workdir"
 export MONO_IOMAP=all
+# Mono's X input method crashes (SIGSEGV in Xutf8LookupString) on some keys under Xvfb.
+export MONO_WINFORMS_XIM_STYLE=disabled
 export LD_LIBRARY_PATH="$root/stubs/coredll${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 # The preload goes to mono only: it answers the modem-line ioctls that Mono's SerialPort.Open
 # makes on COM2, which a pty refuses.

@@ -132,5 +132,21 @@ namespace DatabaseModel.Tests
             Assert.False(SQLiteHelper.CheckUserAndPassword("anna", "tajne.1"));
             Assert.False(SQLiteHelper.CheckUserAndPassword("nobody", "Tajne.1"));
         }
+
+        public class Sample
+        {
+            public string Name { get; set; }
+            public List<double> Masses { get; set; }
+        }
+
+        [Fact]
+        public void JsonRoundTripsAnObject()
+        {
+            var sample = new Sample { Name = "Waga 1", Masses = new List<double> { 1.5, 20.25 } };
+            string json = SQLiteHelper.SerializeToJson(sample);
+            Sample back = SQLiteHelper.DeserializeFromJson<Sample>(json);
+            Assert.Equal("Waga 1", back.Name);
+            Assert.Equal(new[] { 1.5, 20.25 }, back.Masses);
+        }
     }
 }

@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using Display.Static;
 using taldaNia;
+using DevExpress.XtraRichEdit;
 
 namespace Display.PUEHY
 {

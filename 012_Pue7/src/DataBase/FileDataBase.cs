@@ -133,6 +133,9 @@ namespace Pue7.DataBase
             catch (Exception)
             {
             }
+            // The length is taken from the file here, before Count is read below. After this, the
+            // writer updates it on flush and the erase code sets it again.
+            FileDatabaseManager.getInstance().initLength(name, fs.Length);
             if (writer == null)
             {
                 // Slot Count holds the last record, so the next id continues from its Id. For a
@@ -143,9 +146,6 @@ namespace Pue7.DataBase
             // The header's Id is the base that FindIndex uses to map ids to list indices.
             GetInternal(0, ref tmp);
             this.firstRecordId = tmp.Id;
-            // The length is taken from the file here. After this, the writer updates it on flush
-            // and the erase code sets it again.
-            FileDatabaseManager.getInstance().initLength(name, fs.Length);
         }
 
         private void Deinitialize()

@@ -13,6 +13,7 @@ using Pue7.ConfigSingleton;
 using taldaNia;
 using MiroVex;
 using Display.WLC.Controler;
+using DatabaseModel.WLC.DataSet;
 
 namespace Display.WLC.View.BaseControl
 {
