@@ -46,6 +46,33 @@ namespace Pue7.Tests
             }
         }
 
+        /// <summary>
+        /// G gives several file databases one name (the transaction files, the KTP reports); each
+        /// counts the records of its own file.
+        /// </summary>
+        [Fact]
+        public void FileDatabasesSharingANameKeepTheirOwnCounts()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pue7db-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var a = new FileDataBase<Transakcje>(Etxt.menuBazaTransakcji, Etxt.modTranskacje, Path.Combine(dir, "a.fdb"), 1, null);
+            var b = new FileDataBase<Transakcje>(Etxt.menuBazaTransakcji, Etxt.modTranskacje, Path.Combine(dir, "b.fdb"), 1, null);
+            try
+            {
+                b.Add(new Transakcje());
+                a.Add(new Transakcje());
+                a.Add(new Transakcje());
+                Assert.Equal(2, a.Count);
+                Assert.Equal(1, b.Count);
+            }
+            finally
+            {
+                a.Dispose();
+                b.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void WeighingIsWrittenInTheEditorsOrderAndReadBack()
         {

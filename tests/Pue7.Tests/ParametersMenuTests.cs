@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -19,6 +20,12 @@ namespace Pue7.Tests
             OperRecord oper = G.Oper;
             EPermission anonymous = Config.Permission.OperatorAnonimowy;
             ENoYes before = Config.Global.PytajOLiczbeOpakowan;
+            // The settings are saved to a file of the test's own, so the other tests' settings
+            // (e.g. PcLinkFixture's port) never reach the terminal's settings file.
+            string fileName = Config.FileName;
+            string dir = Path.Combine(Path.GetTempPath(), "pue7cfg-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Config.FileName = Path.Combine(dir, "BinaryConfig.cfg");
             try
             {
                 G.Oper = null;
@@ -52,8 +59,8 @@ namespace Pue7.Tests
                 Config.Global.PytajOLiczbeOpakowan = before;
                 Config.Permission.OperatorAnonimowy = anonymous;
                 G.Oper = oper;
-                Config.Save();
-                WaitForSave();
+                Config.FileName = fileName;
+                Directory.Delete(dir, true);
             }
         }
 

@@ -135,7 +135,7 @@ namespace Pue7.DataBase
             }
             // The length is taken from the file here, before Count is read below. After this, the
             // writer updates it on flush and the erase code sets it again.
-            FileDatabaseManager.getInstance().initLength(name, fs.Length);
+            FileDatabaseManager.getInstance().initLength(fileName, fs.Length);
             if (writer == null)
             {
                 // Slot Count holds the last record, so the next id continues from its Id. For a
@@ -368,7 +368,7 @@ namespace Pue7.DataBase
                 File.Delete(fileName);
                 File.Move(COPY_FILE_NAME, fileName);
                 // k records were written, including the new header, so Count becomes k - 1.
-                FileDatabaseManager.getInstance().setLength(name, k * copyBuf.Length);
+                FileDatabaseManager.getInstance().setLength(fileName, k * copyBuf.Length);
             }
             catch (Exception)
             {
@@ -400,7 +400,7 @@ namespace Pue7.DataBase
             {
                 j = max - 1;
             }
-            FileDatabaseManager.getInstance().decreaseLength(name, j * copyBuf.Length);
+            FileDatabaseManager.getInstance().decreaseLength(fileName, j * copyBuf.Length);
             writer.removeLast((uint)j);
             return j;
         }
@@ -424,7 +424,7 @@ namespace Pue7.DataBase
                 // The length comes from the manager, not from the file, so it only includes data
                 // the writer has flushed. The minus one skips the header slot. Example: 1100 bytes
                 // with 100-byte records gives Count 10.
-                return (int)(FileDatabaseManager.getInstance().getLength(name) / copyBuf.Length) - 1;
+                return (int)(FileDatabaseManager.getInstance().getLength(fileName) / copyBuf.Length) - 1;
             }
         }
 

@@ -110,7 +110,7 @@ namespace Pue7.DataBase
                 }
                 fs.Write(copyBuf, 0, copyBuf.Length);
                 fs.Flush();
-                FileDatabaseManager.getInstance().setLength(name, fs.Position);
+                FileDatabaseManager.getInstance().setLength(fileName, fs.Position);
                 return true;
             }
             catch (Exception)
@@ -153,7 +153,7 @@ namespace Pue7.DataBase
                 return;
             }
             fs.Flush();
-            FileDatabaseManager.getInstance().setLength(name, fs.Position);
+            FileDatabaseManager.getInstance().setLength(fileName, fs.Position);
         }
         public void removeLast(uint cnt)
         {
