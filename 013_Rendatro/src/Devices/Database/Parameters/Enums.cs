@@ -596,6 +596,8 @@ namespace Rendatro.Devices.Database.Parameters
         MW01,
         MW04,
         MW_MH,
+        // Read by 010 (a platform that is not available); no copy gives its code, so it takes the next one.
+        NieDostępne,
     }
 
     public enum ENoYes : byte

@@ -1,0 +1,13 @@
+namespace Display.PUEHY
+{
+    /// <summary>
+    /// The PUE 7.1 / HY 10 menu page of the products database. The page itself holds no controls yet; the menu
+    /// opens it for the device it belongs to.
+    /// </summary>
+    public class PUEHY_ProductsUserControl : PUEHY_BasicPanel
+    {
+        public PUEHY_ProductsUserControl(PUEHY_Device device) : base(device)
+        {
+        }
+    }
+}
