@@ -1,6 +1,6 @@
 namespace System
 {
-    internal static class StringExtensionsEx
+    public static class StringExtensionsEx
     {
         /// <summary>string.Format called on the format string.</summary>
         public static string FormatEx(this string format, params object[] args)
