@@ -180,8 +180,7 @@ namespace Edytor_Parametrów {
                 // needed to keep last parameters tab selected
                 if (settings.TypWagi == "Pue 7L") {
                     // Parameters are serialized before the devices are dropped so that the new
-                    // MainForm can reopen the last parameters tab. The device fields are
-                    // dereferenced in both branches, so both devices must exist here.
+                    // MainForm can reopen the last parameters tab (from the device of the type).
                     MainForm.type = MainForm.HY4Device.Parameters.ModuleName.ToString();
                     MainForm.tmp = MainForm.HY4Device.Parameters.Serialize();
                 }
@@ -189,9 +188,9 @@ namespace Edytor_Parametrów {
                     MainForm.tmp = MainForm.PuehyDevice.Parameters.Serialize();
                     MainForm.type = MainForm.PuehyDevice.Parameters.ModuleName.ToString();
                 }
-                MainForm.PuehyDevice.HyMenu = null;
+                MainForm.PuehyDevice?.HyMenu = null;
                 MainForm.PuehyDevice = null;
-                MainForm.HY4Device.MenuPanel = null;
+                MainForm.HY4Device?.MenuPanel = null;
                 MainForm.HY4Device = null;
 
                 NewWindow(window, settings);
@@ -525,16 +524,28 @@ namespace Edytor_Parametrów {
 
         public static Boolean Working() {
             String loc = Application.ExecutablePath;
+            Process self = Process.GetCurrentProcess();
             int count = 0;
             // MainModule can throw for processes this user cannot inspect, so those are skipped; a
             // count above one includes the current process.
             foreach (Process p in Process.GetProcesses().ToList<Process>())
                 try {
-                    if (p.MainModule.FileName == loc)
+                    if (p.MainModule.FileName == loc || p.MainModule.FileName == self.MainModule.FileName && MonoExe(p) == loc)
                         count++;
                 } catch { }
             if (count > 1) return true;
             else return false;
         }
+
+        // Under Mono every main module is the runtime: the exe is the first ".exe" of the command
+        // line, from the process's working folder.
+        private static string MonoExe(Process p) {
+            string exe = File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').First(a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
+            byte[] cwd = new byte[4096];
+            return Path.GetFullPath(Path.Combine(System.Text.Encoding.UTF8.GetString(cwd, 0, Math.Max(0, readlink("/proc/" + p.Id + "/cwd", cwd, cwd.Length))), exe));
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int readlink(string path, byte[] buf, int size);
     }
 }

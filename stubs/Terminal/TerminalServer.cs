@@ -81,10 +81,19 @@ namespace Terminal
         public TerminalSettings Settings { get { return settings; } }
         /// <summary>The port listened on (the free one picked when 0 was asked for).</summary>
         public int Port { get; private set; }
-        /// <summary>The parameter block as base64 (2,99,3,0 returns it, 2,99,0,&lt;b64&gt; replaces it).</summary>
+        /// <summary>The parameter block as base64 (2,99,3,0 returns it, 2,99,0,&lt;b64&gt; replaces it; Pue 7L: 9,0 and 9,1,&lt;b64&gt;).</summary>
         public string ParameterBlock { get; set; } = "";
         /// <summary>Parts written with 2,99,0,&lt;b64&gt;,&lt;part&gt;, by part number.</summary>
         public Dictionary<int, string> ParameterParts { get; } = new Dictionary<int, string>();
+
+        /// <summary>Pue 7L: the weighing module's parameter block as base64 (9,2,0 returns it, 9,3,0,&lt;b64&gt; replaces it).</summary>
+        public string ModuleBlock { get; set; } = "";
+
+        /// <summary>GALNOTIA: blocks as hex by the command that reads them ("3,2" parameters, "4,12" linearity, "3,51" dynamic).</summary>
+        public Dictionary<string, string> GalnotiaBlocks { get; } = new Dictionary<string, string>();
+
+        /// <summary>Registry keys written with 10,9,0: base64 key by its path.</summary>
+        public Dictionary<string, string> Registry { get; } = new Dictionary<string, string>();
 
         /// <summary>Files saved with 7,0: base64 content by "directory/name".</summary>
         public Dictionary<string, string> Files { get; } = new Dictionary<string, string>();
@@ -227,11 +236,80 @@ namespace Terminal
                     break;
                 case "8":
                     return ResourceAccess(f);
+                case "9":
+                    // Pue 7L: 9,0 reads the parameter block, 9,1,<b64> writes it; 9,2,0 / 9,3,0,<b64> the module's block.
+                    if (f.Length > 1 && f[1] == "0") return Reply("9", "0", ParameterBlock, Ok.ToString());
+                    if (f.Length > 2 && f[1] == "2" && f[2] == "0") return Reply("9", "2", "0", ModuleBlock, Ok.ToString());
+                    if (f.Length > 2 && f[1] == "1") return Stored(() => ParameterBlock = Base64(f[2]), "9", "1");
+                    if (f.Length > 3 && f[1] == "3" && f[2] == "0") return Stored(() => ModuleBlock = Base64(f[3]), "9", "3", "0");
+                    break;
+                case "3":
+                case "4":
+                    // GALNOTIA module: blocks as hex, read 3,2 / 4,12,0 / 3,51, written by 3,3 / 4,12,1 / 3,50; 3,1 keeps them (RAM to FRAM).
+                    string read = f[0] == "3" ? (f.Length > 1 && (f[1] == "3" || f[1] == "2") ? "3,2" : "3,51") : "4,12";
+                    if (f.Length > 1 && (f[0] + "," + f[1] == "3,2" || f[0] + "," + f[1] == "3,51" || (read == "4,12" && f.Length > 2 && f[2] == "0")))
+                        return Reply(f[0], f[1], GalnotiaBlocks.TryGetValue(read, out string hex) ? hex : "", Ok.ToString());
+                    if (f.Length > 2 && (f[0] + "," + f[1] == "3,3" || f[0] + "," + f[1] == "3,50"))
+                        return Stored(() => GalnotiaBlocks[read] = f[2], f[0], f[1]);
+                    if (f.Length > 3 && read == "4,12" && f[2] == "1")
+                        return Stored(() => GalnotiaBlocks[read] = f[3], "4", "12", "1");
+                    if (f.Length > 1 && f[0] + "," + f[1] == "3,1") return Reply("3", "1", Ok.ToString());
+                    if (f.Length > 1 && f[0] + "," + f[1] == "4,17") return Reply("4", "17", "0.000", "0.000", "0.000", "1024", "1", Ok.ToString());
+                    break;
                 case "10":
                     // 10,6,<0|1> (standardisation tracking around a parameter write), 10,11 (restart).
                     if (f.Length > 1 && (f[1] == "6" || f[1] == "11"))
                         return Reply(f.Concat(new[] { Ok.ToString() }).ToArray());
+                    if (f.Length > 2 && f[1] == "9")
+                        return RegistryKey(f);
                     break;
+            }
+            return Reply(f.Concat(new[] { UnknownCommand.ToString() }).ToArray());
+        }
+
+        static string Base64(string text) { Convert.FromBase64String(text); return text; }
+
+        /// <summary>Runs a store; the reply is the command fields and 0, or -102 when the data does not parse.</summary>
+        byte[] Stored(Action store, params string[] command)
+        {
+            try { store(); }
+            catch (FormatException) { return Reply(command.Concat(new[] { BadParameter.ToString() }).ToArray()); }
+            return Reply(command.Concat(new[] { Ok.ToString() }).ToArray());
+        }
+
+        /// <summary>10,9,1,&lt;path&gt; reads a registry key as base64 (name, path, value count, values,
+        /// subkey count, subkeys: 010 PUEHY_GlobalConfig.RegistryKeySave); a key never written is empty.
+        /// 10,9,0,&lt;b64&gt; writes one (after two ints, 272 and 1); 10,9,2 saves the registry.</summary>
+        byte[] RegistryKey(string[] f)
+        {
+            switch (f[2])
+            {
+                case "1":
+                    if (f.Length < 4) return Reply("10", "9", "1", TooFewParameters.ToString());
+                    string key;
+                    if (!Registry.TryGetValue(f[3], out key))
+                        using (var ms = new MemoryStream())
+                        using (var w = new BinaryWriter(ms))
+                        {
+                            w.Write(f[3].Substring(f[3].LastIndexOf('\\') + 1)); w.Write(f[3]); w.Write(0); w.Write(0);
+                            key = Convert.ToBase64String(ms.ToArray());
+                        }
+                    return Reply("10", "9", "1", key, Ok.ToString());
+                case "0":
+                    if (f.Length < 4) return Reply("10", "9", "0", TooFewParameters.ToString());
+                    try
+                    {
+                        byte[] data = Convert.FromBase64String(f[3]);
+                        using (var r = new BinaryReader(new MemoryStream(data, 8, data.Length - 8)))
+                        {
+                            r.ReadString();
+                            Registry[r.ReadString()] = Convert.ToBase64String(data, 8, data.Length - 8);
+                        }
+                    }
+                    catch (Exception) { return Reply("10", "9", "0", BadParameter.ToString()); }
+                    return Reply("10", "9", "0", Ok.ToString());
+                case "2":
+                    return Reply("10", "9", "2", Ok.ToString());
             }
             return Reply(f.Concat(new[] { UnknownCommand.ToString() }).ToArray());
         }

@@ -530,6 +530,8 @@ namespace Display.GALNOTIA
 
             this[ MemberName.GetMemberName<GALNOTIA_Parameters>(this, x => x.Futurex4)].Value                                   = (byte)0;
 
+            this[ MemberName.GetMemberName<GALNOTIA_Parameters>(this, x => x.JakiesWolneBajty)].Value                           = 0;
+
        
             // Cleared last, because every assignment above goes through the indexer. A freshly
             // built object therefore counts as unmodified.

@@ -2,13 +2,12 @@ using Display.GALNOTIA.Controler;
 
 namespace Display.GALNOTIA
 {
-    /// <summary>
-    /// The GALNOTIA menu page of the dynamic filters. The page itself holds no controls yet; the menu
-    /// opens it for the device it belongs to.
-    /// </summary>
-    public class GALNOTIA_ParametryDynamiczne_Filtry : GALNOTIA_BasicPanel
+    /// <summary>The GALNOTIA menu page of the filter of dynamic weighing (Dynamic block).</summary>
+    public class GALNOTIA_ParametryDynamiczne_Filtry : GALNOTIA_FieldsPanel
     {
-        public GALNOTIA_ParametryDynamiczne_Filtry(GALNOTIA_Device device) : base(device)
+        public GALNOTIA_ParametryDynamiczne_Filtry(GALNOTIA_Device device)
+            : base(device, device.Dynamic,
+                "Filtr_Typ", "Filtr_Parameter", "Filtr_Probkowanie", "Rzad", "Omega0", "Omegainf", "Nalpha")
         {
         }
     }

@@ -2,13 +2,12 @@ using Display.GALNOTIA.Controler;
 
 namespace Display.GALNOTIA
 {
-    /// <summary>
-    /// The GALNOTIA menu page of the factory converter parameters. The page itself holds no controls yet; the menu
-    /// opens it for the device it belongs to.
-    /// </summary>
-    public class GALNOTIA_ParametryFabryczne_Przetwornika : GALNOTIA_BasicPanel
+    /// <summary>The GALNOTIA menu page of the A/D converter settings (Parameters block).</summary>
+    public class GALNOTIA_ParametryFabryczne_Przetwornika : GALNOTIA_FieldsPanel
     {
-        public GALNOTIA_ParametryFabryczne_Przetwornika(GALNOTIA_Device device) : base(device)
+        public GALNOTIA_ParametryFabryczne_Przetwornika(GALNOTIA_Device device)
+            : base(device, device.Parameters,
+                "Predkosc_Przetwornika", "Tryb_Pracy_Adc", "Analog_Filter_State", "Dac_Output")
         {
         }
     }

@@ -1540,6 +1540,10 @@ namespace Pue7
         imgSredniaTara,
         menuHarmonogramyKTP,
         uniwHarmonogramKTP,
+        /// <summary>Database and field keys of the scale settings whose visibility the HY globals page looks up (PUEHY_Globalne.4).</summary>
+        LMDB, DisplayLMDB_MeterialKeyLoadAngle, CalculatorMeasureMeasureDelay, DisplayLMDB_UnitStableRange,
+        DisplayUnits_PieceWeightDisplayValue, ADC_AZERO, ADC_AUPSAMPLE, ZeroType_ADCSPREAD, ZERO_BOTTOMPLATE,
+        BottomPlate_Settings, CalculatorMeasureAntiPickingOff, ZERO_CENTERZERO,
         /// <summary>Txt: members up to Last are read from the language files, the ones after it from its fixed table.</summary>
         Last = MULTILANGUAGE
     }

@@ -82,6 +82,8 @@ namespace Display.PUEHY
                     this[MemberName.GetMemberName<DBVisConfig>(this, x => x.MasterVisible)].Value = value;
                 }
             }
+            /// <summary>Shown only when both flags are set, as in isFieldVisible.</summary>
+            public EVE Visibility { get { return Visible && MasterVisible ? EVE.Widoczny : EVE.Ukryty; } }
             /// <summary>
             /// When the field is uniwTabela the table name itself becomes the image field;
             /// otherwise the field is its own image field.
@@ -688,6 +690,8 @@ namespace Display.PUEHY
                 this[MemberName.GetMemberName<PUEHY_DatabaseConfig>(this, x => x.visCfg)].Value = value;
             }
         }
+        /// <summary>The visibility rows as a list, for lookups by database and field (Exists, First).</summary>
+        public System.Collections.Generic.List<DBVisConfig> DB { get { return visCfg.ToList(); } }
         public BindingList<String> ZmiennaDodNazwa
         {
             get

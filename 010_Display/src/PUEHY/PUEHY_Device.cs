@@ -834,6 +834,7 @@ namespace Display.PUEHY
             };
 
             PoloczenieClass.FabryczneChange += new Action<bool>(FabricUpdate);
+            Language = _language; // the pages translate through Slownik, which only the Language setter makes
 
             DataSet = new PUE71_HY_DataSet();
             ObjectToSendToDatabase = new List<BaseDatabaseItem>();
@@ -1250,6 +1251,9 @@ namespace Display.PUEHY
                 return _parameters;
             }
         }
+
+        /// <summary>The database-screen settings under the name the globals page reads them by.</summary>
+        public PUEHY_DatabaseConfig PUEHY_DatabaseConfig { get { return Parameters.BazyDanych; } }
 
         public bool Fabryczne
         {

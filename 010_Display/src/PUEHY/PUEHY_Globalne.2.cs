@@ -171,6 +171,8 @@ namespace Display.PUEHY
       // Written to Global on every toggle, like the other Global flags above.
       this.kbCheckEditWifiG.CheckBox.CheckedChanged += new EventHandler((object s, EventArgs e) =>{ Display.Static.Bind.SetBool(this.kbCheckEditWifiG.CheckBox, this.Device.Parameters.Global, "WiFi"); });
       this.kbCheckEditAktualizacja.CheckBox.CheckedChanged += new EventHandler((object s, EventArgs e) =>{ Display.Static.Bind.SetBool(this.kbCheckEditAktualizacja.CheckBox, this.Device.Parameters.Global, "AktualizacjaWidoczna"); });
+      this.kbButtonControlUstawDomyslnaKonfiguracjeG.Button.Click += (s, e) => PotwierdzDomyslne("DomyślneGlobal", UstawDomyslneGlobal);
+      this.kbButtonControlUstawDomyślneG.Button.Click += (s, e) => PotwierdzDomyslne("DomyślneBottomPlate", UstawDomyslneBottomPlate);
     }
     /// <summary>
     /// Copies one work-mode flag from Mastermoddost into its check box. This is the reverse

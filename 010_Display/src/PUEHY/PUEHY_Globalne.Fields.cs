@@ -139,5 +139,24 @@ namespace Display.PUEHY
         private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage9;
+        // Scale settings whose visibility USTAW_Widocznosc sets; no parameter of the page stands
+        // behind them, so they are placed on no panel.
+        private DevExpress.XtraEditors.LabelControl lbScaleThresholdAngle = new DevExpress.XtraEditors.LabelControl();
+        private MiroVex.KBTextControl neScaleThresholdAngle = new MiroVex.KBTextControl();
+        private MiroVex.KBComboControl cmbDelay = new MiroVex.KBComboControl();
+        private MiroVex.KBComboControl cmbStableRange = new MiroVex.KBComboControl();
+        private MiroVex.KBComboControl cmbPCSResolution = new MiroVex.KBComboControl();
+        private MiroVex.KBComboControl cmbAZero = new MiroVex.KBComboControl();
+        private MiroVex.KBComboControl cmbADFilter = new MiroVex.KBComboControl();
+        private DevExpress.XtraEditors.LabelControl lbADDefrostingMethod = new DevExpress.XtraEditors.LabelControl();
+        private MiroVex.KBTextControl neADDefrostingMethod = new MiroVex.KBTextControl();
+        private DevExpress.XtraEditors.LabelControl lbZero_BottomPlate = new DevExpress.XtraEditors.LabelControl();
+        private MiroVex.KBTextControl neZero_BottomPlate = new MiroVex.KBTextControl();
+        private DevExpress.XtraEditors.LabelControl lbAntypickingOff = new DevExpress.XtraEditors.LabelControl();
+        private MiroVex.KBTextControl neAntypickingOff = new MiroVex.KBTextControl();
+        private DevExpress.XtraEditors.LabelControl lbZero_CenterZero = new DevExpress.XtraEditors.LabelControl();
+        private MiroVex.KBTextControl neZero_CenterZero = new MiroVex.KBTextControl();
+        /// <summary>The bottom-plate defaults button (its click restores through Device.UstawDomyslne).</summary>
+        private MiroVex.KBButtonControl btnDefaultBottomPlateConfig { get { return kbButtonControlUstawDomyślneG; } }
     }
 }

@@ -304,6 +304,7 @@ namespace Display.PUEHY
             //PUE-5176
             kbCheckEditWifiG.CheckBox.Checked = Device.Parameters.Global.WiFi;
             kbCheckEditAktualizacja.Checked = Device.Parameters.Global.AktualizacjaWidoczna;
+            USTAW_Widocznosc();
         }
     }
 }

@@ -1,13 +1,21 @@
+using taldaNia;
+
 namespace Display.PUEHY
 {
     /// <summary>
-    /// The PUE 7.1 / HY 10 menu page of the report configuration. The page itself holds no controls yet; the menu
-    /// opens it for the device it belongs to.
+    /// The PUE 7.1 / HY 10 menu page of the report configuration: the selection criteria of the
+    /// weighing report (WeightReport) and the export of weighings to a file (ExportWeightingToFile).
     /// </summary>
-    public class PUEHY_KonfiguracjaRaportow : PUEHY_BasicPanel
+    public class PUEHY_KonfiguracjaRaportow : PUEHY_SectionsPanel
     {
-        public PUEHY_KonfiguracjaRaportow(PUEHY_Device device) : base(device)
+        public PUEHY_KonfiguracjaRaportow(PUEHY_Device device)
+            : base(device)
         {
+        }
+
+        protected override void Fill(PUEHY_Parameters parameters)
+        {
+            Add(null, parameters, "WeightReport", "ExportWeightingToFile");
         }
     }
 }

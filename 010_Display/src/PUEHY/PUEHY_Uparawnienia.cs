@@ -1,13 +1,21 @@
+using taldaNia;
+
 namespace Display.PUEHY
 {
     /// <summary>
-    /// The PUE 7.1 / HY 10 menu page of the permissions. The page itself holds no controls yet; the menu
-    /// opens it for the device it belongs to.
+    /// The PUE 7.1 / HY 10 menu page of the permissions: the level needed for each function
+    /// (Permission).
     /// </summary>
-    public class PUEHY_Uparawnienia : PUEHY_BasicPanel
+    public class PUEHY_Uparawnienia : PUEHY_SectionsPanel
     {
-        public PUEHY_Uparawnienia(PUEHY_Device device) : base(device)
+        public PUEHY_Uparawnienia(PUEHY_Device device)
+            : base(device)
         {
+        }
+
+        protected override void Fill(PUEHY_Parameters parameters)
+        {
+            Add(null, parameters, "Permission");
         }
     }
 }

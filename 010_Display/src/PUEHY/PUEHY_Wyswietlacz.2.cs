@@ -228,7 +228,6 @@ namespace Display.PUEHY
             this.kbComboControlKolorRamkiWP.Values<EColors>(Enum_Texts<EColors>());
 
             // Each reset button puts back the defaults of one settings group.
-#if PUEHY_WYSWIETLACZ_5_DEFAULTS // left out: the reset handlers stand in PUEHY_Wyswietlacz.5.cs, which reads another product's defaults store and print previews
             kbButtonControlUstawDomyslneWEE.Button.Click += (s, e) => DomyslneEE_Click();
             kbButtonControlUstawDomyslneCzcionka.Button.Click += DomyslneCzcionka_Click;
             this.kbButtonControlDomyslneWazenieIT.Button.Click += (s, e) => DomyslneIT_Click();
@@ -236,7 +235,6 @@ namespace Display.PUEHY
             this.kbButtonControlUstawDomyslnePF.Button.Click += DomyslneFP_Click;
             this.kbButtonControlUstawDomyslneB.Button.Click += DomyslneB_Click;
             this.kbButtonControlUstawDomyslneWP.Button.Click += DomyslneWP_Click;
-#endif
 
             // Texts are applied before Reload, so the loaded values land in combos that already
             // hold their item lists.

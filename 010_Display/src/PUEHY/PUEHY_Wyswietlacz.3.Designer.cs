@@ -241,6 +241,11 @@ namespace Display.PUEHY
             this.kbComboControlKolorSredniej = new MiroVex.KBComboControl();
             this.kbComboControlKolorPomiarow = new MiroVex.KBComboControl();
             this.kbCheckEditWykresPomiarow = new MiroVex.KBCheckEdit();
+            this.panel_EE = new KolektorPanel();
+            this.panel_IT = new KolektorPanel();
+            this.Preview_EnergyPrinting = new PrintPreview();
+            this.Preview_TemperaturePrinting = new PrintPreview();
+            this.chartControlWP = new DevExpress.XtraCharts.ChartControl();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
             this.xtraTabControl1.SuspendLayout();
             this.xtraTabPageElementyEkranu.SuspendLayout();

@@ -239,6 +239,11 @@ namespace Display.PUEHY
         private DevExpress.XtraTab.XtraTabPage xtraTabPageTransakcjeIT;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageSqcIT;
         private MiroVex.KBButtonControl kbButtonControlUstawDomyslneWP;
+        private KolektorPanel panel_EE;
+        private KolektorPanel panel_IT;
+        private PrintPreview Preview_EnergyPrinting;
+        private PrintPreview Preview_TemperaturePrinting;
+        private DevExpress.XtraCharts.ChartControl chartControlWP;
         /// <summary>
         /// Panel for the function assignments of the screen buttons, the F1 to F3 keys and the
         /// proximity sensor gestures. The device constructor docks it to fill its parent.

@@ -1,8 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
+using Display.CommonObjects;
 using Display.Controler;
 using Pue7.ConfigSingleton;
 
@@ -18,32 +17,15 @@ namespace Display.GARLEVIA.View.ParamsControls
     /// </summary>
     public class ConfigSectionUserControl : BaseControl.BaseControl
     {
-        private sealed class Entry
-        {
-            public Type Type;
-            public Func<object> Get;
-            public Action<object> Set;
-        }
-
-        private readonly DataGridView _grid = new DataGridView();
+        private readonly ParameterRowsGrid _grid = new ParameterRowsGrid();
         private readonly string[] _sections;
         private readonly bool _readOnly;
-        private readonly List<Entry> _entries = new List<Entry>();
 
         protected ConfigSectionUserControl(Device device, bool readOnly, params string[] sections)
             : base(device)
         {
             _sections = sections;
             _readOnly = readOnly;
-            _grid.Dock = DockStyle.Fill;
-            _grid.AllowUserToAddRows = false;
-            _grid.AllowUserToDeleteRows = false;
-            _grid.RowHeadersVisible = false;
-            _grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            _grid.Columns.Add("Name", "");
-            _grid.Columns.Add("Value", "");
-            _grid.Columns[0].ReadOnly = true;
-            _grid.CellEndEdit += (s, e) => Store(e.RowIndex);
             Controls.Add(_grid);
             RefreshControls();
         }
@@ -51,8 +33,7 @@ namespace Display.GARLEVIA.View.ParamsControls
         public override void RefreshControls()
         {
             base.RefreshControls();
-            _grid.Rows.Clear();
-            _entries.Clear();
+            _grid.Clear();
             if (_config == null) return;
             foreach (string section in _sections)
             {
@@ -75,7 +56,7 @@ namespace Display.GARLEVIA.View.ParamsControls
                 {
                     int index = i;
                     object element = array.GetValue(i);
-                    if (element != null && !IsSimple(element.GetType()))
+                    if (element != null && !ParameterRowsGrid.IsSimple(element.GetType()))
                         AddFields(prefix + "[" + i + "]", element, v => array.SetValue(v, index));
                     else
                         AddRow(prefix + "[" + i + "]", array.GetType().GetElementType(), () => array.GetValue(index), v => array.SetValue(v, index));
@@ -91,32 +72,7 @@ namespace Display.GARLEVIA.View.ParamsControls
 
         private void AddRow(string name, Type type, Func<object> get, Action<object> set)
         {
-            int row = _grid.Rows.Add(name, Convert.ToString(get(), CultureInfo.CurrentCulture));
-            _grid.Rows[row].ReadOnly = _readOnly || !IsSimple(type);
-            _entries.Add(new Entry { Type = type, Get = get, Set = set });
-        }
-
-        private static bool IsSimple(Type type)
-        {
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal);
-        }
-
-        private void Store(int row)
-        {
-            Entry entry = _entries[row];
-            DataGridViewCell cell = _grid.Rows[row].Cells[1];
-            string text = Convert.ToString(cell.Value, CultureInfo.CurrentCulture);
-            try
-            {
-                object value = entry.Type.IsEnum
-                    ? Enum.Parse(entry.Type, text, true)
-                    : Convert.ChangeType(text, entry.Type, CultureInfo.CurrentCulture);
-                entry.Set(value);
-            }
-            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentException || ex is InvalidCastException)
-            {
-            }
-            cell.Value = Convert.ToString(entry.Get(), CultureInfo.CurrentCulture);
+            _grid.AddRow(name, type, get, set, _readOnly);
         }
     }
 
