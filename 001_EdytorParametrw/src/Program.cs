@@ -520,7 +520,7 @@ namespace Edytor_Parametrów {
             return true;
         }
 
-        public static string GetAppTitle() { return TransDict.Slownik.Translate("ID.MainForm.Edycja parametrów") + " - " + TransDict.Slownik.Translate("ID.Wersja=") + Assembly.GetExecutingAssembly().GetName().Version; }
+        public static string GetAppTitle() { return "CFR Reader - " + TransDict.Slownik.Translate("ID.Wersja=") + Application.ProductVersion; }
 
         public static Boolean Working() {
             String loc = Application.ExecutablePath;

@@ -41,11 +41,13 @@ namespace Translations
                         dom.XmlResolver = null;
                         dom.Load("settings.xml");
                         XmlNode InitialSettings = dom.DocumentElement.SelectSingleNode("//InitialSettings[1]");
-                        // "EN" selects english.xml; any other value selects polski.xml.
+                        // "EN" or "GB" (the editor's name for English) selects english.xml; any other
+                        // value selects polski.xml.
                         string jezyk = InitialSettings["Jezyk"].InnerText;
                         switch (jezyk)
                         {
                             case "EN":
+                            case "GB":
                                 slownik = new Translator(System.Windows.Forms.Application.StartupPath + @"\Translations\english.xml");
                                 break;
                             default:

@@ -31,8 +31,10 @@ namespace Terminal
         public bool Factory;
         /// <summary>Address written in replies (the PC side looks for "\x0701").</summary>
         public byte Address = 1;
+        /// <summary>A parameter file (as the editor saves it) whose bytes the terminal holds as its parameter block.</summary>
+        public string Block;
 
-        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address).</summary>
+        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block).</summary>
         public void Set(string key, string value)
         {
             switch (key.Trim().ToLowerInvariant())
@@ -44,6 +46,7 @@ namespace Terminal
                 case "serial": Serial = value; break;
                 case "factory": Factory = value == "1" || value.Equals("true", StringComparison.OrdinalIgnoreCase); break;
                 case "address": Address = byte.Parse(value); break;
+                case "block": Block = value; break;
                 default: throw new ArgumentException("unknown setting " + key);
             }
         }
@@ -76,6 +79,12 @@ namespace Terminal
             this.settings = settings;
             requestedPort = port;
             foreach (int t in ReadOnlyTables.Concat(ReadWriteTables)) { tables[t] = new List<Record>(); lastIds[t] = 0; }
+            if (settings.Block == null) return;
+            byte[] block = File.ReadAllBytes(settings.Block);
+            if (settings.Family.IndexOf("GALNOTIA", StringComparison.OrdinalIgnoreCase) >= 0)
+                GalnotiaBlocks["3,2"] = BitConverter.ToString(block).Replace("-", "");
+            else
+                ParameterBlock = Convert.ToBase64String(block);
         }
 
         public TerminalSettings Settings { get { return settings; } }
@@ -245,16 +254,17 @@ namespace Terminal
                     break;
                 case "3":
                 case "4":
-                    // GALNOTIA module: blocks as hex, read 3,2 / 4,12,0 / 3,51, written by 3,3 / 4,12,1 / 3,50; 3,1 keeps them (RAM to FRAM).
-                    string read = f[0] == "3" ? (f.Length > 1 && (f[1] == "3" || f[1] == "2") ? "3,2" : "3,51") : "4,12";
-                    if (f.Length > 1 && (f[0] + "," + f[1] == "3,2" || f[0] + "," + f[1] == "3,51" || (read == "4,12" && f.Length > 2 && f[2] == "0")))
-                        return Reply(f[0], f[1], GalnotiaBlocks.TryGetValue(read, out string hex) ? hex : "", Ok.ToString());
-                    if (f.Length > 2 && (f[0] + "," + f[1] == "3,3" || f[0] + "," + f[1] == "3,50"))
-                        return Stored(() => GalnotiaBlocks[read] = f[2], f[0], f[1]);
-                    if (f.Length > 3 && read == "4,12" && f[2] == "1")
-                        return Stored(() => GalnotiaBlocks[read] = f[3], "4", "12", "1");
-                    if (f.Length > 1 && f[0] + "," + f[1] == "3,1") return Reply("3", "1", Ok.ToString());
-                    if (f.Length > 1 && f[0] + "," + f[1] == "4,17") return Reply("4", "17", "0.000", "0.000", "0.000", "1024", "1", Ok.ToString());
+                    // GALNOTIA module: blocks as hex, read by 3,2 / 4,12,0 / 3,51, written by 3,3 / 4,12,1 / 3,50; 3,1 keeps them (RAM to FRAM).
+                    string two = f[0] + "," + (f.Length > 1 ? f[1] : ""), three = two + "," + (f.Length > 2 ? f[2] : ""), block, hex;
+                    // A block not held is not answered (-100): the module has no such block.
+                    if ((GalnotiaReads.TryGetValue(two, out block) || GalnotiaReads.TryGetValue(three, out block)) && GalnotiaBlocks.TryGetValue(block, out hex))
+                        return Reply(f[0], f[1], hex, Ok.ToString());
+                    if (GalnotiaWrites.TryGetValue(two, out block) && f.Length > 2)
+                        return Stored(() => GalnotiaBlocks[block] = f[2], f[0], f[1]);
+                    if (GalnotiaWrites.TryGetValue(three, out block) && f.Length > 3)
+                        return Stored(() => GalnotiaBlocks[block] = f[3], f[0], f[1], f[2]);
+                    if (two == "3,1") return Reply("3", "1", Ok.ToString());
+                    if (two == "4,17") return Reply("4", "17", "0.000", "0.000", "0.000", "1024", "1", Ok.ToString());
                     break;
                 case "10":
                     // 10,6,<0|1> (standardisation tracking around a parameter write), 10,11 (restart).
@@ -266,6 +276,9 @@ namespace Terminal
             }
             return Reply(f.Concat(new[] { UnknownCommand.ToString() }).ToArray());
         }
+
+        static readonly Dictionary<string, string> GalnotiaReads = new Dictionary<string, string> { { "3,2", "3,2" }, { "4,12,0", "4,12" }, { "3,51", "3,51" } };
+        static readonly Dictionary<string, string> GalnotiaWrites = new Dictionary<string, string> { { "3,3", "3,2" }, { "4,12,1", "4,12" }, { "3,50", "3,51" } };
 
         static string Base64(string text) { Convert.FromBase64String(text); return text; }
 

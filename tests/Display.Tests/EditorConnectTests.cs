@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Display.DialogForms;
+using DevicesControls;
+using PoloczenieLibrary;
+using Terminal;
+using Xunit;
+
+namespace Display.Tests
+{
+    /// <summary>
+    /// The editor's main window run as EditorLoginTests runs it (its own STA thread, logged in through
+    /// LoginFormForm); windows other tests left open are not looked at.
+    /// </summary>
+    class EditorWindow
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        readonly Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+        readonly Thread ui;
+        public MainForm Main;
+
+        /// <summary>Opens the window (show: how the program's loop shows it) and logs in.</summary>
+        public EditorWindow(InitialSettings settings, Action<MainForm> show)
+        {
+            ui = new Thread(() =>
+            {
+                MainForm.Settings = settings;
+                Main = new MainForm();
+                show(Main);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            LogIn();
+        }
+
+        public static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+
+        public static T Get<T>(Control c, Func<T> f) { return (T)c.Invoke(f); }
+
+        /// <summary>Presses a handler of the main window; modal windows it opens are left to the caller.</summary>
+        public void Press(string handler)
+        {
+            Main.BeginInvoke((Action)(() => typeof(MainForm).GetMethod(handler, Any).Invoke(Main, new object[] { null, EventArgs.Empty })));
+        }
+
+        public T Find<T>() where T : Form
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !before.Contains(x));
+                if (f != null) return f;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(typeof(T).Name + " did not open");
+        }
+
+        public void LogIn()
+        {
+            var login = Find<LoginFormForm>();
+            login.Invoke((Action)(() =>
+            {
+                ((TextBox)Field(login, "_user")).Text = "operator";
+                login.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }));
+            // The window's device thread ends by invoking the window: closing it before then ends the process.
+            for (int i = 0; i < 100 && MainForm.PuehyDevice == null; i++) Thread.Sleep(100);
+            Thread.Sleep(300);
+        }
+
+        /// <summary>Closes the window (Zamknij: no closing question) and ends its thread.</summary>
+        public void Close()
+        {
+            try
+            {
+                var main = MainForm.OknoMain;
+                main.BeginInvoke((Action)(() => { main.Zamknij = true; main.LoginTimerState = false; main.Close(); Application.ExitThread(); }));
+            }
+            catch { }
+            ui.Join(5000);
+        }
+    }
+
+    /// <summary>
+    /// Connecting through the communication window (Polacz_Click) to the stand-in terminal: a wrong
+    /// password says so, the right one shows the terminal in the status line, pressing again disconnects.
+    /// </summary>
+    public class EditorConnectTests
+    {
+        static void PressConnect(CommunicationForm comm, int port, string password)
+        {
+            comm.BeginInvoke((Action)(() =>
+            {
+                ((TextBox)EditorWindow.Field(comm, "_ip")).Text = "127.0.0.1";
+                ((NumericUpDown)EditorWindow.Field(comm, "_port")).Value = port;
+                ((TextBox)EditorWindow.Field(comm, "_password")).Text = password;
+                comm.Controls.OfType<Button>().First(b => b.Text == "Connect").PerformClick();
+            }));
+        }
+
+        [Fact]
+        public void ConnectShowsTheTerminalWrongPasswordSaysSoDisconnectCloses()
+        {
+            using (var terminal = new TerminalServer(new TerminalSettings { Password = "1111", Name = "PUE 7 test", Serial = "000042" }, 0))
+            {
+                terminal.Start();
+                var w = new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "Pue 7" }, Application.Run);
+                try
+                {
+                    w.Press("Polacz_Click");
+                    var comm = w.Find<CommunicationForm>();
+                    PressConnect(comm, terminal.Port, "2222");
+                    var box = w.Find<MessageForm>();
+                    string said = EditorWindow.Get(box, () => ((Control)EditorWindow.Field(box, "labelControl1")).Text);
+                    box.Invoke((Action)box.Close);
+                    // The dictionary's text (in-process the window's dictionaries beside the runner are not found).
+                    Assert.Equal(Translations.TransDict.Slownik.Translate("ID.MainForm.Błędne hasło autoryzacyjne", false), said);
+                    Assert.False(PoloczenieClass.Connected);
+
+                    PressConnect(comm, terminal.Port, "1111");
+                    var status = (Control)EditorWindow.Field(w.Main, "Status_labelControl");
+                    string shown = "";
+                    for (int i = 0; i < 50 && shown == ""; i++, Thread.Sleep(100))
+                        shown = EditorWindow.Get(status, () => status.Text);
+                    Assert.True(PoloczenieClass.Connected);
+                    Assert.Equal("PUE 7 test (000042) @Ethernet;127.0.0.1;" + terminal.Port, shown);
+                    Assert.Equal("Pue 7", PoloczenieClass.ScaleFamily);
+                    Assert.Equal("2.7.2", PoloczenieClass.SoftwareVersion);
+
+                    w.Press("Polacz_Click");
+                    for (int i = 0; i < 50 && PoloczenieClass.Connected; i++) Thread.Sleep(100);
+                    Assert.False(PoloczenieClass.Connected);
+                }
+                finally
+                {
+                    PoloczenieClass.Close();
+                    w.Close();
+                }
+            }
+        }
+    }
+}
