@@ -1,13 +1,11 @@
 namespace Display.PUEHY
 {
     /// <summary>
-    /// The PUE 7.1 / HY 10 menu page of the warehouses database. The page itself holds no controls yet; the menu
-    /// opens it for the device it belongs to.
+    /// The PUE 7.1 / HY 10 menu page of the warehouses database. It shows the device's DataSet.WAREHOUSE table;
+    /// the menu opens it for the device it belongs to.
     /// </summary>
-    public class PUEHY_WarehouseUserControl : PUEHY_BasicPanel
+    public class PUEHY_WarehouseUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_WarehouseUserControl(PUEHY_Device device) : base(device)
-        {
-        }
+        public PUEHY_WarehouseUserControl(PUEHY_Device device) : base(device, d => d.WAREHOUSE) { }
     }
 }
