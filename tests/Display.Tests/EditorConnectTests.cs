@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Display.DialogForms;
@@ -11,78 +10,6 @@ using Xunit;
 
 namespace Display.Tests
 {
-    /// <summary>
-    /// The editor's main window run as EditorLoginTests runs it (its own STA thread, logged in through
-    /// LoginFormForm); windows other tests left open are not looked at.
-    /// </summary>
-    class EditorWindow
-    {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        readonly Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-        readonly Thread ui;
-        public MainForm Main;
-
-        /// <summary>Opens the window (show: how the program's loop shows it) and logs in.</summary>
-        public EditorWindow(InitialSettings settings, Action<MainForm> show)
-        {
-            ui = new Thread(() =>
-            {
-                MainForm.Settings = settings;
-                Main = new MainForm();
-                show(Main);
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            LogIn();
-        }
-
-        public static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-
-        public static T Get<T>(Control c, Func<T> f) { return (T)c.Invoke(f); }
-
-        /// <summary>Presses a handler of the main window; modal windows it opens are left to the caller.</summary>
-        public void Press(string handler)
-        {
-            Main.BeginInvoke((Action)(() => typeof(MainForm).GetMethod(handler, Any).Invoke(Main, new object[] { null, EventArgs.Empty })));
-        }
-
-        public T Find<T>() where T : Form
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !before.Contains(x));
-                if (f != null) return f;
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException(typeof(T).Name + " did not open");
-        }
-
-        public void LogIn()
-        {
-            var login = Find<LoginFormForm>();
-            login.Invoke((Action)(() =>
-            {
-                ((TextBox)Field(login, "_user")).Text = "operator";
-                login.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            }));
-            // The window's device thread ends by invoking the window: closing it before then ends the process.
-            for (int i = 0; i < 100 && MainForm.PuehyDevice == null; i++) Thread.Sleep(100);
-            Thread.Sleep(300);
-        }
-
-        /// <summary>Closes the window (Zamknij: no closing question) and ends its thread.</summary>
-        public void Close()
-        {
-            try
-            {
-                var main = MainForm.OknoMain;
-                main.BeginInvoke((Action)(() => { main.Zamknij = true; main.LoginTimerState = false; main.Close(); Application.ExitThread(); }));
-            }
-            catch { }
-            ui.Join(5000);
-        }
-    }
-
     /// <summary>
     /// Connecting through the communication window (Polacz_Click) to the stand-in terminal: a wrong
     /// password says so, the right one shows the terminal in the status line, pressing again disconnects.

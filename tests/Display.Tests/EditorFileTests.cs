@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Display;
 using Display.DialogForms;
 using Display.PUEHY;
@@ -21,10 +20,9 @@ namespace Display.Tests
             string path = Path.Combine(Path.GetTempPath(), "editor3-" + Guid.NewGuid().ToString("N") + ".rcf");
             bool opened = false;
             string name = null;
-            Exception error = null;
-            var ui = new Thread(() =>
+            try
             {
-                try
+                Ui.RunSta(() =>
                 {
                     MainForm.Settings = new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "HY 10", Adres = new PoloczenieLibrary.Adres() };
                     using (var main = new MainForm(MainForm.Settings.Adres))
@@ -36,15 +34,7 @@ namespace Display.Tests
                         opened = main.OpenFromFile(path, null, false);
                         name = MainForm.PuehyDevice.Parameters.Global.Nazwawagi;
                     }
-                }
-                catch (Exception e) { error = e; }
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            try
-            {
-                Assert.True(ui.Join(20000), "timed out");
-                Assert.Null(error);
+                });
                 Assert.True(opened);
                 Assert.Equal("Waga 7", name);
             }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using Display.DialogForms;
@@ -26,10 +25,9 @@ namespace Display.Tests
             string shown = null, reloaded = null;
             float edited = 0;
             bool transmitted = true, opened = false;
-            Exception error = null;
-            var ui = new Thread(() =>
+            try
             {
-                try
+                Ui.RunSta(() =>
                 {
                     MainForm.Settings = new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "GALNOTIA", Adres = new PoloczenieLibrary.Adres() };
                     using (var main = new MainForm(MainForm.Settings.Adres))
@@ -52,15 +50,7 @@ namespace Display.Tests
                         opened = main.OpenFromFile(path, null, false);
                         reloaded = (string)cell.Value;
                     }
-                }
-                catch (Exception e) { error = e; }
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            try
-            {
-                Assert.True(ui.Join(20000), "timed out");
-                Assert.Null(error);
+                });
                 Assert.Equal("6000", shown);
                 Assert.Equal(3000f, edited);
                 Assert.False(transmitted);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Display.PUEHY;
@@ -21,40 +20,37 @@ namespace Display.Tests
         public void CentreZeroFollowsUserLevelAndDatabaseConfig()
         {
             bool asAdmin = true, asProduction = false, configHidden = true;
-            Exception error = null;
             string dictionary = Path.Combine(Path.GetTempPath(), "glob4-" + Guid.NewGuid().ToString("N") + ".ini");
-            var ui = new Thread(() =>
+            try
             {
-                try
+                Ui.RunSta(() =>
                 {
-                    var device = new PUEHY_Device(new PanelControl(), new PanelControl());
-                    device.Slownik = new taldaNia.Lang(dictionary); // what setting the device's Language gives
-                    using (var page = new PUEHY_Globalne(device))
+                    try
                     {
-                        // A control on no panel, so its Visible is its own (not its hidden tab page's).
-                        var zero = (Control)typeof(PUEHY_Globalne).GetField("lbZero_CenterZero", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-                        Permissions.SetPermissionInfo(0, Permissions.User.Admin);
-                        page.Active = true;
-                        asAdmin = zero.Visible;
-                        Permissions.SetPermissionInfo(0, Permissions.User.Production);
-                        page.Active = true;
-                        asProduction = zero.Visible;
-                        // Etxt is named through the row's own type: Rendatro holds a Pue7.Etxt too.
-                        Type etxt = typeof(PUEHY_DatabaseConfig.DBVisConfig).GetProperty("DatabaseName").PropertyType;
-                        device.Parameters.BazyDanych.visCfg.Add((PUEHY_DatabaseConfig.DBVisConfig)Activator.CreateInstance(
-                            typeof(PUEHY_DatabaseConfig.DBVisConfig), Enum.Parse(etxt, "LMDB"), Enum.Parse(etxt, "ZERO_CENTERZERO"), false));
-                        page.Active = true;
-                        configHidden = zero.Visible;
+                        var device = new PUEHY_Device(new PanelControl(), new PanelControl());
+                        device.Slownik = new taldaNia.Lang(dictionary); // what setting the device's Language gives
+                        using (var page = new PUEHY_Globalne(device))
+                        {
+                            // A control on no panel, so its Visible is its own (not its hidden tab page's).
+                            var zero = (Control)typeof(PUEHY_Globalne).GetField("lbZero_CenterZero", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                            Permissions.SetPermissionInfo(0, Permissions.User.Admin);
+                            page.Active = true;
+                            asAdmin = zero.Visible;
+                            Permissions.SetPermissionInfo(0, Permissions.User.Production);
+                            page.Active = true;
+                            asProduction = zero.Visible;
+                            // Etxt is named through the row's own type: Rendatro holds a Pue7.Etxt too.
+                            Type etxt = typeof(PUEHY_DatabaseConfig.DBVisConfig).GetProperty("DatabaseName").PropertyType;
+                            device.Parameters.BazyDanych.visCfg.Add((PUEHY_DatabaseConfig.DBVisConfig)Activator.CreateInstance(
+                                typeof(PUEHY_DatabaseConfig.DBVisConfig), Enum.Parse(etxt, "LMDB"), Enum.Parse(etxt, "ZERO_CENTERZERO"), false));
+                            page.Active = true;
+                            configHidden = zero.Visible;
+                        }
                     }
-                }
-                catch (Exception e) { error = e; }
-                finally { Permissions.SetPermissionInfo(0, Permissions.User.Admin); }
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            try { Assert.True(ui.Join(20000), "timed out"); }
+                    finally { Permissions.SetPermissionInfo(0, Permissions.User.Admin); }
+                });
+            }
             finally { File.Delete(dictionary); }
-            Assert.Null(error);
             Assert.False(asAdmin);
             Assert.True(asProduction);
             Assert.False(configHidden);

@@ -1,8 +1,5 @@
-using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using Display.PUEHY;
 using Xunit;
 
@@ -19,46 +16,30 @@ namespace Display.Tests
         public void UnitsPageShowsLoadedValueAndWritesEditBack()
         {
             string shown = null, stored = null, saved = null;
-            Exception error = null;
-            var ui = new Thread(() =>
+            Ui.RunInForm((form, menu, main) =>
             {
-                try
-                {
-                    using (var form = new Form())
-                    {
-                        var menu = new PanelControl();
-                        var main = new PanelControl();
-                        form.Controls.Add(menu);
-                        form.Controls.Add(main);
-                        var source = new PUEHY_Device(menu, main);
-                        source.Parameters.Units.DefUnit1.Name = "szt";
-                        var device = new PUEHY_Device(menu, main);
-                        device.LoadFromMemory("HY 10", source.SaveToMemory());
+                var source = new PUEHY_Device(menu, main);
+                source.Parameters.Units.DefUnit1.Name = "szt";
+                var device = new PUEHY_Device(menu, main);
+                device.LoadFromMemory("HY 10", source.SaveToMemory());
 
-                        var page = new PUEHY_Jednostki(device) { Dock = DockStyle.Fill };
-                        main.Controls.Add(page);
-                        page.Active = true;
-                        form.CreateControl();
-                        var grid = page.Controls.OfType<DataGridView>().Single();
-                        var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Units.DefUnit1.Name");
-                        shown = (string)row.Cells[1].Value;
+                var page = new PUEHY_Jednostki(device) { Dock = DockStyle.Fill };
+                main.Controls.Add(page);
+                page.Active = true;
+                form.CreateControl();
+                var grid = page.Controls.OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Units.DefUnit1.Name");
+                shown = (string)row.Cells[1].Value;
 
-                        grid.CurrentCell = row.Cells[1];
-                        grid.BeginEdit(true);
-                        grid.EditingControl.Text = "kpl";
-                        grid.EndEdit();
-                        stored = device.Parameters.Units.DefUnit1.Name;
-                        var reopened = new PUEHY_Parameters();
-                        reopened.Deserialize(device.SaveToMemory());
-                        saved = reopened.Units.DefUnit1.Name;
-                    }
-                }
-                catch (Exception e) { error = e; }
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(20000), "timed out");
-            Assert.Null(error);
+                grid.CurrentCell = row.Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "kpl";
+                grid.EndEdit();
+                stored = device.Parameters.Units.DefUnit1.Name;
+                var reopened = new PUEHY_Parameters();
+                reopened.Deserialize(device.SaveToMemory());
+                saved = reopened.Units.DefUnit1.Name;
+            });
             Assert.Equal("szt", shown);
             Assert.Equal("kpl", stored);
             Assert.Equal("kpl", saved);

@@ -23,42 +23,39 @@ namespace Display.Tests
         {
             double maxBestBet = double.NaN;
             bool updated = false;
-            Exception error = null;
             string dictionary = Path.Combine(Path.GetTempPath(), "wysw5-" + Guid.NewGuid().ToString("N") + ".ini");
-            var ui = new Thread(() =>
+            try
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                try
+                Ui.RunSta(() =>
                 {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
-                    var device = new PUEHY_Device(new PanelControl(), new PanelControl());
-                    device.Slownik = new taldaNia.Lang(dictionary);
-                    using (var page = new PUEHY_Wyswietlacz(device))
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    try
                     {
-                        timer.Tick += (s, e) =>
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+                        var device = new PUEHY_Device(new PanelControl(), new PanelControl());
+                        device.Slownik = new taldaNia.Lang(dictionary);
+                        using (var page = new PUEHY_Wyswietlacz(device))
                         {
-                            KBMessageBox box = Application.OpenForms.OfType<KBMessageBox>().FirstOrDefault();
-                            if (box == null) return;
-                            timer.Stop();
-                            box["Tak"].PerformClick();
-                        };
-                        timer.Start();
-                        var button = (KBButtonControl)page.Controls.Find("kbButtonControlUstawDomyslneWEE", true)[0];
-                        // Raises Click as a user's click does; the page is not shown, so PerformClick would not.
-                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button.Button, new object[] { EventArgs.Empty });
-                        var panel = (KolektorPanel)typeof(PUEHY_Wyswietlacz).GetField("panel_EE", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-                        maxBestBet = panel.MaximumBestBet;
-                        updated = panel.DataUpdate;
+                            timer.Tick += (s, e) =>
+                            {
+                                KBMessageBox box = Application.OpenForms.OfType<KBMessageBox>().FirstOrDefault();
+                                if (box == null) return;
+                                timer.Stop();
+                                box["Tak"].PerformClick();
+                            };
+                            timer.Start();
+                            var button = (KBButtonControl)page.Controls.Find("kbButtonControlUstawDomyslneWEE", true)[0];
+                            // Raises Click as a user's click does; the page is not shown, so PerformClick would not.
+                            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button.Button, new object[] { EventArgs.Empty });
+                            var panel = (KolektorPanel)typeof(PUEHY_Wyswietlacz).GetField("panel_EE", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                            maxBestBet = panel.MaximumBestBet;
+                            updated = panel.DataUpdate;
+                        }
                     }
-                }
-                catch (Exception e) { error = e; }
-                finally { timer.Dispose(); }
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            try { Assert.True(ui.Join(20000), "timed out"); }
+                    finally { timer.Dispose(); }
+                });
+            }
             finally { File.Delete(dictionary); }
-            Assert.Null(error);
             Assert.Equal(0.5, maxBestBet);
             Assert.True(updated);
         }
