@@ -36,6 +36,8 @@ namespace Display.Tests
                             Permissions.SetPermissionInfo(0, Permissions.User.Admin);
                             page.Active = true;
                             asAdmin = zero.Visible;
+                            // As the editor sets the level: its Production flag (MainForm's timer derives slot 0 from it).
+                            MainForm.Production = true;
                             Permissions.SetPermissionInfo(0, Permissions.User.Production);
                             page.Active = true;
                             asProduction = zero.Visible;
@@ -47,7 +49,7 @@ namespace Display.Tests
                             configHidden = zero.Visible;
                         }
                     }
-                    finally { Permissions.SetPermissionInfo(0, Permissions.User.Admin); }
+                    finally { MainForm.Production = false; Permissions.SetPermissionInfo(0, Permissions.User.Admin); }
                 });
             }
             finally { File.Delete(dictionary); }
