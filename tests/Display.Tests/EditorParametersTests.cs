@@ -228,9 +228,7 @@ namespace Display.Tests
             {
                 On(main, () => main.OpenFromNetwork(null, true, false));
                 var menu = Field<GALNOTIA_Menu>(MainForm.GalnotiaDevice, "_menu");
-                // The menu's preloader holds its lock while it Invokes; a click then would wait on it (deadlock): let it finish.
-                var pages = Field<System.Collections.IDictionary>(menu, "_initialized");
-                Wait(() => On(main, () => pages.Values.Cast<object>().All(p => p != null) ? pages : null), "preloaded pages");
+                // Clicked at once, while the menu still preloads its pages (it must not deadlock).
                 var page = OpenPage<GALNOTIA_ParametryUzytkownika>(main, Field<NavBarControl>(menu, "GALNOTIA_MenuLeft_navBarControl"), Field<NavBarItem>(menu, "navBarItemUzytkownika"));
                 var grid = Field<DataGridView>(page, "_grid");
                 DataGridViewRow row = On(main, () => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Prog Lo"));

@@ -226,15 +226,14 @@ namespace Display.GALNOTIA
             // walking it.
             foreach (var item in _initialized.Keys.ToList())
                 if (_initialized[item] == null)
-                    lock (_controlMonitor)
-                        if (_initialized[item] == null)
                         {
                             try
                             {
                                 // Pages are controls, so they are created on the UI thread through
-                                // Invoke; the lock is held across the call, so the UI thread must
-                                // never wait on this worker or both would block.
-                                Invoke(new Action(() => _initialized[item] = _menuSetItems[item]()));
+                                // Invoke; the check is repeated there under the lock, since a click
+                                // may have built the page meanwhile (the lock is not held across
+                                // the call, so a click waiting on it cannot block this worker).
+                                Invoke(new Action(() => { lock (_controlMonitor) if (_initialized[item] == null) _initialized[item] = _menuSetItems[item](); }));
                                 // The pause spaces out preloading so the UI thread stays
                                 // responsive between page constructions.
                                 Thread.Sleep(200);
