@@ -240,6 +240,13 @@ namespace Display
 
         #region Window
 
+        /// <summary>Disposes the designer's components with the window (its timers stop with it).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// The connection notices go to the named pipe from PoloczenieClass itself
         /// (PoloczenieLibrary.Pipes.Pipe); the window has nothing more to set up.

@@ -33,6 +33,7 @@ namespace Display.Tests
                 var next = MainForm.OknoMain;
                 Assert.NotSame(w.Main, next);
                 Assert.True(w.Main.IsDisposed);
+                Assert.False(((Timer)EditorWindow.Field(w.Main, "timer1")).Enabled); // the old window's timer stopped with it
                 flag = (Control)EditorWindow.Field(next, "Flag_simpleButton");
                 Assert.Equal("PL", EditorWindow.Get(flag, () => flag.Text));
                 Assert.Equal(LanguageSelected.PL, MainForm.Settings.Jezyk);
