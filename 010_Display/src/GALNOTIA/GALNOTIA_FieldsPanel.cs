@@ -1,8 +1,7 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
+using Display.CommonObjects;
 using Display.GALNOTIA.Controler;
 using MiroVex;
 using taldaNia;
@@ -19,34 +18,26 @@ namespace Display.GALNOTIA
     /// </summary>
     public class GALNOTIA_FieldsPanel : GALNOTIA_BasicPanel
     {
-        private readonly DataGridView _grid = new DataGridView();
+        private readonly ParameterRowsGrid _grid = new ParameterRowsGrid();
         private readonly KBClass _block;
         private readonly PropertyInfo[] _fields;
-        private bool _showing;
 
         protected GALNOTIA_FieldsPanel(GALNOTIA_Device device, KBClass block, params string[] fields)
             : base(device)
         {
             _block = block;
             _fields = fields.Select(name => block.GetType().GetProperty(name)).ToArray();
-            _grid.Dock = DockStyle.Fill;
-            _grid.AllowUserToAddRows = false;
-            _grid.AllowUserToDeleteRows = false;
-            _grid.RowHeadersVisible = false;
-            _grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            _grid.Columns.Add("Name", "");
-            _grid.Columns.Add("Value", "");
-            _grid.Columns[0].ReadOnly = true;
             foreach (PropertyInfo field in _fields)
-                _grid.Rows.Add(field.Name, null);
-            _grid.CellValueChanged += (s, e) => { if (!_showing && e.RowIndex >= 0 && e.ColumnIndex == 1) Store(e.RowIndex); };
+            {
+                PropertyInfo f = field;
+                _grid.AddRow(f.Name, f.PropertyType, () => f.GetValue(_block, null), v => f.SetValue(_block, v, null), false);
+            }
             _block.PropertyChanged += (s, e) => OnBlockChanged(e.PropertyName);
             Controls.Add(_grid);
             SlownikChanged += (s, l) => ShowNames();
             Slownik = device.Slownik;
             device.SlownikChanged += (s, l) => Slownik = l;
             ShowNames();
-            ShowValues();
         }
 
         private void ShowNames()
@@ -55,51 +46,15 @@ namespace Display.GALNOTIA
                 _grid.Rows[i].Cells[0].Value = this.Translate(_fields[i].Name, _fields[i].Name.Replace('_', ' '));
         }
 
-        private void ShowValues()
-        {
-            for (int i = 0; i < _fields.Length; i++)
-                ShowValue(i);
-        }
-
-        private void ShowValue(int row)
-        {
-            _showing = true;
-            try
-            {
-                _grid.Rows[row].Cells[1].Value = Convert.ToString(_fields[row].GetValue(_block, null), CultureInfo.CurrentCulture);
-            }
-            finally
-            {
-                _showing = false;
-            }
-        }
-
         /// <summary>The block may change on another thread (a read from the module): the rows are shown on the page's own.</summary>
         private void OnBlockChanged(string name)
         {
             int row = Array.FindIndex(_fields, f => f.Name == name);
             if (row < 0 || IsDisposed) return;
             if (InvokeRequired && IsHandleCreated)
-                BeginInvoke(new Action(() => ShowValue(row)));
+                BeginInvoke(new Action(() => _grid.ShowValue(row)));
             else
-                ShowValue(row);
-        }
-
-        private void Store(int row)
-        {
-            PropertyInfo field = _fields[row];
-            string text = Convert.ToString(_grid.Rows[row].Cells[1].Value, CultureInfo.CurrentCulture);
-            try
-            {
-                object value = field.PropertyType.IsEnum
-                    ? Enum.Parse(field.PropertyType, text, true)
-                    : Convert.ChangeType(text, field.PropertyType, CultureInfo.CurrentCulture);
-                field.SetValue(_block, value, null);
-            }
-            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentException || ex is InvalidCastException)
-            {
-            }
-            ShowValue(row);
+                _grid.ShowValue(row);
         }
     }
 }

@@ -7,9 +7,10 @@ namespace Display.CommonObjects
 {
     /// <summary>
     /// Rows of name and value shared by the parameter pages built from configuration sections
-    /// (GARLEVIA's ConfigSectionUserControl, the PUE 7.1 / HY 10 PUEHY_SectionsPanel). A row reads
-    /// its value through its getter; a number, enum, bool, string or date value can be edited, the
-    /// edit is written through the row's setter, and text that does not parse puts the stored
+    /// (GARLEVIA's ConfigSectionUserControl, the PUE 7.1 / HY 10 PUEHY_SectionsPanel) and the
+    /// GALNOTIA pages (GALNOTIA_FieldsPanel). A row reads its value through its getter; a number,
+    /// enum, bool, string or date value can be edited, the edit is written through the row's
+    /// setter as soon as the cell's value changes, and text that does not parse puts the stored
     /// value back. Rows of other types are read-only.
     /// </summary>
     public class ParameterRowsGrid : DataGridView
@@ -22,6 +23,7 @@ namespace Display.CommonObjects
         }
 
         private readonly List<Entry> _entries = new List<Entry>();
+        private bool _showing;
 
         public ParameterRowsGrid()
         {
@@ -33,7 +35,7 @@ namespace Display.CommonObjects
             Columns.Add("Name", "");
             Columns.Add("Value", "");
             Columns[0].ReadOnly = true;
-            CellEndEdit += (s, e) => Store(e.RowIndex);
+            CellValueChanged += (s, e) => { if (!_showing && e.RowIndex >= 0 && e.ColumnIndex == 1) Store(e.RowIndex); };
         }
 
         public void Clear()
@@ -44,9 +46,31 @@ namespace Display.CommonObjects
 
         public void AddRow(string name, Type type, Func<object> get, Action<object> set, bool readOnly)
         {
-            int row = Rows.Add(name, Convert.ToString(get(), CultureInfo.CurrentCulture));
-            Rows[row].ReadOnly = readOnly || set == null || !IsSimple(type);
+            _showing = true;
+            try
+            {
+                int row = Rows.Add(name, Convert.ToString(get(), CultureInfo.CurrentCulture));
+                Rows[row].ReadOnly = readOnly || set == null || !IsSimple(type);
+            }
+            finally
+            {
+                _showing = false;
+            }
             _entries.Add(new Entry { Type = type, Get = get, Set = set });
+        }
+
+        /// <summary>Reads the value of a row again through its getter.</summary>
+        public void ShowValue(int row)
+        {
+            _showing = true;
+            try
+            {
+                Rows[row].Cells[1].Value = Convert.ToString(_entries[row].Get(), CultureInfo.CurrentCulture);
+            }
+            finally
+            {
+                _showing = false;
+            }
         }
 
         public static bool IsSimple(Type type)
@@ -57,8 +81,7 @@ namespace Display.CommonObjects
         private void Store(int row)
         {
             Entry entry = _entries[row];
-            DataGridViewCell cell = Rows[row].Cells[1];
-            string text = Convert.ToString(cell.Value, CultureInfo.CurrentCulture);
+            string text = Convert.ToString(Rows[row].Cells[1].Value, CultureInfo.CurrentCulture);
             try
             {
                 object value = entry.Type.IsEnum
@@ -69,7 +92,7 @@ namespace Display.CommonObjects
             catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentException || ex is InvalidCastException)
             {
             }
-            cell.Value = Convert.ToString(entry.Get(), CultureInfo.CurrentCulture);
+            ShowValue(row);
         }
     }
 }
