@@ -524,13 +524,14 @@ namespace Edytor_Parametrów {
 
         public static Boolean Working() {
             String loc = Application.ExecutablePath;
-            Process self = Process.GetCurrentProcess();
+            String runtime = Process.GetCurrentProcess().MainModule.FileName;
             int count = 0;
             // MainModule can throw for processes this user cannot inspect, so those are skipped; a
             // count above one includes the current process.
             foreach (Process p in Process.GetProcesses().ToList<Process>())
                 try {
-                    if (p.MainModule.FileName == loc || p.MainModule.FileName == self.MainModule.FileName && MonoExe(p) == loc)
+                    String file = p.MainModule.FileName;
+                    if (file == loc || file == runtime && MonoExe(p) == loc)
                         count++;
                 } catch { }
             if (count > 1) return true;
