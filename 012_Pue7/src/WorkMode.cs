@@ -770,6 +770,8 @@ namespace Pue7
                     return new WorkModeKTPNet(form);
                 case EMode.EModSQC:
                     return new WorkModeSQC(form);
+                case EMode.EModTabletkarka:
+                    return new WorkModeTabletki(form);
                 case EMode.EModTransakcje:
                     return new WorkModeTransakcje(form);
                 case EMode.EModSamochodowka:
