@@ -35,6 +35,10 @@ namespace Pue7.DataBase
                         }
                     }
                     return true;
+                case ERecordActions.EditName:
+                    // the same rename as the database's own menu item
+                    CreateForMenu().Action(ERecordActions.EditName, 0);
+                    return true;
                 default:
                     return false;
             }

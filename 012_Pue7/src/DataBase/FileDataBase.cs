@@ -83,14 +83,16 @@ namespace Pue7.DataBase
                     case ERecordActions.EditName:
                         {
                             string name = "";
-                            if (FormEdit.EditText(Txt.Get(Etxt.uniwNazwa) + ": " + Txt.Get(this.name), ref name, true, 16, false) == DialogResult.OK)
+                            // the name shown: the alibi name while records are kept a minimum time
+                            Etxt shown = Config.Global.MinimumDaysForDataStorage == 0 ? this.name : alibiName;
+                            if (FormEdit.EditText(Txt.Get(Etxt.uniwNazwa) + ": " + Txt.Get(shown), ref name, true, 16, false) == DialogResult.OK)
                             {
                                 // The new name is stored as a custom translation of this
                                 // database's text key, not in the database file.
-                                CustomTranslations rec = G.dbCustomTranslations.FindRecord(@record => @record.etxt == this.name);
+                                CustomTranslations rec = G.dbCustomTranslations.FindRecord(@record => @record.etxt == shown);
                                 if (rec == null)
                                 {
-                                    rec = new CustomTranslations() { etxt = this.name };
+                                    rec = new CustomTranslations() { etxt = shown };
                                     G.dbCustomTranslations.Add(rec);
                                 }
                                 rec.translation = name;
