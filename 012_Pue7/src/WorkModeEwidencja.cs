@@ -517,6 +517,8 @@ namespace Pue7
                 // The difference pairing reads G.Wazenie.id, so it must run after Add.
                 G.dbWazenia.Add(G.Wazenie);
                 WazenieRoznicowe();
+                if (Config.ExportWeightingToFile.Automat == ENoYes.Yes)
+                    G.Wazenie.ExportToFileAuto();
             }
 
             //oblsluga statystyk i wydruków

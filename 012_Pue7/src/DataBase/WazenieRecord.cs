@@ -488,5 +488,22 @@ namespace Pue7.DataBase
                 Pue7MessageBox.ShowSingle(Etxt.msgError, Etxt.msgBladOperacji, Pue7MessageBox.MessagoBoxImage.Error);
             }
         }
+
+        /// <summary>
+        /// The automatic export (Config.ExportWeightingToFile.Automat): this weighing, as
+        /// ExportToFile writes each one, is added to Weighings.txt on the pendrive.
+        /// </summary>
+        public void ExportToFileAuto()
+        {
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(G.PendrivePath + "Weighings.txt", true, Encoding.UTF8))
+                    sw.WriteLine(WriteToString());
+            }
+            catch (Exception exc)
+            {
+                Pue7Util.AddExceptionToErrorLog(exc);
+            }
+        }
     }
 }
