@@ -2243,6 +2243,7 @@ private void InitializeComponent()
                 this.panelLabels.Controls.Remove(control);
             }
             ExtraControls.Clear();
+            wibrDisplays.Clear();
         }
 
         private void AddExtraControls()
@@ -2254,6 +2255,9 @@ private void InitializeComponent()
             {
                 this.panelLabels.Controls.Add(control);
                 control.BringToFront();
+                // the vibratory dosing channels' state controls, by platform
+                if (control is DozWibrStateControl)
+                    wibrDisplays.Add((DozWibrStateControl)control);
             }
 
 

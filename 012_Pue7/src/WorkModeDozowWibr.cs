@@ -1,5 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 using Pue7.DataBase;
 using Pue7.DozowWibr;
+using Pue7.MultiDeviceCommunication;
 
 namespace Pue7
 {
@@ -22,6 +27,23 @@ namespace Pue7
         }
 
         public override bool InProcess => zsyp.IsWorking();
+
+        /// <summary>
+        /// One state control per platform's dosing channel, on the right of the labels panel;
+        /// the channels update them through FormBase.DozWibrUpdateState/UpdateTextInfo.
+        /// </summary>
+        public override List<Control> GetExtraControls(EventHandler OnClickDelegate)
+        {
+            List<Control> controls = new List<Control>(4);
+            for (int i = 0; i < Math.Min(4, Pue7Device.Instance.WeighingModuleCount); i++)
+            {
+                DozWibrStateControl control = new DozWibrStateControl();
+                control.Location = new Point(320, i * control.Height);
+                control.Click += OnClickDelegate;
+                controls.Add(control);
+            }
+            return controls;
+        }
 
         public override void TowarSelected(TowarRecord asort, int index)
         {
