@@ -96,6 +96,32 @@ namespace Pue7
                     "\r\n";
                 }
 
+                // SQC report pattern
+                if (Config.Printer[i].WzorzecWydrukuRaportuSqc == "\\default" | Config.Printer[i].WzorzecWydrukuRaportuSqc == "")
+                {
+                    Config.Printer[i].WzorzecWydrukuRaportuSqc = "" +
+                    "----------------------------------------------\r\n" +
+                    Txt.Get(Etxt.uniwRaportSQC) + "\r\n" +
+                    "----------------------------------------------\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwNrRaportu) + ":,-25}" + "{374}\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwDataRozpoczecia) + ":,-25}" + "{360}\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwDataZakonczenia) + ":,-25}" + "{361}\r\n" +
+                    "{40:" + Txt.Get(Etxt.paramNumerPartii) + ":,-25}" + "{362}\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwOperator) + ":,-25}" + "{363}\r\n" +
+                    "{40:" + Txt.Get(Etxt.enumTowar) + ":,-25}" + "{364}\r\n" +
+                    "{40:" + Txt.Get(Etxt.paramLicznoscPartii) + ":,-25}" + "{365}\r\n" +
+                    "{40:" + Txt.Get(Etxt.enumSrednia) + ":,-25}" + "{366}{11}\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwOdchylenieStandardowe) + ":,-25}" + "{367}{11}\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwMin) + ":,-25}" + "{368}{11}\r\n" +
+                    "{40:" + Txt.Get(Etxt.uniwMax) + ":,-25}" + "{369}{11}\r\n" +
+                    "{40:" + Txt.Get(Etxt.varLiczbaBleduT2M) + ":,-25}" + "{370}\r\n" +
+                    "{40:" + Txt.Get(Etxt.varLiczbaBleduT1M) + ":,-25}" + "{371}\r\n" +
+                    "{40:" + Txt.Get(Etxt.varLiczbaBleduT1P) + ":,-25}" + "{372}\r\n" +
+                    "{40:" + Txt.Get(Etxt.varLiczbaBleduT2P) + ":,-25}" + "{373}\r\n" +
+                    "----------------------------------------------\r\n" +
+                    "\r\n";
+                }
+
                 // comparator raport pattern
                 if (Config.Komparator.WzorzecWydrukuRaportuKomparatora == "\\default" | Config.Komparator.WzorzecWydrukuRaportuKomparatora == "")
                 {

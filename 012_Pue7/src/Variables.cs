@@ -327,7 +327,24 @@ namespace Pue7
 			// more KTP items would therefore need free numbers elsewhere.
 			Vars[357] = new Var(new Func(MasaDoZadozowania), Etxt.paramMasaDoZadozowania);
 
-			// The last two slots are filled while 358–397 stay empty. Any growth of the array must
+			// The SQC report (Var.7.cs).
+			Vars[360] = new Var(new Func(SqcDataRozpoczecia), Etxt.uniwRaportSQC, Etxt.uniwDataRozpoczecia);
+			Vars[361] = new Var(new Func(SqcDataZakonczenia), Etxt.uniwRaportSQC, Etxt.uniwDataZakonczenia);
+			Vars[362] = new Var(new Func(SqcNrPartii), Etxt.uniwRaportSQC, Etxt.paramNumerPartii);
+			Vars[363] = new Var(new Func(SqcOperator), Etxt.uniwRaportSQC, Etxt.uniwOperator);
+			Vars[364] = new Var(new Func(SqcTowar), Etxt.uniwRaportSQC, Etxt.enumTowar);
+			Vars[365] = new Var(new Func(SqcLicznoscPartii), Etxt.uniwRaportSQC, Etxt.paramLicznoscPartii);
+			Vars[366] = new Var(new Func(SqcSrednia), Etxt.uniwRaportSQC, Etxt.enumSrednia);
+			Vars[367] = new Var(new Func(SqcOdchStand), Etxt.uniwRaportSQC, Etxt.uniwOdchylenieStandardowe);
+			Vars[368] = new Var(new Func(SqcMin), Etxt.uniwRaportSQC, Etxt.uniwMin);
+			Vars[369] = new Var(new Func(SqcMax), Etxt.uniwRaportSQC, Etxt.uniwMax);
+			Vars[370] = new Var(new Func(SqcLiczbaT2M), Etxt.uniwRaportSQC, Etxt.varLiczbaBleduT2M);
+			Vars[371] = new Var(new Func(SqcLiczbaT1M), Etxt.uniwRaportSQC, Etxt.varLiczbaBleduT1M);
+			Vars[372] = new Var(new Func(SqcLiczbaT1P), Etxt.uniwRaportSQC, Etxt.varLiczbaBleduT1P);
+			Vars[373] = new Var(new Func(SqcLiczbaT2P), Etxt.uniwRaportSQC, Etxt.varLiczbaBleduT2P);
+			Vars[374] = new Var(new Func(SqcNrRaportu), Etxt.uniwRaportSQC, Etxt.uniwNrRaportu);
+
+			// The last two slots are filled while 358–359 and 375–397 stay empty. Any growth of the array must
 			// keep 398 and 399 where they are, or selections by those numbers would change.
 			Vars[398] = new Var(new Func(GetWeight), Etxt.modWazenie);
 			Vars[399] = new Var(new Func(ExecuteProcedure), Etxt.varProcedura);
