@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -19,6 +20,11 @@ namespace Pue7.Tests
     ///   key &lt;Keys&gt;                      a keypad key: key down and up posted to the focused window
     ///   items, click &lt;name&gt;             the parameter menu's items (name=value;...), a tap on one
     ///   forms                           the visible forms, by type name
+    ///   mode &lt;EMode&gt;                    the work mode the operator chose (WorkMode.SetMode)
+    ///   open &lt;static path&gt;              the parameter menu opened on that catalog (e.g. a database)
+    ///   press &lt;name&gt;                     a long press on a menu item (its pop-up of actions follows)
+    ///   buttons, tap &lt;text or name&gt;      the topmost form's buttons' texts (a|b|...), a tap on a visible control
+    ///   type &lt;text&gt;                     the characters typed into the topmost form's (focused) text box
     /// End of input ends the process.
     /// </summary>
     static class TerminalHost
@@ -123,6 +129,59 @@ namespace Pue7.Tests
                             }
                         return "!no item " + a[1];
                     });
+                case "mode":
+                    return UI(() =>
+                    {
+                        WorkMode.SetMode((EMode)Enum.Parse(typeof(EMode), a[1]), FormBase.Instance);
+                        return "ok";
+                    });
+                case "open":
+                    return UI(() =>
+                    {
+                        FormParMenu.OpenMenu((ICatalog)Member(a[1], null, false));
+                        return "ok";
+                    });
+                case "press":
+                    return UI(() =>
+                    {
+                        foreach (IRecordItem item in Items())
+                            if (item.labelName == a[1] + (a.Length > 2 ? " " + a[2] : ""))
+                            {
+                                Control c = (Control)item;
+                                Post(c.Handle, 0x201, (IntPtr)1, (IntPtr)((c.Height / 2 << 16) | c.Width / 2));
+                                return "ok";
+                            }
+                        return "!no item " + a[1];
+                    });
+                case "buttons":
+                    return UI(() => string.Join("|", Controls(true).FindAll(c => c is ButtonBase).ConvertAll(c => c.Text).ToArray()));
+                case "tap":
+                    return UI(() =>
+                    {
+                        string name = a[1] + (a.Length > 2 ? " " + a[2] : "");
+                        Control c = Controls(false).Find(x => x.Name == name || x.Text == name);
+                        if (c == null)
+                            return "!no control " + name;
+                        // the window under the finger gets the X input focus, as a window manager gives
+                        // it (and the program acts on soft buttons of the active window only)
+                        Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+                        IntPtr display = (IntPtr)x11.GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                        XSetInputFocus(display, c.FindForm().Handle, 1, IntPtr.Zero);
+                        IntPtr at = (IntPtr)((c.Height / 2 << 16) | c.Width / 2);
+                        Post(c.Handle, 0x201, (IntPtr)1, at);
+                        Post(c.Handle, 0x202, IntPtr.Zero, at);
+                        return "ok";
+                    });
+                case "type":
+                    return UI(() =>
+                    {
+                        Control focus = Controls(true).Find(c => c is TextBoxBase && c.Focused) ?? Controls(true).Find(c => c is TextBoxBase);
+                        if (focus == null)
+                            return "!no text box";
+                        foreach (char ch in a[1])
+                            Post(focus.Handle, 0x102, (IntPtr)ch, (IntPtr)1);
+                        return "ok";
+                    });
                 case "forms":
                     return UI(() =>
                     {
@@ -150,6 +209,31 @@ namespace Pue7.Tests
                     if (c is IRecordItem && c.Visible) found.Add((IRecordItem)c);
                     todo.Push(c);
                 }
+            return found;
+        }
+
+        [DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+        /// <summary>The visible controls of the visible forms, topmost form first (only it, if asked).</summary>
+        static List<Control> Controls(bool topOnly)
+        {
+            var found = new List<Control>();
+            var forms = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                if (f.Visible) forms.Insert(0, f);
+            foreach (Form f in topOnly ? forms.GetRange(0, Math.Min(1, forms.Count)) : forms)
+            {
+                Stack<Control> todo = new Stack<Control>();
+                todo.Push(f);
+                while (todo.Count > 0)
+                    foreach (Control c in todo.Pop().Controls)
+                        if (c.Visible)
+                        {
+                            found.Add(c);
+                            todo.Push(c);
+                        }
+            }
             return found;
         }
 

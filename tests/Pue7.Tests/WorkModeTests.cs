@@ -1,0 +1,214 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Text;
+using Pue7.DataBase;
+using Xunit;
+
+namespace Pue7.Tests
+{
+    /// <summary>
+    /// The work modes as the operator runs them on the module stand-in, in the mode the operator
+    /// chose or the program type sets.
+    /// </summary>
+    public class WorkModeTests
+    {
+        static int Weighings(Terminal t)
+        {
+            return int.Parse(t.Ask("get Pue7.G.dbWazenia.Count"));
+        }
+
+        /// <summary>A weighing by the print key at the shown load; waits until it is stored.</summary>
+        static void Weigh(Terminal t, string load, string shown)
+        {
+            int before = Weighings(t);
+            t.Load(load);
+            Assert.True(Terminal.WaitFor(() => t.Ask("mass") == shown), "shown: " + t.Ask("mass"));
+            t.Ask("key Enter");
+            Assert.True(Terminal.WaitFor(() => Weighings(t) == before + 1), "weighings: " + Weighings(t));
+        }
+
+        [Fact]
+        public void The_tablet_mode_starts_when_chosen()
+        {
+            using (Terminal t = new Terminal("mass 0 stable"))
+            {
+                t.Ask("mode EModTabletkarka");
+                Assert.Equal("Pue7.WorkModeTabletki", t.Ask("get Pue7.G.Mod"));
+            }
+        }
+
+        [Fact]
+        public void A_database_row_renames_its_database()
+        {
+            using (Terminal t = new Terminal("mass 0.7 stable"))
+            {
+                Weigh(t, "mass 0.7 stable", "0.700|kg|stable");
+                t.Ask("open Pue7.G.dbWazenia");
+                string[] rows = t.Ask("items").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                t.Ask("press " + rows[rows.Length - 1].Split('=')[0]);
+                // the row's pop-up: Open, Print, EditName (the last)
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormPopup")), t.Ask("forms"));
+                string[] actions = t.Ask("buttons").Split('|');
+                Assert.Equal(3, actions.Length);
+                t.Ask("tap " + actions[2]);
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                t.Ask("type 2024");
+                t.Ask("key Return");
+                Assert.True(Terminal.WaitFor(() => !t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                // the database, opened again, under its new name
+                t.Ask("key Escape");
+                t.Ask("open Pue7.G.dbWazenia");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == "2024"),
+                    t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text"));
+            }
+        }
+
+        [Fact]
+        public void With_automatic_export_each_weighing_goes_to_the_pendrive_file()
+        {
+            // the pendrive (\Hard Disk2\ under MONO_IOMAP=all)
+            Directory.CreateDirectory("/Hard Disk2");
+            string file = "/Hard Disk2/Weighings.txt";
+            File.Delete(file);
+            try
+            {
+                using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.ExportWeightingToFile.Automat Yes"))
+                {
+                    Weigh(t, "mass 1.25 stable", "1.250|kg|stable");
+                    Weigh(t, "mass 2.5 stable", "2.500|kg|stable");
+                    string[] lines = File.ReadAllLines(file);
+                    Assert.Equal(2, lines.Length);
+                    Assert.Contains("1.250", lines[0]);
+                    Assert.Contains("2.500", lines[1]);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Vibratory_dosing_shows_a_state_control_per_platform()
+        {
+            using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
+            {
+                Assert.Equal("Pue7.WorkModeDozowWibr", t.Ask("get Pue7.G.Mod"));
+                Assert.Equal("1", t.Ask("get Pue7.FormBase.Instance.wibrDisplays.Count"));
+                Assert.Equal("True", t.Ask("get Pue7.FormBase.Instance.wibrDisplays[0].Visible"));
+            }
+        }
+
+        [Fact]
+        public void Deviations_show_the_load_against_a_reference_taken_or_entered()
+        {
+            using (Terminal t = new Terminal("mass 0.5 stable"))
+            {
+                t.Ask("mode EModOdchylki");
+                // screen button 4: the reference taken from the load, after the operator's OK
+                t.Ask("tap extButton4");
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("Pue7MessageBox")), t.Ask("forms"));
+                t.Ask("tap buttonOK");
+                Assert.True(Terminal.WaitFor(() => t.Ask("mass") == "100.0|%|stable"), t.Ask("mass"));
+                Assert.Equal("0.5", t.Ask("get Pue7.ZENDELIO.Odchylki.MasaWzorca"));
+                Weigh(t, "mass 0.52 stable", "104.0|%|stable");
+                Assert.Equal("104", t.Ask("get Pue7.G.Wazenie.Mass.NetAct.Value"));
+
+                // screen button 3: the reference entered
+                t.Ask("tap extButton3");
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                t.Ask("type 0.25");
+                t.Ask("key Return");
+                Assert.True(Terminal.WaitFor(() => t.Ask("mass") == "208.0|%|stable"), t.Ask("mass"));
+            }
+        }
+
+        [Fact]
+        public void An_sqc_series_stores_and_prints_its_report()
+        {
+            TcpListener printer = new TcpListener(IPAddress.Loopback, 0);
+            printer.Start();
+            try
+            {
+                using (Terminal t = new Terminal("mass 0 stable",
+                    "Pue7.Config.Printer[0].Port Tcp",
+                    "Pue7.Config.Printer[0].AddressIP " + BitConverter.ToUInt32(IPAddress.Loopback.GetAddressBytes(), 0),
+                    "Pue7.Config.Printer[0].PortIP " + ((IPEndPoint)printer.LocalEndpoint).Port,
+                    "Pue7.Config.ProfilSqc.LicznoscPartii 3",
+                    "Pue7.Config.ProfilSqc.PytajONrPartii Yes"))
+                {
+                    t.Ask("mode EModSQC");
+                    t.Ask("call Pue7.Parameters.checkfordefaultpatterns");
+                    int reports = int.Parse(t.Ask("get Pue7.G.dbRaportySqc.Count"));
+                    // screen button 3: start, with the batch number
+                    t.Ask("tap extButton3");
+                    Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                    t.Ask("type 4242");
+                    t.Ask("key Return");
+                    Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.InProcess") == "True"));
+                    Weigh(t, "mass 1 stable", "1.000|kg|stable");
+                    Weigh(t, "mass 1.2 stable", "1.200|kg|stable");
+                    Assert.Equal("True", t.Ask("get Pue7.G.Mod.InProcess"));
+                    Weigh(t, "mass 1.4 stable", "1.400|kg|stable");
+                    Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.InProcess") == "False"));
+                    Assert.Equal(reports + 1, int.Parse(t.Ask("get Pue7.G.dbRaportySqc.Count")));
+
+                    // the printouts: the three weighings, then the report
+                    string report = null;
+                    for (int i = 0; i < 4 && report == null; i++)
+                    {
+                        string printout = Printed(printer);
+                        if (printout.Contains("4242"))
+                            report = printout;
+                    }
+                    Assert.NotNull(report);
+                    Assert.Contains("1.2", report);
+                    Assert.Contains("1.4", report);
+
+                    // the stored report, in its fixed-size slot (the last of the file)
+                    byte[] file = File.ReadAllBytes("/Hard Disk/RaportSQC.fdb");
+                    int size = Marshal.SizeOf(typeof(RaportSQC));
+                    GCHandle h = GCHandle.Alloc(file, GCHandleType.Pinned);
+                    RaportSQC r;
+                    try
+                    {
+                        r = (RaportSQC)Marshal.PtrToStructure(h.AddrOfPinnedObject() + file.Length - size, typeof(RaportSQC));
+                    }
+                    finally
+                    {
+                        h.Free();
+                    }
+                    Assert.Equal("4242", r.nrPartii.ToString());
+                    Assert.Equal(3, r.licznoscPartii);
+                    Assert.Equal(1.2, r.srednia, 6);
+                    Assert.Equal(0.2, r.odchStand, 6);
+                    Assert.Equal(1.0, r.min, 6);
+                    Assert.Equal(1.4, r.max, 6);
+                }
+            }
+            finally
+            {
+                printer.Stop();
+            }
+        }
+
+        /// <summary>One printout on the network printer (the terminal closes the link after it).</summary>
+        static string Printed(TcpListener printer)
+        {
+            Assert.True(Terminal.WaitFor(() => printer.Pending(), 5000), "no printout");
+            using (TcpClient c = printer.AcceptTcpClient())
+            {
+                c.ReceiveTimeout = 5000;
+                StringBuilder sb = new StringBuilder();
+                byte[] buf = new byte[1024];
+                int n;
+                while ((n = c.GetStream().Read(buf, 0, buf.Length)) > 0)
+                    sb.Append(Encoding.UTF8.GetString(buf, 0, n));
+                return sb.ToString();
+            }
+        }
+    }
+}
