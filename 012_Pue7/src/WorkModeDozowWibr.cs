@@ -29,8 +29,8 @@ namespace Pue7
         public override bool InProcess => zsyp.IsWorking();
 
         /// <summary>
-        /// One state control per platform's dosing channel, on the right of the labels panel;
-        /// the channels update them through FormBase.DozWibrUpdateState/UpdateTextInfo.
+        /// One state control per platform's dosing channel, on the right of the labels panel below
+        /// its top marks; the channels update them through FormBase.DozWibrUpdateState/UpdateTextInfo.
         /// </summary>
         public override List<Control> GetExtraControls(EventHandler OnClickDelegate)
         {
@@ -38,7 +38,7 @@ namespace Pue7
             for (int i = 0; i < Math.Min(4, Pue7Device.Instance.WeighingModuleCount); i++)
             {
                 DozWibrStateControl control = new DozWibrStateControl();
-                control.Location = new Point(320, i * control.Height);
+                control.Location = new Point(320, 12 + i * control.Height);
                 control.Click += OnClickDelegate;
                 controls.Add(control);
             }

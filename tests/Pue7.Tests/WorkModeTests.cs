@@ -57,10 +57,6 @@ namespace Pue7.Tests
                 Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
                 t.Ask("type 2024");
                 t.Ask("key Return");
-                Assert.True(Terminal.WaitFor(() => !t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
-                // the database, opened again, under its new name
-                t.Ask("key Escape");
-                t.Ask("open Pue7.G.dbWazenia");
                 Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == "2024"),
                     t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text"));
             }

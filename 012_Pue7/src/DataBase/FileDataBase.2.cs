@@ -36,8 +36,9 @@ namespace Pue7.DataBase
                     }
                     return true;
                 case ERecordActions.EditName:
-                    // the same rename as the database's own menu item
+                    // the same rename as the database's own menu item; the open list shows it
                     CreateForMenu().Action(ERecordActions.EditName, 0);
+                    FormParMenu.Instance.UpdateUI();
                     return true;
                 default:
                     return false;
