@@ -34,6 +34,23 @@ namespace Pue7.Tests
                 "Pue7.Config.Pc.WzorzecWydrukuWazenia PC {0}");
         }
 
+        /// <summary>What one printout on the network printer carries (null if none comes).</summary>
+        public static string Printed(TcpListener printer, int timeout)
+        {
+            if (!Terminal.WaitFor(() => printer.Pending(), timeout))
+                return null;
+            using (TcpClient c = printer.AcceptTcpClient())
+            {
+                c.ReceiveTimeout = 5000;
+                StringBuilder sb = new StringBuilder();
+                byte[] buf = new byte[1024];
+                int n;
+                while ((n = c.GetStream().Read(buf, 0, buf.Length)) > 0)
+                    sb.Append(Encoding.ASCII.GetString(buf, 0, n));
+                return sb.ToString();
+            }
+        }
+
         public void Dispose()
         {
             Terminal.Dispose();
@@ -60,21 +77,9 @@ namespace Pue7.Tests
             Assert.True(Terminal.WaitFor(() => t.Ask("mass") == shown), "shown: " + t.Ask("mass"));
         }
 
-        /// <summary>What one printout on the network printer carries (null if none comes).</summary>
         string PrintedOnce(int timeout)
         {
-            if (!Terminal.WaitFor(() => fixture.Printer.Pending(), timeout))
-                return null;
-            using (TcpClient c = fixture.Printer.AcceptTcpClient())
-            {
-                c.ReceiveTimeout = 5000;
-                StringBuilder sb = new StringBuilder();
-                byte[] buf = new byte[1024];
-                int n;
-                while ((n = c.GetStream().Read(buf, 0, buf.Length)) > 0)
-                    sb.Append(Encoding.ASCII.GetString(buf, 0, n));
-                return sb.ToString();
-            }
+            return TerminalFixture.Printed(fixture.Printer, timeout);
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Text;
 using Pue7.DataBase;
 using Xunit;
 
@@ -156,8 +155,8 @@ namespace Pue7.Tests
                     string report = null;
                     for (int i = 0; i < 4 && report == null; i++)
                     {
-                        string printout = Printed(printer);
-                        if (printout.Contains("4242"))
+                        string printout = TerminalFixture.Printed(printer, 5000);
+                        if (printout != null && printout.Contains("4242"))
                             report = printout;
                     }
                     Assert.NotNull(report);
@@ -165,7 +164,12 @@ namespace Pue7.Tests
                     Assert.Contains("1.4", report);
 
                     // the stored report, in its fixed-size slot (the last of the file)
-                    byte[] file = File.ReadAllBytes("/Hard Disk/RaportSQC.fdb");
+                    byte[] file;
+                    using (FileStream fs = new FileStream("/Hard Disk/RaportSQC.fdb", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        file = new byte[fs.Length];
+                        fs.Read(file, 0, file.Length);
+                    }
                     int size = Marshal.SizeOf(typeof(RaportSQC));
                     GCHandle h = GCHandle.Alloc(file, GCHandleType.Pinned);
                     RaportSQC r;
@@ -188,22 +192,6 @@ namespace Pue7.Tests
             finally
             {
                 printer.Stop();
-            }
-        }
-
-        /// <summary>One printout on the network printer (the terminal closes the link after it).</summary>
-        static string Printed(TcpListener printer)
-        {
-            Assert.True(Terminal.WaitFor(() => printer.Pending(), 5000), "no printout");
-            using (TcpClient c = printer.AcceptTcpClient())
-            {
-                c.ReceiveTimeout = 5000;
-                StringBuilder sb = new StringBuilder();
-                byte[] buf = new byte[1024];
-                int n;
-                while ((n = c.GetStream().Read(buf, 0, buf.Length)) > 0)
-                    sb.Append(Encoding.UTF8.GetString(buf, 0, n));
-                return sb.ToString();
             }
         }
     }
