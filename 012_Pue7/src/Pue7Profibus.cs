@@ -81,7 +81,15 @@ namespace Pue7
         /// </summary>
         static void MassDisplay_NewMeasOnActiveDisplay(MultiDeviceCommunication.IWeighingModule sender, MultiDeviceCommunication.Meas meas)
         {
+            ProfibusOutData outData = OutData();
+            profibusThreaded.Write(ref outData);
+        }
 
+        /// <summary>
+        /// The terminal's block as it stands now; the Modbus slave reads the same data.
+        /// </summary>
+        internal static ProfibusOutData OutData()
+        {
             ProfibusOutData outData = new ProfibusOutData();
 
             outData.mass1 = (float)Pue7Device.measDevices[0].GetMeas().Mass.NetAct.Value;
@@ -185,7 +193,7 @@ namespace Pue7
             }
             catch { outData.Receptura = -1; }
 
-            profibusThreaded.Write(ref outData);
+            return outData;
         }
 
         /// <summary>
@@ -263,7 +271,7 @@ namespace Pue7
         /// Runs on the UI thread through Invoke; exceptions are swallowed so a failing action
         /// cannot stop the bus thread waiting in Invoke.
         /// </summary>
-        static void profibusThreaded_InDataChanged_CommandBasic(object sender, ProfibusEventArgs e)
+        internal static void profibusThreaded_InDataChanged_CommandBasic(object sender, ProfibusEventArgs e)
         {
             try
             {
@@ -285,7 +293,7 @@ namespace Pue7
         /// Platform numbers from the controller are 1-based; 0 or a number past the last platform
         /// makes the index fail and the command is dropped silently by the catch.
         /// </summary>
-        static void profibusThreaded_InDataChanged_CommandParam(object sender, ProfibusEventArgs e)
+        internal static void profibusThreaded_InDataChanged_CommandParam(object sender, ProfibusEventArgs e)
         {
             Pue7Device pd = Pue7Device.Instance;
             try

@@ -10,6 +10,7 @@
  * The load on each platform comes from lines on standard input or in a watched file (-i):
  *   mass <value> [stable|unstable] [platform]    value in the calibration unit (kg by default)
  *   inputs <n>                                   state of the digital inputs
+ *   name <text>                                  the module's name (PUE7; HY on an HY terminal)
  * Zero (4 idx 1) and tare (4 idx 3, set tare 4 idx 5) change the module's state, so the mass
  * in the measurement poll (8 2) follows; unstable loads wait up to 3 s for stability.
  * The parameter block, the FRAM and the linearity tables are kept in a file (-f) when given.
@@ -68,6 +69,7 @@ static struct nv nv;
 static unsigned char params[PARAMS_SIZE]; /* working copy (3 2 / 3 3) */
 static struct platform plat[PLATFORMS];
 static int inputs, outputs, unlocked;
+static char name[16] = "PUE7";
 static double pulse_end;
 static const char *fram_file;
 static volatile sig_atomic_t stop;
@@ -183,6 +185,8 @@ static void apply_line(char *line)
         settle(idx);
     } else if (!strcmp(word, "inputs") && sscanf(line, "%*s %i", &n) == 1)
         inputs = n;
+    else if (!strcmp(word, "name") && sscanf(line, "%*s %15s", name) == 1)
+        ;
     else
         fprintf(stderr, "weighing-module: unknown input line: %s\n", line);
 }
@@ -371,7 +375,7 @@ static void handle(int fd, char **f, int n)
     r_field("%s", n > 1 ? f[1] : "");
     switch (g * 100 + s) {
     case 0: /* name */
-        r_field("PUE7");
+        r_field("%s", name);
         r_send(fd, 0);
         return;
     case 1: /* version: no 'M' or 'W', so the terminal runs its standard software */
@@ -458,7 +462,7 @@ static void handle(int fd, char **f, int n)
         r_field("%d", outputs);
         r_send(fd, 0);
         return;
-    case 701: /* outputs: mask, state */
+    case 701: /* outputs: mask, state; with a fifth field the analog module's level 0..1 (logged) */
         if (n < 4) break;
         outputs = (outputs & ~atoi(f[2])) | (atoi(f[3]) & atoi(f[2]));
         r_send(fd, 0);
