@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Pue7;
 using Xunit;
 
@@ -66,6 +67,89 @@ namespace Pue7.Tests
                 string shown = null;
                 Assert.True(Terminal.WaitFor(() => (shown = Platform1(s)) == "0.000 1.200 2 11"), shown);
             }
+        }
+        /// <summary>A serial line: hands out the bytes it is given, keeps what is written.</summary>
+        class Line : BasePort
+        {
+            byte[] data = new byte[0];
+            int pos;
+            public readonly List<byte> Written = new List<byte>();
+
+            public void Feed(params byte[] bytes)
+            {
+                data = bytes;
+                pos = 0;
+                BaseDevice.Modbus.DataReceived(this);
+            }
+
+            public override int Available { get { return data.Length - pos; } }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                count = Math.Min(count, Available);
+                Array.Copy(data, pos, buffer, offset, count);
+                pos += count;
+                return count;
+            }
+
+            public override void Write(byte[] buffer, int offset, int count)
+            {
+                Written.AddRange(buffer.Skip(offset).Take(count));
+            }
+
+            public byte[] Take()
+            {
+                byte[] b = Written.ToArray();
+                Written.Clear();
+                return b;
+            }
+        }
+
+        /// <summary>An RTU frame: the bytes and their CRC-16, low byte first.</summary>
+        static byte[] Rtu(params byte[] b)
+        {
+            int crc = 0xFFFF;
+            foreach (byte x in b)
+            {
+                crc ^= x;
+                for (int i = 0; i < 8; i++)
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
+            }
+            return b.Concat(new[] { (byte)crc, (byte)(crc >> 8) }).ToArray();
+        }
+
+        [Fact]
+        public void Rtu_frames_are_answered_when_addressed_intact_and_whole_and_bad_requests_get_exceptions()
+        {
+            Config.Modbus.Address = 5;
+            Line line = new Line();
+            // another slave's request, a damaged one, a broadcast write of LO (holding 5..6 = 1.0f): no reply
+            line.Feed(Rtu(6, 3, 0, 0, 0, 1));
+            byte[] damaged = Rtu(5, 3, 0, 0, 0, 1);
+            damaged[7] ^= 1;
+            line.Feed(damaged);
+            line.Feed(Rtu(0, 16, 0, 5, 0, 2, 4, 0x3F, 0x80, 0, 0));
+            Assert.Empty(line.Written);
+
+            // a request in two pieces is answered once whole; a piece after a pause starts a new frame
+            byte[] read = Rtu(5, 3, 0, 5, 0, 2);
+            line.Feed(read.Take(3).ToArray());
+            line.Feed(read.Skip(3).ToArray());
+            Assert.Equal(Rtu(5, 3, 4, 0x3F, 0x80, 0, 0), line.Take());
+            line.Feed(read.Take(3).ToArray());
+            Thread.Sleep(300);
+            line.Feed(read.Skip(3).ToArray());
+            Assert.Empty(line.Written);
+
+            // 24 holding registers; an unknown function, no quantity, past the end
+            line.Feed(Rtu(5, 6, 0, 23, 0, 7));
+            Assert.Equal(Rtu(5, 6, 0, 23, 0, 7), line.Take());
+            line.Feed(Rtu(5, 1, 0, 0, 0, 1));
+            Assert.Equal(Rtu(5, 0x81, 1), line.Take());
+            line.Feed(Rtu(5, 3, 0, 0, 0, 0));
+            Assert.Equal(Rtu(5, 0x83, 3), line.Take());
+            line.Feed(Rtu(5, 16, 0, 23, 0, 2, 4, 0, 0, 0, 0));
+            Assert.Equal(Rtu(5, 0x90, 2), line.Take());
         }
     }
 }
