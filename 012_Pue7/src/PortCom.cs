@@ -61,11 +61,46 @@ namespace Pue7
                         port.Open();
                     }
                 }
+                RaiseDataReceivedUnderMono();
             }
             catch (Exception ex)
             {
                 
             }
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived; there a thread raises it, as the framework
+        /// does, each time more bytes are waiting, until the port closes.
+        /// </summary>
+        private void RaiseDataReceivedUnderMono()
+        {
+            if (port == null || !port.IsOpen || Type.GetType("Mono.Runtime") == null)
+                return;
+            System.Threading.Thread poll = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    int waiting = 0;
+                    while (port.IsOpen)
+                    {
+                        int count = port.BytesToRead;
+                        if (count > waiting)
+                        {
+                            DataReceived();
+                            count = port.BytesToRead;
+                        }
+                        waiting = count;
+                        System.Threading.Thread.Sleep(10);
+                    }
+                }
+                catch (Exception)
+                {
+                    // the port was closed
+                }
+            });
+            poll.IsBackground = true;
+            poll.Start();
         }
         #endregion
         

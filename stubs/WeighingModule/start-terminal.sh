@@ -7,7 +7,7 @@
 #   012_Pue7/bin/Debug/net48/Pue7.exe
 # The terminal's working folder is the exe's folder; COM2 there links to the module's pty.
 # Set the load: echo "mass 1.234 stable" > "$MODULE_INPUT" (default: WeighingModule.in in the
-# working folder; "mass <value> [stable|unstable] [platform]", "inputs <n>").
+# working folder; "mass <value> [stable|unstable] [platform]", "inputs <n>", "name HY" for an HY module).
 # The module keeps its parameters and FRAM in WeighingModule.fram in the working folder.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
