@@ -71,15 +71,8 @@ namespace Pue7
             if (!tcp && Environment.TickCount - lastTick > FRAME_GAP)
                 count = 0;
             lastTick = Environment.TickCount;
-            while (port.Available > 0)
+            while (ReadMore(port, buf, ref count))
             {
-                // A frame that fills the buffer without an end is dropped.
-                if (count == buf.Length)
-                    count = 0;
-                int n = port.Read(buf, count, Math.Min(buf.Length - count, port.Available));
-                if (n <= 0)
-                    break;
-                count += n;
                 int used;
                 while (count > 0 && (used = tcp ? TcpFrame(port) : RtuFrame(port)) > 0)
                 {
@@ -227,7 +220,7 @@ namespace Pue7
         }
 
         /// <summary>CRC-16 of Modbus RTU (polynomial 0xA001 reflected, start 0xFFFF).</summary>
-        internal static int Crc(byte[] data, int offset, int length)
+        private static int Crc(byte[] data, int offset, int length)
         {
             int crc = 0xFFFF;
             for (int i = offset; i < offset + length; i++)

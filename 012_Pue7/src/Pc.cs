@@ -148,17 +148,8 @@ namespace Pue7
 
         private void Received(BasePort port)
         {
-            while (port.Available > 0)
-            {
-                // A frame that fills the buffer without an end is dropped.
-                if (count == buf.Length)
-                    count = 0;
-                int n = port.Read(buf, count, Math.Min(buf.Length - count, port.Available));
-                if (n <= 0)
-                    break;
-                count += n;
+            while (ReadMore(port, buf, ref count))
                 ProcessFrames();
-            }
         }
 
         private void ProcessFrames()

@@ -406,6 +406,23 @@ namespace Pue7
             deviceConflict = false;
         }
 
+        /// <summary>
+        /// Reads what the port holds into buf after the count bytes kept there; a buffer filled
+        /// without an end is dropped. False when nothing came.
+        /// </summary>
+        protected static bool ReadMore(BasePort port, byte[] buf, ref int count)
+        {
+            if (port.Available <= 0)
+                return false;
+            if (count == buf.Length)
+                count = 0;
+            int n = port.Read(buf, count, Math.Min(buf.Length - count, port.Available));
+            if (n <= 0)
+                return false;
+            count += n;
+            return true;
+        }
+
         private static void CheckDevice(BaseDevice recv, BaseDevice send, Enum en)
         {
             int i = -1;

@@ -12,14 +12,19 @@ namespace Pue7.Tests
     public class BarCodeReaderTests
     {
         /// <summary>A port that hands out the bytes it was given.</summary>
-        class FeedPort : BasePort
+        internal class FeedPort : BasePort
         {
             byte[] data = new byte[0];
             int pos;
 
             public void Feed(string text)
             {
-                data = Encoding.ASCII.GetBytes(text);
+                Feed(Encoding.ASCII.GetBytes(text));
+            }
+
+            public void Feed(byte[] bytes)
+            {
+                data = bytes;
                 pos = 0;
             }
 

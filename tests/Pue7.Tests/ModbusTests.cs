@@ -68,28 +68,16 @@ namespace Pue7.Tests
                 Assert.True(Terminal.WaitFor(() => (shown = Platform1(s)) == "0.000 1.200 2 11"), shown);
             }
         }
-        /// <summary>A serial line: hands out the bytes it is given, keeps what is written.</summary>
-        class Line : BasePort
+
+        /// <summary>A serial line: hands the Modbus slave the bytes it is given, keeps what is written.</summary>
+        class Line : BarCodeReaderTests.FeedPort
         {
-            byte[] data = new byte[0];
-            int pos;
             public readonly List<byte> Written = new List<byte>();
 
-            public void Feed(params byte[] bytes)
+            public void Send(params byte[] bytes)
             {
-                data = bytes;
-                pos = 0;
+                Feed(bytes);
                 BaseDevice.Modbus.DataReceived(this);
-            }
-
-            public override int Available { get { return data.Length - pos; } }
-
-            public override int Read(byte[] buffer, int offset, int count)
-            {
-                count = Math.Min(count, Available);
-                Array.Copy(data, pos, buffer, offset, count);
-                pos += count;
-                return count;
             }
 
             public override void Write(byte[] buffer, int offset, int count)
@@ -124,31 +112,31 @@ namespace Pue7.Tests
             Config.Modbus.Address = 5;
             Line line = new Line();
             // another slave's request, a damaged one, a broadcast write of LO (holding 5..6 = 1.0f): no reply
-            line.Feed(Rtu(6, 3, 0, 0, 0, 1));
+            line.Send(Rtu(6, 3, 0, 0, 0, 1));
             byte[] damaged = Rtu(5, 3, 0, 0, 0, 1);
             damaged[7] ^= 1;
-            line.Feed(damaged);
-            line.Feed(Rtu(0, 16, 0, 5, 0, 2, 4, 0x3F, 0x80, 0, 0));
+            line.Send(damaged);
+            line.Send(Rtu(0, 16, 0, 5, 0, 2, 4, 0x3F, 0x80, 0, 0));
             Assert.Empty(line.Written);
 
             // a request in two pieces is answered once whole; a piece after a pause starts a new frame
             byte[] read = Rtu(5, 3, 0, 5, 0, 2);
-            line.Feed(read.Take(3).ToArray());
-            line.Feed(read.Skip(3).ToArray());
+            line.Send(read.Take(3).ToArray());
+            line.Send(read.Skip(3).ToArray());
             Assert.Equal(Rtu(5, 3, 4, 0x3F, 0x80, 0, 0), line.Take());
-            line.Feed(read.Take(3).ToArray());
+            line.Send(read.Take(3).ToArray());
             Thread.Sleep(300);
-            line.Feed(read.Skip(3).ToArray());
+            line.Send(read.Skip(3).ToArray());
             Assert.Empty(line.Written);
 
             // 24 holding registers; an unknown function, no quantity, past the end
-            line.Feed(Rtu(5, 6, 0, 23, 0, 7));
+            line.Send(Rtu(5, 6, 0, 23, 0, 7));
             Assert.Equal(Rtu(5, 6, 0, 23, 0, 7), line.Take());
-            line.Feed(Rtu(5, 1, 0, 0, 0, 1));
+            line.Send(Rtu(5, 1, 0, 0, 0, 1));
             Assert.Equal(Rtu(5, 0x81, 1), line.Take());
-            line.Feed(Rtu(5, 3, 0, 0, 0, 0));
+            line.Send(Rtu(5, 3, 0, 0, 0, 0));
             Assert.Equal(Rtu(5, 0x83, 3), line.Take());
-            line.Feed(Rtu(5, 16, 0, 23, 0, 2, 4, 0, 0, 0, 0));
+            line.Send(Rtu(5, 16, 0, 23, 0, 2, 4, 0, 0, 0, 0));
             Assert.Equal(Rtu(5, 0x90, 2), line.Take());
         }
     }
