@@ -28,8 +28,14 @@ namespace Pue7
             MassDisplay.NewMeasOnActiveDisplay += new NewMeas(MassDisplay_NewMeasOnActiveDisplay);
         }
 
+        /// <summary>
+        /// While the service screen is open its buttons set the level, as they set the outputs
+        /// (WorkMode.WriteOutputs).
+        /// </summary>
         static void MassDisplay_NewMeasOnActiveDisplay(IWeighingModule sender, Meas meas)
         {
+            if (FormSerwis.SerwisMode)
+                return;
             IWeighingModule platform = Config.ANModule.Platform == EANModulePlatform.PlatrofmaAktualna
                 ? MassDisplay.ActivePlatformGlobal : Pue7Device.measDevices[(int)Config.ANModule.Platform];
             Gross mass = platform.GetMeas().Mass;
