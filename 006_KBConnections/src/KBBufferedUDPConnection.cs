@@ -74,9 +74,9 @@ namespace KBConnections
                 if (!Int32.TryParse(m.Groups["sendport"].Value, out _sendingPort))
                     _sendingPort = ListeningPort;
 
-                // The client is bound to the host and ListeningPort, while Send addresses
-                // _hostname and _sendingPort explicitly.
-                Client = new UdpClient(_hostname, ListeningPort);
+                // The client listens on ListeningPort, while Send addresses _hostname and
+                // _sendingPort explicitly.
+                Client = new UdpClient(ListeningPort);
                 // The UDP path feeds each received datagram into this MemoryStream, so the shared
                 // EndRead framing logic can read it like a stream.
                 Connection = MemoryBuffer;

@@ -130,6 +130,24 @@ public class KBConnectionsTests
     }
 
     [Fact]
+    public void UdpConnectionsWithCrossedPortsExchangeADatagram()
+    {
+        int one = FreeUdpPort(), two = FreeUdpPort();
+        using (var a = new KBBufferedUDPConnection())
+        using (var b = new KBBufferedUDPConnection { VerifyFunction = StxEtx })
+        {
+            string got = null;
+            var done = new ManualResetEvent(false);
+            b.Received += (c, m) => { got = Encoding.ASCII.GetString(m); done.Set(); };
+            Assert.True(a.Connect("127.0.0.1:" + one + ":" + two));
+            Assert.True(b.Connect("127.0.0.1:" + two + ":" + one));
+            Assert.True(a.Send(Encoding.ASCII.GetBytes("\u0002HI\u0003")));
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal("\u0002HI\u0003", got);
+        }
+    }
+
+    [Fact]
     public void SerialConnectFailsOnABadStringOrAMissingPort()
     {
         using (var con = new KBBufferedSerialConnection())
