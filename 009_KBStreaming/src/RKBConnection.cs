@@ -339,11 +339,12 @@ namespace KBStreaming
 
             IKBBufferedConnection con = null;
 
-            // The type is picked by the first parser that matches, TCP before UDP before serial;
-            // with no match con stays null and the call returns false.
+            // The type is picked by the first parser that matches, TCP before UDP before serial,
+            // but a string with a sending port (host:listen:send) is UDP; with no match con stays
+            // null and the call returns false.
             var task = new Task(delegate()
             {
-                if (KBBufferedTCPConnection.Parser.IsMatch(connectionstring))
+                if (KBBufferedTCPConnection.Parser.IsMatch(connectionstring) && !KBBufferedUDPConnection.Parser.Match(connectionstring).Groups["sendport"].Success)
                 {
                     con = new KBBufferedTCPConnection(buffersize);
 

@@ -90,4 +90,33 @@ public class KBStreamingTests
         listener.Stop();
         Assert.Equal(RKBFrame.New("0", "1").Text, request);
     }
+
+    [Fact]
+    public void ConnectionStringWithListeningAndSendingPortsExchangesAFrameOverUdp()
+    {
+        using (var terminal = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+        using (var con = new RKBConnection())
+        {
+            int port = ((IPEndPoint)terminal.Client.LocalEndPoint).Port, listen;
+            using (var u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                listen = ((IPEndPoint)u.Client.LocalEndPoint).Port;
+            var replier = new Thread(() =>
+            {
+                try
+                {
+                    IPEndPoint from = null;
+                    terminal.Receive(ref from);
+                    var reply = RKBFrame.New(RKBFrame.Direction.Response, 1, "0", "1", "V1.2").Bytes;
+                    terminal.Send(reply, reply.Length, from);
+                }
+                catch (SocketException) { } // no request came: the test has failed already
+            }) { IsBackground = true };
+            replier.Start();
+            Assert.True(con.Connect("127.0.0.1:" + listen + ":" + port));
+            Assert.IsType<KBConnections.KBBufferedUDPConnection>(con.Connection);
+            var answer = con.SendAndReceive(RKBFrame.New("0", "1").Bytes, RKBConnection.R03FrameFilter("0", "1"), 5000);
+            Assert.Equal(new[] { "0", "1", "V1.2" }, RKBFrame.New(answer).Fields);
+            replier.Join(5000);
+        }
+    }
 }
