@@ -238,10 +238,11 @@ namespace Updater
     /// <summary>
     /// Zgłoszenie etapu: dziennik i okno stanu
     /// </summary>
-    private void Report(ECondition condition, string details = "")
+    /// <param name="failed">Błąd etapu, który sam w sobie nie jest błędem (np. pliku przy podmianie)</param>
+    private void Report(ECondition condition, string details = "", bool failed = false)
     {
       string text = Slownik.Translation("ECondition", condition.ToString(), ConditionTexts[condition]);
-      bool error = Errors.Contains(condition);
+      bool error = failed || Errors.Contains(condition);
       if (error || condition == ECondition.VersionOld)
         lastText = text + (String.IsNullOrEmpty(details) ? "" : ": " + details);
       if (Log == ELogs.All || (Log == ELogs.Errors && error))
@@ -874,7 +875,7 @@ namespace Updater
 
     private DialogResult AskFileError(string file, Exception error)
     {
-      Report(ECondition.Updating, file + ": " + error.Message);
+      Report(ECondition.Updating, file + ": " + error.Message, true);
       string message = this.Translate("FileError", "Nie można zaktualizować pliku") + " " + file;
       lastText = message + ": " + error.Message;
       if (Mode == EModes.Silent || SyncObject == null)

@@ -23,6 +23,7 @@ namespace Updater.Tests
     private readonly string dir = Path.Combine(Path.GetTempPath(), "UpdaterTests_" + Guid.NewGuid().ToString("N"));
     private readonly Dictionary<string, byte[]> served = new Dictionary<string, byte[]>();
     private HttpListener listener;
+    private string logSetting = "Log=All";
     private readonly byte[] zip;
 
     public UpdaterTests()
@@ -102,7 +103,7 @@ namespace Updater.Tests
     {
       string ini = Path.Combine(dir, "Updater.ini");
       File.WriteAllText(ini, "[Updater]\nServer=" + server + "\nPath=" + Target + "\nBackup=" + BackupDir +
-        "\nLogFile=" + LogFile + "\nLog=All\nMode=Silent\nVersion=1.0.0\n");
+        "\nLogFile=" + LogFile + "\n" + logSetting + "\nMode=Silent\nVersion=1.0.0\n");
       var sync = new Control();
       sync.CreateControl();
       var updater = new Updater("PL");
@@ -179,12 +180,15 @@ namespace Updater.Tests
     }
 
     [Fact]
-    public void UpdateRestoresBackupWhenFileCannotBeReplaced()
+    public void UpdateRestoresBackupAndLogsTheErrorWhenFileCannotBeReplaced()
     {
+      logSetting = ""; // the default, Log=Errors
       File.WriteAllText(Path.Combine(Target, "sub"), "a file where the zip has a folder");
       Run(Serve(), null, "Action=Update");
-      Assert.Contains("RestoreDone", Log);
       Assert.Equal("old-a", Read(Target, "a.txt"));
+      Assert.Contains("Updating", Log);
+      Assert.Contains("sub/b.txt", Log);
+      Assert.DoesNotContain("RestoreDone", Log);
     }
 
     [Fact]
