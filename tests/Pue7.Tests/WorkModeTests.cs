@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -164,12 +165,15 @@ namespace Pue7.Tests
                     Assert.Contains("1.4", report);
 
                     // the stored report, in its fixed-size slot (the last of the file)
-                    byte[] file;
-                    using (FileStream fs = new FileStream("/Hard Disk/RaportSQC.fdb", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    // read by another process: this one may hold the file open itself (G's databases,
+                    // opened by the in-process tests), and Mono refuses a second handle then
+                    MemoryStream ms = new MemoryStream();
+                    using (Process cat = Process.Start(new ProcessStartInfo("cat", "\"/Hard Disk/RaportSQC.fdb\"") { UseShellExecute = false, RedirectStandardOutput = true }))
                     {
-                        file = new byte[fs.Length];
-                        fs.Read(file, 0, file.Length);
+                        cat.StandardOutput.BaseStream.CopyTo(ms);
+                        cat.WaitForExit();
                     }
+                    byte[] file = ms.ToArray();
                     int size = Marshal.SizeOf(typeof(RaportSQC));
                     GCHandle h = GCHandle.Alloc(file, GCHandleType.Pinned);
                     RaportSQC r;
