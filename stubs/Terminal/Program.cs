@@ -2,7 +2,8 @@
 // Usage: Terminal.exe <port> [family] [password] [key=value ...] [@settings-file]
 //   port 0 picks a free port; keys: family, password, version, name, serial, factory, address,
 //   block (a parameter file the editor saved: the terminal holds it as its parameter block);
-//   a settings file holds key=value lines.
+//   a settings file holds key=value lines. Lines on standard input set the load on the scale while it
+//   runs: "mass <kg> [stable|unstable]".
 using System;
 using System.IO;
 using System.Threading;
@@ -39,6 +40,9 @@ namespace Terminal
             var server = new TerminalServer(settings, int.Parse(args[0]));
             server.Start();
             Console.WriteLine("Terminal listening on 127.0.0.1:" + server.Port + " (family \"" + settings.Family + "\")");
+            string input;
+            while ((input = Console.ReadLine()) != null)
+                server.Input(input);
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

@@ -52,7 +52,7 @@ namespace Terminal
         }
     }
 
-    public class TerminalServer : IDisposable
+    public partial class TerminalServer : IDisposable
     {
         const int RecordNotExist = -1, CommandNotSupportOnTable = -3, RecordIdZero = -4;
         const int Ok = 0, UnknownCommand = -100, TooFewParameters = -101, BadParameter = -102;
@@ -235,6 +235,7 @@ namespace Terminal
                 case "2":
                     return Database(f);
                 case "7":
+                    if (IsGalnotia) return Dosing(f);
                     // 7,0,<directory>,<name>,<b64>: save a file (e.g. a custom image) on the terminal.
                     if (f.Length > 1 && f[1] == "0")
                     {
@@ -254,6 +255,7 @@ namespace Terminal
                     break;
                 case "3":
                 case "4":
+                    if (f[0] == "3" && f.Length > 1 && f[1] == "1" && settings.Family == "Pue 7L") return Reply("3", "1", LabStatus(), Ok.ToString());
                     // GALNOTIA module: blocks as hex, read by 3,2 / 4,12,0 / 3,51, written by 3,3 / 4,12,1 / 3,50; 3,1 keeps them (RAM to FRAM).
                     string two = f[0] + "," + (f.Length > 1 ? f[1] : ""), three = two + "," + (f.Length > 2 ? f[2] : ""), block, hex;
                     // A block not held is not answered (-100): the module has no such block.
@@ -264,9 +266,14 @@ namespace Terminal
                     if (GalnotiaWrites.TryGetValue(three, out block) && f.Length > 3)
                         return Stored(() => GalnotiaBlocks[block] = f[3], f[0], f[1], f[2]);
                     if (two == "3,1") return Reply("3", "1", Ok.ToString());
-                    if (two == "4,17") return Reply("4", "17", "0.000", "0.000", "0.000", "1024", "1", Ok.ToString());
+                    if (two == "4,17" || two == "4,1" || two == "4,3") return ModuleWeight(f[1]);
+                    break;
+                case "11":
+                    if (settings.Family == "Pue 7L" && RemoteDesktop(f) is byte[] desk7L) return desk7L;
                     break;
                 case "10":
+                    if (f.Length > 1 && f[1] == "3") return Reply("10", "3", Status(), Ok.ToString());
+                    if (settings.Family != "Pue 7L" && RemoteDesktop(f) is byte[] desk) return desk;
                     // 10,6,<0|1> (standardisation tracking around a parameter write), 10,11 (restart).
                     if (f.Length > 1 && (f[1] == "6" || f[1] == "11"))
                         return Reply(f.Concat(new[] { Ok.ToString() }).ToArray());
