@@ -16,7 +16,7 @@ namespace Display.Tests
     /// </summary>
     public class EditorConnectTests
     {
-        static void PressConnect(CommunicationForm comm, int port, string password)
+        internal static void PressConnect(CommunicationForm comm, int port, string password)
         {
             comm.BeginInvoke((Action)(() =>
             {
