@@ -44,6 +44,23 @@ namespace Display.GALNOTIA
         DOSE_END = 5
     }
 
+    /// <summary>
+    /// The module's dosing state, as the reply to DOSE STATUS gives it in its next-to-last field
+    /// (the same values as 012's driver of the module reads).
+    /// </summary>
+    public enum EDosingStatusGALNOTIA : int
+    {
+        stop = 0,
+        dosage = 1,
+        tarring = 2,
+        paused = 3,
+        interrupted = 4,
+        finished = 5,
+        notAllowed = 6,
+        damage = -2,
+        readError = int.MinValue
+    }
+
     public enum DYNAMIC_CALIBRATION : int
     {
         START = 0,

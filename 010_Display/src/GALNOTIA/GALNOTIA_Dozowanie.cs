@@ -15,7 +15,7 @@ namespace Display.GALNOTIA
     /// Panel for dosing parameters, a bargraph, start/stop buttons, status and input simulation
     /// buttons; its layout is recomputed after each translation.
     /// </summary>
-    public class GALNOTIA_Dozowanie : GALNOTIA_BasicPanel
+    public partial class GALNOTIA_Dozowanie : GALNOTIA_BasicPanel
     {
         /// <summary>
         /// This constructor takes no device, so no dictionary is applied and no language change is
@@ -69,7 +69,7 @@ namespace Display.GALNOTIA
             // The handler holds a reference to this panel for as long as the device raises the
             // event.
             Device.SlownikChanged += (t, s) => Slownik = s;
-
+            WireDosing();
         }
 
         public new taldaNia.Lang Slownik

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -18,6 +19,12 @@ namespace Display.GALNOTIA
             _numer.Dock = DockStyle.Fill;
             Controls.Add(_numer);
             Height = _numer.Height;
+        }
+
+        public int Numer
+        {
+            get { return (int)_numer.Value; }
+            set { _numer.Value = Math.Max(_numer.Minimum, Math.Min(_numer.Maximum, value)); }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Display.GALNOTIA.Controler
     /// (parameters, linearity, dynamic weighing), which of them the module has and whether each was
     /// sent, and puts the GALNOTIA menu into the main window.
     /// </summary>
-    public class GALNOTIA_Device : Device
+    public partial class GALNOTIA_Device : Device
     {
         private GALNOTIA_Menu _menu;
         private bool _fabryczneVisible;
