@@ -39,6 +39,7 @@ namespace DevExpress.XtraLayout
                 var item = this as LayoutControlItem;
                 if (item != null && item.Control != null)
                     item.Control.Visible = value == LayoutVisibility.Always || value == LayoutVisibility.OnlyInRuntime;
+                if (Parent != null) Parent.Changed();
             }
         }
     }

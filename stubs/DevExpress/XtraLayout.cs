@@ -1,7 +1,12 @@
 // Stands in for DevExpress WinForms (DevExpress.XtraLayout): a panel that lays out its items in rows,
-// written from the callers in this code base. Items are placed in rows (InsertType.Right/Left in the
-// same row, Top/Bottom or a plain AddItem in a new row); a row is as high as its highest item, fixed-width
-// controls (MaximumSize.Width set) keep their width and the others share what is left.
+// written from the callers in this code base. Items added in code are placed in rows (InsertType.Right/Left
+// in the same row, Top/Bottom or a plain AddItem in a new row); a row is as high as its highest item,
+// fixed-width controls (MaximumSize.Width set) keep their width and the others share what is left.
+// Items a designer added (Items.AddRange) keep the Location and Size it gave them once the layout control's
+// initialisation has ended; the room the group gains or loses goes to the spans between item edges that no
+// fixed-size item covers (a control with a maximum size, a Custom constraint, a label's or one-line
+// editor's height). There the item's Visibility governs its control's visibility, and a hidden item
+// leaves its place to the layout.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -54,6 +59,17 @@ namespace DevExpress.XtraLayout
 
         internal virtual void Arrange(Rectangle bounds) { Location = bounds.Location; Size = bounds.Size; }
 
+        /// <summary>The rectangle the designer gave the item, read at its group's first layout.</summary>
+        internal Rectangle? Design;
+
+        /// <summary>Whether the item keeps its designed size along the axis in a designer-placed group.</summary>
+        internal virtual bool Fixed(bool horizontal) { return false; }
+
+        internal bool Shown { get { return Visibility == LayoutVisibility.Always || Visibility == LayoutVisibility.OnlyInRuntime; } }
+
+        /// <summary>Hides the item's controls (a hidden item in a designer-placed group).</summary>
+        internal virtual void Hide() { }
+
         internal LayoutControl Owner { get { return Parent == null ? null : Parent.Owner; } }
 
         public void BeginInit() { }
@@ -102,6 +118,16 @@ namespace DevExpress.XtraLayout
 
         internal override bool FixedWidth { get { return control != null && control.MaximumSize.Width > 0; } }
 
+        internal override bool Fixed(bool horizontal)
+        {
+            if (SizeConstraintsType == SizeConstraintsType.Custom && (horizontal ? MaxSize.Width : MaxSize.Height) > 0) return true;
+            if (control == null) return false;
+            if ((horizontal ? control.MaximumSize.Width : control.MaximumSize.Height) > 0) return true;
+            return !horizontal && (control is LabelControl || control is TextEdit && !(control is MemoEdit));
+        }
+
+        internal override void Hide() { if (control != null) control.Visible = false; }
+
         internal override void Arrange(Rectangle bounds)
         {
             base.Arrange(bounds);
@@ -120,9 +146,11 @@ namespace DevExpress.XtraLayout
         public int Count { get { return group.Rows.Sum(r => r.Count); } }
         public BaseLayoutItem this[int index] { get { return this.ElementAt(index); } }
 
-        /// <summary>Adds designer items, one row per Location.Y, ordered by Location.X.</summary>
+        /// <summary>Adds designer items, one row per Location.Y, ordered by Location.X; once laid out they take
+        /// the places the designer gave them.</summary>
         public void AddRange(BaseLayoutItem[] items)
         {
+
             foreach (var row in items.GroupBy(i => i.Location.Y).OrderBy(g => g.Key))
             {
                 var list = row.OrderBy(i => i.Location.X).ToList();
@@ -130,6 +158,7 @@ namespace DevExpress.XtraLayout
                 for (int i = 1; i < list.Count; i++)
                     group.AddItem(list[i], list[i - 1], InsertType.Right);
             }
+            group.Designed = true;
         }
 
         public IEnumerator<BaseLayoutItem> GetEnumerator() { return group.Rows.SelectMany(r => r).ToList().GetEnumerator(); }
@@ -141,6 +170,9 @@ namespace DevExpress.XtraLayout
         internal readonly List<List<BaseLayoutItem>> Rows = new List<List<BaseLayoutItem>>();
         internal LayoutControl OwnerControl;
 
+        /// <summary>Whether the items are placed where the designer put them (see the file's top).</summary>
+        internal bool Designed;
+
         public LayoutGroup() { Items = new LayoutGroupItemCollection(this); Padding = new Utils.Padding(0); }
 
         public LayoutGroupItemCollection Items { get; }
@@ -151,6 +183,7 @@ namespace DevExpress.XtraLayout
 
         public BaseLayoutItem AddItem(BaseLayoutItem item)
         {
+            Designed = false;
             Detach(item);
             Rows.Add(new List<BaseLayoutItem> { item });
             return Attach(item);
@@ -158,6 +191,7 @@ namespace DevExpress.XtraLayout
 
         public BaseLayoutItem AddItem(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType insertType)
         {
+            Designed = false;
             int r = Rows.FindIndex(row => row.Contains(baseItem));
             if (r < 0) return AddItem(item);
             Detach(item);
@@ -220,6 +254,17 @@ namespace DevExpress.XtraLayout
             get
             {
                 int w = 0, h = 0;
+                if (Designed)
+                {
+                    // the designed extent, pushed out by what an item needs beyond its designed size
+                    foreach (var item in Items.Where(i => i.Shown))
+                    {
+                        var d = item.Design ?? new Rectangle(item.Location, item.Size);
+                        w = Math.Max(w, Extent(true) + Math.Max(0, item.MinSize.Width - d.Width));
+                        h = Math.Max(h, Extent(false) + Math.Max(0, item.MinSize.Height - d.Height));
+                    }
+                    return new Size(w + Indents.Width, h + Indents.Height);
+                }
                 foreach (var row in Rows)
                 {
                     w = Math.Max(w, row.Sum(i => i.MinSize.Width));
@@ -233,6 +278,7 @@ namespace DevExpress.XtraLayout
         internal override void Arrange(Rectangle bounds)
         {
             base.Arrange(bounds);
+            if (Designed) { ArrangeDesigned(bounds); return; }
             var inner = Inner(bounds);
             int y = inner.Y;
             foreach (var row in Rows)
@@ -250,6 +296,102 @@ namespace DevExpress.XtraLayout
                 }
                 y += height;
             }
+        }
+    }
+
+    public partial class LayoutGroup
+    {
+        /// <summary>Paddings (and borders) of a designer-placed group: without borders only when the
+        /// group enables indents without them.</summary>
+        private Utils.Padding Indents
+        {
+            get
+            {
+                if (!GroupBordersVisible)
+                    return EnableIndentsWithoutBorders == DefaultBoolean.True ? Padding : new Utils.Padding(0);
+                return new Utils.Padding(Padding.Left + 2, Padding.Right + 2, Padding.Top + 2 + (TextVisible ? 20 : 0), Padding.Bottom + 2);
+            }
+        }
+
+        private void ArrangeDesigned(Rectangle bounds)
+        {
+            var pad = Indents;
+            var inner = new Rectangle(bounds.X + pad.Left, bounds.Y + pad.Top,
+                Math.Max(0, bounds.Width - pad.Width), Math.Max(0, bounds.Height - pad.Height));
+            foreach (var item in Items) if (item.Design == null) item.Design = new Rectangle(item.Location, item.Size);
+            var xs = Places(true, inner.Width);
+            var ys = Places(false, inner.Height);
+            foreach (var item in Items)
+            {
+                if (!item.Shown) { item.Hide(); continue; }
+                var d = item.Design.Value;
+                item.Arrange(Rectangle.FromLTRB(inner.X + xs[d.Left], inner.Y + ys[d.Top], inner.X + xs[d.Right], inner.Y + ys[d.Bottom]));
+                var lc = item as LayoutControlItem;
+                if (lc != null && lc.Control != null) lc.Control.Visible = true;
+            }
+        }
+
+        internal override void Hide() { foreach (var item in Items) item.Hide(); }
+
+        internal override bool Fixed(bool horizontal)
+        {
+            if (!Designed) return false;
+            var edges = Edges(horizontal);
+            for (int k = 0; k + 1 < edges.Count; k++)
+                if (edges[k + 1] > edges[k] && !Covered(horizontal, edges[k], edges[k + 1])) return false;
+            return true;
+        }
+
+        private Rectangle DesignOf(BaseLayoutItem item) { return item.Design ?? new Rectangle(item.Location, item.Size); }
+
+        private int Extent(bool horizontal) { return Edges(horizontal).Last(); }
+
+        /// <summary>The designed item edges along an axis, from 0.</summary>
+        private List<int> Edges(bool horizontal)
+        {
+            var edges = new List<int> { 0 };
+            foreach (var item in Items.Where(i => i.Shown))
+            {
+                var d = DesignOf(item);
+                edges.Add(horizontal ? d.Left : d.Top);
+                edges.Add(horizontal ? d.Right : d.Bottom);
+            }
+            return edges.Distinct().OrderBy(e => e).ToList();
+        }
+
+        /// <summary>Whether a shown item of fixed size covers the span [from, to].</summary>
+        private bool Covered(bool horizontal, int from, int to)
+        {
+            return Items.Where(i => i.Shown && i.Fixed(horizontal)).Any(i =>
+            {
+                var d = DesignOf(i);
+                return horizontal ? d.Left <= from && d.Right >= to : d.Top <= from && d.Bottom >= to;
+            });
+        }
+
+        /// <summary>Where each designed edge goes in the given length: spans no fixed item covers grow
+        /// or shrink in proportion to their designed size.</summary>
+        private Dictionary<int, int> Places(bool horizontal, int length)
+        {
+            var edges = Edges(horizontal);
+            var flexible = new List<bool>();
+            int free = 0;
+            for (int k = 0; k + 1 < edges.Count; k++)
+            {
+                flexible.Add(!Covered(horizontal, edges[k], edges[k + 1]));
+                if (flexible[k]) free += edges[k + 1] - edges[k];
+            }
+            int extra = length - edges.Last();
+            var places = new Dictionary<int, int> { { 0, 0 } };
+            double at = 0;
+            for (int k = 0; k + 1 < edges.Count; k++)
+            {
+                double span = edges[k + 1] - edges[k];
+                if (flexible[k] && free > 0) span = Math.Max(0, span + extra * span / free);
+                at += span;
+                places[edges[k + 1]] = (int)Math.Round(at);
+            }
+            return places;
         }
     }
 
