@@ -312,6 +312,10 @@ namespace Display.PUEHY
             set
             {
                 base.Modyfied = value;
+                // the platforms, which the getter reads, are cleared with it (once made: the base constructor sets it first)
+                if (!value && Platform1 != null)
+                    foreach (var platform in new[] { Platform1, Platform2, Platform3, Platform4 })
+                        platform.Modyfied = false;
             }
         }
 

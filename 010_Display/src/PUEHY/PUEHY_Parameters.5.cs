@@ -165,9 +165,12 @@ namespace Display.PUEHY
 
             set
             {
-                // Setting the value only touches the base flag; the per-group checks are left as
-                // they are, so the getter can still return true after setting false.
+                // Setting false (after a read, an open or a send of everything) also clears every
+                // group's checks, which the getter reads (once the groups exist: the base constructor sets it first).
                 base.Modyfied = value;
+                if (!value && BottomPlate != null)
+                    for (int i = 1; i <= 27; i++)
+                        ResetParamModyfication(i);
             }
         }
         

@@ -181,7 +181,7 @@ namespace Display.PUEHY
 
       /// <summary>
       /// Clears the change flags of the settings that make up transfer group 'numer'. Numbers with
-      /// no case, such as 1, 2 and 13, fall through the switch and change nothing, so a wrong
+      /// no case, such as 13, fall through the switch and change nothing, so a wrong
       /// number fails silently rather than throwing. Every block a case touches must be non-null,
       /// or the call throws NullReferenceException partway through, leaving the earlier flags in
       /// that group cleared and the later ones still set.
@@ -190,6 +190,19 @@ namespace Display.PUEHY
       {
          switch (numer)
          {
+            case 1:
+               BottomPlate.Modyfied = false;
+               break;
+
+            case 2:
+               PlatformConfig[4].ResetParamModyfication_Part1();
+               PlatformConfig[4].ResetParamModyfication_Part2();
+               PlatformConfig[5].ResetParamModyfication_Part1();
+               PlatformConfig[5].ResetParamModyfication_Part2();
+               UnitsByPlatform[4].Modyfied = false;
+               UnitsByPlatform[5].Modyfied = false;
+               break;
+
             case 3:
                Com1.Modyfied = false;
                Com2.Modyfied = false;
