@@ -1,8 +1,8 @@
 // Stands in for DevExpress WinForms layout controls (DevExpress.XtraLayout, DevExpress.XtraDataLayout):
 // members that 010 Display uses, written from those callers. An item set to LayoutVisibility.Never hides
-// its control (its row keeps its place); a minimum size set with SizeConstraintsType.Custom is the size
-// the item takes; a maximum size and the styling members are only stored. Hidden items of a data layout
-// are not shown.
+// its control (in rows its row keeps its place; a designer-placed item leaves its place); a minimum size set
+// with SizeConstraintsType.Custom is the size the item takes in rows, a maximum size with it keeps a
+// designer-placed item's size; the styling members are only stored. Hidden items of a data layout are not shown.
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.LookAndFeel;

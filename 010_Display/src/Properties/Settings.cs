@@ -28,6 +28,9 @@ namespace Display.Properties
 
         public string rConnectionString { get; } = DataSource("r.dat");
 
+        /// <summary>Client size of the PUE 7.1 / HY 10 product edit window (bound by its designer; the designed size at first).</summary>
+        public System.Drawing.Size ProductEditFormSizePueHy { get; set; } = new System.Drawing.Size(575, 699);
+
         public void SetConnectionString(string connectionString)
         {
             HY4ConnectionString = connectionString;
