@@ -104,7 +104,7 @@ namespace Display.Tests
         }
 
         /// <summary>Clicks a page's link in a family menu (as the user does) and returns the page shown.</summary>
-        static TPage OpenPage<TPage>(MainForm main, NavBarControl menu, NavBarItem item) where TPage : Control
+        internal static TPage OpenPage<TPage>(MainForm main, NavBarControl menu, NavBarItem item) where TPage : Control
         {
             return On(main, () =>
             {

@@ -150,6 +150,7 @@ namespace Display.GALNOTIA
 
             navBarGroupParametryFabryczne.Visible = Device.FabryczneVisible;
             navBarGroupDynamiczne.Visible = Device.DynamicPresent;
+            navBarGroupFunkcje.Visible = Device.DosingPresent;
             Device.PropertyChanged += (s, e) =>
             {
                 try
@@ -164,6 +165,8 @@ namespace Display.GALNOTIA
                         navBarItemLiniowosc.Visible = Device.FabryczneVisible && Device.ParametersPresent;
                     if (e.PropertyName == MiroVex.Static.MemberName.GetMemberName<GALNOTIA_Device>(Device, x => x.DynamicPresent))
                         navBarGroupDynamiczne.Visible = Device.DynamicPresent;
+                    if (e.PropertyName == MiroVex.Static.MemberName.GetMemberName<GALNOTIA_Device>(Device, x => x.DosingPresent))
+                        navBarGroupFunkcje.Visible = Device.DosingPresent;
                 }
                 catch { }
             };

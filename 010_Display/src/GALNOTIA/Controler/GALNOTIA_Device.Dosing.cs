@@ -54,6 +54,15 @@ namespace Display.GALNOTIA.Controler
     /// <summary>Dosing on the module (COMMAND.DOSE with DOSE_SUBCOMMAND), as 012's driver of it sends it.</summary>
     public partial class GALNOTIA_Device
     {
+        private bool _dosingPresent;
+
+        /// <summary>The module answered the dosing read at the last Load: the menu shows its functions (dosing, top-up).</summary>
+        public bool DosingPresent
+        {
+            get { return _dosingPresent; }
+            set { _dosingPresent = value; OnPropertyChanged(nameof(DosingPresent)); }
+        }
+
         /// <summary>The dosing block in the module (GET_DATA), or null when it does not answer.</summary>
         public GALNOTIA_DosingParams DosingRead()
         {

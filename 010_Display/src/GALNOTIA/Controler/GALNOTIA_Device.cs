@@ -110,7 +110,7 @@ namespace Display.GALNOTIA.Controler
         /// Reads the three blocks from the module's RAM: the parameters (PARAMETERS, READ_FROM_RAM),
         /// the linearity (WEIGHT, LINIOWANIE, 0) and the dynamic weighing block (PARAMETERS,
         /// DYN_READ_FROM_RAM). A module that does not answer for the linearity or the dynamic block
-        /// does not have it.
+        /// does not have it; one that does not answer the dosing read (DOSE, GET_DATA) has no dosing.
         /// </summary>
         public override bool Load()
         {
@@ -124,6 +124,7 @@ namespace Display.GALNOTIA.Controler
             ParametersPresent = true;
             LinearityPresent = linearity != null;
             DynamicPresent = dynamic != null;
+            DosingPresent = DosingRead() != null;
             ParamsTransmited = LinearityTransmited = DynamicTransmited = true;
             return true;
         }
