@@ -75,6 +75,7 @@ namespace Pue7
         protected override void Dispose(bool disposing)
         {
             forms.Remove(this);
+            base.Dispose(disposing);
         }
 
         public virtual void UpdateUI()

@@ -13,10 +13,6 @@ namespace Pue7.Menu
 
         public RecordItem()
         {
-            this.BackColor = System.Drawing.Color.White;
-            this.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
-            this.Size = new System.Drawing.Size(541, 64);
-
             System.Drawing.StringFormat near = new System.Drawing.StringFormat();
             near.Alignment = System.Drawing.StringAlignment.Near;
             near.LineAlignment = System.Drawing.StringAlignment.Center;
@@ -26,6 +22,11 @@ namespace Pue7.Menu
             far.Alignment = System.Drawing.StringAlignment.Far;
             far.LineAlignment = System.Drawing.StringAlignment.Center;
             this.lblValue = new SimpleLabel(far);
+
+            // after the labels exist, so that OnFontChanged and OnResize reach them
+            this.BackColor = System.Drawing.Color.White;
+            this.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
+            this.Size = new System.Drawing.Size(541, 64);
         }
 
         protected override void OnResize(System.EventArgs e)
