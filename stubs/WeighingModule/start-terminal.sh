@@ -1,6 +1,7 @@
 #!/bin/sh
 # Starts the terminal program (012_Pue7) as its users start it, under Mono and Xvfb, on the
-# weighing module stand-in (weighing-module.c) and the coredll stand-in (stubs/coredll).
+# weighing module stand-in (weighing-module.c), the serial printer stand-in on COM1
+# (stubs/SerialPrinter) and the coredll stand-in (stubs/coredll).
 #
 # Usage: stubs/WeighingModule/start-terminal.sh [path/to/Pue7.exe [arguments...]]
 #   without an exe it builds 012 (dotnet build 012_Pue7/Pue7.csproj) and starts
@@ -9,6 +10,7 @@
 # Set the load: echo "mass 1.234 stable" > "$MODULE_INPUT" (default: WeighingModule.in in the
 # working folder; "mass <value> [stable|unstable] [platform]", "inputs <n>").
 # The module keeps its parameters and FRAM in WeighingModule.fram in the working folder.
+# What is printed on COM1 (printer 1 by default) is appended to COM1.txt in the working folder.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
@@ -23,19 +25,22 @@ workdir=$(cd "$(dirname "$exe")" && pwd)
 
 make -s -C "$here"
 make -s -C "$root/stubs/coredll"
+make -s -C "$root/stubs/SerialPrinter"
 
 # The code keeps its files under \Hard Disk\, which MONO_IOMAP=all maps to /Hard Disk/.
 mkdir -p "/Hard Disk" || { echo "start-terminal: cannot create /Hard Disk (run as a user who can)" >&2; exit 1; }
 
 input=${MODULE_INPUT:-$workdir/WeighingModule.in}
 [ -f "$input" ] || echo "mass 0 stable" > "$input"
-rm -f "$workdir/COM2"
+rm -f "$workdir/COM2" "$workdir/COM1"
 "$here/weighing-module" -d "$workdir" -i "$input" -f "$workdir/WeighingModule.fram" < /dev/null &
 module=$!
-trap 'kill $module 2>/dev/null' EXIT
+"$root/stubs/SerialPrinter/serial-printer" -d "$workdir" < /dev/null &
+printer=$!
+trap 'kill $module $printer 2>/dev/null' EXIT
 trap 'exit 130' INT TERM
 i=0
-while [ ! -L "$workdir/COM2" ] && [ $i -lt 50 ]; do sleep 0.1; i=$((i + 1)); done
+while { [ ! -L "$workdir/COM2" ] || [ ! -L "$workdir/COM1" ]; } && [ $i -lt 50 ]; do sleep 0.1; i=$((i + 1)); done
 
 cd "$workdir"
 export MONO_IOMAP=all
