@@ -364,24 +364,6 @@ namespace Pue7
             activeForm = this;
         }
 
-        /// <summary>
-        /// On the device the shell gives the focus to the window below one that hides; with no
-        /// window manager (X under Mono) nothing does, so the top visible form's active control
-        /// takes it here.
-        /// </summary>
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            if (Visible)
-                return;
-            for (int i = forms.Count - 1; i >= 0; i--)
-                if (forms[i].Visible && forms[i].IsHandleCreated)
-                {
-                    (forms[i].ActiveControl ?? forms[i]).Focus();
-                    return;
-                }
-        }
-
         protected override void OnDeactivate(EventArgs e)
         {
             base.OnDeactivate(e);

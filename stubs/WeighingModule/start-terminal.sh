@@ -1,7 +1,8 @@
 #!/bin/sh
 # Starts the terminal program (012_Pue7) as its users start it, under Mono and Xvfb, on the
 # weighing module stand-in (weighing-module.c), the serial printer stand-in on COM1
-# (stubs/SerialPrinter) and the coredll stand-in (stubs/coredll).
+# (stubs/SerialPrinter), the coredll stand-in (stubs/coredll) and the shell stand-in
+# (stubs/Shell), which activates the windows as the device's shell does.
 #
 # Usage: stubs/WeighingModule/start-terminal.sh [path/to/Pue7.exe [arguments...]]
 #   without an exe it builds 012 (dotnet build 012_Pue7/Pue7.csproj) and starts
@@ -26,6 +27,7 @@ workdir=$(cd "$(dirname "$exe")" && pwd)
 make -s -C "$here"
 make -s -C "$root/stubs/coredll"
 make -s -C "$root/stubs/SerialPrinter"
+make -s -C "$root/stubs/Shell"
 
 # The code keeps its files under \Hard Disk\, which MONO_IOMAP=all maps to /Hard Disk/.
 mkdir -p "/Hard Disk" || { echo "start-terminal: cannot create /Hard Disk (run as a user who can)" >&2; exit 1; }
@@ -48,5 +50,6 @@ export MONO_IOMAP=all
 export MONO_WINFORMS_XIM_STYLE=disabled
 export LD_LIBRARY_PATH="$root/stubs/coredll${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 # The preload goes to mono only: it answers the modem-line ioctls that Mono's SerialPort.Open
-# makes on COM2, which a pty refuses.
-xvfb-run -a -s "-screen 0 800x600x24" env LD_PRELOAD="$here/libptymodem.so" mono "$exe" "$@"
+# makes on COM2, which a pty refuses. The shell stand-in runs on the same display.
+export PTYMODEM="$here/libptymodem.so"
+xvfb-run -a -s "-screen 0 800x600x24" sh -c '"$0" & LD_PRELOAD="$PTYMODEM" exec mono "$@"' "$root/stubs/Shell/shell" "$exe" "$@"

@@ -9,7 +9,8 @@ namespace Pue7.Tests
 {
     /// <summary>
     /// The terminal as its users start it: the weighing module stand-in on a pty linked as COM2 in
-    /// a private working folder, and the program (Program.Main, through TerminalHost) in a child
+    /// a private working folder, the serial printer stand-in as COM1 there, the shell stand-in on
+    /// the X display, and the program (Program.Main, through TerminalHost) in a child
     /// process under mono with the pty preload, on the test run's X display. Settings given are set
     /// before Program.Main runs; the files stay under "/Hard Disk" as the program keeps them.
     /// </summary>
@@ -17,7 +18,7 @@ namespace Pue7.Tests
     {
         public readonly string Folder;
         readonly string input;
-        readonly Process module, host;
+        readonly Process module, printer, shell, host;
         readonly StringBuilder moduleLog = new StringBuilder(), hostLog = new StringBuilder();
         readonly BlockingCollection<string> replies = new BlockingCollection<string>();
 
@@ -33,8 +34,10 @@ namespace Pue7.Tests
             module = Start(Path.Combine(bin, "weighing-module"), "-d " + Folder + " -i " + input + " -f " + Path.Combine(Folder, "module.fram"));
             module.ErrorDataReceived += (s, e) => { lock (moduleLog) moduleLog.AppendLine(e.Data); };
             module.BeginErrorReadLine();
+            printer = Start(Path.Combine(bin, "serial-printer"), "-d " + Folder);
+            shell = Start(Path.Combine(bin, "shell"), "");
             Stopwatch sw = Stopwatch.StartNew();
-            while (!File.Exists(Path.Combine(Folder, "COM2")) && sw.ElapsedMilliseconds < 5000)
+            while (!(File.Exists(Path.Combine(Folder, "COM2")) && File.Exists(Path.Combine(Folder, "COM1"))) && sw.ElapsedMilliseconds < 5000)
                 Thread.Sleep(20);
 
             ProcessStartInfo psi = Info("mono", "--debug \"" + typeof(Terminal).Assembly.Location + "\"");
@@ -103,6 +106,16 @@ namespace Pue7.Tests
             File.WriteAllText(input, line + "\n");
         }
 
+        /// <summary>What the serial printer on COM1 has printed so far.</summary>
+        public string Printed
+        {
+            get
+            {
+                string file = Path.Combine(Folder, "COM1.txt");
+                return File.Exists(file) ? File.ReadAllText(file) : "";
+            }
+        }
+
         /// <summary>What the module was sent, apart from the measurement polls.</summary>
         public string ModuleLog
         {
@@ -134,8 +147,11 @@ namespace Pue7.Tests
             if (!host.WaitForExit(3000))
                 host.Kill();
             host.WaitForExit(3000);
-            module.Kill();
-            module.WaitForExit(3000);
+            foreach (Process p in new[] { module, printer, shell })
+            {
+                p.Kill();
+                p.WaitForExit(3000);
+            }
             try { Directory.Delete(Folder, true); } catch (Exception) { }
         }
     }

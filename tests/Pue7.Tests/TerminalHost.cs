@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,6 +19,8 @@ namespace Pue7.Tests
     ///   mass                            the active display: mass text | unit | stable
     ///   key &lt;Keys&gt;                      a keypad key: key down and up posted to the focused window
     ///   items, click &lt;name&gt;             the parameter menu's items (name=value;...), a tap on one
+    ///   ink &lt;name&gt;                      dark pixels the item paints in its name and value halves: n|n
+    ///   tap &lt;form type&gt; &lt;field[i]&gt;      a tap on a control of a visible form, e.g. "tap FormEdit buttonOK"
     ///   forms                           the visible forms, by type name
     /// End of input ends the process.
     /// </summary>
@@ -122,6 +125,46 @@ namespace Pue7.Tests
                                 return "ok";
                             }
                         return "!no item " + a[1];
+                    });
+                case "ink":
+                    return UI(() =>
+                    {
+                        foreach (IRecordItem item in Items())
+                            if (item.labelName == a[1] + (a.Length > 2 ? " " + a[2] : ""))
+                            {
+                                Control c = (Control)item;
+                                using (Bitmap b = new Bitmap(c.Width, c.Height))
+                                {
+                                    c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+                                    int name = 0, value = 0;
+                                    for (int y = c.Height / 4; y < c.Height * 3 / 4; y++)
+                                        for (int x = 70; x < c.Width - 2; x++)
+                                            if (b.GetPixel(x, y).GetBrightness() < 0.3f)
+                                            {
+                                                if (x < c.Width / 2) name++;
+                                                else value++;
+                                            }
+                                    return name + "|" + value;
+                                }
+                            }
+                        return "!no item " + a[1];
+                    });
+                case "tap":
+                    return UI(() =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f.Visible && f.GetType().Name == a[1])
+                            {
+                                string name = a[2];
+                                int b = name.IndexOf('[');
+                                object o = f.GetType().GetField(b > 0 ? name.Substring(0, b) : name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+                                Control c = (Control)(b > 0 ? ((IList)o)[int.Parse(name.Substring(b + 1, name.Length - b - 2))] : o);
+                                IntPtr at = (IntPtr)((c.Height / 2 << 16) | c.Width / 2);
+                                Post(c.Handle, 0x201, (IntPtr)1, at);
+                                Post(c.Handle, 0x202, IntPtr.Zero, at);
+                                return "ok";
+                            }
+                        return "!no form " + a[1];
                     });
                 case "forms":
                     return UI(() =>
