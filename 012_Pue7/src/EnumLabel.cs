@@ -100,7 +100,8 @@ namespace Pue7
 		{			
 			get
 			{
-				return text;
+				// Rows without text keep null in the field; the property gives "" as Control.Text does
+				return text ?? "";
 			}
 			set
 			{

@@ -1117,6 +1117,8 @@ namespace Pue7
 
             this.SetCenterPosition();
             this.textBox.Focus();
+            // Focus() is lost on a window not shown yet (Mono); ActiveControl gives the field the focus when it shows
+            ActiveControl = textBox;
         }
 
         protected override void OnKeyUp(System.Windows.Forms.KeyEventArgs e)

@@ -77,6 +77,8 @@ namespace Pue7
             textBox.Font = font;
             textBox.Text = text;
             textBox.Focus();
+            // Focus() is lost on a window not shown yet (Mono); ActiveControl gives the field the focus when it shows
+            ActiveControl = textBox;
             Show();
         }
 

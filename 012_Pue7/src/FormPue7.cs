@@ -61,6 +61,8 @@ namespace Pue7
 
             forms.Add(this);
             base.KeyPreview = true;
+            // As on the device, a form shows where its Location puts it (the screen's corner unless set).
+            StartPosition = FormStartPosition.Manual;
         }
 
         public static void UpdateAllUI()

@@ -57,6 +57,8 @@ namespace Pue7
         public Keyboard()
         {
             InitializeComponent();
+            // A tap on a key leaves the focus in the edited field, which the keys type into (SendChar).
+            SetStyle(ControlStyles.Selectable, false);
 
             keysDigit.Add(new KeybButtonDigit(this, new Rectangle(0, 0, 127, 85), '1'));
             keysDigit.Add(new KeybButtonDigit(this, new Rectangle(127, 0, 127, 85), '2'));
@@ -223,7 +225,7 @@ namespace Pue7
                         KeybSite = (site == EKeybSite.Special ? EKeybSite.Qwerty : EKeybSite.Special);
                         break;
                     case Keys.RMenu:
-                        KeybSite = (site == EKeybSite.Digits ? EKeybSite.Qwerty : EKeybSite.Digits);
+                        KeybSite = (site == EKeybSite.National ? EKeybSite.Qwerty : EKeybSite.National);
                         break;
                     case Keys.Shift:
                         ShiftEnabled = !ShiftEnabled;

@@ -4,8 +4,11 @@
  * with the signatures of its DllImport declarations:
  *   GetKeyState, SendInput         a key-state table of this process: SendInput updates it and
  *                                  GetKeyState reads it (down bit 0x8000, toggle bit 1); the keys
- *                                  reach no window
- *   GetFocus, SendMessage          no native window has the focus: GetFocus gives 0, SendMessage 0
+ *                                  go as WM_KEYDOWN/WM_KEYUP into the queue of the focused window
+ *   GetFocus, SendMessage          the window with the keyboard focus; the message handed to the
+ *                                  window's procedure, its result returned
+ *                                  (the window system here is Mono's System.Windows.Forms.XplatUI,
+ *                                  called through Mono's embedding API in this process)
  *   mouse_event                    does nothing
  *   SetLocalTime                   answers success and leaves the machine's clock as it is
  *   GlobalMemoryStatus             the machine's memory, from sysinfo()
@@ -16,12 +19,15 @@
  *   waveOutGetVolume/SetVolume     a volume kept in memory
  *   TouchCalibrate                 there is no touch screen to calibrate: FALSE
  */
+#include <dlfcn.h>
 #include <stdint.h>
 #include <string.h>
 #include <sys/sysinfo.h>
 
 #define KEYEVENTF_KEYUP 2
 #define INPUT_KEYBOARD 1
+#define WM_KEYDOWN 0x0100
+#define WM_KEYUP 0x0101
 
 typedef struct {            /* KEYBOARDINPUT in Utilities.cs, 28 bytes */
     uint32_t type;
@@ -50,6 +56,43 @@ int16_t GetKeyState(int32_t keyCode)
     return (int16_t)((key_down[keyCode] ? 0x8000 : 0) | key_toggled[keyCode]);
 }
 
+/* A static method of Mono's XplatUI with argc arguments, called with args: its boxed result, or NULL. */
+static void *xplatui(const char *name, int argc, void **args)
+{
+    void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*method)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    void *image, *klass, *m, *exc = NULL, *result;
+    if (!image_loaded || !class_from_name || !method || !invoke
+        || !(image = image_loaded("System.Windows.Forms"))
+        || !(klass = class_from_name(image, "System.Windows.Forms", "XplatUI"))
+        || !(m = method(klass, name, argc)))
+        return NULL;
+    result = invoke(m, NULL, args, &exc);
+    return exc ? NULL : result;
+}
+
+/* The IntPtr result of an XplatUI method, 0 when it gave none. */
+static intptr_t xplatui_handle(const char *name, int argc, void **args)
+{
+    void *(*unbox)(void *) = dlsym(RTLD_DEFAULT, "mono_object_unbox");
+    void *result = xplatui(name, argc, args);
+    return result && unbox ? *(intptr_t *)unbox(result) : 0;
+}
+
+int32_t GetFocus(void)
+{
+    return (int32_t)xplatui_handle("GetFocus", 0, NULL);
+}
+
+int32_t SendMessage(int32_t hWnd, uint32_t Msg, int32_t wParam, int32_t lParam)
+{
+    intptr_t window = (uint32_t)hWnd, w = wParam, l = lParam;
+    void *args[] = { &window, &Msg, &w, &l };
+    return (int32_t)xplatui_handle("SendMessage", 4, args);
+}
+
 uint32_t SendInput(uint32_t cInputs, const KEYBOARDINPUT *inputs, int32_t cbSize)
 {
     uint32_t i;
@@ -57,28 +100,23 @@ uint32_t SendInput(uint32_t cInputs, const KEYBOARDINPUT *inputs, int32_t cbSize
         return 0;
     for (i = 0; i < cInputs; i++) {
         int vk = inputs[i].wVk & 0xFF;
+        int up = (inputs[i].dwFlags & KEYEVENTF_KEYUP) != 0;
+        intptr_t window = (uint32_t)GetFocus(), w = vk, l = up ? (intptr_t)0xC0000001u : 1;
+        uint32_t msg = up ? WM_KEYUP : WM_KEYDOWN;
+        void *args[] = { &window, &msg, &w, &l };
         if (inputs[i].type != INPUT_KEYBOARD)
             continue;
-        if (inputs[i].dwFlags & KEYEVENTF_KEYUP)
+        if (up)
             key_down[vk] = 0;
         else {
             if (!key_down[vk])
                 key_toggled[vk] ^= 1;
             key_down[vk] = 1;
         }
+        if (window)
+            xplatui("PostMessage", 4, args);
     }
     return cInputs;
-}
-
-int32_t GetFocus(void)
-{
-    return 0;
-}
-
-int32_t SendMessage(int32_t hWnd, uint32_t Msg, int32_t wParam, int32_t lParam)
-{
-    (void)hWnd; (void)Msg; (void)wParam; (void)lParam;
-    return 0;
 }
 
 void mouse_event(int32_t flags, int32_t dx, int32_t dy, int32_t data, int32_t extraInfo)

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -13,7 +14,7 @@ namespace Pue7.Tests
     /// The child process that Terminal starts (mono Pue7.Tests.dll, with the pty preload that the
     /// serial port needs): it runs the program's own Main and answers the test on standard input,
     /// one line per request and one reply line after Reply ("!" starts an error):
-    ///   set|get &lt;static path&gt; [value]   a setting, e.g. "set Pue7.Config.Tcp.Port 4123"
+    ///   set|get &lt;static path&gt; [value]   a setting, e.g. "set Pue7.Config.Tcp.Port 4123" (no value: "")
     ///   call &lt;static path&gt;              a method without arguments, e.g. "call Pue7.Config.Save"
     ///   start                           Program.Main on the main thread, as the terminal starts
     ///   ready                           waits (10 s at most) for the main window and a shown mass
@@ -21,7 +22,8 @@ namespace Pue7.Tests
     ///   key &lt;Keys&gt;                      a keypad key: key down and up posted to the focused window
     ///   items, click &lt;name&gt;             the parameter menu's items (name=value;...), a tap on one
     ///   ink &lt;name&gt;                      dark pixels the item paints in its name and value halves: n|n
-    ///   tapfield &lt;form type&gt; &lt;field[i]&gt; a tap on a control of a visible form, e.g. "tapfield FormEdit buttonOK"
+    ///   tapfield &lt;form type&gt; &lt;field[i]&gt; [x,y]  a tap on a control of a visible form, e.g. "tapfield FormEdit buttonOK"
+    ///                                   (at x,y: fractions of its width and height; its middle by default)
     ///   forms                           the visible forms, by type name
     ///   mode &lt;EMode&gt;                    the work mode the operator chose (WorkMode.SetMode)
     ///   open &lt;static path&gt;              the parameter menu opened on that catalog (e.g. a database)
@@ -72,7 +74,7 @@ namespace Pue7.Tests
             switch (a[0])
             {
                 case "set":
-                    Member(a[1], a[2], true);
+                    Member(a[1], a.Length > 2 ? a[2] : "", true);
                     return "ok";
                 case "get":
                 case "call":
@@ -214,11 +216,13 @@ namespace Pue7.Tests
                         foreach (Form f in Application.OpenForms)
                             if (f.Visible && f.GetType().Name == a[1])
                             {
-                                string name = a[2];
+                                string[] field = a[2].Split(' ');
+                                string name = field[0];
                                 int b = name.IndexOf('[');
                                 object o = f.GetType().GetField(b > 0 ? name.Substring(0, b) : name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
                                 Control c = (Control)(b > 0 ? ((IList)o)[int.Parse(name.Substring(b + 1, name.Length - b - 2))] : o);
-                                IntPtr at = (IntPtr)((c.Height / 2 << 16) | c.Width / 2);
+                                string[] xy = field.Length > 1 ? field[1].Split(',') : new[] { "0.5", "0.5" };
+                                IntPtr at = (IntPtr)((int)(c.Height * double.Parse(xy[1], CultureInfo.InvariantCulture)) << 16 | (int)(c.Width * double.Parse(xy[0], CultureInfo.InvariantCulture)));
                                 Post(c.Handle, 0x201, (IntPtr)1, at);
                                 Post(c.Handle, 0x202, IntPtr.Zero, at);
                                 return "ok";
