@@ -146,7 +146,7 @@ namespace Display
 
         #region Parameters: scale and file
 
-        /// <summary>Reads the parameters from the connected scale and shows the pages of its family.</summary>
+        /// <summary>Reads the parameters (with the pages: the database and audit trail too) from the connected scale and shows the pages of its family.</summary>
         public void OpenFromNetwork(Parameters parameters, bool showPanels, bool waitForm)
         {
             if (!PoloczenieClass.Connected) return;
@@ -158,12 +158,17 @@ namespace Display
             try
             {
                 ok = device.Load();
+                if (ok && showPanels) ReadDatabaseAndAuditTrail(device);
             }
             finally
             {
                 if (wait) splashScreenManager1.CloseWaitForm();
             }
-            if (ok && showPanels) device.LoadPanels();
+            if (ok && showPanels)
+            {
+                device.LoadPanels();
+                ShowAuditTrail(device);
+            }
         }
 
         /// <summary>

@@ -33,8 +33,10 @@ namespace Terminal
         public byte Address = 1;
         /// <summary>A parameter file (as the editor saves it) whose bytes the terminal holds as its parameter block.</summary>
         public string Block;
+        /// <summary>A file of DBADD lines (the text protocol of TextDatabase.cs): the terminal's database tables and audit trail.</summary>
+        public string Database;
 
-        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block).</summary>
+        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block, db).</summary>
         public void Set(string key, string value)
         {
             switch (key.Trim().ToLowerInvariant())
@@ -47,12 +49,13 @@ namespace Terminal
                 case "factory": Factory = value == "1" || value.Equals("true", StringComparison.OrdinalIgnoreCase); break;
                 case "address": Address = byte.Parse(value); break;
                 case "block": Block = value; break;
+                case "db": Database = value; break;
                 default: throw new ArgumentException("unknown setting " + key);
             }
         }
     }
 
-    public class TerminalServer : IDisposable
+    public partial class TerminalServer : IDisposable
     {
         const int RecordNotExist = -1, CommandNotSupportOnTable = -3, RecordIdZero = -4;
         const int Ok = 0, UnknownCommand = -100, TooFewParameters = -101, BadParameter = -102;
@@ -79,6 +82,7 @@ namespace Terminal
             this.settings = settings;
             requestedPort = port;
             foreach (int t in ReadOnlyTables.Concat(ReadWriteTables)) { tables[t] = new List<Record>(); lastIds[t] = 0; }
+            if (settings.Database != null) LoadDatabase(settings.Database);
             if (settings.Block == null) return;
             byte[] block = File.ReadAllBytes(settings.Block);
             if (settings.Family.IndexOf("GALNOTIA", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -197,7 +201,7 @@ namespace Terminal
             }
             int start = text.IndexOf('\u0006');
             if (start < 0)
-                return null;
+                lock (sync) return TextRequest(text);
             text = text.Substring(start);
             byte[] frame = Enc.GetBytes(text);
             if (frame.Length < 5)

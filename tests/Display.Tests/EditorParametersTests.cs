@@ -31,7 +31,7 @@ namespace Display.Tests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
@@ -41,7 +41,7 @@ namespace Display.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
-        static T Wait<T>(Func<T> found, string what, int tenths = 100) where T : class
+        internal static T Wait<T>(Func<T> found, string what, int tenths = 100) where T : class
         {
             for (int i = 0; i < tenths; i++)
             {
@@ -53,18 +53,18 @@ namespace Display.Tests
         }
 
         /// <summary>Runs f on the window's thread and waits for it at most 20 s.</summary>
-        static T On<T>(Control c, Func<T> f)
+        internal static T On<T>(Control c, Func<T> f)
         {
             IAsyncResult r = c.BeginInvoke(f);
             Assert.True(r.AsyncWaitHandle.WaitOne(20000), "the window did not answer; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "+" : "-") + " " + x.Text)));
             return (T)c.EndInvoke(r);
         }
 
-        static void On(Control c, Action a) { On<object>(c, () => { a(); return null; }); }
+        internal static void On(Control c, Action a) { On<object>(c, () => { a(); return null; }); }
 
         /// <summary>Runs the editor's main window on its own STA thread, logged in and connected to the
         /// terminal, hands it to job, then closes it and the connection.</summary>
-        static void WithEditor(TerminalServer terminal, string family, Action<MainForm> job)
+        internal static void WithEditor(TerminalServer terminal, string family, Action<MainForm> job)
         {
             MainForm main = null;
             var before = Application.OpenForms.OfType<LoginFormForm>().ToArray();
@@ -74,6 +74,7 @@ namespace Display.Tests
             MainForm.GalnotiaDevice = null;
             var ui = new Thread(() =>
             {
+                Ui.PostToThisThread();
                 MainForm.Settings = new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = family, Adres = new Adres() };
                 main = new MainForm(MainForm.Settings.Adres) { Connect = false }; // as the Program without arguments
                 Application.Run(main);
@@ -104,7 +105,7 @@ namespace Display.Tests
         }
 
         /// <summary>Clicks a page's link in a family menu (as the user does) and returns the page shown.</summary>
-        static TPage OpenPage<TPage>(MainForm main, NavBarControl menu, NavBarItem item) where TPage : Control
+        internal static TPage OpenPage<TPage>(MainForm main, NavBarControl menu, NavBarItem item) where TPage : Control
         {
             return On(main, () =>
             {
@@ -124,7 +125,7 @@ namespace Display.Tests
         }
 
         /// <summary>MainForm.SendToScale, answering the family's "what to send" dialog with its defaults (OK).</summary>
-        static void Send<TAsk>(MainForm main) where TAsk : Form
+        internal static void Send<TAsk>(MainForm main) where TAsk : Form
         {
             IAsyncResult sending = main.BeginInvoke((Action)(() => main.SendToScale(false)));
             var ask = Wait(() => Application.OpenForms.OfType<TAsk>().FirstOrDefault(f => f.Visible), "send dialog");

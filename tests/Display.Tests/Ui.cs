@@ -21,6 +21,18 @@ namespace Display.Tests
             return ui;
         }
 
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts (a BackgroundWorker's completion) to one static
+        /// control made on the first UI thread of the process; a test's window runs on a thread of its own,
+        /// after others ended, so the control is made again on it, as in the program, whose window thread is the first.
+        /// </summary>
+        public static void PostToThisThread()
+        {
+            var control = new Control();
+            control.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, control);
+        }
+
         /// <summary>Runs body on an STA thread; fails when it does not end within ms, rethrows what it threw.</summary>
         public static void RunSta(Action body, int ms = 20000)
         {

@@ -74,7 +74,11 @@ namespace DatabaseModel.Common
                     if (code.EndsWith("+")) { column.AutoIncrement = true; column.AutoIncrementSeed = -1; column.AutoIncrementStep = -1; }
                 }
                 else if (code.EndsWith("!"))
+                {
                     column.AllowDBNull = false;
+                    // The CREATE scripts give these NOT NULL columns DEFAULT false / DEFAULT 0 (EXTERNAL_SOURCE, posted, archival).
+                    if (column.DataType.IsValueType) column.DefaultValue = Activator.CreateInstance(column.DataType);
+                }
             }
         }
 
