@@ -30,6 +30,7 @@ using MiroVex;
 using DevExpress.XtraEditors;
 using System.Drawing;
 using DatabaseModel.PUE7_HY.DataSet;
+using DatabaseModel.Helper;
 using Display.Helpers;
 using Display.PUEHY;
 using Translator = Translations.Translator;
@@ -456,6 +457,8 @@ namespace Edytor_Parametrów {
 
         private static void EditProduct(RemoteDeviceHelper helper, Record record) {
             Product product = helper.GetRecord<Product>(record.Id);
+            // The form fills its lists from the local database, made here as EditRecords makes it.
+            SQLiteHelper.CheckDatabaseFileExist(SQLiteHelper.DatabaseType.HY_PUE7);
             using (var editForm = new PUEHY_ProductEditForm()) {
                 editForm.Record = new PUE71_HY_DataSet().ARTICLE.NewARTICLERow();
                 product.SetDataRow(editForm.Record);

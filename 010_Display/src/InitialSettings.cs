@@ -53,8 +53,9 @@ namespace Display
         /// <summary>Log the user out after the login timeout.</summary>
         public bool LogoutAfterTimeoutEnabled { get; set; }
 
-        /// <summary>Size of the product edit window of PUE 7.1 / HY 10 (kept between starts).</summary>
-        public System.Drawing.Size HY_PUE7_ProductEditFormSize { get; set; }
+        /// <summary>Size of the product edit window of PUE 7.1 / HY 10 (kept between starts; at first its designed
+        /// client size, as an empty size leaves no window).</summary>
+        public System.Drawing.Size HY_PUE7_ProductEditFormSize { get; set; } = new System.Drawing.Size(575, 699);
 
         /// <summary>A copy with the same values (the connection address is shared).</summary>
         public static InitialSettings Copy(InitialSettings settings)

@@ -52,7 +52,8 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl() { AutoScroll = true; }
     }
 
-    /// <summary>A date picker whose EditValue is the date, or null when none is set.</summary>
+    /// <summary>A date picker whose EditValue is the date, or null when none is set (null, DBNull or the null
+    /// date DateTime.MinValue).</summary>
     public partial class DateEdit : DateTimePicker
     {
         private bool empty = true;
@@ -73,7 +74,7 @@ namespace DevExpress.XtraEditors
             get { return empty ? null : (object)Value; }
             set
             {
-                if (value == null || value == DBNull.Value) { empty = true; Checked = false; }
+                if (value == null || value == DBNull.Value || DateTime.MinValue.Equals(value)) { empty = true; Checked = false; }
                 else { Value = Convert.ToDateTime(value); empty = false; Checked = true; }
             }
         }

@@ -20,7 +20,8 @@ namespace Display.Properties
 
         public string HY4ConnectionString { get; private set; } = DataSource("hy4_database.dat");
 
-        public string PUE7HYConnectionString { get; private set; } = DataSource("pue71.dat");
+        // Until MainForm sets both, the file 003's helper makes and clears (the command-line jobs run without MainForm).
+        public string PUE7HYConnectionString { get; private set; } = DatabaseModel.Properties.Settings.Default.pue71ConnectionString;
 
         public string LocalDbConnectionString { get; private set; } = DataSource("localDb.dat");
 
