@@ -60,18 +60,9 @@ namespace DevExpress.XtraLayout
         public BaseLayoutItem AddItem(BaseLayoutItem item) { return Root.AddItem(item); }
     }
 
-    /// <summary>Items kept out of the layout: their controls are hidden.</summary>
+    /// <summary>Items kept out of the layout: their controls are hidden when the layout is laid out.</summary>
     public partial class HiddenItemsCollection : List<BaseLayoutItem>
     {
-        public new void AddRange(IEnumerable<BaseLayoutItem> items)
-        {
-            foreach (var item in items)
-            {
-                Add(item);
-                var lc = item as LayoutControlItem;
-                if (lc != null && lc.Control != null) lc.Control.Visible = false;
-            }
-        }
     }
 }
 
@@ -82,5 +73,11 @@ namespace DevExpress.XtraDataLayout
         /// <summary>The object the editors are bound to; only stored (the designer binds each editor).</summary>
         public object DataSource { get; set; }
         public DevExpress.XtraLayout.HiddenItemsCollection HiddenItems { get; } = new DevExpress.XtraLayout.HiddenItemsCollection();
+
+        protected override void OnLayout(System.Windows.Forms.LayoutEventArgs levent)
+        {
+            foreach (var item in HiddenItems) item.Hide();
+            base.OnLayout(levent);
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace DevExpress.XtraLayout
         public Point Location { get; set; }
         public Size Size { get; set; }
         public Size TextSize { get; set; }
-        public int TextToControlDistance { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
         public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
         public LayoutGroup Parent { get; internal set; }
 
@@ -69,6 +69,9 @@ namespace DevExpress.XtraLayout
 
         /// <summary>Hides the item's controls (a hidden item in a designer-placed group).</summary>
         internal virtual void Hide() { }
+
+        /// <summary>The least size along an axis of an item that is not fixed on it, in a designer-placed group.</summary>
+        internal virtual int Least(bool horizontal) { return 0; }
 
         internal LayoutControl Owner { get { return Parent == null ? null : Parent.Owner; } }
 
@@ -112,7 +115,7 @@ namespace DevExpress.XtraLayout
                 int h = control.MinimumSize.Height > 0 ? control.MinimumSize.Height : Math.Max(pref.Height, control.Height);
                 if (control.MaximumSize.Width > 0) w = Math.Min(w, control.MaximumSize.Width);
                 if (control.MaximumSize.Height > 0) h = Math.Min(h, control.MaximumSize.Height);
-                return new Size(w + Padding.Width, h + Padding.Height);
+                return new Size(w + Padding.Width + Caption, h + Padding.Height);
             }
         }
 
@@ -123,17 +126,43 @@ namespace DevExpress.XtraLayout
             if (SizeConstraintsType == SizeConstraintsType.Custom && (horizontal ? MaxSize.Width : MaxSize.Height) > 0) return true;
             if (control == null) return false;
             if ((horizontal ? control.MaximumSize.Width : control.MaximumSize.Height) > 0) return true;
-            return !horizontal && (control is LabelControl || control is TextEdit && !(control is MemoEdit));
+            // one line high: a label and the one-line editors
+            return !horizontal && (control is LabelControl || control is TextEdit && !(control is MemoEdit) || control is ComboBox
+                || control is DateTimePicker || control is CheckBox);
         }
 
         internal override void Hide() { if (control != null) control.Visible = false; }
+
+        internal override int Least(bool horizontal)
+        {
+            int least = control == null ? 0 : horizontal ? control.MinimumSize.Width + Caption : control.MinimumSize.Height;
+            return least + (horizontal ? Padding.Width : Padding.Height);
+        }
 
         internal override void Arrange(Rectangle bounds)
         {
             base.Arrange(bounds);
             if (control == null) return;
-            control.Bounds = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top,
-                Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
+            control.Bounds = new Rectangle(bounds.X + Padding.Left + Caption, bounds.Y + Padding.Top,
+                Math.Max(0, bounds.Width - Padding.Width - Caption), Math.Max(0, bounds.Height - Padding.Height));
+        }
+
+        /// <summary>The width the item's caption (its Text, left of the control) takes, with its distance.</summary>
+        private int Caption
+        {
+            get
+            {
+                if (!TextVisible || string.IsNullOrEmpty(Text) || control == null) return 0;
+                return (TextSize.Width > 0 ? TextSize.Width : TextRenderer.MeasureText(Text, control.Font).Width) + TextToControlDistance;
+            }
+        }
+
+        internal void PaintCaption(Graphics g)
+        {
+            if (Caption == 0 || !control.Visible) return;
+            // beside the control, wherever scrolling has moved it
+            TextRenderer.DrawText(g, Text, control.Font, new Rectangle(control.Left - Caption, control.Top, Caption - TextToControlDistance,
+                control.Height), control.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
     }
 
@@ -256,12 +285,13 @@ namespace DevExpress.XtraLayout
                 int w = 0, h = 0;
                 if (Designed)
                 {
-                    // the designed extent, pushed out by what an item needs beyond its designed size
+                    // spans no fixed item covers taken away; an item then needs its fixed or its least size
+                    Dictionary<int, int> xs = Places(true, 0), ys = Places(false, 0);
                     foreach (var item in Items.Where(i => i.Shown))
                     {
-                        var d = item.Design ?? new Rectangle(item.Location, item.Size);
-                        w = Math.Max(w, Extent(true) + Math.Max(0, item.MinSize.Width - d.Width));
-                        h = Math.Max(h, Extent(false) + Math.Max(0, item.MinSize.Height - d.Height));
+                        var d = DesignOf(item);
+                        w = Math.Max(w, xs[d.Left] + (item.Fixed(true) ? d.Width : item.Least(true)));
+                        h = Math.Max(h, ys[d.Top] + (item.Fixed(false) ? d.Height : item.Least(false)));
                     }
                     return new Size(w + Indents.Width, h + Indents.Height);
                 }
@@ -333,6 +363,8 @@ namespace DevExpress.XtraLayout
 
         internal override void Hide() { foreach (var item in Items) item.Hide(); }
 
+        internal override int Least(bool horizontal) { return horizontal ? MinSize.Width : MinSize.Height; }
+
         internal override bool Fixed(bool horizontal)
         {
             if (!Designed) return false;
@@ -343,8 +375,6 @@ namespace DevExpress.XtraLayout
         }
 
         private Rectangle DesignOf(BaseLayoutItem item) { return item.Design ?? new Rectangle(item.Location, item.Size); }
-
-        private int Extent(bool horizontal) { return Edges(horizontal).Last(); }
 
         /// <summary>The designed item edges along an axis, from 0.</summary>
         private List<int> Edges(bool horizontal)
@@ -452,11 +482,35 @@ namespace DevExpress.XtraLayout
             if (updating == 0) PerformLayout();
         }
 
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (root != null) Paint(root, e.Graphics);
+        }
+
+        private static void Paint(LayoutGroup group, Graphics g)
+        {
+            foreach (var item in group.Items)
+            {
+                if (item is LayoutControlItem) ((LayoutControlItem)item).PaintCaption(g);
+                else if (item is LayoutGroup) Paint((LayoutGroup)item, g);
+            }
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
             if (updating == 0 && root != null)
-                root.Arrange(new Rectangle(Point.Empty, ClientSize));
+            {
+                // designer-placed content that needs more than the client area scrolls, at its designed size
+                if (root.Design == null) root.Design = new Rectangle(root.Location, root.Size);
+                Size least = root.Designed ? root.MinSize : Size.Empty, size = ClientSize;
+                if (least.Width > size.Width) size.Width = Math.Max(least.Width, root.Design.Value.Width);
+                if (least.Height > size.Height) size.Height = Math.Max(least.Height, root.Design.Value.Height);
+                AutoScroll = size != ClientSize;
+                AutoScrollMinSize = size == ClientSize ? Size.Empty : size;
+                root.Arrange(new Rectangle(AutoScrollPosition, size));
+            }
         }
     }
 }
