@@ -6,7 +6,8 @@
 // initialisation has ended; the room the group gains or loses goes to the spans between item edges that no
 // fixed-size item covers (a control with a maximum size, a Custom constraint, a label's or one-line
 // editor's height). There the item's Visibility governs its control's visibility, and a hidden item
-// leaves its place to the layout.
+// leaves its place to the layout; content that needs more than the client area scrolls. An item's Text
+// shows as its caption left of its control (TextSize wide).
 using System;
 using System.Collections;
 using System.Collections.Generic;
