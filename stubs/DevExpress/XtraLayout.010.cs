@@ -1,8 +1,8 @@
 // Stands in for DevExpress WinForms layout controls (DevExpress.XtraLayout, DevExpress.XtraDataLayout):
 // members that 010 Display uses, written from those callers. An item set to LayoutVisibility.Never hides
-// its control (its row keeps its place); a minimum size set with SizeConstraintsType.Custom is the size
-// the item takes; a maximum size and the styling members are only stored. Hidden items of a data layout
-// are not shown.
+// its control (in rows its row keeps its place; a designer-placed item leaves its place); a minimum size set
+// with SizeConstraintsType.Custom is the size the item takes in rows, a maximum size with it keeps a
+// designer-placed item's size; the styling members are only stored. Hidden items of a data layout are not shown.
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.LookAndFeel;
@@ -39,6 +39,7 @@ namespace DevExpress.XtraLayout
                 var item = this as LayoutControlItem;
                 if (item != null && item.Control != null)
                     item.Control.Visible = value == LayoutVisibility.Always || value == LayoutVisibility.OnlyInRuntime;
+                if (Parent != null) Parent.Changed();
             }
         }
     }
@@ -59,18 +60,9 @@ namespace DevExpress.XtraLayout
         public BaseLayoutItem AddItem(BaseLayoutItem item) { return Root.AddItem(item); }
     }
 
-    /// <summary>Items kept out of the layout: their controls are hidden.</summary>
+    /// <summary>Items kept out of the layout: their controls are hidden when the layout is laid out.</summary>
     public partial class HiddenItemsCollection : List<BaseLayoutItem>
     {
-        public new void AddRange(IEnumerable<BaseLayoutItem> items)
-        {
-            foreach (var item in items)
-            {
-                Add(item);
-                var lc = item as LayoutControlItem;
-                if (lc != null && lc.Control != null) lc.Control.Visible = false;
-            }
-        }
     }
 }
 
@@ -81,5 +73,11 @@ namespace DevExpress.XtraDataLayout
         /// <summary>The object the editors are bound to; only stored (the designer binds each editor).</summary>
         public object DataSource { get; set; }
         public DevExpress.XtraLayout.HiddenItemsCollection HiddenItems { get; } = new DevExpress.XtraLayout.HiddenItemsCollection();
+
+        protected override void OnLayout(System.Windows.Forms.LayoutEventArgs levent)
+        {
+            foreach (var item in HiddenItems) item.Hide();
+            base.OnLayout(levent);
+        }
     }
 }

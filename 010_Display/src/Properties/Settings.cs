@@ -20,13 +20,17 @@ namespace Display.Properties
 
         public string HY4ConnectionString { get; private set; } = DataSource("hy4_database.dat");
 
-        public string PUE7HYConnectionString { get; private set; } = DataSource("pue71.dat");
+        // Until MainForm sets both, the file 003's helper makes and clears (the command-line jobs run without MainForm).
+        public string PUE7HYConnectionString { get; private set; } = DatabaseModel.Properties.Settings.Default.pue71ConnectionString;
 
         public string LocalDbConnectionString { get; private set; } = DataSource("localDb.dat");
 
         public string WLCConnectionString { get; } = DataSource("wlc.dat");
 
         public string rConnectionString { get; } = DataSource("r.dat");
+
+        /// <summary>Client size of the PUE 7.1 / HY 10 product edit window (bound by its designer; the designed size at first).</summary>
+        public System.Drawing.Size ProductEditFormSizePueHy { get; set; } = new System.Drawing.Size(575, 699);
 
         public void SetConnectionString(string connectionString)
         {
