@@ -6,6 +6,6 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_CustomersUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_CustomersUserControl(PUEHY_Device device) : base(device, d => d.CUSTOMER) { }
+        public PUEHY_CustomersUserControl(PUEHY_Device device) : base(device, d => d.CUSTOMER, r => new PUE7_HY.Model.Databases.BOObjects.Customer(r)) { }
     }
 }

@@ -43,7 +43,7 @@ using Part = Rendatro.Devices.Database.Parameters.Parameters.Part;
 
 namespace Display.PUEHY
 {
-    public class PUEHY_Device : Device
+    public partial class PUEHY_Device : Device
     {
         #region Logger
         Logger _logger = LogManager.GetCurrentClassLogger();

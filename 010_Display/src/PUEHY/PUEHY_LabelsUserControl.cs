@@ -6,6 +6,6 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_LabelsUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_LabelsUserControl(PUEHY_Device device) : base(device, d => d.LABEL) { }
+        public PUEHY_LabelsUserControl(PUEHY_Device device) : base(device, d => d.LABEL, r => new PUE7_HY.Model.Databases.BOObjects.Label(r)) { }
     }
 }

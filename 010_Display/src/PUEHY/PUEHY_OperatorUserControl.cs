@@ -6,6 +6,6 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_OperatorUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_OperatorUserControl(PUEHY_Device device) : base(device, d => d.OPERATOR) { }
+        public PUEHY_OperatorUserControl(PUEHY_Device device) : base(device, d => d.OPERATOR, r => new PUE7_HY.Model.Databases.BOObjects.Operator(r)) { }
     }
 }

@@ -6,6 +6,6 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_PackagesUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_PackagesUserControl(PUEHY_Device device) : base(device, d => d.PACKAGE) { }
+        public PUEHY_PackagesUserControl(PUEHY_Device device) : base(device, d => d.PACKAGE, r => new PUE7_HY.Model.Databases.BOObjects.Package(r)) { }
     }
 }

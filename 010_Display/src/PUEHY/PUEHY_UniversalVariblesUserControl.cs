@@ -6,6 +6,6 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_UniversalVariblesUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_UniversalVariblesUserControl(PUEHY_Device device) : base(device, d => d.UNIV_VAR) { }
+        public PUEHY_UniversalVariblesUserControl(PUEHY_Device device) : base(device, d => d.UNIV_VAR, r => new PUE7_HY.Model.Databases.BOObjects.UniversalVarible(r)) { }
     }
 }

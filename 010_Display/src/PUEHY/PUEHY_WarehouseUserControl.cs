@@ -6,6 +6,6 @@ namespace Display.PUEHY
     /// </summary>
     public class PUEHY_WarehouseUserControl : PUEHY_DatabaseTableUserControl
     {
-        public PUEHY_WarehouseUserControl(PUEHY_Device device) : base(device, d => d.WAREHOUSE) { }
+        public PUEHY_WarehouseUserControl(PUEHY_Device device) : base(device, d => d.WAREHOUSE, r => new PUE7_HY.Model.Databases.BOObjects.Warehouse(r)) { }
     }
 }

@@ -47,6 +47,8 @@ namespace Display.PUE7_HY.Model.Databases.BOObjects
 
         public void SetAsEditedStatus() { Status = EditStatus.Edit; }
 
+        public void SetAsDeletedStatus() { Status = EditStatus.Delete; }
+
         public abstract string GetTableName();
 
         public string GetColumnsSupported()
