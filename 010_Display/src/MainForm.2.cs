@@ -104,6 +104,11 @@ namespace Display
                 {
                     res = false;
                 }
+                // Database changes queued on the pages and not yet sent count as well.
+                if (PuehyDevice.ObjectToSendToDatabase.Count > 0)
+                {
+                    res = false;
+                }
                 // res is false when something is unsent or modified, and the closing dialog is
                 // given that state.
                 DialogForms.CloseMonit d = new DialogForms.CloseMonit(res);
