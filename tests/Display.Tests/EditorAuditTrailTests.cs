@@ -64,5 +64,30 @@ namespace Display.Tests
             });
             File.Delete(db);
         }
+
+        [Fact]
+        public void ReadAuditTrailOfAPue7LShowsItsCfrRecords()
+        {
+            string db = DatabaseFile(
+                "DBADD;cfr;ID=1|time_=2026-12-01 08:00:00|operatorName=Anna|operationTypeTranslated=Login",
+                "DBADD;cfr;ID=2|time_=2026-12-01 09:00:00|operatorName=Anna|operationTypeTranslated=Edit",
+                "DBADD;cfr;ID=3|time_=2026-12-01 10:00:00|operatorName=Anna|operationTypeTranslated=Logout");
+            Pue7.ConfigSingleton.Config config = Pue7.ConfigSingleton.Config.Instnce;
+            config.BottomPlateConfig = new Pue7.BottomPlate { Version = "1", Array = new byte[392], LinearArray = new[] { new byte[0], new byte[0], new byte[0], new byte[0] } };
+            var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7L", Database = db }, 0)
+            {
+                ParameterBlock = Write(config.WriteVariables),
+                ModuleBlock = Write(w => { w.Write("1"); w.Write(512); w.Write(new byte[512]); w.Write(0); })
+            };
+            WithEditor(terminal, "Pue 7L", main =>
+            {
+                On(main, () => typeof(MainForm).GetMethod("WczytajWaga_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(main, new object[] { null, System.EventArgs.Empty }));
+                var menu = Field<GARLEVIA.View.HY_LAB_Menu>(MainForm.HY4Device, "_menu");
+                var cfr = OpenPage<GARLEVIA.View.DatabaseControls.CFRUserControl>(main, Field<NavBarControl>(menu, "leftMenuNavBarControl"), Field<NavBarItem>(menu, "cfrNavBarItem"));
+                Assert.Equal(new[] { "Login", "Edit", "Logout" }, Column(main, cfr, "operationTypeTranslated"));
+            });
+            File.Delete(db);
+        }
     }
 }

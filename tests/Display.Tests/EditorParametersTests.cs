@@ -145,7 +145,7 @@ namespace Display.Tests
             });
         }
 
-        static string Write(Action<BinaryWriter> write)
+        internal static string Write(Action<BinaryWriter> write)
         {
             using (var ms = new MemoryStream())
             using (var w = new BinaryWriter(ms))

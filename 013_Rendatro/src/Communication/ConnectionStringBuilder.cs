@@ -37,7 +37,7 @@ namespace Rendatro.Communication
     }
 
     /// <summary>
-    /// Reads and writes connection strings: "Ethernet;host;port" or "Serial;COMx;baud;bits;StopBits;Parity",
+    /// Reads and writes connection strings: "Ethernet;host;port" (or "TCP//host:port,...") or "Serial;COMx;baud;bits;StopBits;Parity",
     /// optionally followed by "!address" and "#password", which the builder leaves out of its ConnectionString.
     /// </summary>
     public class ConnectionStringBuilder
@@ -49,6 +49,9 @@ namespace Rendatro.Communication
             int cut = connectionString.IndexOfAny(new[] { '!', '#' });
             if (cut >= 0)
                 connectionString = connectionString.Substring(0, cut);
+            // The scale-connector form 010 GARLEVIA_Device gives its database transfer: "TCP//host:port,Option=Value,...".
+            if (connectionString.StartsWith("TCP//", StringComparison.OrdinalIgnoreCase))
+                connectionString = "Ethernet;" + connectionString.Substring(5).Split(',')[0].Replace(':', ';');
             string[] f = connectionString.Split(';');
             switch (f[0].Trim())
             {
