@@ -136,7 +136,9 @@ namespace DevExpress.XtraLayout
 
         internal override int Least(bool horizontal)
         {
-            int least = control == null ? 0 : horizontal ? control.MinimumSize.Width + Caption : control.MinimumSize.Height;
+            // a panel's own minimum size, another control's preferred size (a label's text)
+            Size size = control == null ? Size.Empty : control is ScrollableControl ? control.MinimumSize : control.PreferredSize;
+            int least = horizontal ? size.Width + Caption : size.Height;
             return least + (horizontal ? Padding.Width : Padding.Height);
         }
 
