@@ -74,6 +74,7 @@ namespace Display.Tests
             MainForm.GalnotiaDevice = null;
             var ui = new Thread(() =>
             {
+                Ui.PostToThisThread();
                 MainForm.Settings = new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = family, Adres = new Adres() };
                 main = new MainForm(MainForm.Settings.Adres) { Connect = false }; // as the Program without arguments
                 Application.Run(main);
@@ -144,7 +145,7 @@ namespace Display.Tests
             });
         }
 
-        static string Write(Action<BinaryWriter> write)
+        internal static string Write(Action<BinaryWriter> write)
         {
             using (var ms = new MemoryStream())
             using (var w = new BinaryWriter(ms))
