@@ -48,7 +48,7 @@ namespace Pue7.Tests
 
         /// <summary>
         /// G gives several file databases one name (the transaction files, the KTP reports); each
-        /// counts the records of its own file.
+        /// counts the records of its own file, from 0 when the file is new.
         /// </summary>
         [Fact]
         public void FileDatabasesSharingANameKeepTheirOwnCounts()
@@ -59,6 +59,7 @@ namespace Pue7.Tests
             var b = new FileDataBase<Transakcje>(Etxt.menuBazaTransakcji, Etxt.modTranskacje, Path.Combine(dir, "b.fdb"), 1, null);
             try
             {
+                Assert.Equal(0, a.Count); // a new file holds only its header
                 b.Add(new Transakcje());
                 a.Add(new Transakcje());
                 a.Add(new Transakcje());

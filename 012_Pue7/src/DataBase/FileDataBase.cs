@@ -119,12 +119,13 @@ namespace Pue7.DataBase
         {
             T tmp = new T();
 
-            // A new file gets one blank record first, which becomes the header in slot 0, so that
-            // Count starts at 0.
+            // A new file gets one blank record first, written through at once, which becomes the
+            // header in slot 0, so that Count starts at 0.
             if (!File.Exists(fileName))
             {
                 writer = new FileDataBaseWriter<T>(name, fileName, 0, numberRecorsInBuffer);
                 writer.Add(tmp);
+                writer.Flush();
             }
             try
             {
