@@ -124,8 +124,9 @@ namespace DatabaseModel.Tests
         [Fact]
         public void LocalUserIsAddedAndOnlyItsPasswordIsAccepted()
         {
-            Assert.True(SQLiteHelper.UserExists()); // creates the file with its service user
+            Assert.False(SQLiteHelper.UserExists()); // creates the file: only its service login, no user
             Assert.True(SQLiteHelper.AddNewUser("anna", "Tajne.1"));
+            Assert.True(SQLiteHelper.UserExists());
             Assert.False(SQLiteHelper.AddNewUser("anna", "other"));
 
             Assert.True(SQLiteHelper.CheckUserAndPassword("anna", "Tajne.1"));

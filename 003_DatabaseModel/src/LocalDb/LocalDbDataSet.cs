@@ -48,7 +48,7 @@ namespace DatabaseModel.LocalDb.LocalDbDataSetTableAdapters
         {
             SQLiteAdapterBuilder.Select(new LocalDbDataSet.UserDataTable(), Connection),
             SQLiteAdapterBuilder.Command(Connection, "SELECT COUNT(*) FROM [User] WHERE [Login] = @Login"),
-            SQLiteAdapterBuilder.Command(Connection, "SELECT COUNT(*) FROM [User]"),
+            SQLiteAdapterBuilder.Command(Connection, "SELECT COUNT(*) FROM [User] WHERE [Login] <> @Login"),
             SQLiteAdapterBuilder.Command(Connection, "SELECT [Id], [Name], [Password], [Login] FROM [User] WHERE [Login] = @Login"),
             SQLiteAdapterBuilder.Command(Connection, "DELETE FROM [User]"),
         };
@@ -62,7 +62,14 @@ namespace DatabaseModel.LocalDb.LocalDbDataSetTableAdapters
             return Execute(command, c => c.ExecuteScalar() as long?);
         }
 
-        public virtual long? GetUserCount() => Execute(CommandCollection[2], c => c.ExecuteScalar() as long?);
+        /// <summary>How many users there are besides the service login (which a new base holds).</summary>
+        public virtual long? GetUserCount()
+        {
+            SQLiteCommand command = CommandCollection[2];
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@Login", "service");
+            return Execute(command, c => c.ExecuteScalar() as long?);
+        }
 
         public virtual LocalDbDataSet.UserDataTable GetDataByLogin(string login)
         {
