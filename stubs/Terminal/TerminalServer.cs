@@ -25,6 +25,12 @@ namespace Terminal
         public string Version = "2.7.2";
         /// <summary>Reply to 0,8.</summary>
         public string Name = "PUE 7";
+        /// <summary>Reply to 0,9: the version of the system image.</summary>
+        public string Image = "1.0.0";
+        /// <summary>"1" or "0": the WifiOnboard value of the registry key Drivers\BuiltIn\RWKeybd (null: no such value).</summary>
+        public string Wifi;
+        /// <summary>The time the terminal's clock shows at start (null: the computer's).</summary>
+        public DateTime? Clock;
         /// <summary>Reply to 0,3.</summary>
         public string Serial = "000001";
         /// <summary>Reply to 0,2: "1" in factory mode.</summary>
@@ -34,7 +40,7 @@ namespace Terminal
         /// <summary>A parameter file (as the editor saves it) whose bytes the terminal holds as its parameter block.</summary>
         public string Block;
 
-        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block).</summary>
+        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block, image, wifi, clock).</summary>
         public void Set(string key, string value)
         {
             switch (key.Trim().ToLowerInvariant())
@@ -47,6 +53,9 @@ namespace Terminal
                 case "factory": Factory = value == "1" || value.Equals("true", StringComparison.OrdinalIgnoreCase); break;
                 case "address": Address = byte.Parse(value); break;
                 case "block": Block = value; break;
+                case "image": Image = value; break;
+                case "wifi": Wifi = value; break;
+                case "clock": Clock = DateTime.Parse(value, CultureInfo.InvariantCulture); break;
                 default: throw new ArgumentException("unknown setting " + key);
             }
         }
@@ -79,6 +88,8 @@ namespace Terminal
             this.settings = settings;
             requestedPort = port;
             foreach (int t in ReadOnlyTables.Concat(ReadWriteTables)) { tables[t] = new List<Record>(); lastIds[t] = 0; }
+            if (settings.Clock != null) Clock = settings.Clock.Value;
+            if (settings.Wifi != null) Registry[WifiKey] = Key("RWKeybd", WifiKey, w => { w.Write(1); w.Write("WifiOnboard"); w.Write(4); w.Write(settings.Wifi); w.Write(0); });
             if (settings.Block == null) return;
             byte[] block = File.ReadAllBytes(settings.Block);
             if (settings.Family.IndexOf("GALNOTIA", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -103,6 +114,17 @@ namespace Terminal
 
         /// <summary>Registry keys written with 10,9,0: base64 key by its path.</summary>
         public Dictionary<string, string> Registry { get; } = new Dictionary<string, string>();
+
+        const string WifiKey = @"Drivers\BuiltIn\RWKeybd";
+        TimeSpan clockOffset;
+
+        /// <summary>The terminal's clock, running on from the time it was last given (PUE 7.1/HY 10: the line
+        /// "SETDT y m d h m s", answered "SETDT OK"; Pue 7L: 3,2,&lt;ticks&gt;).</summary>
+        public DateTime Clock
+        {
+            get { return DateTime.Now + clockOffset; }
+            set { clockOffset = value - DateTime.Now; }
+        }
 
         /// <summary>Files saved with 7,0: base64 content by "directory/name".</summary>
         public Dictionary<string, string> Files { get; } = new Dictionary<string, string>();
@@ -195,6 +217,16 @@ namespace Terminal
                 loggedIn = text.Substring(3) == settings.Password;
                 return Reply("PSW", loggedIn ? "OK" : "ERROR");
             }
+            if (text.StartsWith("SETDT ", StringComparison.Ordinal) && loggedIn)
+            {
+                try
+                {
+                    int[] t = text.Substring(6).Split(' ').Select(int.Parse).ToArray();
+                    lock (sync) SetClock(new DateTime(t[0], t[1], t[2], t[3], t[4], t[5]));
+                    return Enc.GetBytes("SETDT OK\r\n");
+                }
+                catch (Exception) { return Enc.GetBytes("SETDT ERROR\r\n"); }
+            }
             int start = text.IndexOf('\u0006');
             if (start < 0)
                 return null;
@@ -230,6 +262,7 @@ namespace Terminal
                         case "2": return Reply("0", "2", settings.Factory ? "1" : "0");
                         case "3": return Reply("0", "3", settings.Serial);
                         case "8": return Reply("0", "8", settings.Name);
+                        case "9": return Reply("0", "9", settings.Image);
                     }
                     break;
                 case "2":
@@ -256,6 +289,9 @@ namespace Terminal
                 case "4":
                     // GALNOTIA module: blocks as hex, read by 3,2 / 4,12,0 / 3,51, written by 3,3 / 4,12,1 / 3,50; 3,1 keeps them (RAM to FRAM).
                     string two = f[0] + "," + (f.Length > 1 ? f[1] : ""), three = two + "," + (f.Length > 2 ? f[2] : ""), block, hex;
+                    // Pue 7L: 3,2,<ticks> sets the clock.
+                    if (settings.Family == "Pue 7L" && two == "3,2" && f.Length > 2)
+                        return Stored(() => SetClock(new DateTime(long.Parse(f[2]))), "3", "2");
                     // A block not held is not answered (-100): the module has no such block.
                     if ((GalnotiaReads.TryGetValue(two, out block) || GalnotiaReads.TryGetValue(three, out block)) && GalnotiaBlocks.TryGetValue(block, out hex))
                         return Reply(f[0], f[1], hex, Ok.ToString());
@@ -282,6 +318,23 @@ namespace Terminal
 
         static string Base64(string text) { Convert.FromBase64String(text); return text; }
 
+        void SetClock(DateTime time)
+        {
+            Clock = time;
+            Console.WriteLine("Terminal clock set to " + time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>A registry key as 10,9,1 returns it: name, path, then the values as <paramref name="values"/> writes them, no subkeys.</summary>
+        static string Key(string name, string path, Action<BinaryWriter> values)
+        {
+            using (var ms = new MemoryStream())
+            using (var w = new BinaryWriter(ms))
+            {
+                w.Write(name); w.Write(path); values(w); w.Write(0);
+                return Convert.ToBase64String(ms.ToArray());
+            }
+        }
+
         /// <summary>Runs a store; the reply is the command fields and 0, or -102 when the data does not parse.</summary>
         byte[] Stored(Action store, params string[] command)
         {
@@ -301,12 +354,7 @@ namespace Terminal
                     if (f.Length < 4) return Reply("10", "9", "1", TooFewParameters.ToString());
                     string key;
                     if (!Registry.TryGetValue(f[3], out key))
-                        using (var ms = new MemoryStream())
-                        using (var w = new BinaryWriter(ms))
-                        {
-                            w.Write(f[3].Substring(f[3].LastIndexOf('\\') + 1)); w.Write(f[3]); w.Write(0); w.Write(0);
-                            key = Convert.ToBase64String(ms.ToArray());
-                        }
+                        key = Key(f[3].Substring(f[3].LastIndexOf('\\') + 1), f[3], w => w.Write(0));
                     return Reply("10", "9", "1", key, Ok.ToString());
                 case "0":
                     if (f.Length < 4) return Reply("10", "9", "0", TooFewParameters.ToString());

@@ -27,7 +27,7 @@ namespace Display.Tests
     /// window (Application.Run, login first). The terminal is the in-process stand-in, holding a block
     /// made by the family's own serializer.
     /// </summary>
-    public class EditorParametersTests
+    public partial class EditorParametersTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 

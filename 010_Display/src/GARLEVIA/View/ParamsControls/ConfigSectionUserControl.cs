@@ -111,8 +111,25 @@ namespace Display.GARLEVIA.View.ParamsControls
         public EnviromentUserControl(Device device) : base(device, false, "EnvironmentParams") { }
     }
 
+    /// <summary>
+    /// The bottom plate, and above it the terminal's program version (read when connecting) and the
+    /// button that sets the terminal's clock.
+    /// </summary>
     public class InfoUserControl : ConfigSectionUserControl
     {
-        public InfoUserControl(Device device) : base(device, true, "BottomPlateConfig") { }
+        private readonly TerminalInfoPanel _terminal;
+
+        public InfoUserControl(Device device) : base(device, true, "BottomPlateConfig")
+        {
+            _terminal = new TerminalInfoPanel(this, () => PoloczenieLibrary.PoloczenieClass.SoftwareVersion, null, null, ((GARLEVIA.Controler.GARLEVIA_Device)device).SetTime);
+            Controls.Add(_terminal);
+            _terminal.Read();
+        }
+
+        public override void RefreshControls()
+        {
+            base.RefreshControls();
+            _terminal?.Read();
+        }
     }
 }
