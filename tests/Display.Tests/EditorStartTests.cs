@@ -20,6 +20,21 @@ namespace Display.Tests
             File.WriteAllText(Path.Combine(dir, "settings.xml"),
                 "<?xml version=\"1.0\"?>\n<InitialSettings><Jezyk>GB</Jezyk><TypWagi>Pue 7</TypWagi>" +
                 "<Adres><IP>127.0.0.1</IP><PortTCP>4001</PortTCP></Adres></InitialSettings>");
+            string windows;
+            try
+            {
+                windows = RunUntilWindow(dir);
+            }
+            finally
+            {
+                try { Directory.Delete(dir, true); } catch { }
+            }
+            Assert.Contains("CFR Reader - Version", windows);
+        }
+
+        /// <summary>Starts the editor in the folder, waits (at most 30 s) for its main window, ends it; returns the window list seen last.</summary>
+        internal static string RunUntilWindow(string dir)
+        {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EdytorParametrow.exe");
             var editor = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
                 { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
@@ -38,9 +53,8 @@ namespace Display.Tests
             {
                 if (!editor.HasExited) editor.Kill();
                 editor.WaitForExit(5000);
-                try { Directory.Delete(dir, true); } catch { }
             }
-            Assert.Contains("CFR Reader - Version", windows);
+            return windows;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -62,26 +61,15 @@ namespace Display.Tests
             File.WriteAllText(Path.Combine(dir, "settings.xml"), "<InitialSettings><Jezyk>GB</Jezyk><TypWagi>Pue 7</TypWagi></InitialSettings>");
             File.WriteAllText(Path.Combine(dir, "UpdateShedule.xml"), "<Shedule><Param><boolean>true</boolean><boolean>true</boolean></Param></Shedule>");
             File.WriteAllText(Path.Combine(dir, "Updater.ini"), "[Updater]\nServer=http://127.0.0.1:" + port + "/\nPath=" + target +
-                "\nVersion=1.0.0\nMode=Silent\nLog=All\nLogFile=" + Path.Combine(dir, "updater.log") + "\n");
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EdytorParametrow.exe");
-            var editor = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
-                { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            string windows = "", replaced = null;
+                "\nVersion=1.0.0\nMode=Silent\n");
+            string windows, replaced;
             try
             {
-                for (int i = 0; i < 60 && !windows.Contains("CFR Reader - Version"); i++)
-                {
-                    Thread.Sleep(500);
-                    var list = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
-                    windows = list.StandardOutput.ReadToEnd();
-                    list.WaitForExit();
-                }
+                windows = EditorStartTests.RunUntilWindow(dir);
                 replaced = File.ReadAllText(Path.Combine(target, "a.txt"));
             }
             finally
             {
-                if (!editor.HasExited) editor.Kill();
-                editor.WaitForExit(5000);
                 server.Close();
                 try { Directory.Delete(dir, true); } catch { }
             }
