@@ -61,6 +61,7 @@ namespace Display.Tests
         /// <summary>Opens the window (show: how the program's loop shows it) and logs in.</summary>
         public EditorWindow(InitialSettings settings, Action<MainForm> show)
         {
+            MainForm.PuehyDevice = null; // LogIn waits for this window's device, not an earlier window's
             ui = Ui.StartSta(() =>
             {
                 MainForm.Settings = settings;
