@@ -39,8 +39,10 @@ namespace Terminal
         public byte Address = 1;
         /// <summary>A parameter file (as the editor saves it) whose bytes the terminal holds as its parameter block.</summary>
         public string Block;
+        /// <summary>A file of DBADD lines (the text protocol of TextDatabase.cs): the terminal's database tables and audit trail.</summary>
+        public string Database;
 
-        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block, image, wifi, clock).</summary>
+        /// <summary>Sets one value by name (family, password, version, name, serial, factory, address, block, db, image, wifi, clock).</summary>
         public void Set(string key, string value)
         {
             switch (key.Trim().ToLowerInvariant())
@@ -56,6 +58,7 @@ namespace Terminal
                 case "image": Image = value; break;
                 case "wifi": Wifi = value; break;
                 case "clock": Clock = DateTime.Parse(value, CultureInfo.InvariantCulture); break;
+                case "db": Database = value; break;
                 default: throw new ArgumentException("unknown setting " + key);
             }
         }
@@ -90,6 +93,7 @@ namespace Terminal
             foreach (int t in ReadOnlyTables.Concat(ReadWriteTables)) { tables[t] = new List<Record>(); lastIds[t] = 0; }
             if (settings.Clock != null) Clock = settings.Clock.Value;
             if (settings.Wifi != null) Registry[WifiKey] = Key("RWKeybd", WifiKey, w => { w.Write(1); w.Write("WifiOnboard"); w.Write(4); w.Write(settings.Wifi); w.Write(0); });
+            if (settings.Database != null) LoadDatabase(settings.Database);
             if (settings.Block == null) return;
             byte[] block = File.ReadAllBytes(settings.Block);
             if (settings.Family.IndexOf("GALNOTIA", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -229,7 +233,7 @@ namespace Terminal
             }
             int start = text.IndexOf('\u0006');
             if (start < 0)
-                return null;
+                lock (sync) return TextRequest(text);
             text = text.Substring(start);
             byte[] frame = Enc.GetBytes(text);
             if (frame.Length < 5)
