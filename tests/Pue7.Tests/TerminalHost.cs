@@ -123,16 +123,11 @@ namespace Pue7.Tests
                 case "click":
                     return UI(() =>
                     {
-                        foreach (IRecordItem item in Items())
-                            if (item.labelName == a[1] + (a.Length > 2 ? " " + a[2] : ""))
-                            {
-                                Control c = (Control)item;
-                                IntPtr at = (IntPtr)((c.Height / 2 << 16) | c.Width / 2);
-                                Post(c.Handle, 0x201, (IntPtr)1, at);
-                                Post(c.Handle, 0x202, IntPtr.Zero, at);
-                                return "ok";
-                            }
-                        return "!no item " + a[1];
+                        Control c = Item(a);
+                        if (c == null)
+                            return "!no item " + a[1];
+                        Tap(c, 0.5, 0.5);
+                        return "ok";
                     });
                 case "mode":
                     return UI(() =>
@@ -149,14 +144,11 @@ namespace Pue7.Tests
                 case "press":
                     return UI(() =>
                     {
-                        foreach (IRecordItem item in Items())
-                            if (item.labelName == a[1] + (a.Length > 2 ? " " + a[2] : ""))
-                            {
-                                Control c = (Control)item;
-                                Post(c.Handle, 0x201, (IntPtr)1, (IntPtr)((c.Height / 2 << 16) | c.Width / 2));
-                                return "ok";
-                            }
-                        return "!no item " + a[1];
+                        Control c = Item(a);
+                        if (c == null)
+                            return "!no item " + a[1];
+                        Post(c.Handle, 0x201, (IntPtr)1, (IntPtr)((c.Height / 2 << 16) | c.Width / 2));
+                        return "ok";
                     });
                 case "buttons":
                     return UI(() => string.Join("|", Controls(true).FindAll(c => c is ButtonBase).ConvertAll(c => c.Text).ToArray()));
@@ -172,9 +164,7 @@ namespace Pue7.Tests
                         Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
                         IntPtr display = (IntPtr)x11.GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
                         XSetInputFocus(display, c.FindForm().Handle, 1, IntPtr.Zero);
-                        IntPtr at = (IntPtr)((c.Height / 2 << 16) | c.Width / 2);
-                        Post(c.Handle, 0x201, (IntPtr)1, at);
-                        Post(c.Handle, 0x202, IntPtr.Zero, at);
+                        Tap(c, 0.5, 0.5);
                         return "ok";
                     });
                 case "type":
@@ -190,25 +180,22 @@ namespace Pue7.Tests
                 case "ink":
                     return UI(() =>
                     {
-                        foreach (IRecordItem item in Items())
-                            if (item.labelName == a[1] + (a.Length > 2 ? " " + a[2] : ""))
-                            {
-                                Control c = (Control)item;
-                                using (Bitmap b = new Bitmap(c.Width, c.Height))
-                                {
-                                    c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
-                                    int name = 0, value = 0;
-                                    for (int y = c.Height / 4; y < c.Height * 3 / 4; y++)
-                                        for (int x = 70; x < c.Width - 2; x++)
-                                            if (b.GetPixel(x, y).GetBrightness() < 0.3f)
-                                            {
-                                                if (x < c.Width / 2) name++;
-                                                else value++;
-                                            }
-                                    return name + "|" + value;
-                                }
-                            }
-                        return "!no item " + a[1];
+                        Control c = Item(a);
+                        if (c == null)
+                            return "!no item " + a[1];
+                        using (Bitmap b = new Bitmap(c.Width, c.Height))
+                        {
+                            c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+                            int name = 0, value = 0;
+                            for (int y = c.Height / 4; y < c.Height * 3 / 4; y++)
+                                for (int x = 70; x < c.Width - 2; x++)
+                                    if (b.GetPixel(x, y).GetBrightness() < 0.3f)
+                                    {
+                                        if (x < c.Width / 2) name++;
+                                        else value++;
+                                    }
+                            return name + "|" + value;
+                        }
                     });
                 case "tapfield":
                     return UI(() =>
@@ -222,9 +209,7 @@ namespace Pue7.Tests
                                 object o = f.GetType().GetField(b > 0 ? name.Substring(0, b) : name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
                                 Control c = (Control)(b > 0 ? ((IList)o)[int.Parse(name.Substring(b + 1, name.Length - b - 2))] : o);
                                 string[] xy = field.Length > 1 ? field[1].Split(',') : new[] { "0.5", "0.5" };
-                                IntPtr at = (IntPtr)((int)(c.Height * double.Parse(xy[1], CultureInfo.InvariantCulture)) << 16 | (int)(c.Width * double.Parse(xy[0], CultureInfo.InvariantCulture)));
-                                Post(c.Handle, 0x201, (IntPtr)1, at);
-                                Post(c.Handle, 0x202, IntPtr.Zero, at);
+                                Tap(c, double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture));
                                 return "ok";
                             }
                         return "!no form " + a[1];
@@ -239,6 +224,21 @@ namespace Pue7.Tests
                     });
             }
             return "!unknown request";
+        }
+
+        /// <summary>The menu item named by the request's words (a[1], a[2]), or null.</summary>
+        static Control Item(string[] a)
+        {
+            string name = a[1] + (a.Length > 2 ? " " + a[2] : "");
+            return (Control)Items().Find(item => item.labelName == name);
+        }
+
+        /// <summary>A tap (button down and up) at the given fractions of the control's width and height.</summary>
+        static void Tap(Control c, double x, double y)
+        {
+            IntPtr at = (IntPtr)((int)(c.Height * y) << 16 | (int)(c.Width * x));
+            Post(c.Handle, 0x201, (IntPtr)1, at);
+            Post(c.Handle, 0x202, IntPtr.Zero, at);
         }
 
         /// <summary>The parameter menu's items shown on the topmost visible form.</summary>
