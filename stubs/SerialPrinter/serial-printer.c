@@ -17,6 +17,7 @@
 #include <stdlib.h>
 #include <termios.h>
 #include <unistd.h>
+#include "../WeighingModule/com-pty.h"
 
 static volatile sig_atomic_t stop;
 
@@ -46,28 +47,10 @@ int main(int argc, char **argv)
         return 1;
     }
 
-    int m = posix_openpt(O_RDWR | O_NOCTTY);
-    if (m < 0 || grantpt(m) || unlockpt(m)) {
-        perror("serial-printer: pty");
+    const char *slave;
+    int m = open_com_pty("serial-printer", dir, "COM1", 0, link, sizeof link, &slave);
+    if (m < 0)
         return 1;
-    }
-    const char *slave = ptsname(m);
-    /* Kept open, so the master stays usable while the terminal closes and reopens the port. */
-    int s = open(slave, O_RDWR | O_NOCTTY);
-    struct termios tio;
-    if (s < 0 || tcgetattr(s, &tio)) {
-        perror(slave);
-        return 1;
-    }
-    cfmakeraw(&tio);
-    tcsetattr(s, TCSANOW, &tio);
-
-    snprintf(link, sizeof link, "%s/COM1", dir);
-    unlink(link);
-    if (symlink(slave, link)) {
-        perror(link);
-        return 1;
-    }
     fprintf(stderr, "serial-printer: %s -> %s, printing to %s\n", link, slave, output);
 
     signal(SIGTERM, on_signal);

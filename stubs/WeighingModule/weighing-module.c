@@ -31,6 +31,7 @@
 #include <termios.h>
 #include <time.h>
 #include <unistd.h>
+#include "com-pty.h"
 
 #define PARAMS_SIZE 256
 #define FRAM_SIZE 8192
@@ -534,29 +535,10 @@ int main(int argc, char **argv)
     for (int i = 0; i < PLATFORMS; i++)
         plat[i].stable = 1;
 
-    int m = posix_openpt(O_RDWR | O_NOCTTY);
-    if (m < 0 || grantpt(m) || unlockpt(m)) {
-        perror("weighing-module: pty");
+    const char *slave;
+    int m = open_com_pty("weighing-module", dir, "COM2", B115200, link, sizeof link, &slave);
+    if (m < 0)
         return 1;
-    }
-    const char *slave = ptsname(m);
-    /* Kept open, so the master stays usable while the terminal closes and reopens the port. */
-    int s = open(slave, O_RDWR | O_NOCTTY);
-    struct termios tio;
-    if (s < 0 || tcgetattr(s, &tio)) {
-        perror(slave);
-        return 1;
-    }
-    cfmakeraw(&tio);
-    cfsetspeed(&tio, B115200);
-    tcsetattr(s, TCSANOW, &tio);
-
-    snprintf(link, sizeof link, "%s/COM2", dir);
-    unlink(link);
-    if (symlink(slave, link)) {
-        perror(link);
-        return 1;
-    }
     fprintf(stderr, "weighing-module: %s -> %s\n", link, slave);
 
     signal(SIGTERM, on_signal);
