@@ -67,6 +67,9 @@ namespace Display.Tests
                 Press(main, products, "Add");
                 var form = Wait(() => Application.OpenForms.OfType<PUEHY_ProductEditForm>().FirstOrDefault(f => f.Visible), "product form");
                 var name = Field<TextEdit>(form, "article_nameTextEdit");
+                // the form is visible before its Load has bound the new record (Load may pump messages)
+                var source = Field<BindingSource>(form, "recordBindingSource");
+                Wait(() => source.DataSource is Type ? null : source.DataSource, "the record bound");
                 form.Invoke((Action)(() => { name.Text = "Cherry"; name.DataBindings[0].WriteValue(); form.AcceptButton.PerformClick(); }));
                 Press(main, products, "Delete", "article_name", "Pear");
                 Press(main, products, "Delete", "article_name", "Plum");

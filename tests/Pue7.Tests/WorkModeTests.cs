@@ -75,6 +75,8 @@ namespace Pue7.Tests
                 {
                     Weigh(t, "mass 1.25 stable", "1.250|kg|stable");
                     Weigh(t, "mass 2.5 stable", "2.500|kg|stable");
+                    // the export follows the record's Add, which Weigh waits for
+                    Terminal.WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length >= 2);
                     string[] lines = File.ReadAllLines(file);
                     Assert.Equal(2, lines.Length);
                     Assert.Contains("1.250", lines[0]);
