@@ -648,7 +648,7 @@ namespace PoloczenieLibrary
                     string res = data.Substring(beg, (end - beg) + 2);
                     buffor = Encoding.UTF8.GetBytes(res);
                 }
-                else if (data.Contains("SI") || data.Contains("TO") || data.Contains("OT"))
+                else if (data.Contains("SI") || data.Contains("TO") || data.Contains("OT") || data.Contains("SETDT"))
                 {
                     ret = true;
                 }

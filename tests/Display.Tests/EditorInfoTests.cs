@@ -25,11 +25,17 @@ namespace Display.Tests
             return On(main, () => info.Controls.Find(name, false).Single().Text);
         }
 
-        /// <summary>Presses the page's clock button; the terminal's clock, set long ago, then shows the computer's time.</summary>
+        /// <summary>Presses the page's clock button; the terminal's clock, set long ago, then shows the computer's time,
+        /// set once (the terminal prints each time it is set).</summary>
         static void SetsTheClock(MainForm main, TerminalServer terminal, TerminalInfoPanel info)
         {
             terminal.Clock = new DateTime(2001, 2, 3, 4, 5, 6);
-            On(main, () => ((Button)info.Controls.Find("setTime", false).Single()).PerformClick());
+            TextWriter console = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(printed));
+            try { On(main, () => ((Button)info.Controls.Find("setTime", false).Single()).PerformClick()); }
+            finally { Console.SetOut(console); }
+            Assert.Equal(1, printed.ToString().Split('\n').Count(l => l.StartsWith("Terminal clock set to")));
             Assert.InRange(terminal.Clock, DateTime.Now.AddSeconds(-30), DateTime.Now.AddSeconds(2));
             Assert.StartsWith("Ustawiono czas wagi", Shown(main, info, "clock"));
         }

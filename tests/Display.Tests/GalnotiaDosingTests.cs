@@ -52,5 +52,32 @@ namespace Display.Tests
                 Assert.Equal(100, On(main, () => Field<ProgressBarControl>(page, "progressBarControl1").Position));
             });
         }
+
+        /// <summary>Pages stay in the main panel once placed: each reads the dosing block when shown again and
+        /// polls only while shown, so after a top-up run the dosing page shows its set point and mode.</summary>
+        [Fact]
+        public void DosingPageShownAgainReadsTheTopUpBlockAndOnlyTheShownPagePolls()
+        {
+            var terminal = new TerminalServer(new TerminalSettings { Family = "GALNOTIA" }, 0);
+            terminal.GalnotiaBlocks["3,2"] = BitConverter.ToString(new GALNOTIA_Parameters().Serialize()).Replace("-", "");
+            WithEditor(terminal, "GALNOTIA", main =>
+            {
+                On(main, () => main.OpenFromNetwork(null, true, false));
+                var menu = Field<GALNOTIA_Menu>(MainForm.GalnotiaDevice, "_menu");
+                var nav = Field<NavBarControl>(menu, "GALNOTIA_MenuLeft_navBarControl");
+                var dosing = OpenPage<GALNOTIA_Dozowanie>(main, nav, Field<NavBarItem>(menu, "navBarItemDozowanie"));
+                var topUp = OpenPage<GALNOTIA_Dowazanie>(main, nav, Field<NavBarItem>(menu, "navBarItemDowazanie"));
+                Assert.False(On(main, () => Field<System.Windows.Forms.Timer>(dosing, "_dosingTimer").Enabled));
+                On(main, () =>
+                {
+                    Field<KBTextControl>(topUp, "_setPoint").TextValue = "1.5";
+                    Field<SimpleButton>(topUp, "_start").PerformClick();
+                });
+                OpenPage<GALNOTIA_Dozowanie>(main, nav, Field<NavBarItem>(menu, "navBarItemDozowanie"));
+                Assert.Equal("1.5", On(main, () => Field<KBTextControl>(dosing, "kbTextControlProgDozowaniaDokladnego").TextValue));
+                Assert.True(On(main, () => Field<KBCheckEdit>(dosing, "kbCheckEditDowazanie").Checked));
+                Assert.False(On(main, () => Field<System.Windows.Forms.Timer>(topUp, "_timer").Enabled));
+            });
+        }
     }
 }

@@ -42,15 +42,17 @@ namespace Display.GALNOTIA
                 Device.DosingStart(p);
             };
             _stop.Click += (s, e) => Device.DosingStop();
-            ParentChanged += (s, e) =>
+            System.EventHandler shown = (s, e) =>
             {
-                if (Parent == null) { _timer?.Stop(); return; }
+                if (Parent == null || !Visible) { _timer?.Stop(); return; }
                 if (!PoloczenieClass.Connected) return;
                 GALNOTIA_DosingParams read = Device.DosingRead();
                 if (read != null) { _dosing = read; _setPoint.TextValue = read.wartosc_progu_1.ToString(); }
                 if (_timer == null) _timer = GALNOTIA_Dozowanie.DosingTimer(this, () => GALNOTIA_Dozowanie.ShowDosingState(Device, _status, _bar, _dosing.wartosc_progu_1, false));
                 _timer.Start();
             };
+            ParentChanged += shown;
+            VisibleChanged += shown;
         }
     }
 }

@@ -34,8 +34,10 @@ namespace Display.GALNOTIA
                 int n = i;
                 inputs[i].Click += (s, e) => Device.RunInputFunction(InputFunctions()[n], FieldsToBlock());
             }
-            // The page is put into the main panel when its menu item is chosen and taken out for another.
-            ParentChanged += (s, e) => { if (Parent != null) ShowDosing(inputs); else _dosingTimer?.Stop(); };
+            // The page is put into the main panel when its menu item is first chosen, then shown and hidden by the menu.
+            System.EventHandler shown = (s, e) => { if (Parent != null && Visible) ShowDosing(inputs); else _dosingTimer?.Stop(); };
+            ParentChanged += shown;
+            VisibleChanged += shown;
         }
 
         private GALNOTIA_Parameters.EFunkcja_Wejscia[] InputFunctions()

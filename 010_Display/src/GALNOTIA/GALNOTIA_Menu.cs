@@ -214,6 +214,8 @@ namespace Display.GALNOTIA
                 mainPanel.Controls.Add(_initialized[item]);
             }
             _initialized[item].BringToFront();
+            // Only the chosen page stays visible, so a page sees from VisibleChanged when it is shown or left.
+            foreach (Control page in _initialized.Values) if (page != null) page.Visible = page == _initialized[item];
 
             // The device is asked for division values only while the Informacje page is selected,
             // and stops as soon as another item is chosen.
