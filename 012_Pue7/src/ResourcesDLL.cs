@@ -6,7 +6,9 @@ namespace ResourcesDLL.Properties
 {
     /// <summary>
     /// The program's pictures. The art is not here: every picture is a blank placeholder of its
-    /// size (the size in the name, e.g. _64_32, or 32x32), made in code on first use.
+    /// size (the size in the name, e.g. _64_32; the scroll bar's thumb, suwak, 89x50; else 32x32), made
+    /// in code on first use: plain white and opaque, as a button (ExtButton) fills its face with the
+    /// picture's corner colour.
     /// </summary>
     public static class Resources
     {
@@ -98,7 +100,7 @@ namespace ResourcesDLL.Properties
         public static Bitmap screensaver4 { get { return resourceManager.Get("screensaver4", 32, 32); } }
         public static Bitmap stabilny_64_32 { get { return resourceManager.Get("stabilny_64_32", 64, 32); } }
         public static Bitmap stabilny_64_32_Gray { get { return resourceManager.Get("stabilny_64_32_Gray", 64, 32); } }
-        public static Bitmap suwak { get { return resourceManager.Get("suwak", 32, 32); } }
+        public static Bitmap suwak { get { return resourceManager.Get("suwak", 89, 50); } }
         public static Bitmap uniwCustomTranslation { get { return resourceManager.Get("uniwCustomTranslation", 32, 32); } }
         public static Bitmap uniwFlaga { get { return resourceManager.Get("uniwFlaga", 32, 32); } }
         public static Bitmap uniwGrafika { get { return resourceManager.Get("uniwGrafika", 32, 32); } }
@@ -147,6 +149,7 @@ namespace ResourcesDLL.Properties
                 if (!bitmaps.TryGetValue(name, out bmp))
                 {
                     bmp = new Bitmap(width, height);
+                    using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.White);
                     bitmaps[name] = bmp;
                 }
                 return bmp;

@@ -24,6 +24,7 @@ namespace Pue7.Tests
     ///   ink &lt;name&gt;                      dark pixels the item paints in its name and value halves: n|n
     ///   tapfield &lt;form type&gt; &lt;field[i]&gt; [x,y]  a tap on a control of a visible form, e.g. "tapfield FormEdit buttonOK"
     ///                                   (at x,y: fractions of its width and height; its middle by default)
+    ///   face &lt;form type&gt; &lt;field[i]&gt;  the colours on screen inside a control's frame (1: one plain face)
     ///   forms                           the visible forms, by type name
     ///   mode &lt;EMode&gt;                    the work mode the operator chose (WorkMode.SetMode)
     ///   open &lt;static path&gt;              the parameter menu opened on that catalog (e.g. a database)
@@ -200,19 +201,32 @@ namespace Pue7.Tests
                 case "tapfield":
                     return UI(() =>
                     {
-                        foreach (Form f in Application.OpenForms)
-                            if (f.Visible && f.GetType().Name == a[1])
-                            {
-                                string[] field = a[2].Split(' ');
-                                string name = field[0];
-                                int b = name.IndexOf('[');
-                                object o = f.GetType().GetField(b > 0 ? name.Substring(0, b) : name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
-                                Control c = (Control)(b > 0 ? ((IList)o)[int.Parse(name.Substring(b + 1, name.Length - b - 2))] : o);
-                                string[] xy = field.Length > 1 ? field[1].Split(',') : new[] { "0.5", "0.5" };
-                                Tap(c, double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture));
-                                return "ok";
-                            }
-                        return "!no form " + a[1];
+                        Control c = Field(a);
+                        if (c == null)
+                            return "!no form " + a[1];
+                        string[] field = a[2].Split(' ');
+                        string[] xy = field.Length > 1 ? field[1].Split(',') : new[] { "0.5", "0.5" };
+                        Tap(c, double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture));
+                        return "ok";
+                    });
+                case "face":
+                    return UI(() =>
+                    {
+                        Control c = Field(a);
+                        if (c == null)
+                            return "!no form " + a[1];
+                        Rectangle r = c.RectangleToScreen(c.ClientRectangle);
+                        r.Inflate(-4, -4); // inside the frame
+                        var colours = new HashSet<int>();
+                        using (Bitmap b = new Bitmap(r.Width, r.Height))
+                        {
+                            using (Graphics g = Graphics.FromImage(b))
+                                g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+                            for (int y = 0; y < r.Height; y++)
+                                for (int x = 0; x < r.Width; x++)
+                                    colours.Add(b.GetPixel(x, y).ToArgb());
+                        }
+                        return colours.Count.ToString();
                     });
                 case "forms":
                     return UI(() =>
@@ -231,6 +245,20 @@ namespace Pue7.Tests
         {
             string name = a[1] + (a.Length > 2 ? " " + a[2] : "");
             return (Control)Items().Find(item => item.labelName == name);
+        }
+
+        /// <summary>The control of a visible form (a[1] its type) in the field a[2] names ("field" or "field[i]"), or null.</summary>
+        static Control Field(string[] a)
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f.Visible && f.GetType().Name == a[1])
+                {
+                    string name = a[2].Split(' ')[0];
+                    int b = name.IndexOf('[');
+                    object o = f.GetType().GetField(b > 0 ? name.Substring(0, b) : name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+                    return (Control)(b > 0 ? ((IList)o)[int.Parse(name.Substring(b + 1, name.Length - b - 2))] : o);
+                }
+            return null;
         }
 
         /// <summary>A tap (button down and up) at the given fractions of the control's width and height.</summary>

@@ -71,6 +71,19 @@ namespace Pue7.Tests
         }
 
         [Fact]
+        public void On_screen_buttons_show_a_plain_face_after_the_menu_was_over_them()
+        {
+            t.Ask("key F12");
+            Assert.True(Shown("FormParMenu"), t.Ask("forms"));
+            CloseMenu();
+            for (int i = 0; i < 6; i++) // the six buttons under the weight
+            {
+                string face = "face FormBase softButtons[" + i + "]";
+                Assert.True(Terminal.WaitFor(() => t.Ask(face) == "1"), face + ": " + t.Ask(face) + " colours");
+            }
+        }
+
+        [Fact]
         public void An_edit_window_closes_on_OK_and_the_menu_answers_again()
         {
             t.Ask("key F12");
