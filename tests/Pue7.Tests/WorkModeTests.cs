@@ -41,9 +41,11 @@ namespace Pue7.Tests
         }
 
         [Fact]
-        public void A_database_row_renames_its_database()
+        public void A_database_row_renames_its_database_and_the_name_stays_after_a_restart()
         {
-            using (Terminal t = new Terminal("mass 0.7 stable"))
+            string name = new Random().Next(1000, 10000).ToString(); // a name no earlier run stored
+            string alibi = "Pue7.Config.Global.MinimumDaysForDataStorage 365"; // records kept: the alibi name, text key 338
+            using (Terminal t = new Terminal("mass 0.7 stable", alibi))
             {
                 Weigh(t, "mass 0.7 stable", "0.700|kg|stable");
                 t.Ask("open Pue7.G.dbWazenia");
@@ -55,9 +57,15 @@ namespace Pue7.Tests
                 Assert.Equal(3, actions.Length);
                 t.Ask("tap " + actions[2]);
                 Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
-                t.Ask("type 2024");
+                t.Ask("type " + name);
                 t.Ask("key Return");
-                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == "2024"),
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == name),
+                    t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text"));
+            }
+            using (Terminal t = new Terminal("mass 0 stable", alibi))
+            {
+                t.Ask("open Pue7.G.dbWazenia");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == name),
                     t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text"));
             }
         }

@@ -16,7 +16,7 @@ namespace Pue7.DataBase
         public uint Id { get { return id; } set { id = value; } }
 
         /// <summary>Must change together with the binary field order below.</summary>
-        public int Version { get { return 1; } }
+        public int Version { get { return 2; } }
 
         public int CompareTo(CustomTranslations other)
         {
@@ -36,7 +36,7 @@ namespace Pue7.DataBase
         /// <summary>The field order must match InitializeFromBinaryReader exactly.</summary>
         public void WriteToBinaryWriter(BinaryWriter writer)
         {
-            writer.Write((byte)etxt);
+            writer.Write((int)etxt);
             writer.Write(translation);
             writer.Write(id);
         }
@@ -58,7 +58,7 @@ namespace Pue7.DataBase
 
         public void InitializeFromBinaryReader(BinaryReader reader, int readedVersion)
         {
-            etxt = (Etxt)reader.ReadByte();
+            etxt = (Etxt)(readedVersion < 2 ? reader.ReadByte() : reader.ReadInt32()); // version 1 kept one byte of the key
             translation = reader.ReadString();
             id = reader.ReadUInt32();
         }
