@@ -208,7 +208,12 @@ namespace Display
         public void SendToScale(bool closeAfter)
         {
             if (!PoloczenieClass.Connected) return;
-            if (CurrentDevice.Save() && closeAfter)
+            bool sent;
+            // Save throws its control exceptions "OK" (nothing left to send) and "Retry" (its dialog cancelled):
+            // a completed send and a cancel, not failures.
+            try { sent = CurrentDevice.Save(); }
+            catch (Exception e) when (e.Message == "OK" || e.Message == "Retry") { sent = e.Message == "OK"; }
+            if (sent && closeAfter)
             {
                 Zamknij = true;
                 Close();
