@@ -83,8 +83,9 @@ namespace Display
             CommonObjects.AppConf.Serialize();
             if (!Zamknij)
             {
-                // The first close is always cancelled. The dialog handlers set Zamknij and call
-                // Close() again, which re-enters this handler and takes the shutdown branch.
+                // The first close is always cancelled. The dialog handlers set Zamknij and the window
+                // is closed again once this handler has returned (Mono ignores a Close() made inside
+                // it), which takes the shutdown branch.
                 e.Cancel = true;
                 bool res = true;
                 // Counts parts that are not yet sent. The Identyfikatory part only counts when
@@ -117,7 +118,6 @@ namespace Display
                 d.ClosedForm += (s, ev) =>
                 {
                     Zamknij = true;
-                    this.Close();
                 };
                 // For device connections this only sends the parameters and leaves Zamknij false,
                 // so the window stays open. For a file connection it saves, stops the panel and
@@ -135,13 +135,13 @@ namespace Display
                             SaveToFile(Settings.Adres.Path);
                             Zamknij = true;
                             wagaPanel1.Stop();
-                            this.Close();
                             break;
                         default:
                             break;
                     }
                 };
                 d.ShowDialog();
+                if (Zamknij) BeginInvoke(new Action(Close));
             }
             else
             {
