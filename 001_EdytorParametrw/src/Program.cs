@@ -193,6 +193,7 @@ namespace Edytor_Parametrów {
                 MainForm.PuehyDevice = null;
                 MainForm.HY4Device?.MenuPanel = null;
                 MainForm.HY4Device = null;
+                MainForm.GalnotiaDevice = null;
 
                 NewWindow(window, settings);
             }
