@@ -3,7 +3,11 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Display.DialogForms;
+using Display.GALNOTIA;
+using PoloczenieLibrary;
+using Terminal;
 using Xunit;
+using static Display.Tests.EditorParametersTests;
 
 namespace Display.Tests
 {
@@ -14,23 +18,34 @@ namespace Display.Tests
     /// </summary>
     public class EditorLanguageTests
     {
+        /// <summary>Opens the window as the program joins it: Restart goes to Program.OnRestart, the loop runs without a form.</summary>
+        static EditorWindow Open(string family)
+        {
+            var onRestart = (MainForm.OnRestart)Delegate.CreateDelegate(typeof(MainForm.OnRestart),
+                Type.GetType("Edytor_Parametrów.Program, EdytorParametrow").GetMethod("OnRestart", BindingFlags.NonPublic | BindingFlags.Static));
+            return new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = family },
+                main => { main.Restart += onRestart; main.Show(); Application.Run(); });
+        }
+
+        /// <summary>Picks a language with the flag button and logs in to the restarted window.</summary>
+        static MainForm Restart(EditorWindow w, string language)
+        {
+            w.Press("Flag_Click");
+            var choose = w.Find<LanguageSelectionForm>();
+            choose.BeginInvoke((Action)(() => choose.Controls.OfType<Button>().First(b => b.Text == language).PerformClick()));
+            w.LogIn();
+            return MainForm.OknoMain;
+        }
+
         [Fact]
         public void ChosenLanguageRestartsTheWindowInIt()
         {
-            // As the program joins its window: Restart goes to Program.OnRestart, the loop runs without a form.
-            var onRestart = (MainForm.OnRestart)Delegate.CreateDelegate(typeof(MainForm.OnRestart),
-                Type.GetType("Edytor_Parametrów.Program, EdytorParametrow").GetMethod("OnRestart", BindingFlags.NonPublic | BindingFlags.Static));
-            var w = new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "Pue 7" },
-                main => { main.Restart += onRestart; main.Show(); Application.Run(); });
+            var w = Open("Pue 7");
             try
             {
                 var flag = (Control)EditorWindow.Field(w.Main, "Flag_simpleButton");
                 Assert.Equal("EN", EditorWindow.Get(flag, () => flag.Text));
-                w.Press("Flag_Click");
-                var choose = w.Find<LanguageSelectionForm>();
-                choose.BeginInvoke((Action)(() => choose.Controls.OfType<Button>().First(b => b.Text == "Polski").PerformClick()));
-                w.LogIn();
-                var next = MainForm.OknoMain;
+                var next = Restart(w, "Polski");
                 Assert.NotSame(w.Main, next);
                 Assert.True(w.Main.IsDisposed);
                 Assert.False(((Timer)EditorWindow.Field(w.Main, "timer1")).Enabled); // the old window's timer stopped with it
@@ -41,6 +56,31 @@ namespace Display.Tests
             finally
             {
                 w.Close();
+            }
+        }
+
+        [Fact]
+        public void AfterARestartGalnotiaReadsIntoTheNewWindow()
+        {
+            var terminal = new TerminalServer(new TerminalSettings { Family = "GALNOTIA" }, 0);
+            terminal.GalnotiaBlocks["3,2"] = BitConverter.ToString(new GALNOTIA_Parameters().Serialize()).Replace("-", "");
+            terminal.Start();
+            MainForm.GalnotiaDevice = null;
+            var w = Open("GALNOTIA");
+            try
+            {
+                Assert.True(PoloczenieClass.Open("Ethernet;127.0.0.1;" + terminal.Port));
+                On(w.Main, () => w.Main.OpenFromNetwork(null, true, false));
+                var next = Restart(w, "Polski");
+                On(next, () => next.OpenFromNetwork(null, true, false));
+                Assert.Same(next, On(next, () => next.MenuLeftPanel.Controls.OfType<GALNOTIA_Menu>().Single().FindForm()));
+            }
+            finally
+            {
+                w.Close();
+                PoloczenieClass.Close();
+                terminal.Stop();
+                MainForm.GalnotiaDevice = null;
             }
         }
     }

@@ -124,12 +124,12 @@ namespace Display.Tests
             });
         }
 
-        /// <summary>MainForm.SendToScale, answering the family's "what to send" dialog with its defaults (OK).</summary>
-        internal static void Send<TAsk>(MainForm main) where TAsk : Form
+        /// <summary>MainForm.SendToScale, answering the family's "what to send" dialog with its defaults (OK) or another button.</summary>
+        internal static void Send<TAsk>(MainForm main, string button = "OK") where TAsk : Form
         {
             IAsyncResult sending = main.BeginInvoke((Action)(() => main.SendToScale(false)));
             var ask = Wait(() => Application.OpenForms.OfType<TAsk>().FirstOrDefault(f => f.Visible), "send dialog");
-            ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+            ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == button).PerformClick()));
             Assert.True(sending.AsyncWaitHandle.WaitOne(20000), "send timed out");
             main.EndInvoke(sending);
         }
