@@ -10,7 +10,12 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using Display.GALNOTIA;
+using Display.Model;
+using Display.PUEHY;
+using Pue7.ConfigSingleton;
 
 namespace Terminal
 {
@@ -94,12 +99,26 @@ namespace Terminal
             if (settings.Clock != null) Clock = settings.Clock.Value;
             if (settings.Wifi != null) Registry[WifiKey] = Key("RWKeybd", WifiKey, w => { w.Write(1); w.Write("WifiOnboard"); w.Write(4); w.Write(settings.Wifi); w.Write(0); });
             if (settings.Database != null) LoadDatabase(settings.Database);
-            if (settings.Block == null) return;
-            byte[] block = File.ReadAllBytes(settings.Block);
-            if (settings.Family.IndexOf("GALNOTIA", StringComparison.OrdinalIgnoreCase) >= 0)
+            // A terminal always holds its parameters: without a saved file, the default blocks of its family.
+            byte[] block = settings.Block != null ? File.ReadAllBytes(settings.Block) : DefaultBlock();
+            if (IsGalnotia)
                 GalnotiaBlocks["3,2"] = BitConverter.ToString(block).Replace("-", "");
             else
                 ParameterBlock = Convert.ToBase64String(block);
+        }
+
+        /// <summary>The default parameter block of the family as the editor's own classes write it (PUE 7.1/HY 10
+        /// PUEHY_Parameters, GALNOTIA GALNOTIA_Parameters, Pue 7L its Config).</summary>
+        byte[] DefaultBlock()
+        {
+            if (IsGalnotia) return new GALNOTIA_Parameters().Serialize();
+            if (settings.Family != "Pue 7L")
+                return new PUEHY_Parameters(Regex.IsMatch(settings.Family, @"Pue *7\.?1", RegexOptions.IgnoreCase) ? ModuleParameters.EModuleName.PUE71 : ModuleParameters.EModuleName.HY10).Serialize();
+            // A Config of its own (the editor's is one per process), with what the weighing module gives: the bottom plate, an MI01 module.
+            var config = (Config)Activator.CreateInstance(typeof(Config), true);
+            config.BottomPlateConfig = new Pue7.BottomPlate { Version = "1", Array = new byte[392], LinearArray = new[] { new byte[0], new byte[0], new byte[0], new byte[0] } };
+            config.PlatformConfig[0].Type = Pue7.EModuleType.MI01;
+            return Convert.FromBase64String(Block(config.WriteVariables));
         }
 
         public TerminalSettings Settings { get { return settings; } }
@@ -110,8 +129,9 @@ namespace Terminal
         /// <summary>Parts written with 2,99,0,&lt;b64&gt;,&lt;part&gt;, by part number.</summary>
         public Dictionary<int, string> ParameterParts { get; } = new Dictionary<int, string>();
 
-        /// <summary>Pue 7L: the weighing module's parameter block as base64 (9,2,0 returns it, 9,3,0,&lt;b64&gt; replaces it).</summary>
-        public string ModuleBlock { get; set; } = "";
+        /// <summary>Pue 7L: the weighing module's parameter block as base64 (9,2,0 returns it, 9,3,0,&lt;b64&gt; replaces it);
+        /// at start the module's memory as 010's BaseModule.Read takes it: version, 512 bytes, no linearity.</summary>
+        public string ModuleBlock { get; set; } = Block(w => { w.Write("1"); w.Write(512); w.Write(new byte[512]); w.Write(0); });
 
         /// <summary>GALNOTIA: blocks as hex by the command that reads them ("3,2" parameters, "4,12" linearity, "3,51" dynamic).</summary>
         public Dictionary<string, string> GalnotiaBlocks { get; } = new Dictionary<string, string>();
@@ -218,6 +238,8 @@ namespace Terminal
             string text = Enc.GetString(line, 0, line.Length - 2);
             if (text.StartsWith("PSW", StringComparison.Ordinal))
             {
+                // An empty password is no login (the editor's remote desktop connects so): the session stays as it was.
+                if (text.Length == 3) return Reply("PSW", "OK");
                 loggedIn = text.Substring(3) == settings.Password;
                 return Reply("PSW", loggedIn ? "OK" : "ERROR");
             }
@@ -243,12 +265,14 @@ namespace Terminal
             byte given;
             if (!byte.TryParse(text.Substring(text.Length - 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out given) || given != sum)
                 return Reply("crc error");
-            if (!loggedIn)
-                return Reply("ERROR");
             // Direction, two address digits, then the fields, each closed by a tab.
             string body = text.Substring(3, text.Length - 5);
             if (body.EndsWith("\t")) body = body.Substring(0, body.Length - 1);
             string[] fields = body.Split('\t');
+            // Without a login only what the terminal says about itself (0,x) and its remote desktop are reached.
+            string desk = settings.Family == "Pue 7L" ? "11" : "10", sub = fields.Length > 1 ? fields[1] : "";
+            if (!loggedIn && fields[0] != "0" && !(fields[0] == desk && (sub == "0" || sub == "1" || sub == "2")))
+                return Reply("ERROR");
             lock (sync)
                 return Answer(fields);
         }
@@ -429,7 +453,12 @@ namespace Terminal
                         case 0: // add: the whole block, or one part of it when a part number follows
                             if (p.Length < 1) return state(TooFewParameters);
                             Convert.FromBase64String(p[0]);
-                            if (p.Length > 1 && p[1] != "") ParameterParts[int.Parse(p[1])] = p[0];
+                            if (p.Length > 1 && p[1] != "")
+                            {
+                                // No reader of single parts stands in the code: a part is kept apart, the block stays as it was.
+                                ParameterParts[int.Parse(p[1])] = p[0];
+                                Console.WriteLine("Parameter part " + p[1] + " stored (" + Convert.FromBase64String(p[0]).Length + " bytes)");
+                            }
                             else ParameterBlock = p[0];
                             return state(Ok);
                         case 3: // read by position: the block is the only record
