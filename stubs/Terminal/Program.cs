@@ -1,7 +1,7 @@
 // Stands in for a weighing terminal: the command-line entry of the stand-in (see TerminalServer).
 // Usage: Terminal.exe <port> [family] [password] [key=value ...] [@settings-file]
 //   port 0 picks a free port; keys: family, password, version, name, serial, factory, address,
-//   block (a parameter file the editor saved: the terminal holds it as its parameter block),
+//   block (a parameter file the editor saved: the terminal holds it as its parameter block; without it, the default blocks of its family),
 //   db (a file of DBADD lines: its database tables and audit trail, see TextDatabase.cs),
 //   image (system image version), wifi (1/0), clock (the time its clock starts from);
 //   a settings file holds key=value lines. Lines on standard input set the load on the scale while it

@@ -1,7 +1,8 @@
 // Stands in for a weighing terminal on the network: it listens on 127.0.0.1 and answers, from the
 // state it keeps in memory, the frames that the PC parts (011 PoloczenieClass, 013 Rendatro, 010)
 // send to a terminal. Frame: 0x06 request / 0x07 reply, address as 2 hex digits, each field followed
-// by a tab, XOR of everything before it as 2 hex digits, CR LF. Login is the plain line PSW<password>.
+// by a tab, XOR of everything before it as 2 hex digits, CR LF. Login is the plain line PSW<password>;
+// without one (PSW alone) only 0,x and the remote desktop are answered.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

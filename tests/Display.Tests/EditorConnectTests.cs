@@ -4,6 +4,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Display.DialogForms;
 using DevicesControls;
+using Display.GALNOTIA;
+using Display.GARLEVIA.View;
+using Display.PUEHY;
 using PoloczenieLibrary;
 using Terminal;
 using Xunit;
@@ -59,6 +62,37 @@ namespace Display.Tests
                     w.Press("Polacz_Click");
                     for (int i = 0; i < 50 && PoloczenieClass.Connected; i++) Thread.Sleep(100);
                     Assert.False(PoloczenieClass.Connected);
+                }
+                finally
+                {
+                    PoloczenieClass.Close();
+                    w.Close();
+                }
+            }
+        }
+
+        /// <summary>The stand-in as the README starts it (family and password, no block=): Connect reads the
+        /// default parameters it holds and shows the menu of the family's pages.</summary>
+        [Theory]
+        [InlineData("HY 10", typeof(PUEHY_Menu))]
+        [InlineData("GALNOTIA", typeof(GALNOTIA_Menu))]
+        [InlineData("Pue 7L", typeof(HY_LAB_Menu))]
+        public void ConnectShowsThePagesOfTheTerminalsFamily(string family, Type menuType)
+        {
+            using (var terminal = new TerminalServer(new TerminalSettings { Family = family, Password = "1234" }, 0))
+            {
+                terminal.Start();
+                MainForm.HY4Device = null;
+                MainForm.GalnotiaDevice = null;
+                var w = new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "Pue 7" }, Application.Run);
+                try
+                {
+                    w.Press("Polacz_Click");
+                    PressConnect(w.Find<CommunicationForm>(), terminal.Port, "1234");
+                    var menu = w.Main.MenuLeftPanel;
+                    Func<bool> shown = () => EditorWindow.Get(menu, () => menu.Controls.Cast<Control>().Any(menuType.IsInstanceOfType));
+                    for (int i = 0; i < 150 && !shown(); i++) Thread.Sleep(100);
+                    Assert.True(shown());
                 }
                 finally
                 {

@@ -34,7 +34,8 @@ namespace Display.Tests
         [Fact]
         public void WindowShowsTheTerminalScreenAndSendsTouchesAndKeys()
         {
-            using (var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7", Name = "Hall scale" }, 0))
+            // The terminal's password is the README's: the remote desktop is reached without a login.
+            using (var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7", Name = "Hall scale", Password = "1234" }, 0))
             {
                 terminal.Start();
                 terminal.Mass = 1.5;
