@@ -13,6 +13,12 @@
  *   name <text>                                  the module's name (PUE7; HY on an HY terminal)
  * Zero (4 idx 1) and tare (4 idx 3, set tare 4 idx 5) change the module's state, so the mass
  * in the measurement poll (8 2) follows; unstable loads wait up to 3 s for stability.
+ * Dosing (10 idx 0 options threshold mask fast-threshold fast-mask; vibratory 9 idx 0 threshold
+ * power fast-threshold power) moves the load towards the threshold (a gross mass) while the
+ * load is unstable: a fifth of the way a second, half below the fast threshold (both times the
+ * power in %), the masks' outputs on meanwhile; status (10|9 idx 2, EDosingStatus) dosage, then
+ * finished; stop (10|9 idx 1) gives interrupted. A discharge (9 idx 4 0 ms) empties the platform
+ * over its time, status (9 idx 4 2, EZsypStatus) start, then end.
  * The parameter block, the FRAM and the linearity tables are kept in a file (-f) when given.
  *
  * Usage: weighing-module [-d workdir] [-i inputfile] [-f framfile]
@@ -47,6 +53,14 @@
 #define P_FACTORY_NUMBER 140 /* int */
 #define P_PLATFORMS 153     /* byte, highest platform index */
 
+/* EDosingStatus, EZsypStatus */
+#define DOSE_STOP 0
+#define DOSE_DOSAGE 1
+#define DOSE_INTERRUPTED 2
+#define DOSE_FINISHED 3
+#define ZSYP_END 0
+#define ZSYP_START 1
+
 /* EZerTarStatus */
 #define ZT_OK 0
 #define ZT_IN_PROCESS 1
@@ -64,6 +78,8 @@ struct platform {
     int stable;
     int zstat, tstat;          /* EZerTarStatus of the last zero / tare */
     double zdeadline, tdeadline;
+    int dstat, dmask, dfmask, dpower, dfpower, zsyp; /* dosing and discharge */
+    double dfrom, dto, dfast, dtime, zfrom, zstart, zend;
 };
 
 static struct nv nv;
@@ -151,6 +167,27 @@ static void settle(int i)
 {
     struct platform *p = &plat[i];
     double t = now();
+    if (p->dstat == DOSE_DOSAGE) {
+        double gross = p->load - p->zero, dir = p->dto < p->dfrom ? -1 : 1;
+        int fast = (p->dfast - gross) * dir > 0;
+        gross += dir * fabs(p->dto - p->dfrom) * (fast ? 0.5 : 0.2) * (fast ? p->dfpower : p->dpower) / 100 * (t - p->dtime);
+        p->dtime = t;
+        if ((gross - p->dto) * dir >= 0) {
+            gross = p->dto;
+            p->dstat = DOSE_FINISHED;
+        }
+        p->load = p->zero + gross;
+        p->stable = p->dstat != DOSE_DOSAGE;
+        outputs &= ~(p->dmask | p->dfmask);
+        if (!p->stable)
+            outputs |= p->dmask | (fast ? p->dfmask : 0);
+    }
+    if (p->zsyp == ZSYP_START) {
+        p->load = t >= p->zend ? 0 : p->zfrom * (p->zend - t) / (p->zend - p->zstart);
+        p->stable = t >= p->zend;
+        if (p->stable)
+            p->zsyp = ZSYP_END;
+    }
     if (p->zstat == ZT_IN_PROCESS) {
         if (p->stable) {
             p->zero = p->load;
@@ -297,6 +334,32 @@ static void poll_reply(int fd)
     r_send(fd, 0);
 }
 
+/* A mass as the terminal writes it (its culture's decimal separator). */
+static double mass_field(char *s)
+{
+    char *c = strchr(s, ',');
+    if (c)
+        *c = '.';
+    return atof(s);
+}
+
+/* Dosing: 10 idx 0 options threshold mask fast-threshold fast-mask, or 9 idx 0 threshold power
+ * fast-threshold power (vibratory). */
+static void dose(int i, char **f, int vibratory)
+{
+    struct platform *p = &plat[i];
+    settle(i);
+    p->dfrom = p->load - p->zero;
+    p->dto = mass_field(f[vibratory ? 3 : 4]);
+    p->dfast = mass_field(f[vibratory ? 5 : 6]);
+    p->dpower = vibratory ? atoi(f[4]) : 100;
+    p->dfpower = vibratory ? atoi(f[6]) : 100;
+    p->dmask = vibratory ? 0 : atoi(f[5]);
+    p->dfmask = vibratory ? 0 : atoi(f[7]);
+    p->dtime = now();
+    p->dstat = DOSE_DOSAGE;
+}
+
 static void handle(int fd, char **f, int n)
 {
     int g = n > 0 ? atoi(f[0]) : -1, s = n > 1 ? atoi(f[1]) : -1;
@@ -367,6 +430,50 @@ static void handle(int fd, char **f, int n)
                 return;
             }
             break;
+        }
+        r_send(fd, STATUS_UNKNOWN);
+        return;
+    }
+
+    if ((g == 9 || g == 10) && n >= 3 && s >= 0 && s < PLATFORMS) { /* dosing: 9|10 idx sub */
+        struct platform *p = &plat[s];
+        int sub = atoi(f[2]);
+        r_field("%s", f[0]);
+        r_field("%s", f[1]);
+        r_field("%s", f[2]);
+        settle(s);
+        if (sub == 0 && n >= (g == 9 ? 7 : 8)) {
+            dose(s, f, g == 9);
+            r_send(fd, 0);
+            return;
+        }
+        if (sub == 1) {
+            if (p->dstat == DOSE_DOSAGE) {
+                p->dstat = DOSE_INTERRUPTED;
+                p->stable = 1;
+                outputs &= ~(p->dmask | p->dfmask);
+            }
+            r_send(fd, 0);
+            return;
+        }
+        if (sub == 2) {
+            r_field("%d", p->dstat);
+            r_send(fd, 0);
+            return;
+        }
+        if (g == 9 && sub == 4 && n >= 5 && atoi(f[3]) == 0) { /* discharge for ms */
+            p->zsyp = ZSYP_START;
+            p->zfrom = p->load;
+            p->zstart = now();
+            p->zend = p->zstart + atoi(f[4]) / 1000.0;
+            settle(s);
+            r_send(fd, 0);
+            return;
+        }
+        if (g == 9 && sub == 4 && n >= 4 && atoi(f[3]) == 2) {
+            r_field("%d", p->zsyp);
+            r_send(fd, 0);
+            return;
         }
         r_send(fd, STATUS_UNKNOWN);
         return;
