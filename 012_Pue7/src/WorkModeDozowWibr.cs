@@ -61,6 +61,9 @@ namespace Pue7
         private void ZapiszWazenieIDajSygnalZakonczeniaCyklu(double masa, byte nrPlatformy)
         {
             G.Wazenie.NrPlatformy = nrPlatformy;
+            // the mass dosed and discharged (the platform is empty by now)
+            Net netto = new Net(masa, G.Pomiar.Mass.NetCal.Unit, G.Pomiar.Mass.NetCal.Precision);
+            G.Wazenie.Mass = new Gross(0, netto, netto);
             OnNewWeight(true);
             int mask = 0;
             for (int i = 0; i < 20; i++)

@@ -306,6 +306,8 @@ namespace Pue7.DozowWibr
         PoprawkaDozowania Poprawka = new PoprawkaDozowania(0);
         bool pracuj = true;
         double lastMeas;
+        /// <summary>How long a discharge opens the platform.</summary>
+        const int CZAS_ZSYPU_MS = 2000;
         EDozowWibrState state;
 
         public EDozowWibrState State
@@ -365,6 +367,10 @@ namespace Pue7.DozowWibr
         bool Dozuj()
         {
             SetState(EDozowWibrState.Dozowanie);
+            // The product's mass (fast stage to its fast mass) with the learned correction, at
+            // full power (the module's maximum vibrator powers bound it).
+            if (!measDevice.WibrDozuj(G.Towar.masa + Poprawka.Value, 100, G.Towar.massFast + Poprawka.Value, 100))
+                return false;
 
             EDosingStatus status;
             do
@@ -419,6 +425,7 @@ namespace Pue7.DozowWibr
         public bool Zsypuj()
         {
             SetState(EDozowWibrState.Zsypywanie);
+            measDevice.WibrZsyp(CZAS_ZSYPU_MS);
 
             EZsypStatus status;
             do
