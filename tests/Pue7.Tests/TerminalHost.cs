@@ -14,7 +14,8 @@ namespace Pue7.Tests
     /// The child process that Terminal starts (mono Pue7.Tests.dll, with the pty preload that the
     /// serial port needs): it runs the program's own Main and answers the test on standard input,
     /// one line per request and one reply line after Reply ("!" starts an error):
-    ///   set|get &lt;static path&gt; [value]   a setting, e.g. "set Pue7.Config.Tcp.Port 4123" (no value: "")
+    ///   set|get &lt;static path&gt; [value]   a setting, e.g. "set Pue7.Config.Tcp.Port 4123" (no value: "";
+    ///                                   "new": a new object of its type, e.g. "set Pue7.G.Towar new")
     ///   call &lt;static path&gt;              a method without arguments, e.g. "call Pue7.Config.Save"
     ///   start                           Program.Main on the main thread, as the terminal starts
     ///   ready                           waits (10 s at most) for the main window and a shown mass
@@ -370,7 +371,7 @@ namespace Pue7.Tests
             else
             {
                 Type t = index >= 0 ? member.GetType().GetElementType() : (fi != null ? fi.FieldType : pi.PropertyType);
-                element = t.IsEnum ? Enum.Parse(t, value) : Convert.ChangeType(value, t);
+                element = t.IsEnum ? Enum.Parse(t, value) : value == "new" ? Activator.CreateInstance(t) : Convert.ChangeType(value, t);
             }
             if (index >= 0)
                 ((IList)member)[index] = element;

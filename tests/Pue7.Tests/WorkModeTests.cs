@@ -101,6 +101,40 @@ namespace Pue7.Tests
         }
 
         [Fact]
+        public void Start_doses_its_mass_on_the_module_and_the_weighing_is_recorded()
+        {
+            // screen button 3: Start
+            using (Terminal t = new Terminal("mass 0.2 stable", "Pue7.Config.Global.ProgramType Standard", "Pue7.Config.Display.ActionsWazenie[5] ActionStart"))
+            {
+                t.Ask("mode EModWazenie");
+                t.Ask("set Pue7.G.Mod.Dozownik.masa 1");
+                t.Ask("set Pue7.G.Mod.Dozownik.maska 1");
+                t.Ask("tap extButton3");
+                Assert.True(Terminal.WaitFor(() => t.Ask("mass") == "1.200|kg|stable", 20000), "shown: " + t.Ask("mass"));
+                Weigh(t, "mass 1.2 stable", "1.200|kg|stable");
+            }
+        }
+
+        [Fact]
+        public void Vibratory_dosing_runs_a_cycle_and_records_the_dosed_mass()
+        {
+            using (Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
+            {
+                t.Ask("set Pue7.G.Towar new");
+                t.Ask("set Pue7.G.Towar.masa 0.5");
+                double sum = double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD"));
+                // screen button 3: Start (discharge, zero, dose, weigh), then button 2: discharge allowed
+                t.Ask("tap extButton3");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.zsyp.canals[0].State") == "OczekiwanieNaZsyp", 30000),
+                    t.Ask("get Pue7.G.Mod.zsyp.canals[0].State"));
+                Assert.Equal("0.500 kg", t.Ask("get Pue7.FormBase.Instance.wibrDisplays[0].labelLastMeas.Text"));
+                t.Ask("tap extButton2");
+                Assert.True(Terminal.WaitFor(() => double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD")) > sum, 10000));
+                Assert.Equal(sum + 0.5, double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD")), 6);
+            }
+        }
+
+        [Fact]
         public void Deviations_show_the_load_against_a_reference_taken_or_entered()
         {
             using (Terminal t = new Terminal("mass 0.5 stable"))
