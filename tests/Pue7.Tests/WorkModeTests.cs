@@ -115,6 +115,72 @@ namespace Pue7.Tests
             }
         }
 
+        /// <summary>Waits for a form of the type to show.</summary>
+        static void Shown(Terminal t, string form)
+        {
+            Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains(form)), t.Ask("forms"));
+        }
+
+        /// <summary>
+        /// A tap on a menu item, until what it opens shows (the menu takes no second tap within
+        /// 500 ms of one).
+        /// </summary>
+        static void Click(Terminal t, string item, Func<bool> opened)
+        {
+            Assert.True(Terminal.WaitFor(() => t.Ask("click " + item) == "ok" && Terminal.WaitFor(opened, 2000)), item + ": " + t.Ask("forms"));
+        }
+
+        /// <summary>A menu item's value typed in its edit window.</summary>
+        static void Edit(Terminal t, string item, string value)
+        {
+            Click(t, item, () => t.Ask("forms").Contains("FormEdit"));
+            t.Ask("type " + value);
+            t.Ask("key Return");
+            Assert.True(Terminal.WaitFor(() => t.Ask("items").Contains(item + "=" + value)), t.Ask("items"));
+        }
+
+        [Fact]
+        public void A_recipe_with_an_automatic_dosing_step_runs_to_its_end()
+        {
+            using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.Global.ProgramType Standard"))
+            {
+                t.Ask("mode EModProcDozownika");
+                // the recipe: F12's databases, a long press on the dosing recipes, Open, Add (the third action button)
+                t.Ask("open Pue7.Parameters.PrepareDBaseParameters");
+                t.Ask("press ?menuDozownik");
+                Shown(t, "FormPopup");
+                t.Ask("tap ?enumOpen");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == "?menuDozownik"));
+                t.Ask("tap extButtonFunc3");
+                Shown(t, "Pue7MessageBox");
+                t.Ask("tap buttonOK");
+                // named mix, its platform 1 gets an automatic dosing step of 0.8 kg (the second step type)
+                Assert.True(Terminal.WaitFor(() => t.Ask("items").Contains("?enumPlatforma1")), t.Ask("items"));
+                Edit(t, "?uniwNazwa", "mix");
+                Click(t, "?enumPlatforma1", () => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == "?enumPlatforma1");
+                t.Ask("tap extButtonFunc1");
+                Shown(t, "FormEnum");
+                t.Ask("tapfield FormEnum enumLabel2");
+                Assert.True(Terminal.WaitFor(() => t.Ask("items").Contains("?enumMasa")), t.Ask("items"));
+                Edit(t, "?enumMasa", "0.8");
+                // back out of the step, the platform, the recipe and the recipes (both saved) and the databases
+                for (int i = 0; i < 5; i++)
+                    t.Ask("tap extButtonBack");
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms") == "FormBase"), t.Ask("forms"));
+
+                // F1 chooses the recipe, screen button 3 starts it
+                t.Ask("key F1");
+                Assert.True(Terminal.WaitFor(() => t.Ask("items").StartsWith("mix="), 5000), t.Ask("items"));
+                Click(t, "mix", () => t.Ask("forms") == "FormBase");
+                int reports = int.Parse(t.Ask("get Pue7.G.dbRaportyDozownika.Count"));
+                t.Ask("tap extButton3");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.InProcess") == "True"));
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.InProcess") == "False", 20000));
+                Assert.Equal("0.800|kg|stable", t.Ask("mass"));
+                Assert.Equal(reports + 1, int.Parse(t.Ask("get Pue7.G.dbRaportyDozownika.Count")));
+            }
+        }
+
         [Fact]
         public void Vibratory_dosing_runs_a_cycle_and_records_the_dosed_mass()
         {
