@@ -54,7 +54,6 @@
 #define P_PLATFORMS 153     /* byte, highest platform index */
 
 /* EDosingStatus, EZsypStatus */
-#define DOSE_STOP 0
 #define DOSE_DOSAGE 1
 #define DOSE_INTERRUPTED 2
 #define DOSE_FINISHED 3
