@@ -168,9 +168,9 @@ namespace Pue7.Tests
                     t.Ask("tap extButtonBack");
                 Assert.True(Terminal.WaitFor(() => t.Ask("forms") == "FormBase"), t.Ask("forms"));
 
-                // F1 chooses the recipe, screen button 3 starts it
-                t.Ask("key F1");
-                Assert.True(Terminal.WaitFor(() => t.Ask("items").StartsWith("mix="), 5000), t.Ask("items"));
+                // F1 chooses the recipe (pressed again while the key went to the menu closing), screen button 3 starts it
+                Assert.True(Terminal.WaitFor(() => t.Ask("key F1") == "ok" && Terminal.WaitFor(() => t.Ask("items").StartsWith("mix="), 2000)),
+                    t.Ask("forms"));
                 Click(t, "mix", () => t.Ask("forms") == "FormBase");
                 int reports = int.Parse(t.Ask("get Pue7.G.dbRaportyDozownika.Count"));
                 t.Ask("tap extButton3");
