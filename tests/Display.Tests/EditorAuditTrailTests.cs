@@ -1,8 +1,11 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
+using Display.DialogForms;
 using Display.PUEHY;
+using PoloczenieLibrary;
 using Terminal;
 using Xunit;
 using static Display.Tests.EditorParametersTests;
@@ -66,27 +69,47 @@ namespace Display.Tests
         }
 
         [Fact]
-        public void ReadAuditTrailOfAPue7LShowsItsCfrRecords()
+        public void ReadAuditTrailOfAPue7LConnectedWithItsPasswordShowsAllItsCfrRecordsOnEveryRead()
         {
             string db = DatabaseFile(
                 "DBADD;cfr;ID=1|time_=2026-12-01 08:00:00|operatorName=Anna|operationTypeTranslated=Login",
                 "DBADD;cfr;ID=2|time_=2026-12-01 09:00:00|operatorName=Anna|operationTypeTranslated=Edit",
-                "DBADD;cfr;ID=3|time_=2026-12-01 10:00:00|operatorName=Anna|operationTypeTranslated=Logout");
+                "DBADD;cfr;ID=3|time_=2026-12-01 09:30:00|operatorName=Anna|operationTypeTranslated=Print",
+                "DBADD;cfr;ID=4|time_=2026-12-01 10:00:00|operatorName=Anna|operationTypeTranslated=Logout");
             Pue7.ConfigSingleton.Config config = Pue7.ConfigSingleton.Config.Instnce;
             config.BottomPlateConfig = new Pue7.BottomPlate { Version = "1", Array = new byte[392], LinearArray = new[] { new byte[0], new byte[0], new byte[0], new byte[0] } };
-            var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7L", Database = db }, 0)
+            using (var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7L", Password = "1234", Database = db }, 0)
             {
                 ParameterBlock = Write(config.WriteVariables),
                 ModuleBlock = Write(w => { w.Write("1"); w.Write(512); w.Write(new byte[512]); w.Write(0); })
-            };
-            WithEditor(terminal, "Pue 7L", main =>
+            })
             {
-                On(main, () => typeof(MainForm).GetMethod("WczytajWaga_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(main, new object[] { null, System.EventArgs.Empty }));
-                var menu = Field<GARLEVIA.View.HY_LAB_Menu>(MainForm.HY4Device, "_menu");
-                var cfr = OpenPage<GARLEVIA.View.DatabaseControls.CFRUserControl>(main, Field<NavBarControl>(menu, "leftMenuNavBarControl"), Field<NavBarItem>(menu, "cfrNavBarItem"));
-                Assert.Equal(new[] { "Login", "Edit", "Logout" }, Column(main, cfr, "operationTypeTranslated"));
-            });
+                terminal.Start();
+                // The transfer window closes on its BackgroundWorker's completion, posted to the window's thread.
+                var w = new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "Pue 7L" }, m => { Ui.PostToThisThread(); Application.Run(m); });
+                try
+                {
+                    // Connected as the user connects: the communication window with the terminal's password
+                    // (which may read the terminal at once, as the schedule says).
+                    IAsyncResult connecting = w.Main.BeginInvoke((Action)(() => w.Main.Polacz_Click(null, EventArgs.Empty)));
+                    EditorConnectTests.PressConnect(w.Find<CommunicationForm>(), terminal.Port, "1234");
+                    Assert.True(connecting.AsyncWaitHandle.WaitOne(20000) && PoloczenieClass.Connected, "connect");
+                    // Each read shows every record of the terminal's audit trail.
+                    for (int read = 0; read < 2; read++)
+                    {
+                        On(w.Main, () => typeof(MainForm).GetMethod("WczytajWaga_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(w.Main, new object[] { null, EventArgs.Empty }));
+                        var menu = Field<GARLEVIA.View.HY_LAB_Menu>(MainForm.HY4Device, "_menu");
+                        var cfr = OpenPage<GARLEVIA.View.DatabaseControls.CFRUserControl>(w.Main, Field<NavBarControl>(menu, "leftMenuNavBarControl"), Field<NavBarItem>(menu, "cfrNavBarItem"));
+                        Assert.Equal(new[] { "Login", "Edit", "Print", "Logout" }, Column(w.Main, cfr, "operationTypeTranslated"));
+                    }
+                }
+                finally
+                {
+                    PoloczenieClass.Close();
+                    w.Close();
+                }
+            }
             File.Delete(db);
         }
     }

@@ -204,7 +204,8 @@ namespace Display.GARLEVIA.Controler
                 str = this.TranslateForCom(split);
 
             }
-            return str;
+            // The connected scale's password follows '#', for the transfer's own login.
+            return str.Length == 0 ? str : str + "#" + PoloczenieLibrary.PoloczenieClass.GetPassword();
 
         }
 

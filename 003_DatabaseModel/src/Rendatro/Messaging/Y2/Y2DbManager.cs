@@ -32,15 +32,21 @@ namespace Rendatro.Messaging.Y2
         public Exception Exception { get; internal set; }
     }
 
-    /// <summary>The terminal link of a Y2DbManager: a Connection opened on first use and closed for good by Close.</summary>
+    /// <summary>
+    /// The terminal link of a Y2DbManager: a Connection opened on first use and closed for good by Close.
+    /// Opening logs in as 011 PoloczenieClass does (PSW&lt;password&gt;) when the string ends in "#password".
+    /// </summary>
     public class Y2Communication
     {
         private readonly Connection connection;
+        private readonly string password;
         private bool closed;
 
         public Y2Communication(string connectionString)
         {
             connection = new Connection(connectionString);
+            int hash = connectionString.IndexOf('#');
+            password = hash < 0 ? null : connectionString.Substring(hash + 1);
         }
 
         /// <summary>Reply wait, in milliseconds.</summary>
@@ -51,7 +57,13 @@ namespace Rendatro.Messaging.Y2
         internal bool Open()
         {
             if (closed) throw new ObjectDisposedException(nameof(Y2Communication));
-            return connection.IsConnected || connection.Connect();
+            if (connection.IsConnected) return true;
+            if (!connection.Connect()) return false;
+            if (password == null) return true;
+            byte[] reply = connection.Send(Encoding.Default.GetBytes("PSW" + password + "\r\n"), Timeout);
+            if (reply != null && !Encoding.Default.GetString(reply).Contains("ERROR")) return true;
+            connection.Disconnect();
+            return false;
         }
 
         public void Close()

@@ -23,6 +23,9 @@ namespace Display.GARLEVIA.View.DatabaseControls
         {
             _table = table;
             _grid.Dock = DockStyle.Fill;
+            // Read from the scale to be looked at, as the PUE 7.1 / HY 10 pages (no new-row line to add a record to the table).
+            _grid.ReadOnly = true;
+            _grid.AllowUserToAddRows = false;
             Controls.Add(_grid);
             RefreshControls();
         }
