@@ -84,7 +84,8 @@ namespace Display.Tests
                 terminal.Start();
                 MainForm.HY4Device = null;
                 MainForm.GalnotiaDevice = null;
-                var w = new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "Pue 7" }, Application.Run);
+                // a Pue 7L reads its database on connect, in a transfer window that closes through the window thread
+                var w = new EditorWindow(new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "Pue 7" }, m => { Ui.PostToThisThread(); Application.Run(m); });
                 try
                 {
                     w.Press("Polacz_Click");
