@@ -63,7 +63,6 @@ namespace Display.Tests
         public void AfterARestartGalnotiaReadsIntoTheNewWindow()
         {
             var terminal = new TerminalServer(new TerminalSettings { Family = "GALNOTIA" }, 0);
-            terminal.GalnotiaBlocks["3,2"] = BitConverter.ToString(new GALNOTIA_Parameters().Serialize()).Replace("-", "");
             terminal.Start();
             MainForm.GalnotiaDevice = null;
             var w = Open("GALNOTIA");

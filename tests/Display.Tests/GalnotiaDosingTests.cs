@@ -23,7 +23,6 @@ namespace Display.Tests
         public void DosingPageSetsTheBlockStartsAndShowsTheModuleDosing()
         {
             var terminal = new TerminalServer(new TerminalSettings { Family = "GALNOTIA" }, 0);
-            terminal.GalnotiaBlocks["3,2"] = BitConverter.ToString(new GALNOTIA_Parameters().Serialize()).Replace("-", "");
             WithEditor(terminal, "GALNOTIA", main =>
             {
                 On(main, () => main.OpenFromNetwork(null, true, false));
@@ -59,7 +58,6 @@ namespace Display.Tests
         public void DosingPageShownAgainReadsTheTopUpBlockAndOnlyTheShownPagePolls()
         {
             var terminal = new TerminalServer(new TerminalSettings { Family = "GALNOTIA" }, 0);
-            terminal.GalnotiaBlocks["3,2"] = BitConverter.ToString(new GALNOTIA_Parameters().Serialize()).Replace("-", "");
             WithEditor(terminal, "GALNOTIA", main =>
             {
                 On(main, () => main.OpenFromNetwork(null, true, false));
