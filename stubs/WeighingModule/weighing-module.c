@@ -347,7 +347,6 @@ static double mass_field(char *s)
 static void dose(int i, char **f, int vibratory)
 {
     struct platform *p = &plat[i];
-    settle(i);
     p->dfrom = p->load - p->zero;
     p->dto = mass_field(f[vibratory ? 3 : 4]);
     p->dfast = mass_field(f[vibratory ? 5 : 6]);

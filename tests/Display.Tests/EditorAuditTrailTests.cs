@@ -80,8 +80,7 @@ namespace Display.Tests
             config.BottomPlateConfig = new Pue7.BottomPlate { Version = "1", Array = new byte[392], LinearArray = new[] { new byte[0], new byte[0], new byte[0], new byte[0] } };
             using (var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7L", Password = "1234", Database = db }, 0)
             {
-                ParameterBlock = Write(config.WriteVariables),
-                ModuleBlock = Write(w => { w.Write("1"); w.Write(512); w.Write(new byte[512]); w.Write(0); })
+                ParameterBlock = Write(config.WriteVariables) // the module block is the stand-in's own
             })
             {
                 terminal.Start();

@@ -69,8 +69,7 @@ namespace Display.Tests
             config.PlatformConfig[0].Type = Pue7.EModuleType.MI01;
             var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7L", Version = "1.3.0" }, 0)
             {
-                ParameterBlock = Write(config.WriteVariables),
-                ModuleBlock = Write(w => { w.Write("1"); w.Write(512); w.Write(new byte[512]); w.Write(0); })
+                ParameterBlock = Write(config.WriteVariables) // the module block is the stand-in's own
             };
             WithEditor(terminal, "Pue 7L", main =>
             {

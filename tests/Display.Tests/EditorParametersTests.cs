@@ -196,8 +196,7 @@ namespace Display.Tests
             config.Tcp.Port = 4001;
             var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7L" }, 0)
             {
-                ParameterBlock = Write(config.WriteVariables),
-                ModuleBlock = Write(w => { w.Write("1"); w.Write(512); w.Write(new byte[512]); w.Write(0); })
+                ParameterBlock = Write(config.WriteVariables) // the module block is the stand-in's own
             };
             config.Tcp.Port = 0;
             WithEditor(terminal, "Pue 7L", main =>

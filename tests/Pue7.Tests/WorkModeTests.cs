@@ -52,11 +52,11 @@ namespace Pue7.Tests
                 string[] rows = t.Ask("items").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 t.Ask("press " + rows[rows.Length - 1].Split('=')[0]);
                 // the row's pop-up: Open, Print, EditName (the last)
-                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormPopup")), t.Ask("forms"));
+                Shown(t, "FormPopup");
                 string[] actions = t.Ask("buttons").Split('|');
                 Assert.Equal(3, actions.Length);
                 t.Ask("tap " + actions[2]);
-                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                Shown(t, "FormEdit");
                 t.Ask("type " + name);
                 t.Ask("key Return");
                 Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormParMenu.Instance.labelMenuName.Text") == name),
@@ -216,7 +216,7 @@ namespace Pue7.Tests
                 t.Ask("mode EModOdchylki");
                 // screen button 4: the reference taken from the load, after the operator's OK
                 t.Ask("tap extButton4");
-                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("Pue7MessageBox")), t.Ask("forms"));
+                Shown(t, "Pue7MessageBox");
                 t.Ask("tap buttonOK");
                 Assert.True(Terminal.WaitFor(() => t.Ask("mass") == "100.0|%|stable"), t.Ask("mass"));
                 Assert.Equal("0.5", t.Ask("get Pue7.ZENDELIO.Odchylki.MasaWzorca"));
@@ -225,7 +225,7 @@ namespace Pue7.Tests
 
                 // screen button 3: the reference entered
                 t.Ask("tap extButton3");
-                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                Shown(t, "FormEdit");
                 t.Ask("type 0.25");
                 t.Ask("key Return");
                 Assert.True(Terminal.WaitFor(() => t.Ask("mass") == "208.0|%|stable"), t.Ask("mass"));
@@ -251,7 +251,7 @@ namespace Pue7.Tests
                     int reports = int.Parse(t.Ask("get Pue7.G.dbRaportySqc.Count"));
                     // screen button 3: start, with the batch number
                     t.Ask("tap extButton3");
-                    Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
+                    Shown(t, "FormEdit");
                     t.Ask("type 4242");
                     t.Ask("key Return");
                     Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.InProcess") == "True"));
