@@ -350,6 +350,7 @@ private void InitializeComponent()
             this.labelUser.Name = "labelUser";
             this.labelUser.Size = new System.Drawing.Size(130, 48);
             this.labelUser.Text = "Anna\r\nKowalska";
+            this.labelUser.Click += new System.EventHandler(this.panelUser_Click);
             // 
             // pictureBoxModPracy
             // 

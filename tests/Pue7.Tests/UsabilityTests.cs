@@ -124,6 +124,15 @@ namespace Pue7.Tests
         }
 
         [Fact]
+        public void A_tap_on_the_operator_in_the_header_opens_the_login()
+        {
+            Thread.Sleep(2100); // taps within 2 s after a window closed are ignored
+            t.Ask("tapfield FormBase labelUser"); // the label filling panelUser, where a finger lands
+            Assert.True(Shown("FormParMenu"), t.Ask("forms"));
+            CloseMenu();
+        }
+
+        [Fact]
         public void The_on_screen_keyboard_rows_hold_the_keys_of_their_layout()
         {
             Func<int, int, string> row = (from, to) =>
