@@ -209,5 +209,27 @@ namespace Pue7.Tests
             Assert.True(cfg.isFieldVisible(Etxt.menuBazaKontrahentow, Etxt.uniwMin));
             Assert.False(cfg.getType(Etxt.menuBazaKontrahentow, Etxt.paramButtonSize));
         }
+
+        /// <summary>
+        /// A long press on the operators' database, Export: the file goes to the pendrive and the
+        /// message shows the success text under its own key (no language file: "?" and the key).
+        /// </summary>
+        [Fact]
+        public void AnExportReportsSuccessUnderItsOwnTextKey()
+        {
+            Directory.CreateDirectory("/Hard Disk2"); // the pendrive (\Hard Disk2\ under MONO_IOMAP=all)
+            using (Terminal t = new Terminal("mass 0 stable"))
+            {
+                t.Ask("open Pue7.Parameters.PrepareDBaseParameters");
+                t.Ask("press ?menuBazaOperatorow");
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("FormPopup")), t.Ask("forms"));
+                t.Ask("tap ?enumExport");
+                Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains("Pue7MessageBox")), t.Ask("forms"));
+                foreach (string file in Directory.GetFiles("/Hard Disk2", "*menuBazaOperatorow *.ldb"))
+                    File.Delete(file);
+                // its first line (the reply ends at the line break before the file's name)
+                Assert.Equal("?msgOperacjaZakonczonaPoprawnie", t.Ask("get Pue7.Pue7MessageBox.formSingle.labelMsg.Text").TrimEnd());
+            }
+        }
     }
 }
