@@ -64,7 +64,7 @@ namespace Pue7
             // the mass dosed and discharged (the platform is empty by now)
             Net netto = new Net(masa, G.Pomiar.Mass.NetCal.Unit, G.Pomiar.Mass.NetCal.Precision);
             G.Wazenie.Mass = new Gross(0, netto, netto);
-            OnNewWeight(true);
+            PrepareNewWeight(G.Wazenie);
             int mask = 0;
             for (int i = 0; i < 20; i++)
                 if (Config.Outputs[i] == EOutFunc.PotwZakonczCyklu)

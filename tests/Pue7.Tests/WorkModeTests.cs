@@ -209,6 +209,46 @@ namespace Pue7.Tests
         }
 
         [Fact]
+        public void Vibratory_dosing_prints_the_recorded_mass_on_com1()
+        {
+            using (Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
+            {
+                t.Ask("set Pue7.G.Towar new");
+                t.Ask("set Pue7.G.Towar.masa 0.5");
+                // screen button 3: Start, button 2: discharge allowed; the printout follows the record
+                t.Ask("tap extButton3");
+                Channel(t, "OczekiwanieNaZsyp", 30000);
+                t.Ask("tap extButton2");
+                Assert.True(Terminal.WaitFor(() => t.Printed.Contains(" kg"), 10000), t.Printed);
+                Assert.Contains("0.500 kg", t.Printed);
+            }
+        }
+
+        [Fact]
+        public void Vibratory_dosing_runs_a_new_cycle_after_stop_and_start()
+        {
+            using (Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
+            {
+                t.Ask("set Pue7.G.Towar new");
+                t.Ask("set Pue7.G.Towar.masa 0.5");
+                // screen button 3: Start; button 4: Stop; button 2: the dosed mass discharged, then the channel stops
+                t.Ask("tap extButton3");
+                Channel(t, "OczekiwanieNaZsyp", 30000);
+                t.Ask("tap extButton4");
+                t.Ask("tap extButton2");
+                Channel(t, "Stop", 10000);
+                t.Ask("tap extButton3");
+                Channel(t, "OczekiwanieNaZsyp", 30000);
+            }
+        }
+
+        static void Channel(Terminal t, string state, int timeout)
+        {
+            Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.zsyp.canals[0].State") == state, timeout),
+                t.Ask("get Pue7.G.Mod.zsyp.canals[0].State"));
+        }
+
+        [Fact]
         public void Deviations_show_the_load_against_a_reference_taken_or_entered()
         {
             using (Terminal t = new Terminal("mass 0.5 stable"))

@@ -191,13 +191,6 @@ namespace Pue7.DozowWibr
             {
                 bool moznaRozpoczac = praca || liczbaRozpoczetychDozowan < liczbaZezwolenNaZsyp;
 
-                if (moznaRozpoczac == false)
-                {
-                    int n = liczbaRozpoczetychDozowan - liczbaZezwolenNaZsyp;
-                    int dzielnik = 0;
-                    moznaRozpoczac = !(n % dzielnik == 0);
-                }
-
                 if (moznaRozpoczac)
                     liczbaRozpoczetychDozowan++;
 
