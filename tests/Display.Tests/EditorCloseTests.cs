@@ -12,7 +12,7 @@ namespace Display.Tests
 {
     /// <summary>
     /// Closing the editor's main window through its close question, and "Send and close"'s send when there is
-    /// nothing left to send or the send dialog is cancelled, through MainForm as the program runs it.
+    /// nothing left to send, the send dialog is cancelled or a change is sent (the dialog titled), through MainForm as the program runs it.
     /// </summary>
     public class EditorCloseTests
     {
@@ -47,6 +47,28 @@ namespace Display.Tests
                 On(main, () => main.OpenFromNetwork(null, true, false));
                 Send<SendToScalePueHyChooseForm>(main); // Parameters ticked, none changed: Save throws "OK"
                 Send<SendToScalePueHyChooseForm>(main, "Cancel"); // Save throws "Retry"
+            });
+        }
+
+        [Fact]
+        public void SendAndCloseShowsTheSendDialogWithItsTitle()
+        {
+            var terminal = new TerminalServer(new TerminalSettings { Family = "HY 10" }, 0)
+            {
+                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
+            };
+            WithEditor(terminal, "HY 10", main =>
+            {
+                On(main, () => main.OpenFromNetwork(null, true, false));
+                On(main, () => MainForm.PuehyDevice.Parameters.Units.DefUnit1.Name = "kpl");
+                main.BeginInvoke((Action)main.Close);
+                var ask = Wait(() => Application.OpenForms.OfType<CloseMonit>().FirstOrDefault(f => f.Visible), "close question");
+                ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Send and close").PerformClick()));
+                var send = Wait(() => Application.OpenForms.OfType<SendToScalePueHyChooseForm>().FirstOrDefault(f => f.Visible), "send dialog");
+                string title = On(main, () => send.Text);
+                send.BeginInvoke((Action)(() => send.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+                Wait(() => terminal.ParameterParts.ContainsKey(6) ? main : null, "part 6 sent"); // on TCP the window stays open
+                Assert.NotEqual("", title);
             });
         }
     }

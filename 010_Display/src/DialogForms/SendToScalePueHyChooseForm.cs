@@ -17,6 +17,7 @@ namespace Display.DialogForms
 
         public SendToScalePueHyChooseForm()
         {
+            Text = "Send";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = false;
