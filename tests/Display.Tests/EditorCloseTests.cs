@@ -71,5 +71,49 @@ namespace Display.Tests
                 Assert.NotEqual("", title);
             });
         }
+
+        [Fact]
+        public void SendToAnotherFamilyShowsItsMessageAndTheWindowStaysUsable()
+        {
+            var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7" }, 0)
+            {
+                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
+            };
+            WithEditor(terminal, "HY 10", main =>
+            {
+                On(main, () => main.OpenFromNetwork(null, true, false));
+                On(main, () => MainForm.PuehyDevice.Parameters.Units.DefUnit1.Name = "kpl");
+                main.BeginInvoke((Action)main.Close);
+                var ask = Wait(() => Application.OpenForms.OfType<CloseMonit>().FirstOrDefault(f => f.Visible), "close question");
+                ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Send and close").PerformClick()));
+                var send = Wait(() => Application.OpenForms.OfType<SendToScalePueHyChooseForm>().FirstOrDefault(f => f.Visible), "send dialog");
+                send.BeginInvoke((Action)(() => send.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+                var box = Wait(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "message");
+                Assert.Contains("Pue 7", Field<string>(box, "msgbox_text"));
+                box.BeginInvoke((Action)(() => box.Controls.OfType<Button>().First().PerformClick()));
+                Wait(() => On(main, () => main.Enabled) ? main : null, "the window usable");
+                Assert.Empty(terminal.ParameterParts);
+            });
+        }
+
+        [Fact]
+        public void AfterASendTheCloseQuestionHasNothingUnsent()
+        {
+            var terminal = new TerminalServer(new TerminalSettings { Family = "HY 10" }, 0)
+            {
+                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
+            };
+            WithEditor(terminal, "HY 10", main =>
+            {
+                On(main, () => main.OpenFromNetwork(null, true, false));
+                On(main, () => MainForm.PuehyDevice.Parameters.Units.DefUnit1.Name = "kpl");
+                Send<SendToScalePueHyChooseForm>(main);
+                main.BeginInvoke((Action)main.Close);
+                var ask = Wait(() => Application.OpenForms.OfType<CloseMonit>().FirstOrDefault(f => f.Visible), "close question");
+                string[] buttons = On(ask, () => ask.Controls.OfType<Button>().Select(b => b.Text).ToArray());
+                ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick()));
+                Assert.DoesNotContain("Send and close", buttons);
+            });
+        }
     }
 }

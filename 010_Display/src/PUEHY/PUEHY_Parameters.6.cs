@@ -258,6 +258,8 @@ namespace Display.PUEHY
                PlatformConfig[3].ResetParamModyfication_Part1();
                ExtModuleCfg.ResetParamModyfication_Part1();
                Units.Modyfied = false;
+               Units.DefUnit1.Modyfied = false;
+               Units.DefUnit2.Modyfied = false;
                UnitsByPlatform[0].Modyfied = false;
                UnitsByPlatform[1].Modyfied = false;
                UnitsByPlatform[2].Modyfied = false;
