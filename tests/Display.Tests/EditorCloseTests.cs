@@ -12,7 +12,7 @@ namespace Display.Tests
 {
     /// <summary>
     /// Closing the editor's main window through its close question, and "Send and close"'s send when there is
-    /// nothing left to send, the send dialog is cancelled or a change is sent (the dialog titled), through MainForm as the program runs it.
+    /// nothing left to send, the send dialog is cancelled, a change is sent (the dialog titled, then nothing unsent) or the terminal is of another family, through MainForm as the program runs it.
     /// </summary>
     public class EditorCloseTests
     {
