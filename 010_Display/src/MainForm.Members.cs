@@ -209,10 +209,11 @@ namespace Display
         {
             if (!PoloczenieClass.Connected) return;
             bool sent;
-            // Save throws its control exceptions "OK" (nothing left to send) and "Retry" (its dialog cancelled):
-            // a completed send and a cancel, not failures. Any other (e.g. the terminal's family not matching) is shown.
+            // Save throws its control exceptions "OK" (nothing left to send), "Retry" (its dialog cancelled) and "Cancel"
+            // (the factory parameters' question cancelled): a completed send and cancels, not failures. Any other (e.g.
+            // the terminal's family not matching) is shown.
             try { sent = CurrentDevice.Save(); }
-            catch (Exception e) when (e.Message == "OK" || e.Message == "Retry") { sent = e.Message == "OK"; }
+            catch (Exception e) when (e.Message == "OK" || e.Message == "Retry" || e.Message == "Cancel") { sent = e.Message == "OK"; }
             catch (Exception e) { MessageBox.Show(e.Message); sent = false; }
             if (sent && closeAfter)
             {
