@@ -298,6 +298,7 @@ private void InitializeComponent()
             this.labelModPracy.Location = new System.Drawing.Point(0, 0);
             this.labelModPracy.Name = "labelModPracy";
             this.labelModPracy.Size = new System.Drawing.Size(240, 24);
+            this.labelModPracy.Click += new System.EventHandler(this.pictureBoxModPracy_Click);
             this.labelModPracy.Text = "Nazwa Modu Pracy";
             // 
             // pictureBoxPcConnected
@@ -328,6 +329,7 @@ private void InitializeComponent()
             this.labelDataCzas.Location = new System.Drawing.Point(0, 0);
             this.labelDataCzas.Name = "labelDataCzas";
             this.labelDataCzas.Size = new System.Drawing.Size(115, 48);
+            this.labelDataCzas.Click += new System.EventHandler(this.panelDataCzas_Click);
             // 
             // panelUser
             // 

@@ -124,10 +124,20 @@ namespace Pue7.Tests
         }
 
         [Fact]
-        public void A_tap_on_the_operator_in_the_header_opens_the_login()
+        public void Taps_on_the_header_texts_open_the_login_the_clock_and_the_mode_list()
         {
-            Thread.Sleep(2100); // taps within 2 s after a window closed are ignored
-            t.Ask("tapfield FormBase labelUser"); // the label filling panelUser, where a finger lands
+            // the labels filling their panels, where a finger lands; taps within 2 s after a window closed are ignored
+            Thread.Sleep(2100);
+            t.Ask("tapfield FormBase labelUser");
+            Assert.True(Shown("FormParMenu"), t.Ask("forms"));
+            CloseMenu();
+            Thread.Sleep(2100);
+            t.Ask("tapfield FormBase labelDataCzas");
+            Assert.True(Shown("FormEdit"), t.Ask("forms"));
+            t.Ask("key Escape");
+            Assert.True(Shown("FormEdit", false), t.Ask("forms"));
+            Thread.Sleep(2100);
+            t.Ask("tapfield FormBase labelModPracy");
             Assert.True(Shown("FormParMenu"), t.Ask("forms"));
             CloseMenu();
         }
