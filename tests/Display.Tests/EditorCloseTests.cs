@@ -38,10 +38,7 @@ namespace Display.Tests
         [Fact]
         public void SendWithNothingChangedOrCancelledLeavesTheWindowUsable()
         {
-            var terminal = new TerminalServer(new TerminalSettings { Family = "HY 10" }, 0)
-            {
-                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
-            };
+            var terminal = HyTerminal("HY 10");
             WithEditor(terminal, "HY 10", main =>
             {
                 On(main, () => main.OpenFromNetwork(null, true, false));
@@ -53,18 +50,10 @@ namespace Display.Tests
         [Fact]
         public void SendAndCloseShowsTheSendDialogWithItsTitle()
         {
-            var terminal = new TerminalServer(new TerminalSettings { Family = "HY 10" }, 0)
-            {
-                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
-            };
+            var terminal = HyTerminal("HY 10");
             WithEditor(terminal, "HY 10", main =>
             {
-                On(main, () => main.OpenFromNetwork(null, true, false));
-                On(main, () => MainForm.PuehyDevice.Parameters.Units.DefUnit1.Name = "kpl");
-                main.BeginInvoke((Action)main.Close);
-                var ask = Wait(() => Application.OpenForms.OfType<CloseMonit>().FirstOrDefault(f => f.Visible), "close question");
-                ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Send and close").PerformClick()));
-                var send = Wait(() => Application.OpenForms.OfType<SendToScalePueHyChooseForm>().FirstOrDefault(f => f.Visible), "send dialog");
+                var send = SendAndCloseAChange(main);
                 string title = On(main, () => send.Text);
                 send.BeginInvoke((Action)(() => send.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
                 Wait(() => terminal.ParameterParts.ContainsKey(6) ? main : null, "part 6 sent"); // on TCP the window stays open
@@ -75,18 +64,10 @@ namespace Display.Tests
         [Fact]
         public void SendToAnotherFamilyShowsItsMessageAndTheWindowStaysUsable()
         {
-            var terminal = new TerminalServer(new TerminalSettings { Family = "Pue 7" }, 0)
-            {
-                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
-            };
+            var terminal = HyTerminal("Pue 7");
             WithEditor(terminal, "HY 10", main =>
             {
-                On(main, () => main.OpenFromNetwork(null, true, false));
-                On(main, () => MainForm.PuehyDevice.Parameters.Units.DefUnit1.Name = "kpl");
-                main.BeginInvoke((Action)main.Close);
-                var ask = Wait(() => Application.OpenForms.OfType<CloseMonit>().FirstOrDefault(f => f.Visible), "close question");
-                ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Send and close").PerformClick()));
-                var send = Wait(() => Application.OpenForms.OfType<SendToScalePueHyChooseForm>().FirstOrDefault(f => f.Visible), "send dialog");
+                var send = SendAndCloseAChange(main);
                 send.BeginInvoke((Action)(() => send.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
                 var box = Wait(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "message");
                 Assert.Contains("Pue 7", Field<string>(box, "msgbox_text"));
@@ -99,10 +80,7 @@ namespace Display.Tests
         [Fact]
         public void AfterASendTheCloseQuestionHasNothingUnsent()
         {
-            var terminal = new TerminalServer(new TerminalSettings { Family = "HY 10" }, 0)
-            {
-                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
-            };
+            var terminal = HyTerminal("HY 10");
             WithEditor(terminal, "HY 10", main =>
             {
                 On(main, () => main.OpenFromNetwork(null, true, false));
@@ -114,6 +92,26 @@ namespace Display.Tests
                 ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick()));
                 Assert.DoesNotContain("Send and close", buttons);
             });
+        }
+
+        /// <summary>A stand-in terminal of the family holding an HY 10 parameter block.</summary>
+        static TerminalServer HyTerminal(string family)
+        {
+            return new TerminalServer(new TerminalSettings { Family = family }, 0)
+            {
+                ParameterBlock = Convert.ToBase64String(new PUEHY_Parameters(ModuleParameters.EModuleName.HY10, "278").Serialize())
+            };
+        }
+
+        /// <summary>Reads the parameters, changes a unit name, closes the window and answers "Send and close": the send dialog.</summary>
+        static SendToScalePueHyChooseForm SendAndCloseAChange(MainForm main)
+        {
+            On(main, () => main.OpenFromNetwork(null, true, false));
+            On(main, () => MainForm.PuehyDevice.Parameters.Units.DefUnit1.Name = "kpl");
+            main.BeginInvoke((Action)main.Close);
+            var ask = Wait(() => Application.OpenForms.OfType<CloseMonit>().FirstOrDefault(f => f.Visible), "close question");
+            ask.BeginInvoke((Action)(() => ask.Controls.OfType<Button>().First(b => b.Text == "Send and close").PerformClick()));
+            return Wait(() => Application.OpenForms.OfType<SendToScalePueHyChooseForm>().FirstOrDefault(f => f.Visible), "send dialog");
         }
     }
 }

@@ -190,35 +190,19 @@ namespace Pue7.Tests
         }
 
         [Fact]
-        public void Vibratory_dosing_runs_a_cycle_and_records_the_dosed_mass()
+        public void Vibratory_dosing_runs_a_cycle_and_records_and_prints_the_dosed_mass()
         {
-            using (Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
+            using (Terminal t = Vibratory())
             {
-                t.Ask("set Pue7.G.Towar new");
-                t.Ask("set Pue7.G.Towar.masa 0.5");
                 double sum = double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD"));
                 // screen button 3: Start (discharge, zero, dose, weigh), then button 2: discharge allowed
                 t.Ask("tap extButton3");
-                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.zsyp.canals[0].State") == "OczekiwanieNaZsyp", 30000),
-                    t.Ask("get Pue7.G.Mod.zsyp.canals[0].State"));
+                Channel(t, "OczekiwanieNaZsyp", 30000);
                 Assert.Equal("0.500 kg", t.Ask("get Pue7.FormBase.Instance.wibrDisplays[0].labelLastMeas.Text"));
                 t.Ask("tap extButton2");
                 Assert.True(Terminal.WaitFor(() => double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD")) > sum, 10000));
                 Assert.Equal(sum + 0.5, double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD")), 6);
-            }
-        }
-
-        [Fact]
-        public void Vibratory_dosing_prints_the_recorded_mass_on_com1()
-        {
-            using (Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
-            {
-                t.Ask("set Pue7.G.Towar new");
-                t.Ask("set Pue7.G.Towar.masa 0.5");
-                // screen button 3: Start, button 2: discharge allowed; the printout follows the record
-                t.Ask("tap extButton3");
-                Channel(t, "OczekiwanieNaZsyp", 30000);
-                t.Ask("tap extButton2");
+                // the printout follows the record
                 Assert.True(Terminal.WaitFor(() => t.Printed.Contains(" kg"), 10000), t.Printed);
                 Assert.Contains("0.500 kg", t.Printed);
             }
@@ -227,10 +211,8 @@ namespace Pue7.Tests
         [Fact]
         public void Vibratory_dosing_runs_a_new_cycle_after_stop_and_start()
         {
-            using (Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr"))
+            using (Terminal t = Vibratory())
             {
-                t.Ask("set Pue7.G.Towar new");
-                t.Ask("set Pue7.G.Towar.masa 0.5");
                 // screen button 3: Start; button 4: Stop; button 2: the dosed mass discharged, then the channel stops
                 t.Ask("tap extButton3");
                 Channel(t, "OczekiwanieNaZsyp", 30000);
@@ -240,6 +222,15 @@ namespace Pue7.Tests
                 t.Ask("tap extButton3");
                 Channel(t, "OczekiwanieNaZsyp", 30000);
             }
+        }
+
+        /// <summary>The program in vibratory dosing on a 0.3 kg load, a product of 0.5 kg chosen.</summary>
+        static Terminal Vibratory()
+        {
+            Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr");
+            t.Ask("set Pue7.G.Towar new");
+            t.Ask("set Pue7.G.Towar.masa 0.5");
+            return t;
         }
 
         static void Channel(Terminal t, string state, int timeout)
