@@ -471,9 +471,9 @@ namespace Edytor_Parametrów {
                 product = new Product(editForm.Record);
                 product.SetAsEditedStatus();
                 var operationStatus = helper.Send(new [] {product}, out recordsParseFailed);
-                // The failure message needs both a non-empty list of unparsed records and a true
-                // status; any other combination, including a false status, reports success.
-                if(recordsParseFailed.Count() > 0 && operationStatus) {
+                // The failure message is shown for a false status or a non-empty list of unparsed
+                // records; only a true status with no unparsed records reports success.
+                if(!operationStatus || recordsParseFailed.Count() > 0) {
                     MessageBox.Show("Waga nie zastosowała zmian");
                 }else {
                     MessageBox.Show("Waga zastosowała zmiany");
