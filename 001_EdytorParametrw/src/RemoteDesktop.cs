@@ -47,6 +47,7 @@ namespace Edytor_Parametrów
 
         IStreamEncoder oldEncoder;
         private volatile bool Stop = false;
+        private readonly ManualResetEvent workerDone = new ManualResetEvent(true);
 
         /// <summary>
         /// Ring buffer of the last three successful poll times. The slots start at 4000 ms, so the
@@ -260,6 +261,8 @@ namespace Edytor_Parametrów
         #region BACKGROUND_WORKER
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
+            try
+            {
             while (true)
             {
                 // Stop is also checked, because closing sets it after CancelAsync in case
@@ -293,6 +296,11 @@ namespace Edytor_Parametrów
                 // Pause between polls. It is 300 ms by default and is changed per scale family in
                 // Form1_Load.
                 Thread.Sleep(WaitAfterConnection);
+            }
+            }
+            finally
+            {
+                workerDone.Set();
             }
         }
        #endregion
@@ -356,6 +364,7 @@ namespace Edytor_Parametrów
             // coordinates keep matching the terminal screen.
             this.MinimumSize = this.MaximumSize = this.Size;
 
+            nowe272 = false;
             try
             {
                 PoloczenieClass.GetSoftwareVersion();
@@ -374,6 +383,7 @@ namespace Edytor_Parametrów
 
             backgroundWorker1.WorkerSupportsCancellation = true;
             // Polling starts on the worker thread, and the UI timer only displays the results.
+            workerDone.Reset();
             backgroundWorker1.RunWorkerAsync();
             timer1.Start();
         }
@@ -456,12 +466,13 @@ namespace Edytor_Parametrów
 
             if (splashScreenManager1.IsSplashFormVisible)
                 splashScreenManager1.CloseWaitForm();
+            splashScreenManager1 = null;
             if (backgroundWorker1.IsBusy)
                 backgroundWorker1.CancelAsync();
             Stop = true;
-            // Gives the worker time to see Stop and leave its loop before it is disposed and the
+            // Waits for the worker to see Stop and leave its loop before it is disposed and the
             // encoder is swapped back.
-            System.Threading.Thread.Sleep(500);
+            workerDone.WaitOne();
             backgroundWorker1.Dispose();
             // Restores the encoder that was active before this window opened.
             PoloczenieClass.link.StreamEncoder = oldEncoder;
@@ -478,7 +489,7 @@ namespace Edytor_Parametrów
         {
             if (WaitForRefreshFlag)
                 return;
-            if (!Connected())
+            if (!PoloczenieClass.Connected)
                 return;
 
             Thread t = new Thread(new ParameterizedThreadStart(GoForMouseClickForm));
@@ -583,7 +594,7 @@ namespace Edytor_Parametrów
                 return;
             if (e.Button != MouseButtons.Left)
                 return;
-            if (!Connected())
+            if (!PoloczenieClass.Connected)
                 return;
 
             Thread t = new Thread(new ParameterizedThreadStart(GoForMouseKeyDown));
@@ -691,7 +702,7 @@ namespace Edytor_Parametrów
         #region MOUSEUP
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MouseUpFlag || !Connected() || !nowe272)
+            if (MouseUpFlag || !nowe272)
                 return;
             Thread t = new Thread(new ParameterizedThreadStart(GoForMouseKeyUp));
             t.Start(e);
@@ -769,7 +780,7 @@ namespace Edytor_Parametrów
         {
             // Moves are forwarded only while a press is active and no release has started. At most
             // one move is in flight, and the others are dropped.
-            if (MouseMoveFlag || !WaitForMouseUpFlag || MouseUpFlag || !Connected())
+            if (MouseMoveFlag || !WaitForMouseUpFlag || MouseUpFlag || !PoloczenieClass.Connected)
                 return;
             Thread t = new Thread(new ParameterizedThreadStart(GoForMouseMove));
             t.Start(e);
@@ -837,7 +848,7 @@ namespace Edytor_Parametrów
         {
             if (WaitForRefreshFlag)
                 return;
-            if (!Connected())
+            if (!PoloczenieClass.Connected)
                 return;
 
             Thread t = new Thread(new ParameterizedThreadStart(GoForMouseClickFormHY));
