@@ -176,15 +176,19 @@ namespace Configuration{
 		}
 
 		/// <summary>
-		/// File.Create truncates the existing file before anything is written. Exceptions are
-		/// swallowed, so a caller gets no signal when the write stops partway. In that case the
-		/// file ends early, and the next start loads only the part that was written.
+		/// Settings are first serialized to memory, and the file is only recreated once that
+		/// succeeded, so a failing WriteVariables leaves the existing file untouched. Exceptions
+		/// are swallowed, so a caller gets no signal when saving fails.
 		/// </summary>
 		public static void Save(){
 			try{
-				using(FileStream a=File.Create(FileName)){
-					using(BinaryWriter b=new BinaryWriter(a)){
-						WriteVariables(b);
+				MemoryStream m=new MemoryStream();
+				using(BinaryWriter b=new BinaryWriter(m)){
+					WriteVariables(b);
+					b.Flush();
+					byte[] data=m.ToArray();
+					using(FileStream a=File.Create(FileName)){
+						a.Write(data,0,data.Length);
 					}
 				}
 			}catch(Exception){}
@@ -614,8 +618,7 @@ namespace Configuration{
 		/// <summary>
 		/// Writes the layout that ReadVariables expects, field for field.
 		/// BinaryWriter.Write(string) throws ArgumentNullException on null. Every string setting
-		/// must be non-null here, otherwise Save stops partway and leaves the file truncated at
-		/// that point.
+		/// must be non-null here, otherwise Save stops and the file is not rewritten.
 		/// </summary>
 		public static void WriteVariables(BinaryWriter w){
 			// Leading Int32 header, read back as the first value of the file.
