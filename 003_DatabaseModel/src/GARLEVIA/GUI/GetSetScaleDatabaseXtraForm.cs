@@ -79,9 +79,17 @@ namespace DatabaseModel.GARLEVIA.GUI
 
         void _bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                _logger.Error(e.Error.ToString());
+                this.DialogResult = DialogResult.Abort;
+                this.Close();
+                return;
+            }
+
             if (_direction == Direction.Download)
             {
-                // Runs even after cancellation or failure, so the caller's DataSet then holds only
+                // Runs even after cancellation, so the caller's DataSet then holds only
                 // the tables downloaded before that point.
                 using (var strReader = new StringReader(_tempDataSet.GetXml()))
                 {
