@@ -74,11 +74,11 @@ namespace DevicesControls
             if(!data.GetType().IsEnum && !data.GetType().IsArray)
                 throw new ArgumentException("Źródło danych musi być typu ENUM", "data");
 
-            // The lookup source is prepared before binding, so the bound value can be matched
-            // against the dictionary keys.
-            SetTranslations();
-
             base.SetData(data, bindingMemberName, function, parse, format);
+
+            // The lookup source is prepared after binding, so the enum type of the bound value is
+            // known, and before the value is set, so it can be matched against the dictionary keys.
+            SetTranslations();
 
             (mainControl as LookUpEdit).EditValue = this.DataValue;
         }
