@@ -101,6 +101,8 @@ namespace Updater
       set
       {
         syncObject = value == null ? new Control() : value;
+        if (value == null)
+          syncObject.CreateControl();
       }
     }
 
@@ -296,7 +298,7 @@ namespace Updater
               catch { }
             };
 
-            webClient.DownloadFileAsync(Uri, LocalPath);
+            webClient.DownloadFileAsync(source ?? Uri, LocalPath);
           }
         }
         catch (Exception ex)
