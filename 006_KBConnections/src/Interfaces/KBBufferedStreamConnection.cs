@@ -166,12 +166,18 @@ namespace KBConnections.Interfaces
                     _bufferOffset = _bufferPosition;
                 }
                 // The wait uses its own monitor, so EndRead can pulse it while holding
-                // _bufferMonitor; a reply cut before Wait starts is missed, and the call then
-                // waits out the timeout.
+                // _bufferMonitor; a reply cut before Wait starts is already in _synchMessage,
+                // so the wait is skipped.
                 lock (_synchEndMonitor)
                 {
                     // A timeout of -1 waits without limit.
-                    Monitor.Wait(_synchEndMonitor, timeout);
+                    if (_synchMessage == null)
+                        Monitor.Wait(_synchEndMonitor, timeout);
+                }
+                lock (_bufferMonitor)
+                {
+                    _synchReading = false;
+                    Filter = null;
                 }
                 if (_synchMessage != null)
                 {
@@ -216,7 +222,8 @@ namespace KBConnections.Interfaces
             // The handler is attached before sending, so a fast reply cannot arrive unseen.
             Send(message);
             lock (received)
-                Monitor.Wait(received, timeout);
+                if (result == null)
+                    Monitor.Wait(received, timeout);
             Received -= onreceivedeleg;
 
             return result;
@@ -266,12 +273,12 @@ namespace KBConnections.Interfaces
                 lock (_bufferMonitor)
                 {
                     // Values of 1024 or less are ignored, but the connection is still reopened.
-                    if (value <= 1024)
-                        return;
-
-                    _buffer = new Byte[value];
-                    _bufferPosition = 0;
-                    _bufferOffset = 0;
+                    if (value > 1024)
+                    {
+                        _buffer = new Byte[value];
+                        _bufferPosition = 0;
+                        _bufferOffset = 0;
+                    }
                 }
                 Connect(oldconnectionstring);
             }
