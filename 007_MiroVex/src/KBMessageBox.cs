@@ -50,6 +50,10 @@ namespace MiroVex
 
         private Font _buttonFont = new Font("Tahoma", 8f);
 
+        private EIcon _iconType = EIcon.NONE;
+
+        private Image _iconImage = null;
+
         /// <summary>
         /// texts[0] is the message, texts[1] is the caption, and every further entry becomes a
         /// button in order.
@@ -170,9 +174,15 @@ namespace MiroVex
                 // Every button with this text is taken out of the list before the new one is
                 // added, so the list holds at most one button per text.
                 foreach (var x in _buttons.Where(x => x.Text == text).ToList())
+                {
+                    x.TextChanged -= OnTextChangeLayout;
+                    panelControl1.Controls.Remove(x);
                     _buttons.Remove(x);
+                }
                 value.Text = text;
+                value.TextChanged += OnTextChangeLayout;
                 _buttons.Add(value);
+                panelControl1.Controls.Add(value);
                 this.LayouT();
             }
         }
@@ -236,6 +246,8 @@ namespace MiroVex
             {
                 // Comparison is by reference, so only the exact image object assigned by IconType
                 // is recognised. Any other image reports CUSTOM.
+                if (pictureEdit1.Image != null && pictureEdit1.Image == _iconImage)
+                    return _iconType;
                 if (pictureEdit1.Image == Properties.Resources.error)
                     return EIcon.ERROR;
                 if (pictureEdit1.Image == Properties.Resources.warning)
@@ -283,6 +295,7 @@ namespace MiroVex
                         this.pictureEdit1.Visible = true;
                         break;
                 }
+                _iconImage = pictureEdit1.Image; _iconType = value;
             }
         }
 
