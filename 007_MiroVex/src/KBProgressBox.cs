@@ -175,9 +175,15 @@ namespace MiroVex
                 // Every button with this text is dropped before the new one is appended with that
                 // text.
                 foreach (var button in _buttons.Where(x => x.Text == text).ToList())
+                {
+                    button.TextChanged -= OnTextChangeLayout;
+                    panelControl1.Controls.Remove(button);
                     _buttons.Remove(button);
+                }
                 value.Text = text;
+                value.TextChanged += OnTextChangeLayout;
                 _buttons.Add(value);
+                panelControl1.Controls.Add(value);
                 LayouT();
             }
         }
@@ -197,7 +203,7 @@ namespace MiroVex
 
         public int ButtonsCount
         {
-            get { return _buttons.Count; }
+            get { return _buttons == null ? 0 : _buttons.Count; }
         }
 
         public int ButtonSpacing
@@ -259,15 +265,17 @@ namespace MiroVex
             }
         }
 
+        private EIcon _iconType = EIcon.NONE;
+
         public EIcon IconType
         {
             get
             {
-                if (pictureEdit1.Image == MiroVex.Properties.Resources.error)
+                if (pictureEdit1.Image != null && _iconType == EIcon.ERROR)
                     return EIcon.ERROR;
-                else if (pictureEdit1.Image == MiroVex.Properties.Resources.warning)
+                else if (pictureEdit1.Image != null && _iconType == EIcon.WARNING)
                     return EIcon.WARNING;
-                else if (pictureEdit1.Image == MiroVex.Properties.Resources.info)
+                else if (pictureEdit1.Image != null && _iconType == EIcon.INFO)
                     return EIcon.INFO;
                 else if (pictureEdit1.Image != null)
                     return EIcon.CUSTOM;
@@ -279,6 +287,7 @@ namespace MiroVex
             {
                 // Each choice also rewrites Caption, with the enum name or an empty string. CUSTOM
                 // keeps whatever image is current.
+                _iconType = value;
                 switch (value)
                 {
                     case EIcon.NONE:
@@ -449,8 +458,9 @@ namespace MiroVex
             LabelText = item.Slownik.Translation(section, key + ".LabelText", LabelText);
             DescriptionText = item.Slownik.Translation(section, key + ".DescriptionText", DescriptionText);
             // Each button's key is built from its current text.
-            foreach (SimpleButton button in _buttons)
-                item.Translate(button, section, key + ".Button_" + button.Text, button.Text);
+            if (_buttons != null)
+                foreach (SimpleButton button in _buttons)
+                    item.Translate(button, section, key + ".Button_" + button.Text, button.Text);
             // The description does not relayout by itself unless ResizeOnDescriptionChange is set,
             // so a layout pass runs after all texts change.
             LayouT();
