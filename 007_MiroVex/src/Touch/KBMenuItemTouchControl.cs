@@ -91,9 +91,9 @@ namespace MiroVex.Touch
 			// While Initialization is set, height is left alone and reported as fitting.
 			if (Initialization)
 				return true;
-			// Text wraps in 70% of the width and should fill 80% of the height: 40 px of text
+			// Text wraps in the text module's share of the width and should fill 80% of the height: 40 px of text
 			// gives a height of 50 px.
-			int textHeight = (int)Math.Ceiling(_textModule.CalculateProperHeight(value, (int)(Width*0.7))/0.8);
+			int textHeight = (int)Math.Ceiling(_textModule.CalculateProperHeight(value, (int)(Width*_textModule.SizeF.Width))/0.8);
 			
 			if(textHeight<_minHeight)
 				textHeight = _minHeight;
