@@ -32,7 +32,7 @@ namespace MiroVex.Touch
 			_currsorPosition = 0;
 			InitializeComponent();
 
-			KeyPress += (s, e) => AddKey(e.KeyChar);
+			KeyPress += (s, e) => { if (e.KeyChar == '\b') RemoveKey(); else if (!char.IsControl(e.KeyChar)) AddKey(e.KeyChar); };
 			// The caret is 80% of the control height and is repositioned on every resize.
 			SizeChanged += (s, e) => { Editor.Height = Height; Currsor.Height = (int)Math.Round( Height * 0.8f); SetCurrsorPosition(); };
 			Editor.Text = string.Empty;
@@ -244,6 +244,7 @@ namespace MiroVex.Touch
 				PropertyChangedEventHandler newHandler;
 				do
 				{
+					handler = propertyChangedHandler;
 					newHandler = (PropertyChangedEventHandler)System.Delegate.Combine(handler, value);
 				} while (!Object.ReferenceEquals(Interlocked.CompareExchange<PropertyChangedEventHandler>(ref propertyChangedHandler, newHandler, handler), handler));
 			}
@@ -253,6 +254,7 @@ namespace MiroVex.Touch
 				PropertyChangedEventHandler newHandler;
 				do
 				{
+					handler = propertyChangedHandler;
 					newHandler = (PropertyChangedEventHandler)System.Delegate.Remove(handler, value);
 				} while (!Object.ReferenceEquals(Interlocked.CompareExchange<PropertyChangedEventHandler>(ref propertyChangedHandler, newHandler, handler), handler));
 			}
