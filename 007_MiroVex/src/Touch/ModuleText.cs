@@ -20,6 +20,7 @@ namespace MiroVex.Touch
         public static PrivateFontCollection privateFonts = new PrivateFontCollection();
         private static bool FontInitialized = false;
         private static object FontMonitor = new object();
+        private static System.Collections.Generic.List<IntPtr> FontMemory = new System.Collections.Generic.List<IntPtr>();
         private Color _textColor = Color.Black;
         private Font _font = new Font("Segoe UI, Tahoma, Arial", DefaultFontSize, FontStyle.Regular, GraphicsUnit.Pixel);
         private double _FontSize = 0.6;
@@ -61,7 +62,8 @@ namespace MiroVex.Touch
                 st.Read(b, 0, (int)st.Length);
                 Marshal.Copy(b, 0, MyFontData, (int)st.Length);
                 privateFonts.AddMemoryFont(MyFontData, (int)st.Length);
-                Marshal.FreeCoTaskMem(MyFontData);
+                // The collection reads this memory for as long as it lives, so it is kept.
+                FontMemory.Add(MyFontData);
             }
         }
 
@@ -200,7 +202,7 @@ namespace MiroVex.Touch
             }
             // Scaled down into a bitmap of exactly the target size first, then copied one-to-one
             // onto the screen graphics.
-            Bitmap bmp = new Bitmap(tmprect.Width, tmprect.Height);
+            using (Bitmap bmp = new Bitmap(tmprect.Width, tmprect.Height))
             using (Graphics graph = Graphics.FromImage(bmp))
             {
                 Module.SetGraphic(graph);
