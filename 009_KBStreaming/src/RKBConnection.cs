@@ -95,6 +95,7 @@ namespace KBStreaming
                     // later frame.
                     if (check != checksum)
                     {
+                        count = count - (i + 2 - start);
                         start = i + 2;
                         i = start;
                     }
@@ -399,6 +400,7 @@ namespace KBStreaming
             {
                 result = conn.Disconnect();
                 conn.Dispose();
+                conn = null;
             }
             return result;
         }
