@@ -179,7 +179,7 @@ namespace Display.GALNOTIA
             D_50,
             D_100,
             D_200,
-            D_400           = 5,
+            D_400,
             D_800,
             D_1600
         }
