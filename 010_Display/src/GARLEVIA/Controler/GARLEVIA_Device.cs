@@ -1110,8 +1110,8 @@ namespace Display.GARLEVIA.Controler
                 try
                 {
                     // The DataSet is emptied before ReadXml so rows are not merged with existing
-                    // keys. Failures are logged only, which can leave both the DataSet and the
-                    // local store partly rebuilt.
+                    // keys. Failures are logged and rethrown, since both the DataSet and the
+                    // local store can be left partly rebuilt.
                     DataSet.Clear();
                     DataSet.ReadXml(ms);
 
@@ -1130,6 +1130,7 @@ namespace Display.GARLEVIA.Controler
                 catch(Exception e)
                 {
                     this._logger.Error(e, "Deserialize database");
+                    throw;
                 }
             }
         }
@@ -1666,13 +1667,12 @@ namespace Display.GARLEVIA.Controler
                 return false;
             }
 
-            // A reply from the wrong command group triggers a resend. The retry drops the function
-            // argument, so the result then goes through LoadFromMemory instead of the caller's
-            // callback.
+            // A reply from the wrong command group triggers a resend. The retry passes the function
+            // argument on, so the result still goes to the caller's callback.
             if (responseParseFrame.Fields[0] != "9")
             {
                 this._logger.Info("Bad response from scale -> required: 9, received: responseFrame.Fields[0]");
-                return LoadParametrers();
+                return LoadParametrers(function);
             }
 
             byte[] responseBase64 = Convert.FromBase64String(responseParseFrame.Fields[Length.Two.ToInt()]);
