@@ -135,7 +135,7 @@ namespace Display.GARLEVIA.View.ParamsControls
 
                     _config.Printer.AddressIP = BitConverter.ToUInt32(bytesIP, 0);
                 }
-                catch { ktc.TextValue = _config.Printer.AddressIP.ToString(); }
+                catch { ktc.TextValue = string.Join(".", BitConverter.GetBytes(_config.Printer.AddressIP)); }
             }, state);
 
             kbTextControlDrukarkaPortIp.AddOrRemoveEventMethod((s, e) =>
@@ -187,9 +187,10 @@ namespace Display.GARLEVIA.View.ParamsControls
                 catch
                 {
                     // BitConverter.ToString joins the pairs with dashes, for example "1B-40".
-                    // Because of the dashes, the restored text itself fails the next parse. If
-                    // PrinterPrePrintCommands is null, this line throws out of the catch.
-                    string txt = BitConverter.ToString(_config.Printer.PrinterPrePrintCommands);
+                    // The dashes are removed so the restored text parses again. A null value
+                    // restores an empty box.
+                    string txt = _config.Printer.PrinterPrePrintCommands == null ? string.Empty
+                        : BitConverter.ToString(_config.Printer.PrinterPrePrintCommands).Replace("-", string.Empty);
 
                     ktc.TextValue = txt;
                 }
