@@ -85,7 +85,7 @@ namespace Display.GARLEVIA.View.ParamsControls
             {
                 var s1 = (string) e.Value;// jeżeli wpisany tekst nie jest liczbą wartości zostanie przywrócona poprzednia
                 double d;
-                if (double.TryParse(s1, out d))
+                if (double.TryParse(s1, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                 {
                     e.Value = d.ToString("E3",CultureInfo.InvariantCulture);
                 }
@@ -97,7 +97,7 @@ namespace Display.GARLEVIA.View.ParamsControls
             {
                 var s1 = (string)e.Value;// jeżeli wpisany tekst nie jest liczbą wartości zostanie przywrócona poprzednia
                 double d;
-                if (double.TryParse(s1, out d))
+                if (double.TryParse(s1, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                 {
                     e.Value = d.ToString("E3", CultureInfo.InvariantCulture);
                 }
