@@ -30,6 +30,7 @@ namespace Display.GARLEVIA.View.ParamsControls
             kbTextControlUSProgGornyRozpinaniaFiltru.SetValueType(KBTextControlExt.ValueTypes.Float);
             kbTextControlUSProgDolnyRozpianiaFiltru.SetValueType(KBTextControlExt.ValueTypes.Float);
             kbTextControlUSWykladniczyAlfaMax.SetValueType(KBTextControlExt.ValueTypes.Float);
+            kbTextControlUSWykladniczyAlfaMin.SetValueType(KBTextControlExt.ValueTypes.Float);
             kbTextControlUSWykladniczyAlfaSredni.SetValueType(KBTextControlExt.ValueTypes.Float);
             kbTextControlMnoznikFltruWykladniczegoDolny.SetValueType(KBTextControlExt.ValueTypes.Float);
             kbTextControlMnoznikFiltruWykladniczegoGorny.SetValueType(KBTextControlExt.ValueTypes.Float);
