@@ -547,10 +547,10 @@ namespace Pue7
             w.Write(toWrite);
             if ((BytesLineary != null) && (BytesLineary.Length > 0))
             {
-                // The byte length is written, but only Linearity.Length × 16 bytes follow. For
-                // example, a 40-byte array writes 40 and then 32 bytes, so a later Read runs 8
-                // bytes into whatever comes next.
-                w.Write(BytesLineary.Length);
+                // The length written is Linearity.Length × 16, matching the bytes that follow. For
+                // example, a 40-byte array writes 32 and then 32 bytes; the trailing partial record
+                // is dropped.
+                w.Write(Linearity.Length * 16);
                 for (int i = 0; i < Linearity.Length; i++)
                 {
                     w.Write(Linearity[i].Masa);
