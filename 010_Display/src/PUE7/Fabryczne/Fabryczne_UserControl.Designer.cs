@@ -16,7 +16,8 @@ namespace Display.PUE7.Fabryczne
 
         public Fabryczne_UserControl(Rendatro.Devices.Database.Parameters.Parameters waga = null)
         {
-            this.waga = waga;
+            if (waga != null)
+                this.waga = waga;
             InitializeComponent();
             UpdateLayout();
         }
