@@ -144,8 +144,8 @@ namespace Display.PUE7.Fabryczne
 				{
 					// gcg is converted back through an invariant-culture string. If parsing fails,
 					// TryParse writes 0 into gcor.
-					if (Parameters.Pue71) Single.TryParse(gcg.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta71.gcor);
-					else Single.TryParse(gcg.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta.gcor);
+					if (Parameters.Pue71) Single.TryParse(Convert.ToString(gcg, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta71.gcor);
+					else Single.TryParse(Convert.ToString(gcg, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta.gcor);
 					PoloczenieClass.Transmited[Parameters.Part.Parametry] = false;
 				}, Translations.TransDict.Slownik.Translate("ID.PlatformaPanelControl.Gcor:",false)));
 
@@ -166,9 +166,9 @@ namespace Display.PUE7.Fabryczne
 				}, Translations.TransDict.Slownik.Translate("ID.PlatformaPanelControl.Zakres stabilności:",false), TranslationsZakresy()));
 
 				Byte cs = Parameters.Pue71 ? waga.Params.DolnaPlyta71.Platform[this.numerPlatformy].czas_stabilnosci : waga.Params.DolnaPlyta.czas_stabilnosci[this.numerPlatformy];
-				// Stability time is cast to Zakresy, but its labels come from TranslationCzasy,
+				// Stability time is cast to Czasy, and its labels come from TranslationCzasy,
 				// which has 13 entries keyed 0 to 12.
-				ceclist.Add(EnumEditControl.SetEnumByteControl((Zakresy)cs, csg =>
+				ceclist.Add(EnumEditControl.SetEnumByteControl((Czasy)cs, csg =>
 				{
 					if (Parameters.Pue71) waga.Params.DolnaPlyta71.Platform[this.numerPlatformy].czas_stabilnosci = Convert.ToByte(csg);
 					else waga.Params.DolnaPlyta.czas_stabilnosci[this.numerPlatformy] = Convert.ToByte(csg);
@@ -183,12 +183,12 @@ namespace Display.PUE7.Fabryczne
 					{
 						// Same invariant-culture round-trip. A failed parse stores 0 in
 						// czas_korekcji for this platform.
-						Single.TryParse(ckg.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta.czas_korekcji[this.numerPlatformy]);
+						Single.TryParse(Convert.ToString(ckg, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta.czas_korekcji[this.numerPlatformy]);
 						PoloczenieClass.Transmited[Parameters.Part.Parametry] = false;
 					}, Translations.TransDict.Slownik.Translate("ID.PlatformaPanelControl.Czas korekcji:",false)));
 					ceclist.Add(LabeledEditControl.SetFloatEditControl(waga.Params.DolnaPlyta.zakres_korekcji[this.numerPlatformy], zkg =>
 					{
-						Single.TryParse(zkg.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta.zakres_korekcji[this.numerPlatformy]);
+						Single.TryParse(Convert.ToString(zkg, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out waga.Params.DolnaPlyta.zakres_korekcji[this.numerPlatformy]);
 						PoloczenieClass.Transmited[Parameters.Part.Parametry] = false;
 					}, Translations.TransDict.Slownik.Translate("ID.PlatformaPanelControl.Zakres korekcji:",false)));
 				}
@@ -651,14 +651,13 @@ namespace Display.PUE7.Fabryczne
 			{
 				// The flag is cleared on every parse, even when the value has not changed.
 				PoloczenieClass.Transmited[Parameters.Part.Parametry] = false;
-                // Only an optional minus, digits and an optional comma fraction are kept, so the
-                // appended unit is dropped. "-1,25 kg" yields "-1,25". A dot fraction is cut at
-                // the dot: "1.5 kg" yields "1".
-                String tmp = System.Text.RegularExpressions.Regex.Match(e.Value.ToString(), @"-?\d+(\,\d+)?").Value;
+                // Only an optional minus, digits and an optional comma or dot fraction are kept, so
+                // the appended unit is dropped. "-1,25 kg" yields "-1.25" and "1.5 kg" yields "1.5".
+                String tmp = System.Text.RegularExpressions.Regex.Match(e.Value.ToString(), @"-?\d+([\,\.]\d+)?").Value.Replace(',', '.');
 				float val;
-				// The value is parsed with the current culture. If nothing matches or parsing
+				// The value is parsed with the invariant culture. If nothing matches or parsing
 				// fails, TryParse leaves val at 0, and 0 is written to the buffer.
-				Single.TryParse(tmp, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out val);
+				Single.TryParse(tmp, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out val);
                 byte[] bytes = Parameters.Pue71
                     ? waga.Params.DolnaPlyta71.ByteBuffers[numerPlatformy]
                     : waga.Params.DolnaPlyta.ByteBuffers[numerPlatformy];
