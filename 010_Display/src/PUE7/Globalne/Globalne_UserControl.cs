@@ -427,9 +427,8 @@ namespace Display.PUE7.Globalne
             BlokadaTary_labeledCheckEditControl.TabIndex = 20;
             BlokadaTary_labeledCheckEditControl.SetData(waga.Params.Global.BlokadaTary == ENoYes.Yes, "Checked", x => {
                 waga.Params.Global.BlokadaTary = (ENoYes)((bool)x ? 1 : 0);
-                // Unlike the other global options, this change clears the ChecksumRequest flag
-                // rather than Wyswietlacz.
-                PoloczenieClass.Transmited[Parameters.Part.ChecksumRequest] = false;
+                // Like the other global options, this change clears the Wyswietlacz flag.
+                PoloczenieClass.Transmited[Parameters.Part.Wyswietlacz] = false;
             });
 
             #endregion Ustaw Blokada tary
