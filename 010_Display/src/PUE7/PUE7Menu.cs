@@ -155,6 +155,9 @@ namespace Display.PUE7
             InneControl = null;
             GlobalneControl = null;
             KalibracjaUzytkownikaControl = null;
+            InfoControl = null;
+            FabryczneControl = null;
+            aktywnaKontrolka = null;
 
             if ( parametry != null ){
                 // The legalized flag lives in a different record depending on Parameters.Pue71, so
@@ -245,6 +248,7 @@ namespace Display.PUE7
 
             aktywnaKontrolka.Visible = true;
             Drawing.ResumeDrawing(Display.MainForm.OknoMain);
+            TargetPanel.Visible = true;
             PoloczenieClass.Transmited = oldTransmited;
         }
 
