@@ -106,10 +106,10 @@ namespace Display.PUE7.Urzadzenia {
                         PoloczenieClass.Transmited[Parameters.Part.Modbus] = false;
                     }, TransDict.Slownik.Translate("ID.Urzadzenia_UserControl.Adress:", false));
                     IntTemp.Bind.Parse += (object s, ConvertEventArgs e) => {
-                        byte temp2 = Convert.ToByte(e.Value);
+                        long temp2 = Convert.ToInt64(e.Value);
                         if (temp2 < 0) temp2 = 0;
                         if (temp2 > 254) temp2 = 254;
-                        e.Value = temp2;
+                        e.Value = (int)temp2;
                     };
                     temp.SetDataList(new Control[] { EnumTemp, IntTemp });
                     control = temp;
