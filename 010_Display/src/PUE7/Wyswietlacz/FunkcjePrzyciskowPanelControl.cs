@@ -810,12 +810,13 @@ namespace Display.PUE7.Wyswietlacz
                                     esource[13] = eDefaultSource[13];
                                     esource[42] = eDefaultSource[42];
                                     esource[43] = eDefaultSource[43];
+                                    if (MainForm.CheckVersion(PoloczenieClass.SoftwareVersion, "2.7.1"))
+                                        PoloczenieClass.Transmited[Rendatro.Devices.Database.Parameters.Parameters.Part.FunkcjeNaSensorach] = false;
 
                                     Drawing.SuspendDrawing(MainForm.OknoMain);
-                                    // The list is rebuilt with mod. For KTPnet2, the names are
-                                    // therefore taken from the weighing dictionary after a
-                                    // restore.
-                                    list.SetDataList(SetKontrolki(mod, list));
+                                    // The list is rebuilt with Mod, so KTPnet2 keeps its own
+                                    // names and the arrays it edits after a restore.
+                                    list.SetDataList(SetKontrolki(Mod, list));
                                     Drawing.ResumeDrawing(MainForm.OknoMain);
                                 }
                             }
@@ -1058,6 +1059,11 @@ namespace Display.PUE7.Wyswietlacz
                                     waga.Params.DisplayElementsKTPNet[param].Actions[13] = parametersDefault.Params.DisplayElementsKTPNet[param].Actions[13];
                                     waga.Params.DisplayElementsKTPNet[param].Actions[42] = parametersDefault.Params.DisplayElementsKTPNet[param].Actions[42];
                                     waga.Params.DisplayElementsKTPNet[param].Actions[43] = parametersDefault.Params.DisplayElementsKTPNet[param].Actions[43];
+                                    if (MainForm.CheckVersion(PoloczenieClass.SoftwareVersion, "2.7.1"))
+                                    {
+                                        PoloczenieClass.Transmited[Rendatro.Devices.Database.Parameters.Parameters.Part.FunkcjeNaSensorach] = false;
+                                        PoloczenieClass.Transmited[Rendatro.Devices.Database.Parameters.Parameters.Part.FunkcjeNaEkranieDotykowym] = false;
+                                    }
                                     Drawing.SuspendDrawing(MainForm.OknoMain);
                                     // Only the list for this screen is rebuilt, inside the host
                                     // panel created by SetKTP.
