@@ -190,7 +190,7 @@ namespace Display.PUEHY
                     mWriter.Write(Beep);
                     mWriter.Write(Liczba_Platform);
                     mWriter.Write(Legalizowana);
-                    mWriter.Write(Predkosc_Przetwornika);
+                    mWriter.Write((byte)Predkosc_Przetwornika);
                     mWriter.Write(Platform1.Czas_Korekcji);
                     mWriter.Write(Platform2.Czas_Korekcji);
                     mWriter.Write(Platform3.Czas_Korekcji);
