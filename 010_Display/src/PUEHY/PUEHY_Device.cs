@@ -1046,9 +1046,9 @@ namespace Display.PUEHY
                     }
                     else transmited[1] = true;
                     transmited[2] = false;
-                    // The loop stops at transmited.Count, which is 27, so part 27 keeps whatever
-                    // state it had before.
-                    for (int i = 3; i < transmited.Count; i++) transmited[i] = true;
+                    // The loop runs up to transmited.Count, which is 27, so part 27 is skipped as
+                    // well.
+                    for (int i = 3; i <= transmited.Count; i++) transmited[i] = true;
                 }
 
                 #region wysyłanie do bipolowej wagi śledzenia standardowań
@@ -1223,15 +1223,20 @@ namespace Display.PUEHY
                     RendatroFrame ramka = KBFrame.RFrame("10", "9", "0", Convert.ToBase64String(memoryStream.ToArray()));
                     // The 10/9/0 frame writes the tree and 10/9/2 follows it. Each is tried up to
                     // three times until field 3 of the reply is "0". The change flag is cleared
-                    // even when no attempt succeeded, and all exceptions are swallowed.
+                    // only when the write succeeded, and all exceptions are swallowed.
+                    bool written = false;
                     for (int iRetry = 0; iRetry < 3; iRetry++)
                         if (KBFrame.RFrame(PoloczenieClass.Send(ramka.Content.AsBinary, 1000)).Fields[3] == "0")
+                        {
+                            written = true;
                             break;
+                        }
                     ramka = KBFrame.RFrame("10", "9", "2");
                     for (int iRetry = 0; iRetry < 3; iRetry++)
                         if (KBFrame.RFrame(PoloczenieClass.Send(ramka.Content.AsBinary, 1000)).Fields[3] == "0")
                             break;
-                    Parameters.Global.ResetParamModyfication("WiFiRegistry");
+                    if (written)
+                        Parameters.Global.ResetParamModyfication("WiFiRegistry");
                 }
             }
             catch { }
