@@ -221,10 +221,10 @@ namespace Display.PUEHY
             kbTextControlAdresIPExtra.TextEditBox.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             kbTextControlAdresIPExtra.TextEditBox.Properties.Mask.EditMask = @"((\d{1,2}|1\d{1,2}|\2[0-4]\d|\2\5[0-5])\.){3}(\d{1,2}|1\d{1,2}|\2[0-4]\d|\2\5[0-5])";
 
-            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform1.PropertyChanged += (s, e) => { if (e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform1); };
-            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform2.PropertyChanged += (s, e) => { if (e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform2); };
-            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform3.PropertyChanged += (s, e) => { if (e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform3); };
-            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform4.PropertyChanged += (s, e) => { if (e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform4); };
+            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform1.PropertyChanged += (s, e) => { if (numer == 1 && e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform1); };
+            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform2.PropertyChanged += (s, e) => { if (numer == 2 && e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform2); };
+            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform3.PropertyChanged += (s, e) => { if (numer == 3 && e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform3); };
+            (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform4.PropertyChanged += (s, e) => { if (numer == 4 && e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform4); };
             // Translation runs before the type check and Reload, so the group captions already
             // carry the platform number when a view is brought to the front.
             UpdateTexts();
@@ -506,7 +506,7 @@ namespace Display.PUEHY
                 if (this.kbTextControlWspolczynnikKalibracyjnyK.TextValue != source.Wsp_Kalibracji.ToString())
                     this.kbTextControlWspolczynnikKalibracyjnyK.TextValue = source.Wsp_Kalibracji.ToString();
 
-                // Linearity is refreshed here and also whenever a platform's
+                // Linearity is refreshed here and also whenever this platform's
                 // Jednostka_Kalibracyjna changes, so the unit suffix follows the calibration unit.
                 ReloadLiniowosc(source);
 
