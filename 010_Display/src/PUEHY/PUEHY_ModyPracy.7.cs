@@ -546,7 +546,7 @@ namespace Display.PUEHY
             this.kbMemoControlWzorzecWydrukuWazeniaL2.Name = "kbMemoControlWzorzecWydrukuWazeniaL2";
             this.kbMemoControlWzorzecWydrukuWazeniaL2.Size = new System.Drawing.Size(395, 100);
             this.kbMemoControlWzorzecWydrukuWazeniaL2.TabIndex = 0;
-            this.kbMemoControlWzorzecWydrukuWazeniaL2.TextValue = global::Display.Properties.Resources.En_UpdateHelp;
+            this.kbMemoControlWzorzecWydrukuWazeniaL2.TextValue = "";
             // 
             // xtraTabPageWSL3
             // 
