@@ -253,7 +253,7 @@ namespace Display.PUEHY
             this.kbMemoControlWzorzecWydrukuWazeniaWZ2.Name = "kbMemoControlWzorzecWydrukuWazeniaWZ2";
             this.kbMemoControlWzorzecWydrukuWazeniaWZ2.Size = new System.Drawing.Size(395, 100);
             this.kbMemoControlWzorzecWydrukuWazeniaWZ2.TabIndex = 0;
-            this.kbMemoControlWzorzecWydrukuWazeniaWZ2.TextValue = Properties.Resources.En_UpdateHelp;
+            this.kbMemoControlWzorzecWydrukuWazeniaWZ2.TextValue = "";
             // 
             // xtraTabPageWSWZ3
             // 
