@@ -155,9 +155,9 @@ namespace Display.PUEHY
                 // The base flag is read first and then combined with every numbered group.
                 bool retVal = base.Modyfied;
 
-                // Only groups 1 to 24 are checked here; a change that falls only in groups 25, 26
-                // or 27 leaves this property false unless the base class reports it.
-                for (int i = 1; i<=24; i++)
+                // Groups 1 to 27 are checked here, so a change in any numbered group sets this
+                // property.
+                for (int i = 1; i<=27; i++)
                     retVal = retVal || Modified(i);
 
                 return (retVal);
