@@ -12,7 +12,7 @@ namespace Display.PUEHY
             long pos_start = r.BaseStream.Position;
             // Change reporting is off while fields are filled, so the sections do not each raise
             // events halfway through the load. The finally turns it back on after a normal end, an
-            // early return or a swallowed exception.
+            // early exit or a swallowed exception.
             ReportChanging = false;
             try
             {
@@ -22,7 +22,7 @@ namespace Display.PUEHY
                 // changes. Each later "VERSION <= n" check ends the read at the last section that
                 // format n holds, and it leaves every field after that point as it was.
                 if (VERSION < 255)
-                    return;
+                    goto notify;
 
                 Com1.Deserialize(r);
                 Com2.Deserialize(r);
@@ -92,7 +92,7 @@ namespace Display.PUEHY
                 // by 4 bytes and misread all of them.
                 int VERSION2 = r.ReadInt32();
                 if (VERSION <= 256)
-                    return;
+                    goto notify;
 
                 BazyDanych.Deserialize_Part2(r);
                 for (i = 0; i < 4; i++) PlatformConfig[i].Deserialize_Part2(r);
@@ -129,7 +129,7 @@ namespace Display.PUEHY
 
                 // Format 265 ends after the second part of Dozownik.
                 if (VERSION <= 264)
-                    return;
+                    goto notify;
 
                 WykresConfig.Deserialize(r);
 
@@ -140,7 +140,7 @@ namespace Display.PUEHY
 
                 // Format 266 ends here, before the second round of display element parts.
                 if (VERSION <= 265)
-                    return;
+                    goto notify;
                 DisplayElementsStd.Deserialize_Part2(r);
                 for (i = 0; i < 3; i++) DisplayElementsKTPNet[i].Deserialize_Part2(r);
                 DisplayElementsTransakcje.Deserialize_Part2(r);
@@ -149,12 +149,12 @@ namespace Display.PUEHY
 
                 // Formats 266 and 267 stop after the automatic internal calibration settings.
                 if (VERSION <= 267)
-                    return;
+                    goto notify;
                 Global.Deserialize_Part8(r);
 
                 // Formats 268 and 269 add only the eighth part of Global.
                 if (VERSION <= 269)
-                    return;
+                    goto notify;
                 DisplayElementsStd.Deserialize_Part3(r);
                 for (i = 0; i < 3; i++) DisplayElementsKTPNet[i].Deserialize_Part3(r);
                 DisplayElementsTransakcje.Deserialize_Part3(r);
@@ -163,19 +163,19 @@ namespace Display.PUEHY
 
                 // Format 271 ends after the second part of Display.
                 if (VERSION <= 270)
-                    return;
+                    goto notify;
 
                 wifi.Deserialize(r);
 
                 // Format 272 ends after the Wi-Fi settings.
                 if (VERSION <= 271)
-                    return;
+                    goto notify;
                 Pc.Deserialize_Part2(r);
                 for (i = 0; i < 3; i++) Printer[i].Deserialize_Part4(r);
 
                 // Format 273 ends after the fourth part of each of the three printers.
                 if (VERSION <= 272)
-                    return;
+                    goto notify;
 
                 Display.Deserialize_Part3(r);
                 DisplayElementsStd.Deserialize_Part4(r);
@@ -215,7 +215,7 @@ namespace Display.PUEHY
                     // Format 274 ends here. RollBack runs before returning, which the other
                     // version exits do not do.
                     RollBack();
-                    return;
+                    goto notify;
                 }
 
                 // Both parts of the transaction quarters come together here. In the other quarter
@@ -231,7 +231,7 @@ namespace Display.PUEHY
                     // Format 276 ends here, and it runs RollBack the same way as the exit at line
                     // 183.
                     RollBack();
-                    return;
+                    goto notify;
                 }
 
                 // From this format on, two more platform blocks follow. On HY10 they fill slots 4
@@ -266,7 +266,7 @@ namespace Display.PUEHY
 
                 // Formats 276 and 277 end after the fourth part of BarCode.
                 if (VERSION <= 277)
-                    return;
+                    goto notify;
 
                 ExtBargraf.Deserialize(r);
                 for (i = 0; i < 4; i++) KtpNet[i].Deserialize_Part4(r);
@@ -293,7 +293,7 @@ namespace Display.PUEHY
                 // Format 279 ends after the eleventh part of Global. Only newer formats carry the
                 // rest of the outputs, the standard printouts and the names.
                 if (VERSION <= 278)
-                    return;
+                    goto notify;
                 Display.Deserialize_Part5(r);
                 // Outputs 20 to 63 exist only from format 279 on, which makes 44 more bytes.
                 // Together with the first 20, that gives 64 outputs.
@@ -342,9 +342,10 @@ namespace Display.PUEHY
                 ReportChanging = true;
             }
 
-            // Every return inside the try skips these notifications, because finally only restores
-            // ReportChanging. They run only after a complete read of the newest format, or after
-            // an exception that the catch swallowed.
+            // Every early exit inside the try jumps here once finally has restored ReportChanging,
+            // so these notifications run after a read of any format, or after an exception that
+            // the catch swallowed.
+        notify:
             NotifyPropertyChanged(MemberName.GetMemberName<PUEHY_Parameters>(this, x => x.Version));
             NotifyPropertyChanged(MemberName.GetMemberName<PUEHY_Parameters>(this, x => x.Com1));
             NotifyPropertyChanged(MemberName.GetMemberName<PUEHY_Parameters>(this, x => x.Com2));
