@@ -45,7 +45,8 @@ namespace Display.PUEHY
             };
 
             // Each loop hooks every check edit in its panel, but only the box whose name matches
-            // acts. Checking a size box clears the others. Unchecking it checks a fallback box,
+            // acts. Checking a size box clears the others. Unchecking it while no other size box is
+            // checked checks a fallback box,
             // which is box 2 for box 1 and box 1 for the rest. Setting Checked on another box
             // fires that box's own handler too, so one click can set off several handlers in turn.
             foreach (MiroVex.KBCheckEdit item in kbPanelWE1.Controls)
@@ -67,7 +68,8 @@ namespace Display.PUEHY
                                 {
                                     // Box 1's fallback is box 2, because box 1 cannot fall back to
                                     // itself.
-                                    kbCheckEditRozmiarWykresu2.Checked = true;
+                                    if (!kbCheckEditRozmiarWykresu2.Checked && !kbCheckEditRozmiarWykresu3.Checked && !kbCheckEditRozmiarWykresu4.Checked && !kbCheckEditRozmiarWykresu5.Checked)
+                                        kbCheckEditRozmiarWykresu2.Checked = true;
                                 }
                             }
                             break;
@@ -94,7 +96,8 @@ namespace Display.PUEHY
                                 }
                                 else
                                 {
-                                    kbCheckEditRozmiarWykresu1.Checked = true;
+                                    if (!kbCheckEditRozmiarWykresu3.Checked && !kbCheckEditRozmiarWykresu4.Checked && !kbCheckEditRozmiarWykresu5.Checked)
+                                        kbCheckEditRozmiarWykresu1.Checked = true;
                                 }
                             }
                             break;
@@ -121,7 +124,8 @@ namespace Display.PUEHY
                                 }
                                 else
                                 {
-                                    kbCheckEditRozmiarWykresu1.Checked = true;
+                                    if (!kbCheckEditRozmiarWykresu2.Checked && !kbCheckEditRozmiarWykresu4.Checked && !kbCheckEditRozmiarWykresu5.Checked)
+                                        kbCheckEditRozmiarWykresu1.Checked = true;
                                 }
                             }
                             break;
@@ -148,7 +152,8 @@ namespace Display.PUEHY
                                 }
                                 else
                                 {
-                                    kbCheckEditRozmiarWykresu1.Checked = true;
+                                    if (!kbCheckEditRozmiarWykresu2.Checked && !kbCheckEditRozmiarWykresu3.Checked && !kbCheckEditRozmiarWykresu5.Checked)
+                                        kbCheckEditRozmiarWykresu1.Checked = true;
                                 }
                             }
                             break;
