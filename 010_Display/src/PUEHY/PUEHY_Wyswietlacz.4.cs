@@ -139,8 +139,8 @@ namespace Display.PUEHY
             // mode is read when the event fires, not when the handler is attached, so a toggle is
             // written into the list of the mode shown at that moment. Modes without a branch here
             // write nothing.
-            masa1.CheckBox.CheckedChanged += (x, y) => { if (mode == EMode.Ważenie) Device.Parameters.DisplayQuarterWazenie[numer - 1].Display1 = masa1.Checked; else if (mode == EMode.Sqc) Device.Parameters.DisplayQuarterConfigWazenieZwierzat[numer - 1].Display1 = masa1.Checked; };
-            masa2.CheckBox.CheckedChanged += (x, y) => { if (mode == EMode.Ważenie) Device.Parameters.DisplayQuarterWazenie[numer - 1].Display2 = masa2.Checked; else if (mode == EMode.Sqc) Device.Parameters.DisplayQuarterConfigWazenieZwierzat[numer - 1].Display2 = masa2.Checked; };
+            masa1.CheckBox.CheckedChanged += (x, y) => { if (mode == EMode.Ważenie) Device.Parameters.DisplayQuarterWazenie[numer - 1].Display1 = masa1.Checked; else if (mode == EMode.Ważenie_zwierząt) Device.Parameters.DisplayQuarterConfigWazenieZwierzat[numer - 1].Display1 = masa1.Checked; else if (mode == EMode.Sqc) Device.Parameters.DisplayQuarterConfigKTP[numer - 1].Display1 = masa1.Checked; };
+            masa2.CheckBox.CheckedChanged += (x, y) => { if (mode == EMode.Ważenie) Device.Parameters.DisplayQuarterWazenie[numer - 1].Display2 = masa2.Checked; else if (mode == EMode.Ważenie_zwierząt) Device.Parameters.DisplayQuarterConfigWazenieZwierzat[numer - 1].Display2 = masa2.Checked; else if (mode == EMode.Sqc) Device.Parameters.DisplayQuarterConfigKTP[numer - 1].Display2 = masa2.Checked; };
             // Sqc and Ktp write into the same DisplayQuarterConfigKTP list, so a change made in
             // one mode appears in the other.
             bargraf.CheckBox.CheckedChanged += (x, y) => { if (mode == EMode.Ważenie) Device.Parameters.DisplayQuarterWazenie[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Liczenie_sztuk) Device.Parameters.DisplayQuarterLiczenieSztuk[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Odchyłki) Device.Parameters.DisplayQuarterConfigOdchylki[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Dozowanie) Device.Parameters.DisplayQuarterConfigDozowanie[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Receptury) Device.Parameters.DisplayQuarterConfigReceptury[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Ktp) Device.Parameters.DisplayQuarterConfigKTP[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Gęstość) Device.Parameters.DisplayQuarterConfigGestosc[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Ważenie_zwierząt) Device.Parameters.DisplayQuarterConfigWazenieZwierzat[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Waga_samochodowa) Device.Parameters.DisplayQuarterConfigWagaSamochodowa[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Transakcje) Device.Parameters.DisplayQuarterConfigTransakcje[numer - 1].Bargraph = bargraf.Checked; else if (mode == EMode.Sqc) Device.Parameters.DisplayQuarterConfigKTP[numer - 1].Bargraph = bargraf.Checked; };
@@ -433,7 +433,7 @@ namespace Display.PUEHY
             // The stored action is replaced only when it differs from the combo value, so the
             // BindingList raises ListChanged only for real changes. The index p must follow the
             // slot layout used by the loading methods.
-            if (source == null || source[p] == (EAction)control.EditValue) return;
+            if (source == null || p >= source.Count || source[p] == (EAction)control.EditValue) return;
             source[p] = (EAction)control.EditValue;
         }
     }
