@@ -137,9 +137,12 @@ namespace Display.R_Scale.Controler
             if (tareResponse[5] != ' ') tareValue = "-" + tareValue;
             
             // Parsing uses the invariant culture, so the scale's decimal point is read the same on
-            // every locale. A FormatException from here is not caught by the handler above.
-            float tareResult = float.Parse(tareValue, NumberFormatInfo.InvariantInfo);
-            float nettoResult = float.Parse(nettoResponse, NumberFormatInfo.InvariantInfo);
+            // every locale. A value that does not parse makes GetWeight return false.
+            float tareResult;
+            float nettoResult;
+            if (!float.TryParse(tareValue, NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.InvariantInfo, out tareResult)
+                || !float.TryParse(nettoResponse, NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.InvariantInfo, out nettoResult))
+                return false;
 
             // Counts the digits after the decimal point: "12.50" gives 2 and "125" gives 0.
             int precision = tareValue.IndexOf('.');
@@ -180,6 +183,8 @@ namespace Display.R_Scale.Controler
             {
                 byte[] bpeths = System.Text.Encoding.ASCII.GetBytes("OT\r\n");
                 byte[] tareBuffer = PoloczenieClass.Send(bpeths, 2000, true, 0);
+                if (tareBuffer == null)
+                    throw new InvalidOperationException("Invalid response");
                 tareResponse = System.Text.Encoding.ASCII.GetString(tareBuffer);
                 if (tareResponse.Substring(0, 2) != "TO")
                     throw new InvalidOperationException("Invalid response command");
