@@ -36,7 +36,7 @@ namespace Display.Static
         /// <summary>
         /// regex for IP byte
         /// </summary>
-        const string IpByte = @"(\d{1,2}|1\d{1,2}|\2[0-4]\d|\2\5[0-5])";
+        const string IpByte = @"(\d{1,2}|1\d{1,2}|2[0-4]\d|25[0-5])";
 
 
         /// <summary>
