@@ -94,9 +94,10 @@ namespace Display.WLC.Controler
             if (tempStr[5]!=' ') weightingValue = "-" + weightingValue;
 
             // InvariantInfo makes '.' the decimal separator whatever the Windows culture is. A
-            // field that still is not numeric after the brackets are removed throws here, because
-            // this call is outside the try block.
-            float weighting = float.Parse(weightingValue, NumberFormatInfo.InvariantInfo);
+            // field that still is not numeric after the brackets are removed makes GetWeight
+            // return false.
+            float weighting;
+            if (!float.TryParse(weightingValue, NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.InvariantInfo, out weighting)) return false;
             float tareValue = 0;
 
             // pos is the number of decimal places in the displayed text: 3 for "1.250" and 0 when
