@@ -127,8 +127,8 @@ namespace WagaKontrolki.Komunikacja
             if (!PoloczenieLibrary.PoloczenieClass.Connected)
             {
                 // If the connection cannot be opened, the cleared mass "---" is returned and the
-                // stopwatch is not touched.
-                if (!Connect(null)) return wartosc.masa;
+                // stopwatch is started if it is not already running.
+                if (!Connect(null)) { if (!stoper.IsRunning) stoper.Start(); return wartosc.masa; }
             }
             try
             {
