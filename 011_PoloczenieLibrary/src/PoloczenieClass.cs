@@ -383,7 +383,7 @@ namespace PoloczenieLibrary
                     {
                         PoloczenieClass.connection = new Rendatro.Communication.Connection();
                         var reg = new Regex(@"([^;]+(?=;))|[^;]+$");
-                        MatchCollection mc = reg.Matches(connectionstring);
+                        MatchCollection mc = reg.Matches(from);
 
                         String ports = mc[1].Value;
                         int baud = int.Parse(mc[2].Value);
@@ -460,8 +460,8 @@ namespace PoloczenieLibrary
                         return PoloczenieClass.Connected;
 
                     case TypPoloczenia.TCP:
-                        bool pswchecked = CheckPassword(false);
-                        if (PoloczenieClass.connection != null && !PoloczenieClass.connection.IsConnected && (!PoloczenieClass.Open(PoloczenieClass.connection.ConnectionString) || pswchecked))
+                        CheckPassword(false);
+                        if (PoloczenieClass.connection != null && !PoloczenieClass.connection.IsConnected && !PoloczenieClass.Open(PoloczenieClass.connectionstring))
                         {
                             Close();
                             return false;
@@ -589,9 +589,9 @@ namespace PoloczenieLibrary
             byte[] buf;
             try
             {
-                PoloczenieClass.Sending = true;
                 if (!PoloczenieClass.Connected)
                     Open();
+                PoloczenieClass.Sending = true;
                 switch (PoloczenieClass.type)
                 {
                     case TypPoloczenia.TCP:
