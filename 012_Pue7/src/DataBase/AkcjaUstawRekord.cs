@@ -178,7 +178,7 @@ namespace Pue7.DataBase
 
         /// <summary>
         /// Database selections are applied through the form's Invoke and run only when
-        /// InvokeRequired is true. Text fields are set directly on the calling thread.
+        /// InvokeRequired is true. Text fields are set on the form's thread, through Invoke when needed.
         /// </summary>
         public override void Execute(WorkMode.TraceabilityState state)
         {
@@ -206,10 +206,16 @@ namespace Pue7.DataBase
                         form.Invoke((InvokeDelegate)delegate() { FormBase.Instance.Mod.MagazynSelected(G.dbMagazyn.FindRecordByID(idRekordu), false); });
                     break;
                 case SelectableTraceabilityTypes.NrPartii:
-                    G.Wazenie.NrPartii.Text = this.wartosc;
+                    if (form.InvokeRequired)
+                        form.Invoke((InvokeDelegate)delegate() { G.Wazenie.NrPartii.Text = this.wartosc; });
+                    else
+                        G.Wazenie.NrPartii.Text = this.wartosc;
                     break;
                 case SelectableTraceabilityTypes.NrSerii:
-                    G.Wazenie.NrSerii.Text = this.wartosc;
+                    if (form.InvokeRequired)
+                        form.Invoke((InvokeDelegate)delegate() { G.Wazenie.NrSerii.Text = this.wartosc; });
+                    else
+                        G.Wazenie.NrSerii.Text = this.wartosc;
                     break;
                 case SelectableTraceabilityTypes.ZmUniw:
                     // Searches the universal variables by slot number. A probe record carries only
@@ -233,13 +239,22 @@ namespace Pue7.DataBase
                     switch (indexRekordu)
                     {
                         case IndexZmUniw.jeden:
-                            G.Wazenie.ZmUniwWart1.Text = trr.wartosc;
+                            if (form.InvokeRequired)
+                                form.Invoke((InvokeDelegate)delegate() { G.Wazenie.ZmUniwWart1.Text = trr.wartosc; });
+                            else
+                                G.Wazenie.ZmUniwWart1.Text = trr.wartosc;
                             break;
                         case IndexZmUniw.dwa:
-                            G.Wazenie.ZmUniwWart2.Text = trr.wartosc;
+                            if (form.InvokeRequired)
+                                form.Invoke((InvokeDelegate)delegate() { G.Wazenie.ZmUniwWart2.Text = trr.wartosc; });
+                            else
+                                G.Wazenie.ZmUniwWart2.Text = trr.wartosc;
                             break;
                         case IndexZmUniw.trzy:
-                            G.Wazenie.ZmUniwWart3.Text = trr.wartosc;
+                            if (form.InvokeRequired)
+                                form.Invoke((InvokeDelegate)delegate() { G.Wazenie.ZmUniwWart3.Text = trr.wartosc; });
+                            else
+                                G.Wazenie.ZmUniwWart3.Text = trr.wartosc;
                             break;
 
                     }
