@@ -124,7 +124,7 @@ namespace Pue7.DataBase
                  delegate(ListDataBaseTypes d, bool save)
                  {
                      ListDataBaseTypes oldTyp = typRekordu;
-                     Record<ListDataBaseTypes>.Edit(d, save, ref typRekordu);
+                     ListDataBaseTypes wynik = Record<ListDataBaseTypes>.Edit(d, save, ref typRekordu);
                      // Only a switch to or from ZmiennaDodatkowa changes which second row is shown
                      // (variable number or select mode), so the list is rebuilt only then.
                      if (oldTyp != typRekordu)
@@ -132,8 +132,8 @@ namespace Pue7.DataBase
                          if (oldTyp == ListDataBaseTypes.ZmiennaDodatkowa || typRekordu == ListDataBaseTypes.ZmiennaDodatkowa)
                              wybRekordu.Rebuild();
                      }
-                     // The editor expects the previous value back.
-                     return oldTyp;
+                     // The editor expects the value returned by Edit, as the other editors do.
+                     return wynik;
                  }, permission));
                 if (typRekordu == ListDataBaseTypes.ZmiennaDodatkowa)
                 {
