@@ -132,16 +132,16 @@ namespace Pue7.DataBase
                 using (Graphics g = Graphics.FromImage(result))
                 {
                     g.Clear(Color.White);
-                    float scaleWidth = maxSize.Width / image.Width;
-                    float scaleHeight = maxSize.Height / image.Height;
+                    float scaleWidth = (float)maxSize.Width / image.Width;
+                    float scaleHeight = (float)maxSize.Height / image.Height;
                     // The drawing area starts at the full target size and is shortened on one axis
                     // only when the two scale factors differ.
                     int drawWidth = maxSize.Width;
                     int drawHeight = maxSize.Height;
                     if (scaleWidth > scaleHeight)
-                        drawWidth = (int)Math.Ceiling(maxSize.Width * scaleHeight);
+                        drawWidth = (int)Math.Ceiling(image.Width * scaleHeight);
                     else if (scaleHeight > scaleWidth)
-                        drawHeight = (int)Math.Ceiling(maxSize.Height * scaleWidth);
+                        drawHeight = (int)Math.Ceiling(image.Height * scaleWidth);
                     g.DrawImage(
                         image,
                         new Rectangle(0, 0, drawWidth, drawHeight),
@@ -191,6 +191,7 @@ namespace Pue7.DataBase
                     catch { }
                     return true;
                 }
+                return false;
             }
             else if (action == ERecordActions.RemoveAll)
             {
@@ -209,6 +210,7 @@ namespace Pue7.DataBase
                     SaveChanges();
                     return true;
                 }
+                return false;
             }
             return base.Action(action, index);
         }
