@@ -76,7 +76,8 @@ namespace Pue7.DataBase
             {
                 try
                 {
-                    return new Bitmap(G.InternalPath + @"Custom Images\" + fileName);
+                    using (Bitmap loaded = new Bitmap(G.InternalPath + @"Custom Images\" + fileName))
+                        return new Bitmap(loaded);
                 }
                 catch
                 {
@@ -209,15 +210,14 @@ namespace Pue7.DataBase
                             return false;
                         }
 
-                        // The old file is deleted before copying. An existing file with the new
-                        // name is also deleted so File.Copy does not fail on it. The folder is
-                        // created only when that target did not already exist.
-                        if (File.Exists(previosFileString)) File.Delete(previosFileString);
-                        if (File.Exists(newFileString)) File.Delete(newFileString);
-                        else if (!Directory.Exists(G.InternalPath + @"Custom Images"))
+                        // The new file is copied first, overwriting an existing file with the
+                        // same name. The old file is deleted only after the copy succeeded.
+                        if (!Directory.Exists(G.InternalPath + @"Custom Images"))
                             Directory.CreateDirectory(G.InternalPath + @"Custom Images");
-                        File.Copy(openFilePath, newFileString);
+                        File.Copy(openFilePath, newFileString, true);
                         this.fileName = newFileName;
+                        if (File.Exists(previosFileString) && !string.Equals(Path.GetFullPath(previosFileString), Path.GetFullPath(newFileString), StringComparison.OrdinalIgnoreCase))
+                            File.Delete(previosFileString);
                         // The cached thumbnail is dropped so the next Image read loads the new
                         // file.
                         ImageManager.Dictionary.Remove(this.id);
