@@ -382,7 +382,21 @@ namespace Pue7.DataBase
                 // always rebuilt from whatever file is now present.
                 if (File.Exists(COPY_FILE_NAME))
                 {
-                    File.Delete(COPY_FILE_NAME);
+                    try
+                    {
+                        if (File.Exists(fileName))
+                        {
+                            File.Delete(COPY_FILE_NAME);
+                        }
+                        else
+                        {
+                            // The data file is gone, so the copy takes its place.
+                            File.Move(COPY_FILE_NAME, fileName);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 Initialize();
             }
