@@ -135,6 +135,7 @@ namespace Pue7.DataBase
                 fs.Write(copyBuf, 0, copyBuf.Length);
                 fs.Flush();
                 fs.Seek(pos, SeekOrigin.Begin);
+                return true;
             }
             catch (Exception)
             {
