@@ -35,6 +35,7 @@ namespace Pue7.DataBase
         EItemSize _imagesSize;
 
         bool changed = false;
+        bool insertedInMiddle = false;
         private RecordSelected<T> RecordSelected;
         T rec = default(T);
         T rec_copy = default(T);
@@ -93,6 +94,8 @@ namespace Pue7.DataBase
                 if (index < 0)
                     index = ~index;
 
+                if (index < list.Count)
+                    insertedInMiddle = true;
                 list.Insert(index, record);
                 changed = true;
                 return index;
@@ -524,7 +527,7 @@ namespace Pue7.DataBase
                 try
                 {
                     Watchdog.Instance.Stop();
-                    if (!File.Exists(fileName))
+                    if (!File.Exists(fileName) || insertedInMiddle)
                     {
                         SaveChanges();
                         return;
@@ -540,7 +543,7 @@ namespace Pue7.DataBase
                     {
                         T shouldHaveDefaultConstructor = new T();
                         int version = fromFile.ReadInt32();
-                        autoId = fromFile.ReadUInt32();
+                        fromFile.ReadUInt32();
                         index = fromFile.ReadUInt32();
                     }
                     if (fromFile != null)
@@ -557,7 +560,8 @@ namespace Pue7.DataBase
                         toFile.Write(i);
                         list[i].WriteToBinaryWriter(toFile);
                     }
-                    toFile.BaseStream.Position = 12;
+                    toFile.BaseStream.Position = 8;
+                    toFile.Write(autoId);
                     toFile.Write(count);
                     return;
                 }
@@ -600,6 +604,7 @@ namespace Pue7.DataBase
             if (File.Exists(fileName))
                 File.Delete(fileName);
             WriteToFile(fileName);
+            insertedInMiddle = false;
             changed = false;
         }
 
