@@ -681,14 +681,16 @@ namespace Pue7.DataBase
                         }
                     }
                     WorkModeRecepturyProste.MnoznikPrzewazki = 1;
-                    // The state is flagged completed only when this pass reached the last batch.
-                    if (AktualnaSzarza + 1 >= G.RecepturaProsta.Szarza)
+                    // The state is flagged completed when paused or when this pass reached the last batch.
+                    if (state.Pauza || AktualnaSzarza + 1 >= G.RecepturaProsta.Szarza)
                     {
                         state.Completed = true;
                     }
                     state.SkladnikAktualny = null;
                     G.Wazenie.skladnikRecznie = ENoYes.No;
                     G.RecepturaProsta.Szarza = astmp; //Sprawdzenie czy minimalna szarża jest nie mniejsza niż specyfikacja składników
+                    if (state.Pauza)
+                        break;
                     SkladnikAktualny = 0;
                 }
 
