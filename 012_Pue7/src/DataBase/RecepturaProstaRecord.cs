@@ -170,9 +170,8 @@ namespace Pue7.DataBase
             get
             {
                 double result = 0;
-                // LiczbaSkladnikow is the stored field, not the platform count, so the loop bound
-                // depends on what was last assigned to it.
-                for (int i = 0; i < LiczbaSkladnikow; i++)
+                // The loop bound is the platform 1 ingredient count, not the stored field.
+                for (int i = 0; i < platformy[0].Count; i++)
                     result += platformy[0].skladniki[i].MasaNominalna;
                 return result;
             }
