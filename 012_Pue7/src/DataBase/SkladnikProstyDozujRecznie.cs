@@ -1325,10 +1325,10 @@ namespace Pue7.DataBase
                                                 if (dd > maxAkt && maxAkt != 0)
                                                 {
                                                     // An overweight raises the factor that scales every
-                                                    // later target to dd / masaNominalna, keeping the
-                                                    // rest of the recipe in proportion. A masaNominalna
+                                                    // later target to dd over the per-batch nominal mass,
+                                                    // keeping the rest of the recipe in proportion. A masaNominalna
                                                     // of zero would divide by zero here.
-                                                    WorkModeRecepturyProste.MnoznikPrzewazki = dd / masaNominalna;
+                                                    WorkModeRecepturyProste.MnoznikPrzewazki = dd / (masaNominalna * multiply / szarzaCount);
                                                     przewazka = true;
                                                 }
 
