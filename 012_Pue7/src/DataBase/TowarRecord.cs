@@ -369,7 +369,7 @@ namespace Pue7.DataBase
 
 			sb.Append( name );			// nazwa towaru
 			sb.Append( code );			// kod towaru
-			sb.Append( ( Single )codeEan13 );	// kod ean towaru
+			sb.Append( codeEan13.ToString() );	// kod ean towaru
 			sb.Append( id );			// numer towaru
 			sb.Append( masa );			// masa
 
