@@ -256,7 +256,14 @@ namespace Elnotia
 		     	videoWin.put_MessageDrain(hwind);
 				CHK(hr);
 		 	}
-			catch (Exception ee) { MessageBox.Show(ee.Message); }
+			catch (Exception ee)
+			{
+				MessageBox.Show(ee.Message);
+				if (this.graphBuilder != null)
+					Marshal.ReleaseComObject(this.graphBuilder);
+				this.graphBuilder = null;
+				mediaCtl = null; mediaEvt = null; mediaSek = null; videoWin = null; basicVideo = null; basicAudio = null;
+			}
 		}
 
 		private void CHK(int hr)
@@ -463,8 +470,8 @@ namespace Elnotia
             foreach(Control c in this.Controls)
             {
                 c.Visible = !fullscreen;
-                // BtPlay and audioBar1 stay hidden on both transitions.
-                if (c == BtPlay ||  c == audioBar1) c.Visible = false;
+                // The inactive play/pause button and audioBar1 stay hidden on both transitions.
+                if (c == (isPause ? btPause : BtPlay) ||  c == audioBar1) c.Visible = false;
             }
 
             SetCenterPosition();
@@ -487,13 +494,14 @@ namespace Elnotia
 	            this.videoWin.put_Height(control.Height);
 
  
-                hr = this.mediaCtl.Run();
+                if (!isPause)
+                    hr = this.mediaCtl.Run();
 
-                // Repeats only while GetState returns 0 and the state is not yet Running. Any
-                // other return code ends the loop.
+                // Repeats only while GetState returns 0 and the state is not yet Running, unless
+                // paused. Any other return code ends the loop.
                 while (this.mediaCtl.GetState(1000, out pfs) == 0)
                 {
-                    if (pfs == DirectShow.FilterState.State_Running)
+                    if (pfs == DirectShow.FilterState.State_Running || isPause)
                         break;
                 }
 
@@ -584,6 +592,11 @@ namespace Elnotia
             if (graphBuilder == null)
             {
                 initDirectShow(panelDS);
+                if (graphBuilder == null)
+                {
+                    BtPlay.Pressed = false;
+                    return;
+                }
             }
 
             isPause = false; 
