@@ -372,24 +372,26 @@ namespace Pue7
 			if (value < progi[3] && (waitMinMax && isStab || !waitMinMax )) 
 				return 3;
 
+			if (value < progi[3]) return -1;
+
 			if (value < progi[4] && (waitOK && isStab || !waitOK )) 
 				return 4;
 
 			if (value < progi[5] && (waitOK && isStab || !waitOK )) 
 				return 5;
 
-			if (value < progi[6] && (waitOK && isStab || !waitOK ))  
+			if (value <= progi[6] && (waitOK && isStab || !waitOK ))  
 				return 6;
 
-			// Above the limit both bounds are strict, so a value exactly on progi[7], [8] or [9]
-			// matches no segment and returns -1.
-			if (value < progi[7] && value > progi[6 ]&& (waitMinMax && isStab  || !waitMinMax )) 
+			// Above the limit a value exactly on progi[7], [8] or [9] belongs to the segment
+			// below that threshold, as one exactly on max does.
+			if (value <= progi[7] && value > progi[6 ]&& (waitMinMax && isStab  || !waitMinMax )) 
 				return 7;
 
-			if (value < progi[8] && value > progi[7] && (waitMinMax && isStab || !waitMinMax )) 
+			if (value <= progi[8] && value > progi[7] && (waitMinMax && isStab || !waitMinMax )) 
 				return 8;
 
-			if (value < progi[9] && value > progi[8] && (waitMinMax && isStab || !waitMinMax )) 
+			if (value <= progi[9] && value > progi[8] && (waitMinMax && isStab || !waitMinMax )) 
 				return  9;
 			if (value > progi[9] && (waitMinMax && isStab || !waitMinMax )) 
 				return 10;
