@@ -1782,10 +1782,14 @@ private void InitializeComponent()
             labelDataCzas.Text = dk + "\r\n" + czas;
             // The one-pixel bitmap only provides a Graphics object for measuring. The date panel
             // is sized to the wider of the two lines plus 5 px and kept right-aligned.
-            Graphics graf = Graphics.FromImage(new Bitmap(1, 1));
-            SizeF rozmiarCzcionki = graf.MeasureString(dk, this.Font);
-            int width = (int)rozmiarCzcionki.Width;
-            int width2 = (int)graf.MeasureString(czas, this.Font).Width;
+            int width, width2;
+            using (Bitmap bmp = new Bitmap(1, 1))
+            using (Graphics graf = Graphics.FromImage(bmp))
+            {
+                SizeF rozmiarCzcionki = graf.MeasureString(dk, this.Font);
+                width = (int)rozmiarCzcionki.Width;
+                width2 = (int)graf.MeasureString(czas, this.Font).Width;
+            }
             panelDataCzas.Width = Math.Max(width, width2) + 5;
             panelDataCzas.Location = new Point(640 - Math.Max(width, width2) - 10, panelDataCzas.Location.Y);
             int t2 = Environment.TickCount;
