@@ -245,8 +245,9 @@ namespace Pue7
 			this.buttonOK.Visible = false;
 			if (this.asyncDelegate != null)
 			{
-				this.asyncDelegate(DialogResult.OK);
+				DialogAsyncDelegate deleg = this.asyncDelegate;
 				this.asyncDelegate = null;
+				deleg(DialogResult.OK);
 				return;
 			}
 			this.button = DialogResult.OK;
@@ -258,8 +259,9 @@ namespace Pue7
 			this.buttonOK.Visible = false;
 			if (this.asyncDelegate != null)
 			{
-				this.asyncDelegate(DialogResult.Cancel);
+				DialogAsyncDelegate deleg = this.asyncDelegate;
 				this.asyncDelegate = null;
+				deleg(DialogResult.Cancel);
 				return;
 			}
 			this.button = DialogResult.Cancel;
