@@ -425,7 +425,17 @@ namespace Pue7
             recordItemMouseDown.UnPress();
             recordItemMouseDown = null;
 
-            int i = State.Index + idx;
+            int j = -1;
+            int i = 0;
+            for (i = State.Index; i < State.Catalog.Count; i++)
+            {
+               if (State.CanShow == null || State.CanShow(i))
+               {
+                  j++;
+                  if (j == idx)
+                     break;
+               }
+            }
             IRecord record = State[i];
             if (record != null)
             {
@@ -622,8 +632,10 @@ namespace Pue7
         private void SearchBarcode(string code, int offset, int lenght, EBarCodeReaderWybor wybor)
         {
             // Drops the first offset characters, then keeps at most lenght characters when lenght
-            // > 0. Example: "ABCDEFGH" with offset 2 and length 4 gives "CDEF". Substring throws
-            // if offset exceeds the code length.
+            // > 0. Example: "ABCDEFGH" with offset 2 and length 4 gives "CDEF". A code shorter
+            // than offset is ignored.
+            if (offset > code.Length)
+                return;
             code = code.Substring(offset, code.Length - offset);
             if (lenght > 0 && code.Length > lenght )
                 code = code.Substring(0, lenght);
