@@ -39,10 +39,12 @@ namespace Pue7
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Near;
             sf.LineAlignment = StringAlignment.Center;
-            // A new Font is made on every paint and the previous one is not disposed.
-            fontTytulNapis = new Font("Arial", 16, FontStyle.Regular);
+            // A new Font is made on every paint and the previous one is disposed.
+            fontTytulNapis.Dispose();
+            Font fontBazowy = new Font("Arial", 16, FontStyle.Regular);
             // Taller, narrower title font: size 16 gives height 27 and width 9, rounded up to 10.
-            fontTytulNapis = CreateFont(fontTytulNapis, 1, 1.7f, 0.62f);
+            fontTytulNapis = CreateFont(fontBazowy, 1, 1.7f, 0.62f);
+            fontBazowy.Dispose();
             g.DrawString(Text, fontTytulNapis, BrushTytulNapis, new RectangleF(12, 3, Width - 24, 42), sf);
             base.OnPaint(e);
         }
