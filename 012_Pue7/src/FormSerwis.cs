@@ -140,7 +140,7 @@ namespace Pue7
             }
             try
             {
-                string frame = "7\t1\t0\t0\t" + level + "\t";
+                string frame = "7\t1\t0\t0\t" + level.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\t";
                 device.Send(frame, RepeatCount.Three);
             }
             catch
