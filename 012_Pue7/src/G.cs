@@ -94,7 +94,7 @@ namespace Pue7 {
 
         #region Databases
 
-        static List<uint>[] idZabronione = new List<uint>[18];
+        static List<uint>[] idZabronione = new List<uint>[19];
 
         /// <summary>
         /// Ustawienie listy nieaktywnych elementów bazy danych
