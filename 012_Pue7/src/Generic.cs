@@ -62,11 +62,15 @@ namespace Pue7
             // fills together cover the inner area.
             System.Drawing.Rectangle whiteRectangle = new System.Drawing.Rectangle(Math.Max(1, greenWidth), 1, Width - 3 - greenWidth, Height - 3);
             graphics.FillRectangle(brushEmpty, whiteRectangle);
+            font.Dispose();
             font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 24, System.Drawing.FontStyle.Bold);
             // Truncates rather than rounds, so 0.999 shows 99% and only exactly 1.0 shows 100%.
             string percentString = (int)(100 * percent) + "%";
             
+            System.Drawing.Font baseFont = font;
             font= FormPue7Background.CreateFont(font, 1.0f, 1.0f, 0.5f);
+            if (!ReferenceEquals(baseFont, font))
+                baseFont.Dispose();
 
             System.Drawing.SizeF stringSize = graphics.MeasureString(percentString, font);
             graphics.DrawString(percentString, font, brushBlack, 
@@ -171,10 +175,11 @@ namespace Pue7
             }
             catch (Exception)
             {
+                ((System.Net.Sockets.Socket)ar.AsyncState).Close();
             }
             finally
             {
-                connecting = null;
+                System.Threading.Interlocked.CompareExchange(ref connecting, null, (System.Net.Sockets.Socket)ar.AsyncState);
             }
         }
 
@@ -253,14 +258,14 @@ namespace Pue7
             {
                 try
                 {
-                    // socket stays non-null if Shutdown or Close throws.
+                    // Shutdown may throw on a broken connection; the socket is closed regardless.
                     socket.Shutdown(System.Net.Sockets.SocketShutdown.Both);
-                    socket.Close();
-                    socket = null;
                 }
                 catch (Exception)
                 {
                 }
+                socket.Close();
+                socket = null;
             }
         }
 
