@@ -25,10 +25,10 @@ namespace Pue7
         /// <param name="sweepAngle"></param>
         public static void FillPie(Graphics g, SolidBrush brush, int x, int y, int width, int height, float startAngle, float sweepAngle)
         {
-            // The first parameter of GetAlterPints is used as the end angle, so sweepAngle is
+            // The first parameter of GetAlterPints is used as the end angle, so startAngle + sweepAngle is
             // passed first here. Unlike Graphics.FillPie, (x, y) is the centre of the ellipse, not
             // its top-left corner.
-            Point[] pints = GetAlterPints(sweepAngle, startAngle, x, y, width, height);
+            Point[] pints = GetAlterPints(startAngle + sweepAngle, startAngle, x, y, width, height);
             g.FillPolygon(brush, pints);
         }
 
@@ -48,7 +48,7 @@ namespace Pue7
         public static void DrawPie(Graphics g, Pen pen, SolidBrush brush, int x, int y, int width, int height, float startAngle, float sweepAngle)
         {
             // The outline is drawn before the fill, so the fill covers the inner half of the pen.
-            Point[] pints = GetAlterPints(startAngle, sweepAngle, x, y, width, height);
+            Point[] pints = GetAlterPints(startAngle + sweepAngle, startAngle, x, y, width, height);
             g.DrawPolygon(pen, pints);
             g.FillPolygon(brush, pints);
         }
