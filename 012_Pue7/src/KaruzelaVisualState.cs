@@ -74,6 +74,7 @@ namespace Pue7
             // Centres the caption: with Width 230 and a text 100 wide, x is 115 - 50 = 65.
             SizeF size = gr.MeasureString(etap.desc, f3);
             gr.DrawString(etap.desc, f3, new SolidBrush(Color.Black), Width / 2 - size.Width / 2, 150);
+            gr.Dispose();
         }
         public void Clear()
         {
