@@ -114,8 +114,8 @@ namespace Pue7
                         // The mean tare becomes a gross with a zero first part, in both the actual
                         // and calibrated units. It is applied to every weighing record and the
                         // template, and saved on the product.
-                        Net a = new Net (sredniaTary * UnitManager.GetMultiply (Unit.g, meas.Mass.NetAct.Unit), meas.Mass.NetAct.Unit, meas.Mass.NetAct.Precision);
-                        Net b = new Net (sredniaTary * UnitManager.GetMultiply (Unit.g, meas.Mass.NetCal.Unit), meas.Mass.NetCal.Unit, meas.Mass.NetCal.Precision);
+                        Net a = new Net (sredniaTary, meas.Mass.NetAct.Unit, meas.Mass.NetAct.Precision);
+                        Net b = new Net (sredniaTary * UnitManager.GetMultiply (meas.Mass.NetAct.Unit, meas.Mass.NetCal.Unit), meas.Mass.NetCal.Unit, meas.Mass.NetCal.Precision);
                         Gross c = new Gross (0, b, a);
                         for (int i = 0;  i < wazenia.Length; i++)
                         {
@@ -152,7 +152,7 @@ namespace Pue7
                     // stops instead of going on to full weighings.
                     if (tylkoSredniaTara)
                     {
-                        tylkoSredniaTara = true;
+                        tylkoSredniaTara = false;
                         state.FastSwitchTo (EStateKTP.Podsumowanie);
                         state.HandleEvent (EEventKTP.Stop);
                     }
