@@ -437,9 +437,10 @@ namespace Pue7
             // The backup buffer is sized for the weighings it must hold: 50000 bytes plus 180 per
             // weighing. For example, 80 weighings give 50000 + 80*180 = 64400 bytes.
             int len = 50000 + wazeniaCnt * 180;
-            // Replacing the buffer does not reach an existing _backupWriter, which still wraps the
-            // old array.
+            // The writer is rebuilt over the new buffer, so later snapshots fill the array that
+            // threadFunct writes out.
             _backupBuf = new byte[len];
+            _backupWriter = new BinaryWriter(new MemoryStream(_backupBuf, true));
             wazenia = new Pue7.DataBase.WazenieRecord[wazeniaCnt];
             taryG = new double[wazeniaCnt];
 
