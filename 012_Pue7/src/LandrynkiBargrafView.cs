@@ -97,29 +97,30 @@ namespace Pue7
         public override void SetConfig(BargrafConfig cfg)
         {
             if (cfg == null) return;
+            bool first = !isConfigured;
             isConfigured = true;
 
-            if (lastbrushMin != cfg.DiodesBargraf.brushMin)
+            if (first || lastbrushMin != cfg.DiodesBargraf.brushMin)
             {
                 lastbrushMin = cfg.DiodesBargraf.brushMin;
                 SetColors(cfg.DiodesBargraf.brushMin, 1);
             }
-            if (lastbrushMax != cfg.DiodesBargraf.brushMax)
+            if (first || lastbrushMax != cfg.DiodesBargraf.brushMax)
             {
                 lastbrushMax = cfg.DiodesBargraf.brushMax;
                 SetColors(cfg.DiodesBargraf.brushMax, 2);
             }
-            if (lastbrushOK != cfg.DiodesBargraf.brushOK)
+            if (first || lastbrushOK != cfg.DiodesBargraf.brushOK)
             {
                 lastbrushOK = cfg.DiodesBargraf.brushOK;
                 SetColors(cfg.DiodesBargraf.brushOK, 3);
             }
-            if (lastBackGround != cfg.DiodesBargraf.BackGround)
+            if (first || lastBackGround != cfg.DiodesBargraf.BackGround)
             {
                 lastBackGround = cfg.DiodesBargraf.BackGround;
                 SetColors(cfg.DiodesBargraf.BackGround, 0);
             }
-            if (lastPen != cfg.DiodesBargraf.pen)
+            if (first || lastPen != cfg.DiodesBargraf.pen)
             {
                 lastPen = cfg.DiodesBargraf.pen;
                 SetColors(cfg.DiodesBargraf.pen, 4);
@@ -244,7 +245,7 @@ namespace Pue7
         /// </summary>
         private void DrawBajerInBackground(EColors color, int costam)
         {
-            if (costam == 1 || costam == 2 || costam == 3)
+            if ((costam == 1 || costam == 2 || costam == 3) && color.ToString().StartsWith("Color"))
             {
                 string test = color.ToString();
                 switch (costam)
