@@ -302,7 +302,7 @@ namespace Pue7
             }
 
             panelItemsMedium.Visible = s == EItemSize.Medium;
-            panelItems.Visible = s == EItemSize.Small;
+            panelItems.Visible = s == EItemSize.Small || s == EItemSize.Big;
             panelItemsGrand.Visible = s == EItemSize.Grand;
 
             switch (s)
@@ -625,7 +625,7 @@ namespace Pue7
         }
 
         /// <summary>
-        /// The offset must lie between 0 and code.Length, or Substring throws. A length of zero or
+        /// A code shorter than the offset is ignored, and a negative offset makes Substring throw. A length of zero or
         /// less keeps the whole tail. For example, "12345678" with offset 2 and length 4 gives
         /// "3456".
         /// </summary>
@@ -633,6 +633,8 @@ namespace Pue7
         {
             // przycięcie kodu odpowiednio do ustawień
 
+            if (offset > code.Length)
+                return;
             code = code.Substring(offset, code.Length - offset);
             if (lenght > 0)
                 if (code.Length > lenght)
