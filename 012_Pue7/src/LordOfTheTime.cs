@@ -13,7 +13,7 @@ namespace Pue7
     {
         [DllImport("coredll.dll", SetLastError = true)]
         private static extern IntPtr KernelIoControl(uint dwIoControlCode, ref byte lpInBuf, uint nInBufSize,
-                                              ref byte lpOutBuf, uint nOutBufSize, ref byte lpBytesReturned);
+                                              ref byte lpOutBuf, uint nOutBufSize, ref uint lpBytesReturned);
 
         public static int WCanalog = 0;
 
@@ -23,7 +23,7 @@ namespace Pue7
 
         public static int LordOfTheAnalogRead()
         {
-            byte toDrv = 0, lpBytes = 0;
+            byte toDrv = 0; uint lpBytes = 0;
             byte[] dataFrDrv = new byte[5];
             // Control codes 111 read, 112 set the analog value, 113 set the digital value, all
             // with device type 0x101.
@@ -40,7 +40,7 @@ namespace Pue7
                 if (_byteToBool1.Length > 6)
                 {
                     WCBMATR = System.Convert.ToInt32(_byteToBool1.Remove((_byteToBool1.Length)-6, (_byteToBool1.Length) - ((_byteToBool1.Length)-6)), 2); // pierwsze 2 bity od lewej - BMATR
-                    WCanalog = System.Convert.ToInt32(_byteToBool1.Remove(0, 2), 2); // 6 ostatnich bitów od prawej - do wyświetlenia jako readout
+                    WCanalog = System.Convert.ToInt32(_byteToBool1.Remove(0, (_byteToBool1.Length) - 6), 2); // 6 ostatnich bitów od prawej - do wyświetlenia jako readout
                 }
                 else
                 {
@@ -59,7 +59,7 @@ namespace Pue7
 
         public static int LordOfTheAnalogWrite(int value) // ustawianie czasu reakcji analogowej
         {
-            byte toDrv, lpBytes = 0;
+            byte toDrv; uint lpBytes = 0;
             byte[] dataFrDrv = new byte[5];
             uint dwControlCode = (uint)(CTL_CODE(0x101, 112, 0, 0));
             IntPtr retValAn;
@@ -72,7 +72,7 @@ namespace Pue7
         }
         public static int LordOfTheDigitalRead()
         {
-            byte toDrv = 0, lpBytes = 0;
+            byte toDrv = 0; uint lpBytes = 0;
             byte[] dataFrDrv = new byte[5];
             uint dwControlCode = (uint)(CTL_CODE(0x101, 111, 0, 0));
 
@@ -91,7 +91,7 @@ namespace Pue7
 
         public static int LordOfTheDigitalWrite(int value)
         {
-            byte toDrv, lpBytes = 0;
+            byte toDrv; uint lpBytes = 0;
             byte[] dataFrDrv = new byte[5];
             uint dwControlCode = (uint)(CTL_CODE(0x101, 113, 0, 0));
             uint rControlCode = (uint)(CTL_CODE(0x101, 111, 0, 0));
@@ -105,7 +105,7 @@ namespace Pue7
         // ustawia w skali 0 - 63 
         public static void wladcaczasu(int value, bool analog, bool tylkoOdczyt)
         {
-            byte toDrv, lpBytes = 0;
+            byte toDrv; uint lpBytes = 0;
             byte[] dataFrDrv = new byte[5];
             uint dwControlCode = (uint)(CTL_CODE(0x101, 112, 0, 0));
             uint dwWtrgControlCode = (uint)(CTL_CODE(0x101, 113, 0, 0));
@@ -138,7 +138,7 @@ namespace Pue7
                 if (_byteToBool1.Length > 6)
                 {
                     WCBMATR = System.Convert.ToInt32(_byteToBool1.Remove((_byteToBool1.Length)-6, (_byteToBool1.Length) - ((_byteToBool1.Length)-6)), 2);
-                    WCanalog = System.Convert.ToInt32(_byteToBool1.Remove(0, 2), 2);
+                    WCanalog = System.Convert.ToInt32(_byteToBool1.Remove(0, (_byteToBool1.Length) - 6), 2);
                 }
                 else
                 {
