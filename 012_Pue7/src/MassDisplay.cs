@@ -686,11 +686,12 @@ namespace Pue7
 				b = FormBase.Instance.mod.ForceBruttoOnDisplay;
 
 			// The display is rebuilt when the shown measurement changes or when the forced-gross
-			// setting differs from the previous one. The double negation reduces to
+			// setting differs from the previous one, that is when
 			// _oldForceBrutto != b.
-			if(!this.meas.DisplayEquals(newMeas)||!(!this._oldForceBrutto==b))
+			if(!this.meas.DisplayEquals(newMeas)||(this._oldForceBrutto!=b))
 			{
 				this.meas = newMeas;
+				this._oldForceBrutto = b;
 				String str = "";
 				if (ZENDELIO.Mode == EMode.EModKTPNET && Config.KtpNet[0].ForceBrutto == ENoYes.Yes)
 				{
