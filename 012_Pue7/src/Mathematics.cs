@@ -866,6 +866,10 @@ namespace Pue7
                     retVal = ProcessKWBreak(ref pc);
                     break;
 
+                case ETokenType.ettKWContinue:
+                    retVal = ProcessKWContinue(ref pc);
+                    break;
+
                 case ETokenType.ettKWFEnd:
                     retVal = ProcessKWFEnd(ref pc);
                     break;
@@ -1388,7 +1392,7 @@ namespace Pue7
             if (progData[pc].Token == ETokenType.ettMAssign)
             {
                 int tmp = 0;
-                if (progData[pc].SyncAssign == true)
+                if ((progData[pc].SyncAssign == true) && (SyncObject.InvokeRequired))
                 {
                     pc++;
                     objTabS4[0] = pc;
@@ -1396,6 +1400,7 @@ namespace Pue7
                     objTabS4[2] = false;
                     objTabS4[3] = false;
                     ProcExpressionDelegate del = new ProcExpressionDelegate(ProcessExpression);
+                    result = (VarItem)SyncObject.Invoke(del, objTabS4);
                     pc = (int)objTabS4[0];
                 }
                 else
@@ -1540,7 +1545,7 @@ namespace Pue7
             // Off the UI thread, the main form is refreshed when a function ends.
             if (SyncObject.InvokeRequired)
             {
-                FormBase.Instance.Refresh();
+                SyncObject.Invoke(new MethodInvoker(FormBase.Instance.Refresh));
             }
             VarStack.LeaveFunction();
             VarStack.FuncRetValue = VarItem.EmptyNum();
