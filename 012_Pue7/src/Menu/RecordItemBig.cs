@@ -83,7 +83,8 @@ namespace Pue7.Menu
             Graphics g = e.Graphics;
 
             //clearing backGround
-            _currentRenderGraphics.FillRectangle(new SolidBrush(Color.White), 0, 0, Width, Height);
+            using (SolidBrush backBrush = new SolidBrush(Color.White))
+                _currentRenderGraphics.FillRectangle(backBrush, 0, 0, Width, Height);
 
             //background                        
             imgBox.Draw(_currentRenderGraphics);
