@@ -248,7 +248,7 @@ namespace Pue7.Menu
         /// <summary>
         /// Rebuilds labels, images and the off-screen buffer at the current size, and must run
         /// again after a resize or OnPaint will draw into a bitmap of the wrong size. Each call
-        /// creates a new Bitmap and Graphics without disposing the old ones.
+        /// disposes the previous Bitmap and Graphics before creating new ones.
         /// </summary>
         public void recalcContent()
         {
@@ -268,6 +268,14 @@ namespace Pue7.Menu
             imgBox = new SimpleImageBox(new Rectangle(0, 0, Width, Height), true);
             imgValue = new SimpleImageBox(new Rectangle(0, 0, Width, Height), true);
             
+            if (_currentRenderGraphics != null)
+            {
+                _currentRenderGraphics.Dispose();
+            }
+            if (_currentRender != null)
+            {
+                _currentRender.Dispose();
+            }
             _currentRender = new Bitmap(Width, Height);
             _currentRenderGraphics = Graphics.FromImage(_currentRender);            
         }
