@@ -260,13 +260,13 @@ namespace Pue7.MultiDeviceCommunication
 		{
 			try
 			{
-				// Send returns null if work mode stops during the wait. Reading Status then throws
-				// NullReferenceException, which is not caught here.
+				// Send returns null if work mode stops during the wait; that case also gives an
+				// empty string.
 				RecvFrame FrIfRequest = Send("0\t1\t", RepeatCount.Three);
 
 				// At least 4 fields are required before field 2 is read. A nonzero status or a
 				// short frame gives an empty string.
-				if (FrIfRequest.Status == 0 && FrIfRequest.FieldCount >= 4)
+				if (FrIfRequest != null && FrIfRequest.Status == 0 && FrIfRequest.FieldCount >= 4)
 					return FrIfRequest.AsString(2);
 			}
 			catch (System.IO.IOException)
@@ -281,7 +281,7 @@ namespace Pue7.MultiDeviceCommunication
 			{
 				RecvFrame FrIfRequest = Send("0\t0\t", RepeatCount.Three);
 
-				if (FrIfRequest.Status == 0 && FrIfRequest.FieldCount >= 4)
+				if (FrIfRequest != null && FrIfRequest.Status == 0 && FrIfRequest.FieldCount >= 4)
 					return FrIfRequest.AsString(2);
 			}
 			catch (System.IO.IOException)
