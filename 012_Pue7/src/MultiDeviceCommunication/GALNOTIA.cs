@@ -961,9 +961,9 @@ namespace Pue7.MultiDeviceCommunication
 			{
 				catalog.Add(new ParametersRecordInt(Etxt.paramfiltr_def_min_rozmiar, this, 152, EPermission.None));
 				catalog.Add(new ParametersRecordInt(Etxt.paramzakres_dolny_filtru, this, 172, EPermission.None));
-				catalog.Add(new ParametersRecordByte(Etxt.paramdlugosc_sredniej_nachylenia, this, 176, EPermission.None));
+				catalog.Add(new ParametersRecordByte(Etxt.paramdlugosc_sredniej_nachylenia, this, 217, EPermission.None));
 				catalog.Add(new ParametersRecordFloat(Etxt.paramprog_rozpinania_filtru, this, 188, EPermission.None));
-				catalog.Add(new ParametersRecordInt(Etxt.parambadanie_nachylenia, this, 217, EPermission.None));
+				catalog.Add(new ParametersRecordInt(Etxt.parambadanie_nachylenia, this, 176, EPermission.None));
 				catalog.Add(new ParametersRecordFloat(Etxt.paramalfa_min, this, 200, EPermission.None));
 				catalog.Add(new ParametersRecordFloat(Etxt.paramalfa_max, this, 204, EPermission.None));
 				catalog.Add(new ParametersRecordEnum(Etxt.paramwypelnianie_fil_wart_usred, this, typeof(ENoYes), 216, EPermission.None));
@@ -1734,6 +1734,7 @@ namespace Pue7.MultiDeviceCommunication
 		#endregion
 
 		#region IDosingModule Members
+		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
 		public class DosingParams
 		{
 			public int dod_czas_otwarcia;
