@@ -186,6 +186,10 @@ namespace Pue7.MultiDeviceCommunication
                     if (Pue7MessageBox.Show($"{Txt.Get(Etxt.uniwPostaw)} {point.Masa} {device.CalibrUnit.ToString()}",
 								MessageBoxButtons.OKCancel) != DialogResult.OK)
                     {
+                        //czy wyjście przy pierwszym punkcie
+                        if (index == 0)
+                            points = oldPoints;
+
                         cancel = true;
 						break;
                     }
