@@ -438,9 +438,9 @@ namespace Pue7.MultiDeviceCommunication
 				sb.Append('\t');
 				if (userMass != null)
 				{
-					// The mass is added in the current culture format and only when given;
+					// The mass is added in the invariant culture format and only when given;
 					// otherwise the frame ends after the flag.
-					sb.Append(userMass.Value);
+					sb.Append(userMass.Value.ToString(CultureInfo.InvariantCulture));
 					sb.Append('\t');
 				}
 
@@ -1700,7 +1700,7 @@ namespace Pue7.MultiDeviceCommunication
 			}
 
 			// Swapping the stream, reader and writer is done under the lock; the get and set
-			// methods seek on them without taking it.
+			// methods seek on them under the same lock.
 			lock (this)
 			{
 				if (tab == null)
@@ -1764,8 +1764,11 @@ namespace Pue7.MultiDeviceCommunication
 
 			try
 			{
-				mStream.Seek(index, SeekOrigin.Begin);
-				return reader.ReadDouble();
+				lock (this)
+				{
+					mStream.Seek(index, SeekOrigin.Begin);
+					return reader.ReadDouble();
+				}
 			}
 			catch (Exception)
 			{
@@ -1777,9 +1780,12 @@ namespace Pue7.MultiDeviceCommunication
 		{
 			try
 			{
-				mStream.Seek(index, SeekOrigin.Begin);
-				writer.Write(data);
-				return WriteChangesToRam();
+				lock (this)
+				{
+					mStream.Seek(index, SeekOrigin.Begin);
+					writer.Write(data);
+					return WriteChangesToRam();
+				}
 			}
 			catch (Exception)
 			{
@@ -1797,8 +1803,11 @@ namespace Pue7.MultiDeviceCommunication
 
 			try
 			{
-				mStream.Seek(index, SeekOrigin.Begin);
-				return reader.ReadInt32();
+				lock (this)
+				{
+					mStream.Seek(index, SeekOrigin.Begin);
+					return reader.ReadInt32();
+				}
 			}
 			catch (Exception)
 			{
@@ -1810,9 +1819,12 @@ namespace Pue7.MultiDeviceCommunication
 		{
 			try
 			{
-				mStream.Seek(index, SeekOrigin.Begin);
-				writer.Write(data);
-				return WriteChangesToRam();
+				lock (this)
+				{
+					mStream.Seek(index, SeekOrigin.Begin);
+					writer.Write(data);
+					return WriteChangesToRam();
+				}
 			}
 			catch (Exception)
 			{
@@ -1830,8 +1842,11 @@ namespace Pue7.MultiDeviceCommunication
 
 			try
 			{
-				mStream.Seek(index, SeekOrigin.Begin);
-				return reader.ReadByte();
+				lock (this)
+				{
+					mStream.Seek(index, SeekOrigin.Begin);
+					return reader.ReadByte();
+				}
 			}
 			catch (Exception)
 			{
@@ -1843,9 +1858,12 @@ namespace Pue7.MultiDeviceCommunication
 		{
 			try
 			{
-				mStream.Seek(index, SeekOrigin.Begin);
-				writer.Write(data);
-				return WriteChangesToRam();
+				lock (this)
+				{
+					mStream.Seek(index, SeekOrigin.Begin);
+					writer.Write(data);
+					return WriteChangesToRam();
+				}
 			}
 			catch (Exception)
 			{
@@ -2067,12 +2085,12 @@ namespace Pue7.MultiDeviceCommunication
 			par_len = Math.Min(par.Length, (int)mStream.Length);
 			writer.Write(par, 0, par_len);
 			// The module's own factory number at offset 0 is put back over the imported one.
-			SetIntParam(0, factoryNumberSer);
-			WriteChangesToRam();
+			bool ok = SetIntParam(0, factoryNumberSer);
+			ok = WriteChangesToRam() && ok;
 			par_len = rd.ReadInt32();
 			par = rd.ReadBytes(par_len);
-			SetLinearity(par);
-			return true;
+			ok = SetLinearity(par) && ok;
+			return ok;
 		}
 		#endregion
 
@@ -2080,9 +2098,8 @@ namespace Pue7.MultiDeviceCommunication
 
 		public bool DosingStart(EDosingOptions options, double threshold, int thresholdOutsMask, double thresholdFast, int thresholdFastOutsMask)
 		{
-			// The numbers are formatted with the current culture, unlike SetTare, which uses the
-			// invariant culture.
-			string t = "8\t0\t" + (byte)options + '\t' + threshold + '\t' + thresholdOutsMask + '\t' + thresholdFast + '\t'
+			// The numbers are formatted with the invariant culture, as in SetTare.
+			string t = "8\t0\t" + (byte)options + '\t' + threshold.ToString(CultureInfo.InvariantCulture) + '\t' + thresholdOutsMask + '\t' + thresholdFast.ToString(CultureInfo.InvariantCulture) + '\t'
 				+ thresholdFastOutsMask + '\t';
 			try
 			{
