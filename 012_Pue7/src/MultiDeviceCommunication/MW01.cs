@@ -1235,10 +1235,9 @@ namespace Pue7.MultiDeviceCommunication
                 // made durable only by SaveChanges.
                 RecvFrame frame = Send("3\t3\t" + Pue7Util.ByteArrayToHexString(mStream.GetBuffer()) + '\t', 200);
 
-                // The call is treated as failed only when the status is nonzero and the frame does
-                // not have 4 fields. On failure the local buffer is reloaded from the module so
-                // both sides agree.
-                if (frame.Status != 0 && frame.FieldCount != 4)
+                // The call is treated as failed when the status is nonzero. On failure the local
+                // buffer is reloaded from the module so both sides agree.
+                if (frame.Status != 0)
                 {
                     ReadParams();
                     return false;
@@ -1435,7 +1434,7 @@ namespace Pue7.MultiDeviceCommunication
         {
             // Thresholds are sent net of the tare from the last published measurement. For
             // example, with a threshold of 10 and a tare of 2, the module receives 8.
-            string str1 = "8\t0\t" + (byte)(options) + '\t' + (threshold - meas.Mass.Tare) + '\t' + thresholdOutsMask + '\t' + (thresholdFast - meas.Mass.Tare) + '\t' + thresholdFastOutsMask + '\t';
+            string str1 = "8\t0\t" + (byte)(options) + '\t' + (threshold - meas.Mass.Tare).ToString(CultureInfo.InvariantCulture) + '\t' + thresholdOutsMask + '\t' + (thresholdFast - meas.Mass.Tare).ToString(CultureInfo.InvariantCulture) + '\t' + thresholdFastOutsMask + '\t';
             try
             {
                 RecvFrame frame = Send(str1, (RepeatCount)(3));
