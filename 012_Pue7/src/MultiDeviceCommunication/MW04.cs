@@ -433,37 +433,37 @@ namespace Pue7.MultiDeviceCommunication
 
         public Unit CalibrUnit
         {
-            get { return (Unit)GetByteParam(PARAM_INDEX_JEDN_KALIBR); }
+            get { return (Unit)GetByteParam(PARAM_INDEX_JEDN_KALIBR + 83 * platformIndex); }
         }
 
         public double Range
         {
-            get { return (double)GetFloatParam(PARAM_INDEX_ZAKRES_WAGI); }
+            get { return (double)GetFloatParam(PARAM_INDEX_ZAKRES_WAGI + 83 * platformIndex); }
         }
 
         public double ThresholdRange2
         {
-            get { return (double)GetFloatParam(PARAM_INDEX_PROG_ZAKRESU_2_WAGI); }
+            get { return (double)GetFloatParam(PARAM_INDEX_PROG_ZAKRESU_2_WAGI + 83 * platformIndex); }
         }
 
         public double ThresholdRange3
         {
-            get { return (double)GetFloatParam(PARAM_INDEX_PROG_ZAKRESU_3_WAGI); }
+            get { return (double)GetFloatParam(PARAM_INDEX_PROG_ZAKRESU_3_WAGI + 83 * platformIndex); }
         }
 
         public EDiv Div1
         {
-            get { return (EDiv)GetByteParam(PARAM_INDEX_DIV_1); }
+            get { return (EDiv)GetByteParam(PARAM_INDEX_DIV_1 + 83 * platformIndex); }
         }
 
         public EDiv Div2
         {
-            get { return (EDiv)GetByteParam(PARAM_INDEX_DIV_2); }
+            get { return (EDiv)GetByteParam(PARAM_INDEX_DIV_2 + 83 * platformIndex); }
         }
 
         public EDiv Div3
         {
-            get { return (EDiv)GetByteParam(PARAM_INDEX_DIV_3); }
+            get { return (EDiv)GetByteParam(PARAM_INDEX_DIV_3 + 83 * platformIndex); }
         }
 
         public double Div1Double
@@ -494,7 +494,7 @@ namespace Pue7.MultiDeviceCommunication
 
         public double CalibrMass
         {
-            get { return GetFloatParam(PARAM_INDEX_MASA_KALIBR); }
+            get { return GetFloatParam(PARAM_INDEX_MASA_KALIBR + 83 * platformIndex); }
         }
 
         #endregion
@@ -777,12 +777,11 @@ namespace Pue7.MultiDeviceCommunication
             if (!ParametersReaded)
                 return;
             catalog.Device = this;
-            // The same 83-byte stride as the metrology menu, but the offset here is taken from
-            // scaleIndex, not platformIndex.
+            // The same 83-byte stride and platformIndex offset as the metrology menu.
             const int parametersSize = 83;
-            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltrMediany, this, typeof(EFiltrMediany), 46 + parametersSize * scaleIndex, EPermission.ViewPrint));
-            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltr, this, typeof(EFiltrKroczacy), 47 + parametersSize * scaleIndex, EPermission.ViewPrint));
-            catalog.Add(new ParametersRecordEnum(Etxt.paramAutozero, this, typeof(ENoYes), 17 + parametersSize * scaleIndex, EPermission.ViewPrint));
+            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltrMediany, this, typeof(EFiltrMediany), 46 + parametersSize * platformIndex, EPermission.ViewPrint));
+            catalog.Add(new ParametersRecordEnum(Etxt.paramFiltr, this, typeof(EFiltrKroczacy), 47 + parametersSize * platformIndex, EPermission.ViewPrint));
+            catalog.Add(new ParametersRecordEnum(Etxt.paramAutozero, this, typeof(ENoYes), 17 + parametersSize * platformIndex, EPermission.ViewPrint));
         }
 
         public void PrepareUserCalibration(ParametersCatalog catalog)
@@ -1193,7 +1192,7 @@ namespace Pue7.MultiDeviceCommunication
                 {
                     ReadParams();
                 }
-                else
+                else if (wynik.Status == 0)
                 {
                     return true;
                 }
@@ -1220,8 +1219,11 @@ namespace Pue7.MultiDeviceCommunication
 
             try
             {
-                mStream.Seek(index, SeekOrigin.Begin);
-                return reader.ReadSingle();
+                lock (this)
+                {
+                    mStream.Seek(index, SeekOrigin.Begin);
+                    return reader.ReadSingle();
+                }
             }
             catch (Exception)
             {
@@ -1263,8 +1265,11 @@ namespace Pue7.MultiDeviceCommunication
 
             try
             {
-                mStream.Seek(index, SeekOrigin.Begin);
-                return reader.ReadInt32();
+                lock (this)
+                {
+                    mStream.Seek(index, SeekOrigin.Begin);
+                    return reader.ReadInt32();
+                }
             }
             catch (Exception)
             {
@@ -1305,8 +1310,11 @@ namespace Pue7.MultiDeviceCommunication
 
             try
             {
-                mStream.Seek(index, SeekOrigin.Begin);
-                return reader.ReadByte();
+                lock (this)
+                {
+                    mStream.Seek(index, SeekOrigin.Begin);
+                    return reader.ReadByte();
+                }
             }
             catch (Exception)
             {
@@ -1384,7 +1392,7 @@ namespace Pue7.MultiDeviceCommunication
         {
             // The calibration unit currently in the module is kept and written back after the
             // imported block, so importing does not change it.
-            int jednKalibr = GetIntParam(PARAM_INDEX_JEDN_KALIBR);
+            byte jednKalibr = GetByteParam(PARAM_INDEX_JEDN_KALIBR);
             rd.ReadString();
             int len = rd.ReadInt32();
             byte[] tab = rd.ReadBytes(len);
@@ -1393,7 +1401,7 @@ namespace Pue7.MultiDeviceCommunication
             // truncated; a shorter one leaves the rest of the block unchanged.
             len = Math.Min(tab.Length, (int)mStream.Length);
             writer.Write(tab, 0, len);
-            SetIntParam(PARAM_INDEX_JEDN_KALIBR, jednKalibr);
+            SetByteParam(PARAM_INDEX_JEDN_KALIBR, jednKalibr);
             bool ok = WriteChangesToRam();
 
             len = rd.ReadInt32();
