@@ -222,7 +222,7 @@ namespace Pue7.MultiDeviceCommunication {
 				if (!netAct.IsMass || !netCal.IsMass) {
 					isStab = false;
 					if (weighingStatus == EWeighingStatus.OK)
-						weighingStatus = EWeighingStatus.Unknown;
+						return new Meas(EWeighingStatus.Unknown, tareCal);
 				}
 
 				Gross    mass  = new Gross(tareCal, netCal, netAct); // masa we wszystkich
