@@ -259,7 +259,11 @@ namespace Pue7.MultiDeviceCommunication
                 timer.Enabled = true;
             }
             catch (TimeoutException)
-            { }
+            {
+                offset = 0;
+                timer.Interval = timeout;
+                timer.Enabled = true;
+            }
             catch (Exception exc)
             {
                 IOException exception = exc is IOException ? (IOException)exc : new IOException(exc.Message + " \r\nFor details show innerException", exc);
@@ -288,7 +292,11 @@ namespace Pue7.MultiDeviceCommunication
                 timerAT.Enabled = true;
             }
             catch (TimeoutException)
-            { }
+            {
+                offset = 0;
+                timerAT.Interval = timeout;
+                timerAT.Enabled = true;
+            }
             catch (Exception exc)
             {
                 IOException exception = exc is IOException ? (IOException)exc : new IOException(exc.Message + " \r\nFor details show innerException", exc);
@@ -349,17 +357,17 @@ namespace Pue7.MultiDeviceCommunication
                         int finish = offset + readed;
                         int start = 0;
 
-                        if (buffer[start] == 0x0d)
+                        if (start < finish && buffer[start] == 0x0d)
                             start++;
-                        if (buffer[start] == 0x0a)
+                        if (start < finish && buffer[start] == 0x0a)
                             start++;
-                        if (buffer[finish - 1] == 0x0a)
+                        if (finish > start && buffer[finish - 1] == 0x0a)
                             finish--;
-                        if (buffer[finish - 1] == 0x0d)
+                        if (finish > start && buffer[finish - 1] == 0x0d)
                             finish--;
-                        if (buffer[finish - 1] == 0x0a)
+                        if (finish > start && buffer[finish - 1] == 0x0a)
                             finish--;
-                        if (buffer[finish - 1] == 0x0d)
+                        if (finish > start && buffer[finish - 1] == 0x0d)
                             finish--;
 
                         string response = System.Text.Encoding.ASCII.GetString(buffer, start, finish - start);
@@ -435,7 +443,7 @@ namespace Pue7.MultiDeviceCommunication
                                 finish -= start;
                                 // The smallest valid frame is 7 bytes with an empty payload:
                                 // start, two address bytes, two check bytes, CR LF.
-                                if (finish <= 7)
+                                if (finish < 7)
                                     throw new IOException("Answer is to short");
                                 if (!checkCRC(buffer, start, finish - 4))
                                     throw new IOException("CRC Error");
@@ -462,6 +470,7 @@ namespace Pue7.MultiDeviceCommunication
                 IOException exception = exc is IOException ? (IOException)exc : new IOException(exc.Message + " \r\nFor details show innerException", exc);
                 timer.Enabled = false;
                 TransactionFinished(exception);
+                return;
             }
 
             // A timeout is reported only if no frame finished above, since finishing a frame
