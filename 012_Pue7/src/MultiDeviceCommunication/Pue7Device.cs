@@ -410,7 +410,7 @@ namespace Pue7.MultiDeviceCommunication
             try
             {
                 RecvFrame f = Send("3\t1\t");
-                if (f.Status == 0)
+                if (f != null && f.Status == 0)
                 {
                     // After a successful save the current stream becomes the reference, so no
                     // unsaved changes are reported.
@@ -553,7 +553,7 @@ namespace Pue7.MultiDeviceCommunication
                 // Up to ten tries with the longer timeout; a failed read leaves an empty block, so
                 // every Get*Param returns 0.
                 RecvFrame f = Send("3\t2\t", RepeatCount.ten, FRAM_TIMEOUT);
-                if (f.Status == 0)
+                if (f != null && f.Status == 0)
                    tab = Pue7Util.HexStringToByteArray(f.AsString(2));
             }
             catch (IOException)
