@@ -1017,10 +1017,10 @@ namespace Pue7.MultiDeviceCommunication
 
         internal bool WibrDozuj(double prog, int mocWolne, double progSzybkie, int mocSzybkie)
         {
-            // Threshold values use double.ToString() with the current culture, while powers are
+            // Threshold values use double.ToString() with the invariant culture, while powers are
             // integers.
-            string message = "9\t" + moduleIndex + "\t0\t" + prog + '\t' +
-                    mocWolne + '\t' + progSzybkie + '\t' + mocSzybkie + '\t';
+            string message = "9\t" + moduleIndex + "\t0\t" + prog.ToString(CultureInfo.InvariantCulture) + '\t' +
+                    mocWolne + '\t' + progSzybkie.ToString(CultureInfo.InvariantCulture) + '\t' + mocSzybkie + '\t';
             try
             {
                 RecvFrame r = device.Send(message, RepeatCount.Three);
@@ -1104,7 +1104,7 @@ namespace Pue7.MultiDeviceCommunication
             // The options are sent as their byte value. Each threshold goes with a mask of outputs
             // to switch, with the slow threshold first and then the fast one.
             string message = "10\t" + moduleIndex + "\t0\t" + (byte)options + '\t' +
-                threshold + '\t' + thresholdOutsMask + '\t' + thresholdFast + '\t' + thresholdFastOutsMask + '\t';
+                threshold.ToString(CultureInfo.InvariantCulture) + '\t' + thresholdOutsMask + '\t' + thresholdFast.ToString(CultureInfo.InvariantCulture) + '\t' + thresholdFastOutsMask + '\t';
             try
             {
                 RecvFrame r = device.Send(message, RepeatCount.Three);
