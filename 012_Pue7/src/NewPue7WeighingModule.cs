@@ -467,9 +467,9 @@ namespace Pue7
 
             public void SetGCor(double Gcor)
             {
-                // Writes parameter 0 as a flat address with no module offset; the menu edits
-                // gravity correction at a fixed 384.
-                device.SetFloatParam(0, (float)Gcor);
+                // Writes the gravity correction at the fixed address 384, the same entry the menu
+                // edits.
+                device.SetFloatParam(384, (float)Gcor);
             }
 
             public int PlatformIndex { get { return scaleIndex; } }
@@ -752,9 +752,9 @@ namespace Pue7
             /// <param name="mocSzybkie">poziom wibracji szybkiej (w procentach)</param>
             internal bool WibrDozuj(double prog, int mocWolne, double progSzybkie, int mocSzybkie)
             {
-                // The thresholds are concatenated using the current culture, so the decimal
-                // separator follows the thread's culture. Power levels are sent as percentages.
-                string s = "9\t" + moduleIndex + "\t0\t" + prog + '\t' + mocWolne + '\t' + progSzybkie + '\t' + mocSzybkie + '\t';
+                // The thresholds are formatted with the invariant culture, so the decimal
+                // separator is always a dot. Power levels are sent as percentages.
+                string s = "9\t" + moduleIndex + "\t0\t" + prog.ToString(CultureInfo.InvariantCulture) + '\t' + mocWolne + '\t' + progSzybkie.ToString(CultureInfo.InvariantCulture) + '\t' + mocSzybkie + '\t';
                 try
                 {
                     RecvFrame recv = device.Send(s, (RepeatCount)3);
@@ -835,10 +835,10 @@ namespace Pue7
 
             public bool DosingStart(EDosingOptions options, double threshold, int thresholdOutsMask, double thresholdFast, int thresholdFastOutsMask)
             {
-                // Options are sent as a byte and the thresholds use culture-dependent formatting;
+                // Options are sent as a byte and the thresholds use invariant-culture formatting;
                 // success requires that both setup and the start command (sub-command 2) return
                 // status 0.
-                string s = "10\t" + moduleIndex + "\t0\t" + (byte)options + '\t' + threshold + '\t' + thresholdOutsMask + '\t' + thresholdFast + '\t' + thresholdFastOutsMask + '\t';
+                string s = "10\t" + moduleIndex + "\t0\t" + (byte)options + '\t' + threshold.ToString(CultureInfo.InvariantCulture) + '\t' + thresholdOutsMask + '\t' + thresholdFast.ToString(CultureInfo.InvariantCulture) + '\t' + thresholdFastOutsMask + '\t';
                 try
                 {
                     RecvFrame recv = device.Send(s, (RepeatCount)3);
