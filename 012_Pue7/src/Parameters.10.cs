@@ -479,10 +479,9 @@ namespace Pue7
                                 1000,
                                 Etxt.paramLicznoscPartii
                                 );
-                        // This record is gated by bit 3 of the access mask even though it is shown
-                        // under visibility bit 2, so its enabled state follows the same bit as the
-                        // tare-determination record.
-                        record.IsEnabled = (accessMask & (1 << 3)) != 0;
+                        // This record is gated by bit 2 of the access mask, the same bit that
+                        // shows it under visibility.
+                        record.IsEnabled = (accessMask & (1 << 2)) != 0;
                         catalog.Add(record);
                     }
                     #endregion
