@@ -87,10 +87,10 @@ namespace Pue7 {
 				StdCatalog catalog2 = new StdCatalog(Etxt.enumGlobalne, ECatalogActions.CatActionExit, Etxt.imgGlobalneSmall);
 				catalog2.PerformRecordList += delegate(StdCatalog cat) {
 					cat.Add(OutsMask.CreateForEdit(
-						Etxt.paramWyjsciaDozowania, Config.Dozownik.MaskaWyjscDozowania,
+						Etxt.paramWyjsciaDozowania, Config.RecepturyProste.MaskaWyjscDozowania,
 						delegate(int d) { Config.RecepturyProste.MaskaWyjscDozowania = d; }, EPermission.Admin));
 					cat.Add(OutsMask.CreateForEdit(
-						Etxt.paramWyjsciaDozowaniaSzybkiego, Config.Dozownik.MaskaWyjscDozowaniaSzybkiego,
+						Etxt.paramWyjsciaDozowaniaSzybkiego, Config.RecepturyProste.MaskaWyjscDozowaniaSzybkiego,
 						delegate(int d) { Config.RecepturyProste.MaskaWyjscDozowaniaSzybkiego = d; }, EPermission.Admin));
 					cat.Add(new RecordFloat(Etxt.uniwPoprawka,
 						new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Poprawka.Startowa); }),
@@ -99,6 +99,7 @@ namespace Pue7 {
 						new GetSetData<float>(delegate(float d, bool w) { return StdRecord<float>.Edit(d, w, ref Config.Poprawka.Max); }),
 						EPermission.Admin, 0, null));
 				};
+				catalog1.Add(catalog2);
 			};
 			return catalog;
 		}
