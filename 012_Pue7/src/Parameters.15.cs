@@ -279,7 +279,7 @@ namespace Pue7
                                                 // short-circuits, so EditText is only called for
                                                 // secured ones. If the prompt is cancelled, conn
                                                 // stays -1 and the timeout message follows.
-                                                if (netProp.passwIcon[selected] == "uniwPadlockOpen" ||
+                                                if (netNext.passwIcon[selected] == "uniwPadlockOpen" ||
                                                     FormEdit.EditText(Etxt.uniwHaslo, ref strPass, false, 32, true) ==
                                                     DialogResult.OK)
                                                 {
