@@ -39,9 +39,9 @@ namespace Pue7
                 " {40:" + Txt.Get(Etxt.uniwSuma) + ":,-15}{16}{11}\r\n\r\n"
                 ) { Config.Display.WzorzecWyswietlania = "\\default"; }
 
-                // Only the Printer[n] copy is compared, but a match resets
-                // Config.Gestosc.WzorzecWydrukuGestosci, a separate setting that no loop index
-                // touches; the printer's own template keeps its text.
+                // Only the Printer[n] copy is compared, and a match resets that printer's own
+                // template; Config.Gestosc.WzorzecWydrukuGestosci is a separate setting that no
+                // loop index touches.
                 if (Config.Printer[n].WzorzecWydrukuGestosci ==
                     "--------------------------------------------\r\n" +
                     Txt.Get(Etxt.modGestosc) + "\r\n" +
@@ -55,7 +55,7 @@ namespace Pue7
                     "{40:" + Txt.Get(Etxt.uniwWazenie2) + ":,-25}{166}\r\n" +
                     "{40:" + Txt.Get(Etxt.uniwGestosc) + ":,-25}{162}{163}\r\n" +
                     "--------------------------------------------\r\n\r\n"
-                    ) { Config.Gestosc.WzorzecWydrukuGestosci = "\\default"; }
+                    ) { Config.Printer[n].WzorzecWydrukuGestosci = "\\default"; }
 
                 // Inside {185:...} the fields use round brackets instead of braces, which sets
                 // them apart from the outer {..} placeholders. The closing "}" sits at the start
