@@ -187,6 +187,14 @@ namespace Pue7
 				{
 					Wzorce = Config.Display.WzorzecWyswietlaniaKTPNet;
 				}
+				else if (ZENDELIO.Mode == EMode.EModSQC)
+				{
+					Wzorce = Config.Display.WzorzecWyswietlaniaSQC;
+				}
+				else if (ZENDELIO.Mode == EMode.EModTransakcje)
+				{
+					Wzorce = Config.Display.WzorzecWyswietlaniaTransakcje;
+				}
 				else
 				{
 					Wzorce = Config.Display.WzorzecWyswietlaniaWazenie;
@@ -212,8 +220,9 @@ namespace Pue7
 					// These are plain ifs, not else-ifs, so the last matching mode sets the index.
 					// The mapping is DozowWibr 0, Gestosc 1, Komparator 2, KTP 3, LiczenieSztuk 4,
 					// Odchylki 5, ProcDozownika 6, Samochodowka 7, Wazenie 8, WazenieZwierzat 9,
-					// RecepturyProste 10 and KTPNET 11. Any other mode keeps the starting value 9.
-					int langIndex = 9;
+					// RecepturyProste 10, KTPNET 11, SQC 12 and Transakcje 13. Any other mode keeps
+					// the starting value 8.
+					int langIndex = 8;
 				                      		if (ZENDELIO.Mode == EMode.EModDozowWibr)
 				                      	{
 				                      		langIndex = 0;
@@ -261,6 +270,14 @@ namespace Pue7
 				                      	if (ZENDELIO.Mode == EMode.EModKTPNET)
 				                      	{
 				                      		langIndex = 11;
+				                      	}
+				                      	if (ZENDELIO.Mode == EMode.EModSQC)
+				                      	{
+				                      		langIndex = 12;
+				                      	}
+				                      	if (ZENDELIO.Mode == EMode.EModTransakcje)
+				                      	{
+				                      		langIndex = 13;
 				                      	}
 				                      	
 
