@@ -107,6 +107,10 @@ namespace Pue7
         #region Public methods
         public override void Close()
         {
+            if (port == null)
+            {
+                return;
+            }
             port.Close();
             port.Dispose();
         }
