@@ -51,6 +51,9 @@ namespace Pue7 {
         if (value < 0) bubbleSize = 0;
         else if (value > 1) bubbleSize = 1;
         else bubbleSize = value; 
+        bubble.Height = bubble.Width = (int)(Width * bubbleSize);
+        mnoznik = (Width - bubble.Width) / 2F;
+        Invalidate();
         Recalculate();
       }
     }//---------------------------------------------------------------------
