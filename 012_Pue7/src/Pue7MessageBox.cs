@@ -158,6 +158,7 @@ namespace Pue7
             formSingle.labelMsg.Location = new System.Drawing.Point(5, 67);
             formSingle.buttonOK.Location = new System.Drawing.Point(285, 218);
             formSingle.buttonCancel.Location = new System.Drawing.Point(152, 218);
+            formSingle.labelMsg.ForeColor = formSingle.ForeColor;
 
         }
         
@@ -238,13 +239,12 @@ namespace Pue7
             }
 
             formSingle.Image.Image = image;
+            // The call that follows runs SetDefaultMessageBox, which hides the icon and widens the
+            // label, so the icon layout is applied again after it.
+            ShowSingle(Txt.Get(caption), text, timeout, false);
+            formSingle.Image.Visible = true;
             formSingle.labelMsg.Size = new System.Drawing.Size(440, 146);
             formSingle.labelMsg.Location = new System.Drawing.Point(110, 67);
-            // The layout set above survives the call that follows, because that call only calls
-            // SetDefaultMessageBox when formSingle already exists. It does, so the icon and narrow
-            // label are reset there before showing. Keep this order in mind when changing
-            // SetDefaultMessageBox.
-            ShowSingle(Txt.Get(caption), text, timeout, false);
         }
 
 
@@ -298,9 +298,10 @@ namespace Pue7
             }
 
             formSingle.Image.Image = image;
+            ShowSingle(caption, text, timeout, false);
+            formSingle.Image.Visible = true;
             formSingle.labelMsg.Size = new System.Drawing.Size(440, 146);
             formSingle.labelMsg.Location = new System.Drawing.Point(110, 67);
-            ShowSingle(caption, text, timeout, false);
         }
         static public void ShowSingle(string msg)
         {
@@ -448,6 +449,7 @@ namespace Pue7
             formSingle.Location = new Point((640 - formSingle.Size.Width) / 2, 480 - (formSingle.Size.Height + 12));
             formSingle.labelMsg.Size = new System.Drawing.Size(550, 146);
             formSingle.labelMsg.Location = new System.Drawing.Point(5, 67);
+            formSingle.labelMsg.ForeColor = formSingle.ForeColor;
             // Reset before showing, so isWndCanceled reports only a cancel of this notice, whether
             // from the button, Escape or the timeout.
             canceled = false;
@@ -665,9 +667,9 @@ namespace Pue7
             {
                 SetDefaultMessageBox();
             }
-            // This overload always takes the shared instance, even when it is already visible as a
-            // non-blocking notice. That notice's text and layout are replaced.
-            Pue7MessageBox msgbox = formSingle;
+            // A notice already on screen is not taken over. A fresh form is built for the modal
+            // dialog, and the caller disposes it afterwards.
+            Pue7MessageBox msgbox = formSingle.Visible ? new Pue7MessageBox() : formSingle;
             switch (size)
             {
                 case EControlSize.Duza:
@@ -778,8 +780,11 @@ namespace Pue7
             this.DialogResult = DialogResult.OK;
             // This resets the shared form's size even when the click came from a temporary
             // instance.
-            formSingle.Size = new Size(560, 286);
-            formSingle.Location = new Point((640 - this.Size.Width) / 2, 480 - (this.Size.Height + 12));
+            if (formSingle != null)
+            {
+                formSingle.Size = new Size(560, 286);
+                formSingle.Location = new Point((640 - this.Size.Width) / 2, 480 - (this.Size.Height + 12));
+            }
             // Only the shared form is closed here. For a temporary modal instance, setting
             // DialogResult already ends ShowDialog, and the Show method disposes it.
             if (formSingle == this)
@@ -792,8 +797,11 @@ namespace Pue7
             canceled = true;
             timer.Enabled = false;
             this.DialogResult = DialogResult.Cancel;
-            formSingle.Size = new Size(560, 286);
-            formSingle.Location = new Point((640 - this.Size.Width) / 2, 480 - (this.Size.Height + 12));
+            if (formSingle != null)
+            {
+                formSingle.Size = new Size(560, 286);
+                formSingle.Location = new Point((640 - this.Size.Width) / 2, 480 - (this.Size.Height + 12));
+            }
             if (formSingle == this)
                 this.Close();
         }
