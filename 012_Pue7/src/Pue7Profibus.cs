@@ -378,13 +378,14 @@ namespace Pue7
         public ProfibusThreaded(int address, Control syncObject)
         {
             profibus = new Profibus(address);
-            thread = new Thread(new ThreadStart(Run));
-            thread.Start();
 
-            // The worker thread is already running before this check, so a null syncObject throws
-            // here while the thread keeps polling and later fails on its first changed command.
+            // A null syncObject throws here, before the worker thread is started.
             if (syncObject == null) throw new ArgumentNullException();
             this.syncObject = syncObject;
+
+            thread = new Thread(new ThreadStart(Run));
+            thread.IsBackground = true;
+            thread.Start();
         }
 
         /// <summary>
