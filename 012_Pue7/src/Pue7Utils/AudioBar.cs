@@ -33,7 +33,7 @@ namespace Pue7.Pue7Utils
         private System.Windows.Forms.Timer timer1;
         public bool skipFirst;
 
-        private int YToSkip = 0;
+        private int YToSkip = int.MinValue / 2;
 
         public AudioBar()
         {
@@ -136,7 +136,7 @@ namespace Pue7.Pue7Utils
             // Presses within 25 px of the recorded Y change nothing.
             if (Math.Abs(e.Y - YToSkip) < 25)
                 return;
-            YToSkip = 0;
+            YToSkip = int.MinValue / 2;
             // Taps above the bar set full volume, and taps below it mute.
             if (e.Y <= Width / 4)
             {
@@ -151,12 +151,13 @@ namespace Pue7.Pue7Utils
                 return;
             }
             Int64 newVal = 0;
-            Int64 volume = (Int64)uint.MaxValue;
-            // Maps the tap to the fraction of uint.MaxValue. Example: Height 200, Width 40, e.Y
-            // 100 gives 81/177, about 46% volume. The Min on the next line stops a numerator
-            // larger than the divisor from wrapping the uint cast.
+            Int64 volume = (Int64)ushort.MaxValue;
+            // Maps the tap to the fraction of ushort.MaxValue for each channel. Example: Height 200, Width 40, e.Y
+            // 100 gives 81/177, about 46% volume. The Min below stops a numerator
+            // larger than the divisor from overflowing the channel word.
             newVal = volume * (Height - Width / 2 - e.Y + 1) / (Height - 3 - Width / 2);
-            waveOutSetVolume(IntPtr.Zero, (uint)(Math.Min(newVal, (Int64)uint.MaxValue)));
+            newVal = Math.Min(newVal, volume);
+            waveOutSetVolume(IntPtr.Zero, (uint)(newVal | (newVal << 16)));
             this.Refresh();
         }
 
