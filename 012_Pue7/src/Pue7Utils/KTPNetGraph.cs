@@ -402,8 +402,12 @@ namespace Pue7.Pue7Utils {
 		}
 
 		public void repaint(int actCnt, Pue7.DataBase.EStatusKontroliKTPNet status) {
-			// Capacity doubles once per call, for example 50 columns become 100.
-			if(actCnt>=_dataLen) extend(_dataLen * 2);
+			// Capacity doubles until it exceeds actCnt, for example 50 columns become 100.
+			if(actCnt>=_dataLen) {
+				int ncnt=Math.Max(_dataLen, 1) * 2;
+				while(actCnt>=ncnt) ncnt*=2;
+				extend(ncnt);
+			}
 			_status=status;
 			System.Drawing.Image img=_imageResultOk;
 			// With average tare every non-Ok status shows the error light. Otherwise
