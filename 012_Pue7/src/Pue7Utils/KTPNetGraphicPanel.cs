@@ -351,11 +351,11 @@ namespace Pue7.Pue7Utils
                 _T1PlusBrush = ((statusKontroli & EStatusKontroliKTPNet.ErrorNtPlus) != EStatusKontroliKTPNet.ErrorNtPlus) ? _T1PlusBrush : _errorBrush;
                 _2T1PlusBrush = ((statusKontroli & EStatusKontroliKTPNet.Error2NtPlus) != EStatusKontroliKTPNet.Error2NtPlus) ? _2T1PlusBrush : _errorBrush;
 
-                // _XBrush turns to the warning colour only when both WarningAverageOdchStand and
-                // WarningAverageBias are set, because the "not set" tests are joined with |.
+                // _XBrush turns to the warning colour when either WarningAverageOdchStand or
+                // WarningAverageBias is set, because the "not set" tests are joined with &&.
                 // Warnings are applied after errors, so a warning bit overrides an error colour on
                 // the same cell.
-                _XBrush = ((((statusOstrzezen & EWarningStatusKTPNet.WarningAverageOdchStand) != EWarningStatusKTPNet.WarningAverageOdchStand) | ((statusOstrzezen & EWarningStatusKTPNet.WarningAverageBias) != EWarningStatusKTPNet.WarningAverageBias)) ? _XBrush : _warningBrush);
+                _XBrush = ((((statusOstrzezen & EWarningStatusKTPNet.WarningAverageOdchStand) != EWarningStatusKTPNet.WarningAverageOdchStand) && ((statusOstrzezen & EWarningStatusKTPNet.WarningAverageBias) != EWarningStatusKTPNet.WarningAverageBias)) ? _XBrush : _warningBrush);
                 _T1Brush = ((statusOstrzezen & EWarningStatusKTPNet.WarningNt) != EWarningStatusKTPNet.WarningNt) ? _T1Brush : _warningBrush;
                 _2T1Brush = ((statusOstrzezen & EWarningStatusKTPNet.Warning2Nt) != EWarningStatusKTPNet.Warning2Nt) ? _2T1Brush : _warningBrush;
                 _T1PlusBrush = ((statusOstrzezen & EWarningStatusKTPNet.WarningNtPlus) != EWarningStatusKTPNet.WarningNtPlus) ? _T1PlusBrush : _warningBrush;
