@@ -196,6 +196,7 @@ namespace Pue7.Pue7Utils
             for (int i = 0; i < _displays.Count; i++)
             {
                 MassDisplay d = _displays[i];
+                _bargraphs[i].Visible = false;
 
                 if (i >= _platformsCount)
                 {
@@ -329,6 +330,7 @@ namespace Pue7.Pue7Utils
             for (int i = 0; i < _displays.Count; i++)
             {
                 MassDisplay d = _displays[i];
+                _bargraphs[i].Visible = false;
 
                 if (i >= _platformsCount)
                 {
