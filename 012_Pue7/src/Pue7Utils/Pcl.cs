@@ -169,7 +169,7 @@ namespace Pue7.Pue7Utils {
 
 			IntPtr hMemoryDC = CreateCompatibleDC(hdc);
 			if (hMemoryDC.Equals(IntPtr.Zero)){
-				DeleteDC(hdc);
+				ReleaseDC(ctl.Handle, hdc);
 				return false;
 			}
 
@@ -190,13 +190,13 @@ namespace Pue7.Pue7Utils {
 		
 				SelectObject(hMemoryDC, hOldBitmap);
 				DeleteDC(hMemoryDC);
-				DeleteDC(hdc);
+				ReleaseDC(ctl.Handle, hdc);
 				return false;
 			}
 
 			SelectObject(hMemoryDC, hOldBitmap);
 			DeleteDC(hMemoryDC);
-			DeleteDC(hdc);
+			ReleaseDC(ctl.Handle, hdc);
 
 			return true;
 		}
@@ -237,8 +237,8 @@ namespace Pue7.Pue7Utils {
 				docInfo.lpszOutput = new IntPtr(docInfo.lpszDocName.ToInt32() + GetStringAllocSize(pDocName));
 				docInfo.lpszDataType = IntPtr.Zero;
 
-				Marshal.StructureToPtr(pDocName, docInfo.lpszDocName, false);
-				Marshal.StructureToPtr(pOutputFile, docInfo.lpszOutput, false);
+				Marshal.Copy(pDocName.ToCharArray(), 0, docInfo.lpszDocName, pDocName.Length);
+				Marshal.Copy(pOutputFile.ToCharArray(), 0, docInfo.lpszOutput, pOutputFile.Length);
 
 
 				if (StartDoc(hPcl, ref docInfo) > 0){
