@@ -246,12 +246,12 @@ namespace Pue7XXXX
 				return 2;
 			if (value < progi[3] && ((waitForStableMinMax & Pue7.G.Pomiar.IsStab) || !waitForStableMinMax))
 				return 3;
-			if (value <= progi[4] && ((waitForStableOK & Pue7.G.Pomiar.IsStab) || !waitForStableOK))
+			if (value <= progi[4] && value >= progi[3] && ((waitForStableOK & Pue7.G.Pomiar.IsStab) || !waitForStableOK))
 				return 4;
 
-			if (value < progi[5] && (waitForStableOK & Pue7.G.Pomiar.IsStab || !waitForStableOK))
+			if (value < progi[5] && value >= progi[3] && (waitForStableOK & Pue7.G.Pomiar.IsStab || !waitForStableOK))
 				return 5;
-			if (value <= progi[6] && (waitForStableOK & Pue7.G.Pomiar.IsStab || !waitForStableOK))
+			if (value <= progi[6] && value >= progi[3] && (waitForStableOK & Pue7.G.Pomiar.IsStab || !waitForStableOK))
 				return 6;
 
 			if (value < progi[7] && value > progi[6] && ((waitForStableMinMax & Pue7.G.Pomiar.IsStab) || !waitForStableMinMax))
@@ -411,7 +411,7 @@ namespace Pue7XXXX
 			if (value < model.Min && (Config.GlobalBargrafConfig.DiodesBargraf.WaitForStableMinMax == EBargrafSygnalizacja.stabilny & Pue7.G.Pomiar.IsStab ||
 				Config.GlobalBargrafConfig.DiodesBargraf.WaitForStableMinMax == EBargrafSygnalizacja.niestabilny))
 				return ELandrynkiState.Min;
-			if (value <= model.Max && (Config.GlobalBargrafConfig.DiodesBargraf.WaitForStableOK == EBargrafSygnalizacja.stabilny & Pue7.G.Pomiar.IsStab ||
+			if (value <= model.Max && value >= model.Min && (Config.GlobalBargrafConfig.DiodesBargraf.WaitForStableOK == EBargrafSygnalizacja.stabilny & Pue7.G.Pomiar.IsStab ||
 				Config.GlobalBargrafConfig.DiodesBargraf.WaitForStableOK == EBargrafSygnalizacja.niestabilny))
 				return ELandrynkiState.Ok;
 			if (value > model.Max && (Config.GlobalBargrafConfig.DiodesBargraf.WaitForStableMinMax == EBargrafSygnalizacja.stabilny & Pue7.G.Pomiar.IsStab ||
