@@ -356,12 +356,21 @@ namespace Pue7XXXX
             Rectangle rectMin = new Rectangle(valueLength, 1, GetValue (Math.Max(Math.Min(dyngsMin, model.Width - 2) - valueLength, 0)), model.Height - 3);
             Rectangle rectCorrect = new Rectangle(Math.Max(valueLength, dyngsMin), 1, GetValue (Math.Max(0, dyngsMax - Math.Max(valueLength, dyngsMin))), model.Height - 3);
             Rectangle rectMax = new Rectangle(Math.Max(dyngsMax, valueLength), 1, GetValue ((model.Width - 2) - Math.Max(dyngsMax, valueLength)), model.Height - 3);
+            dd.rValue = rectValue;
+            dd.rMin = rectMin;
+            dd.rCorrect = rectCorrect;
+            dd.rMax = rectMax;
+            dd.dyngsMin = dyngsMin;
+            dd.dyngsMax = dyngsMax;
+            dd.IsStab = Stable;
             // State tile choice: below Min or unstable while waiting gives the min tile, above Max
-            // gives the max tile, and otherwise the previous tile is kept.
+            // gives the max tile, and otherwise the in-limit tile is used.
             if ((model.Value < model.Min) || (!Stable & Config.GlobalBargrafConfig.LinearBargraf.WaitForStable == EBargrafSygnalizacja.stabilny)) BasicBackGround = BackGroundMin;
             else if ((model.Value > model.Max) || (!Stable & Config.GlobalBargrafConfig.LinearBargraf.WaitForStable == EBargrafSygnalizacja.stabilny)) BasicBackGround = BackGroundMax;
+            else BasicBackGround = BackGroundOK;
             // With no limits set (both 0), the in-limit tile is used.
             if (model.Min == 0 && model.Max == 0) BasicBackGround = BackGroundOK;
+            dd.brushValueCurrent = BasicBackGround == BackGroundMin ? BrushMin : BasicBackGround == BackGroundMax ? BrushMax : BrushValueCorrect;
         }
 
         /// <summary>
