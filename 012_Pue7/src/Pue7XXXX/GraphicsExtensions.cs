@@ -15,13 +15,13 @@ namespace Pue7XXXX
         
         public static void FillPie(Graphics g, SolidBrush brush, int x, int y, int width, int height, float startAngle, float sweepAngle)
         {
-            Point[] points = GetAlterPints(sweepAngle, startAngle, x, y, width, height);
+            Point[] points = GetAlterPints(startAngle + sweepAngle, startAngle, x, y, width, height);
             g.FillPolygon(brush, points);
         }
 
         public static void DrawPie(Graphics g, Pen pen, SolidBrush brush, int x, int y, int width, int height, float startAngle, float sweepAngle)
         {
-            Point[] points =GetAlterPints(startAngle,sweepAngle, x, y, width, height);
+            Point[] points =GetAlterPints(startAngle + sweepAngle, startAngle, x, y, width, height);
             g.DrawPolygon(pen, points);
             g.FillPolygon(brush, points);
         }
