@@ -370,14 +370,22 @@ namespace Pue7XXXX
             Rectangle rectMin = new Rectangle(valueLength, 1, Math.Max(Math.Min(dyngsMin, model.Width - 2) - valueLength, 0), model.Height - 3);
             Rectangle rectCorrect = new Rectangle(Math.Max(valueLength, dyngsMin), 1, Math.Max(0, dyngsMax - Math.Max(valueLength, dyngsMin)), model.Height - 3);
             Rectangle rectMax = new Rectangle(Math.Max(dyngsMax, valueLength), 1, (model.Width - 2) - Math.Max(dyngsMax, valueLength), model.Height - 3);
+            dd.rValue = rectValue;
+            dd.rMin = rectMin;
+            dd.rCorrect = rectCorrect;
+            dd.rMax = rectMax;
+            dd.dyngsMin = dyngsMin;
+            dd.dyngsMax = dyngsMax;
+            dd.IsStab = Stable;
             // Below Min, or not stable while waiting for stability is configured, selects the min
-            // tile. Above Max selects the max tile. If neither applies, the previously chosen tile
-            // stays.
-            if ((model.Value < model.Min) || (!Stable & Config.GlobalBargrafConfig.LinearBargraf.WaitForStable == EBargrafSygnalizacja.stabilny)) BasicBackGround = BackGroundMin;
-            else if ((model.Value > model.Max) || (!Stable & Config.GlobalBargrafConfig.LinearBargraf.WaitForStable == EBargrafSygnalizacja.stabilny)) BasicBackGround = BackGroundMax;
+            // tile. Above Max selects the max tile. If neither applies, the in-limit tile is
+            // used.
+            if ((model.Value < model.Min) || (!Stable & Config.GlobalBargrafConfig.LinearBargraf.WaitForStable == EBargrafSygnalizacja.stabilny)) { BasicBackGround = BackGroundMin; dd.brushValueCurrent = BrushMin; }
+            else if ((model.Value > model.Max) || (!Stable & Config.GlobalBargrafConfig.LinearBargraf.WaitForStable == EBargrafSygnalizacja.stabilny)) { BasicBackGround = BackGroundMax; dd.brushValueCurrent = BrushMax; }
+            else { BasicBackGround = BackGroundOK; dd.brushValueCurrent = BrushValueCorrect; }
             // Min and Max both 0 means no limits are set, so the in-limit tile is used regardless
             // of the checks above.
-            if (model.Min == 0 && model.Max == 0) BasicBackGround = BackGroundOK;
+            if (model.Min == 0 && model.Max == 0) { BasicBackGround = BackGroundOK; dd.brushValueCurrent = BrushValueCorrect; }
         }
 
         /// <summary>
