@@ -40,7 +40,7 @@ namespace Pue7
       /// <summary>Open to every user (EPermission.None).</summary>
       public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func) : this(name, type, func, DataBase.EPermission.None) { }
       public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission) : this(name, null, null, type, func, permission, name, false, false) { }
-      public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission, string image) : this(name, null, null, type, func, permission, name, false, false) { }
+      public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission, string image) : this(name, null, null, type, func, permission, image, false, false) { }
       public RecordEnum2(Etxt name, IEnumEdit<T> type, GetSetData<T> func, DataBase.EPermission permission, Etxt image, EnumEditWithImages<T> icon) : this(name, null, null, type, func, permission, image, false, false,
 	      icon) { }
       /// <summary> Nie dawać tego konstruktora, jako image - lepiej dać stringa !!!
