@@ -76,6 +76,9 @@ namespace Pue7
 			      UpdateValueString();
 		      }), ESelectType.Romova);
 			      break;
+		      case ERecordActions.Remove: GetSetData(0, true);
+			      UpdateValueString();
+			      return true;
 	      }
 	      return false;
       }
