@@ -582,7 +582,7 @@ namespace Pue7
         /// </summary>
         private void SetColors(EColors color, int costam)
         {
-            DrawBajerInBackground(color, costam);
+            if (color.ToString().StartsWith("Color")) { DrawBajerInBackground(color, costam); }
 
             string name = color.ToString();
 
