@@ -102,8 +102,13 @@ namespace Pue7
             base.OnResize(e);
             // The buffer must match the new size, or DrawImage would copy a stale or cropped
             // image.
-            _currentRender = new Bitmap(Width, Height);
-            _currentRenderGraphics = Graphics.FromImage(_currentRender);
+            if (Width > 0 && Height > 0)
+            {
+                if (_currentRenderGraphics != null) _currentRenderGraphics.Dispose();
+                if (_currentRender != null) _currentRender.Dispose();
+                _currentRender = new Bitmap(Width, Height);
+                _currentRenderGraphics = Graphics.FromImage(_currentRender);
+            }
             Refresh();
         }
 
