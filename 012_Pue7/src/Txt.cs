@@ -161,7 +161,7 @@ namespace Pue7
 
 
                     case ELanguage.LanguageChinski:
-				        culture = "th";
+				        culture = "zh-CN";
 				        language = "Chinski";
 				        layout = EKeybLayout.CentralEurope;
 				        break;
@@ -631,43 +631,43 @@ namespace Pue7
 
         private static void UstawTajskieZnaki()
         {
-            national.Add(Keys.Q, ';');
-            national.Add(Keys.W, 'ς');
-            national.Add(Keys.E, 'ε');
-            national.Add(Keys.R, 'ρ');
-            national.Add(Keys.T, 'τ');
-            national.Add(Keys.Y, 'υ');
-            national.Add(Keys.U, 'θ');
-            national.Add(Keys.I, 'ι');
-            national.Add(Keys.O, 'ο');
-            national.Add(Keys.P, 'π');
+            national.Add(Keys.Q, 'ๆ');
+            national.Add(Keys.W, 'ไ');
+            national.Add(Keys.E, 'ำ');
+            national.Add(Keys.R, 'พ');
+            national.Add(Keys.T, 'ะ');
+            national.Add(Keys.Y, 'ั');
+            national.Add(Keys.U, 'ี');
+            national.Add(Keys.I, 'ร');
+            national.Add(Keys.O, 'น');
+            national.Add(Keys.P, 'ย');
 
-            national.Add(Keys.OemOpenBrackets, '[');
-            national.Add(Keys.OemCloseBrackets, ']');
+            national.Add(Keys.OemOpenBrackets, 'บ');
+            national.Add(Keys.OemCloseBrackets, 'ล');
 
-            national.Add(Keys.A, 'α');
-            national.Add(Keys.S, 'σ');
-            national.Add(Keys.D, 'δ');
-            national.Add(Keys.F, 'φ');
-            national.Add(Keys.G, 'γ');
-            national.Add(Keys.H, 'η');
-            national.Add(Keys.J, 'ξ');
-            national.Add(Keys.K, 'κ');
-            national.Add(Keys.L, 'λ');
+            national.Add(Keys.A, 'ฟ');
+            national.Add(Keys.S, 'ห');
+            national.Add(Keys.D, 'ก');
+            national.Add(Keys.F, 'ด');
+            national.Add(Keys.G, 'เ');
+            national.Add(Keys.H, '้');
+            national.Add(Keys.J, '่');
+            national.Add(Keys.K, 'า');
+            national.Add(Keys.L, 'ส');
 
-            national.Add(Keys.OemSemicolon, ';');
+            national.Add(Keys.OemSemicolon, 'ว');
 
-            national.Add(Keys.Z, 'ζ');
-            national.Add(Keys.X, 'χ');
-            national.Add(Keys.C, 'ψ');
-            national.Add(Keys.V, 'ω');
-            national.Add(Keys.B, 'β');
-            national.Add(Keys.N, 'ν');
-            national.Add(Keys.M, 'μ');
-            national.Add(Keys.Oemcomma, ',');
+            national.Add(Keys.Z, 'ผ');
+            national.Add(Keys.X, 'ป');
+            national.Add(Keys.C, 'แ');
+            national.Add(Keys.V, 'อ');
+            national.Add(Keys.B, 'ิ');
+            national.Add(Keys.N, 'ื');
+            national.Add(Keys.M, 'ท');
+            national.Add(Keys.Oemcomma, 'ม');
 
-            national.Add(Keys.OemPeriod, '.');
-            national.Add(Keys.OemQuestion, '/');
+            national.Add(Keys.OemPeriod, 'ใ');
+            national.Add(Keys.OemQuestion, 'ฝ');
 
         }
 
