@@ -55,7 +55,7 @@ namespace VELLEFEN
         }
 
         /// <summary>
-        /// The section names match case-sensitively. KtpNet1 to KtpNet4 and DisplayElementsKTPNet1
+        /// The section names match case-sensitively, except Barcode, which matches in any case. KtpNet1 to KtpNet4 and DisplayElementsKTPNet1
         /// to 2 are 1-based and map to array indexes 0 to 3 and 0 to 1.
         /// </summary>
         public bool SetValueByVarName(string[] var, int pos, string value)
@@ -89,6 +89,10 @@ namespace VELLEFEN
                     break;
                 case "Barcode":
                     remote = (IRemoteConfig)BarCode;
+                    break;
+                default:
+                    if (String.Equals(var[pos], "Barcode", StringComparison.OrdinalIgnoreCase))
+                        remote = (IRemoteConfig)BarCode;
                     break;
             }
             if (remote == null) return false;
