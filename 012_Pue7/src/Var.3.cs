@@ -165,7 +165,7 @@ namespace Pue7
 		}
 		//Odchyłka dolna
 		public static string TowarOdchylkaDolna (string format, IFormatProvider provider) {
-			string str = G.Towar != null ? FormatDouble (G.Towar.odchylkaGorna, format, provider) : "";
+			string str = G.Towar != null ? FormatDouble (G.Towar.odchylkaDolna, format, provider) : "";
 			// The unit suffix depends on how the deviation is expressed: the platform's
 			// calibration unit for mass-based deviations, " %" for percentage ones, and nothing
 			// for other types.
