@@ -169,6 +169,8 @@ namespace Pue7
 				seriaZbak       =  ZENDELIO.Statistics.Z.Count;
 				liczGlobakBak   =  ZENDELIO.Licznik.LicznikGlobalny;
 
+				try
+				{
 				for(int i=0; i<iCount; i++)
 				{
 					//pokazywanie postepu procesu
@@ -250,6 +252,9 @@ namespace Pue7
 				// Created is also set after a cancelled pass, so the partial totals are what later
 				// fields print.
 				G.RaportWazen.Created = true;
+				}
+				finally
+				{
 				//restore vars
 				G.Wazenie                =  wazBak;
 				G.Pomiar                 =  pomBak;
@@ -263,6 +268,7 @@ namespace Pue7
 				G.Samochod							 =  samBak;
 				ZENDELIO.Statistics.Z.Count   =  seriaZbak;
 				ZENDELIO.Licznik.LicznikGlobalny =  liczGlobakBak;
+				}
 			}
 			catch(System.Exception ex){}
 		}
@@ -330,8 +336,8 @@ namespace Pue7
 		}
 		/// <summary>
 		/// Runs the same filtered pass as CreateRaport and also returns one formatted line per
-		/// accepted weighing. It rebuilds the totals regardless of Created and adds to the existing
-		/// sum.
+		/// accepted weighing. It rebuilds the totals regardless of Created, starting the sum from
+		/// zero.
 		/// </summary>
 		public static String RW_Pomiary(String format, IFormatProvider provider)
 		{
@@ -372,6 +378,9 @@ namespace Pue7
 				liczGlobakBak       =  ZENDELIO.Licznik.LicznikGlobalny;
 				if(format==null) format="{50}: {6} {10}\r\n";
 				else             {format = format.Replace('(', '{');format = format.Replace(')', '}');}
+				G.RaportWazen.Suma_Gram = 0;
+				try
+				{
 				for(int i=0; i<iCount; i++)
 				{
 					//pokazywanie postepu procesu
@@ -448,6 +457,9 @@ namespace Pue7
 					tmp += tmp2;
 					sb = new StringBuilder(256);
 				}
+				}
+				finally
+				{
 				//restore vars
 				G.Wazenie                =  wazBak;
 				G.Pomiar                 =  pomBak;
@@ -461,6 +473,7 @@ namespace Pue7
 				G.Samochod							 =  samBak;
 				ZENDELIO.Statistics.Z.Count   =  seriaZbak;
 				ZENDELIO.Licznik.LicznikGlobalny =  liczGlobakBak;
+				}
 				G.RaportWazen.Created = true;
 			}
 			catch(System.Exception) {}
