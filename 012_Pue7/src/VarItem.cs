@@ -237,7 +237,7 @@ namespace Pue7 {
 					}
 				}
 				if( this.itemType == EVItemType.evitVarStr ) {
-					if( this.strValue.Equals( i.strValue ) ) {
+					if( string.Equals( this.strValue, i.strValue ) ) {
 						return Positive();
 					} else {
 						return Negative();
@@ -261,7 +261,7 @@ namespace Pue7 {
 					}
 				}
 				if( this.itemType == EVItemType.evitVarStr ) {
-					if( this.strValue.Equals( i.strValue ) ) {
+					if( string.Equals( this.strValue, i.strValue ) ) {
 						return Negative();
 					} else {
 						return Positive();
@@ -315,7 +315,7 @@ namespace Pue7 {
 				}
 				// For strings this only tests equality, so "b" >= "a" is false.
 				if( this.itemType == EVItemType.evitVarStr ) {
-					if( this.strValue.Equals( i.strValue ) ) {
+					if( string.Equals( this.strValue, i.strValue ) ) {
 						return Positive();
 					} else {
 						return Negative();
@@ -339,7 +339,7 @@ namespace Pue7 {
 				}
 				// For strings this only tests equality, so "a" <= "b" is false.
 				if( this.itemType == EVItemType.evitVarStr ) {
-					if( this.strValue.Equals( i.strValue ) ) {
+					if( string.Equals( this.strValue, i.strValue ) ) {
 						return Positive();
 					} else {
 						return Negative();
