@@ -138,7 +138,7 @@ namespace Pue7
 
             // The name's characters are pinned so the garbage collector cannot move them while the
             // kernel reads the address.
-            wdAPIStruct.watchdog = GCHandle.Alloc(pszWatchDogName.ToCharArray(), GCHandleType.Pinned).AddrOfPinnedObject();
+            wdAPIStruct.watchdog = GCHandle.Alloc((pszWatchDogName + "\0").ToCharArray(), GCHandleType.Pinned).AddrOfPinnedObject();
             wdAPIStruct.dwPeriod = dwPeriod;
             wdAPIStruct.dwWait = dwWait;
             wdAPIStruct.dwDfltAction = dwDfltAction;
