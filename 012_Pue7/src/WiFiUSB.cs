@@ -289,8 +289,8 @@ namespace Pue7
             {
                 // Odczytuj pointer
                 IntPtr ptr = GetAdapterDLL(i);
-                // DHCP is read into the native struct but not copied to the result, so it stays
-                // false in every returned AdapterInfo.
+                // DHCP is read into the native struct and copied to the result with the other
+                // fields.
                 AdapterInfoDLL adapterDLL = (AdapterInfoDLL)Marshal.PtrToStructure(ptr, typeof(AdapterInfoDLL));
 
                 // Wczytaj wszystko do struktury wynikowej.
@@ -303,6 +303,7 @@ namespace Pue7
                 adapters[i].ip = ip;
                 adapters[i].mask = mask;
                 adapters[i].type = adapterDLL.type;
+                adapters[i].DHCP = adapterDLL.DHCP;
             }
 
             return adapters;
@@ -359,7 +360,7 @@ namespace Pue7
         /// </summary>
         public int Connect(int index, string password)
         {
-            byte[] passwordb = System.Text.Encoding.ASCII.GetBytes(password);
+            byte[] passwordb = System.Text.Encoding.ASCII.GetBytes(password + "\0");
             int connectionState = SetConnectionDLL(index, passwordb);
 
             return connectionState;
@@ -367,7 +368,7 @@ namespace Pue7
 
         public int Connect(string profileName)
         {
-            byte[] nameb = System.Text.Encoding.ASCII.GetBytes(profileName);
+            byte[] nameb = System.Text.Encoding.ASCII.GetBytes(profileName + "\0");
             int connectionState = ConnectByProfileDLL(nameb);
 
             return connectionState;
@@ -381,7 +382,7 @@ namespace Pue7
 
         public int DeleteProfile(string profileName)
         {
-            byte[] profb = System.Text.Encoding.ASCII.GetBytes(profileName);
+            byte[] profb = System.Text.Encoding.ASCII.GetBytes(profileName + "\0");
             int connState = DeleteProfileDLL(profb);
 
             return connState;
