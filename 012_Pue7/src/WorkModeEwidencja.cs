@@ -409,9 +409,10 @@ namespace Pue7
         protected virtual void PrepareNewWeight(WazenieRecord wazenie)
         {
             // The counters are stamped with the next values: the current count + 1. They are
-            // stamped on the live G.Wazenie, not on a record passed in.
-            G.Wazenie.LicznikZ = ZENDELIO.Statistics.Z.Count + 1;
-            G.Wazenie.LicznikGlobalny = ZENDELIO.Licznik.LicznikGlobalny + 1;
+            // stamped on the record passed in, or on the live G.Wazenie when none is given.
+            WazenieRecord stamped = wazenie != null ? wazenie : G.Wazenie;
+            stamped.LicznikZ = ZENDELIO.Statistics.Z.Count + 1;
+            stamped.LicznikGlobalny = ZENDELIO.Licznik.LicznikGlobalny + 1;
             wazenieSaved = true;
             printPressed = false;
 
