@@ -288,7 +288,7 @@ namespace Pue7
             });
             this.AddAction(EAction.ActionF, delegate
             {
-                if (this.aktSubMod >= 0 && this.kontrola[this.aktSubMod].KontrolaRecord.KontrolaWewnetrzna == ENoYes.Yes)
+                if (this.aktSubMod >= 0 && this.kontrola[this.aktSubMod].KontrolaRecord != null && this.kontrola[this.aktSubMod].KontrolaRecord.KontrolaWewnetrzna == ENoYes.Yes)
                 {
                     if (Pue7MessageBox.Show(Etxt.msgInfo, Etxt.askCzyZakonczycKontrole, System.Windows.Forms.MessageBoxButtons.OKCancel, Pue7MessageBox.MessagoBoxImage.Question) == System.Windows.Forms.DialogResult.OK)
                     {
@@ -339,6 +339,8 @@ namespace Pue7
             });
             this.AddAction(EAction.ActionClear, delegate
             {
+                if (this.aktSubMod < 0)
+                    return;
                 bool InProcess = this.kontrola[this.aktSubMod].InProcess();
                 if (InProcess == false)
                 {
