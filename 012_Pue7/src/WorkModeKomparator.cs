@@ -551,9 +551,10 @@ namespace Pue7
             #endregion
 
             if (karuzela != null) {
-                // Cancelling here returns false without calling Finalizuj, so the taring and
-                // platform locks set above stay in effect.
+                // Cancelling here calls Finalizuj to undo the locks set above before reporting
+                // failure.
                 if (this.ShowDescriptionMessage() != DialogResult.OK) {
+                    this.Finalizuj();
                     return (false);
                 }
             }
@@ -668,14 +669,13 @@ namespace Pue7
             
             // PominB2 moves straight from ZwazB2 to ZwazA2 without storing anything. It is raised
             // from inside this transition's action, after the state has become ZwazB2.
-            if (Config.Komparator.Metoda != EKomparatorMetoda.ABA) { //w trybie 2A2B pomijam czwarty krok
+            if (Config.Komparator.Metoda == EKomparatorMetoda.ABA) { //w trybie ABA pomijam krok B2
                 if (karuzela != null) {
                     karuzela.PutWeight(0);
                 }
                 state.HandleEvent(EEventKomparator.PominB2);
             } else
-            //w trybie ABA odwrotnie - zakladamy,ze poczatkowe wazenie bylo B2 a trzecie A2
-            //(wszystko 2-razowe z przesuniecem o 1 nie wplywa na wynik (wykonywane w celu sprawdzenia asymetrii))
+            //w trybie 2A2B kolejne wazenie to B2
             if (karuzela != null) {
                 karuzela.PutWeight(actualTest + 1);
             }
@@ -881,6 +881,8 @@ namespace Pue7
                 karuzela.Stop();
                 karuzela.PutWeight(0);
             }
+            if (G.RaportKomparatora != null)
+                ZapiszKomparacje(true);
             Finalizuj();
         }
 
