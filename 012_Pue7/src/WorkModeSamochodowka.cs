@@ -256,6 +256,7 @@ namespace Pue7
             // Only an open report matters: FindRaport returns only reports still in
             // StartTransakcjiWag status.
             int idxRap = -1;
+            bool recordCreated = _recordCreated;
             if(sam != null)
             {
                 var raport = FindRaport(sam.id);
@@ -269,7 +270,10 @@ namespace Pue7
                 {
                     var dr = Pue7MessageBox.Show(Etxt.msgSamochodPowiazany, System.Windows.Forms.MessageBoxButtons.OKCancel);
                     if (dr != System.Windows.Forms.DialogResult.OK)
+                    {
+                        _recordCreated = recordCreated;
                         return;
+                    }
                 }
                 // Resuming restores the vehicle, both weighings, the direction, the goods and the
                 // contractor from the stored report.
