@@ -100,7 +100,7 @@ namespace Pue7
             if (_transakcja.idTowar == 0)
                 TowarSelected(null);
             else
-                G.dbTowary.FindRecordByID(_transakcja.idTowar);
+                TowarSelected(G.dbTowary.FindRecordByID(_transakcja.idTowar));
             form.ListPanelRebuild();
         }
 
@@ -475,7 +475,7 @@ namespace Pue7
         /// </summary>
         void RozpocznijProces()
         {
-            if (!StartPossible())
+            if (G.Transakcja == null || !StartPossible())
                 return;
             // wylaczam zmiane jednostki
             MassDisplay.AllowGlobalUnitChanging = false;
