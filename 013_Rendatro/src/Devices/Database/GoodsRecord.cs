@@ -43,7 +43,7 @@ namespace Rendatro.Devices.Database
                 // A null assignment is ignored, so the wrapper bound in the constructor stays in
                 // place.
                 if (value == null) return;
-                _WyjscDozowania = null;
+                maskaWyjscDozowania = System.Convert.ToInt32(value.ToString(), 2);
             }
         }
         ScaleOutputs _WyjscDozowaniaFast;
@@ -56,7 +56,7 @@ namespace Rendatro.Devices.Database
                 // A null assignment is ignored, so the wrapper bound in the constructor stays in
                 // place.
                 if (value == null) return;
-                _WyjscDozowaniaFast = null;
+                maskaWyjscDozowaniaSzybkiego = System.Convert.ToInt32(value.ToString(), 2);
             }
         }
 
