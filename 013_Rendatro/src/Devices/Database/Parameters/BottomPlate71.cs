@@ -39,8 +39,7 @@ namespace Rendatro.Devices.Database.Parameters
         }
         #endregion
         /// <summary>
-        /// Lengths of the four extra buffers as last read; Write emits these values rather than the
-        /// current buffer lengths.
+        /// Lengths of the four extra buffers as last read; Write emits the current buffer lengths.
         /// </summary>
         int[] tabLenght = new int[4];
         Dictionary<int, byte[]> byteBuffers = new Dictionary<int, byte[]>();
@@ -105,6 +104,7 @@ namespace Rendatro.Devices.Database.Parameters
                     predkosc_przetwornika = r.ReadByte();
                     irGestureTimeout = r.ReadInt32();
                     recovered = r.ReadBytes(11);
+                    Array.Resize(ref recovered, 11);
                     liczba_platform = r.ReadInt32();
                     irSensitivity = r.ReadByte();
                     reserved = r.ReadBytes(84);
@@ -156,7 +156,7 @@ namespace Rendatro.Devices.Database.Parameters
             }
             for (int i = 0; i < 4; i++)
             {                
-                writer.Write(tabLenght[i]);
+                writer.Write(byteBuffers[i].Length);
                 writer.Write(byteBuffers[i]);
             }                
         }
