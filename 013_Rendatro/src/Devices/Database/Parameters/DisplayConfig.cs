@@ -117,24 +117,24 @@ namespace Rendatro.Devices.Database.Parameters
 			// 44 slots, written as 2 * 22. Read and Write cover Actions only up to index 41.
 			// SetDefaultActions(true) replaces this array with one of the same length.
 			Actions = new EAction[2 * 22];
-			// Every template array starts with three null entries. BinaryWriter.Write(string)
-			// throws ArgumentNullException on null, so each entry needs a string before Write is
-			// called.
-			WzorzecWyswietlaniaDozowWibr = new string[3];
-			WzorzecWyswietlaniaGestosc = new string[3];
-			WzorzecWyswietlaniaKomparator = new string[3];
-			WzorzecWyswietlaniaKTP = new string[3];
-			WzorzecWyswietlaniaLiczenieSztuk = new string[3];
-			WzorzecWyswietlaniaOdchylki = new string[3];
-			WzorzecWyswietlaniaDozownik = new string[3];
-			WzorzecWyswietlaniaSamochodowka = new string[3];
-			WzorzecWyswietlaniaWazenie = new string[3];
-			WzorzecWyswietlaniaWazenieZwierzat = new string[3];
+			// Every template array starts with three empty strings. BinaryWriter.Write(string)
+			// throws ArgumentNullException on null, so each entry must hold a string before Write
+			// is called.
+			WzorzecWyswietlaniaDozowWibr = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaGestosc = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaKomparator = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaKTP = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaLiczenieSztuk = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaOdchylki = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaDozownik = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaSamochodowka = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaWazenie = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaWazenieZwierzat = new string[] { string.Empty, string.Empty, string.Empty };
 			//##########=NEW2=#################################################
-			WzorzecWyswietlaniaRecepturyProste = new string[3];
-			WzorzecWyswietlaniaKTPNet = new string[3];
-			WzorzecWyswietlaniaSQC = new string[3];
-			WzorzecWyswietlaniaTransakcje = new string[3];
+			WzorzecWyswietlaniaRecepturyProste = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaKTPNet = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaSQC = new string[] { string.Empty, string.Empty, string.Empty };
+			WzorzecWyswietlaniaTransakcje = new string[] { string.Empty, string.Empty, string.Empty };
 			///////////////////////////////////////////////////////////////////
 
             ActionsDozowWibr = new EAction[44];
