@@ -421,9 +421,8 @@ namespace Rendatro.Devices.Database.Parameters
         {
             int i = (int)index;
             if(i>1335) return multilanguage[i - 1335 - 1];
-            // Line i is the zero-based file line; a shorter file makes ElementAt throw rather than
-            // return empty.
-            return (null == Lines) ? string.Empty : Lines.ElementAt(i);
+            // Line i is the zero-based file line; a shorter file returns empty.
+            return (null == Lines) ? string.Empty : (Lines.ElementAtOrDefault(i) ?? string.Empty);
         }
     }
 }
