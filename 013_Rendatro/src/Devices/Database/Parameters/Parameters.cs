@@ -1744,10 +1744,9 @@ namespace Rendatro.Devices.Database.Parameters
 
             Params.wifi.Read(reader, version);
 
-            // PC and printer data are read only for versions above VERSION (271). For a part
-            // written by this class with 271, the method returns false after wifi has already been
-            // updated.
-            if (version <= VERSION) return false;
+            // PC and printer data are read for versions from VERSION (271) up, matching what this
+            // class writes in the same part.
+            if (version < VERSION) return false;
             Params.PC.ReadNew(reader, version);
 
             for (int i = 0; i < 3; i++)
