@@ -265,7 +265,7 @@ namespace Rendatro.Devices.Database {
             writer.Write((byte)nettoCal_unit);
             writer.Write(nettoCal_precision);
             writer.Write(tare);
-            writer.Write(platformNo);
+            writer.Write((byte)(platformNo - 1));
             writer.Write((byte)landrynkiValue);
             writer.Write(idoper);
             writer.Write(idtowar);
@@ -286,10 +286,8 @@ namespace Rendatro.Devices.Database {
             writer.Write(idkontrolakomp);
             writer.Write(idkontrolatabl);
             writer.Write((uint)environmentalert);
-            // A zero byte is always written in this slot, so TypWazeniaSkladnika does not survive
-            // a binary round trip; the reader still reads this byte into it, so it comes back as
-            // the enum value for 0.
-            writer.Write((byte)0);
+            // TypWazeniaSkladnika is written as one byte in this slot and read back into it.
+            writer.Write((byte)typWazeniaSkladnika);
             // A null string is written as empty, so null and empty read back the same. NrSerii
             // goes through SerializedString, while these two are written directly.
             writer.Write(partia ?? string.Empty);
@@ -338,8 +336,7 @@ namespace Rendatro.Devices.Database {
             nettoCal_precision = reader.ReadByte();
             tare = reader.ReadDouble();
             // The stored byte is one less than the platform number: a stored 0 becomes 1 here.
-            // DoSerialize writes platformNo back unchanged, so a binary write followed by a read
-            // raises it by one each round trip.
+            // DoSerialize writes platformNo less one, so a binary write followed by a read keeps it.
             platformNo = (byte)(reader.ReadByte() + 1);
             landrynkiValue = (ELandrynki)reader.ReadByte();
             idoper = reader.ReadUInt32();
@@ -368,7 +365,7 @@ namespace Rendatro.Devices.Database {
                 idkontrolakomp = reader.ReadUInt32();
                 idkontrolatabl = reader.ReadUInt32();
                 environmentalert = (EnvAlerts)reader.ReadUInt32();
-                // This reads back the placeholder zero byte written in DoSerialize.
+                // This reads back the byte written for it in DoSerialize.
                 TypWazeniaSkladnika = (ETypWazeniaSkladnika)reader.ReadByte();
                 NrPartii = reader.ReadString();
                 licznik_statystyka = reader.ReadInt32();
