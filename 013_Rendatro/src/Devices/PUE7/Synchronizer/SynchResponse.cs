@@ -32,7 +32,7 @@ namespace Rendatro.Devices.PUE7.Synchronizer
       /// </summary>
       public CommandGroup GroupCommand { get { return (CommandGroup)int.Parse(Frame.Fields[0]); } }
       public SynchCommand Command { get { return (SynchCommand)int.Parse(Frame.Fields[1]); } }
-      public String Param { get { return Frame.Fields.Length == 3 ? null : Frame.Fields[2]; } }
+      public String Param { get { return Frame.Fields.Length <= 3 ? null : Frame.Fields[2]; } }
       public override SynchResponseState State { get { return (SynchResponseState)Frame.AsResponse.Value; } }
 
       public override string ToString()
