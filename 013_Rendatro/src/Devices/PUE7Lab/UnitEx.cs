@@ -53,7 +53,7 @@ namespace Rendatro.Devices.PUE7Lab
                 case Unit.nonStandard:
                     return Unit.nonStandard.ToString();
                 case Unit.GNaCm3:
-                    return "g/m3";
+                    return "g/cm3";
                 case Unit.KgNaM3:
                     return "kg/m3";
                 case Unit.GNaL:
