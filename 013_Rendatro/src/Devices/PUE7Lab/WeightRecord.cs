@@ -164,9 +164,8 @@ namespace Rendatro.Devices.PUE7Lab
         protected override bool DoDeserialize(BinaryReader reader)
         {
             id = reader.ReadUInt32();
-            // The timestamp is consumed so the offsets stay aligned, but it is not stored.
-            // DateTime keeps its previous value.
-            reader.ReadInt64();
+            // The timestamp is read back with FromBinary, matching timeStart below.
+            DateTime = DateTime.FromBinary(reader.ReadInt64());
             NettoAct_Value = reader.ReadDouble();
             NettoAct_Unit = (Unit)reader.ReadByte();
             NettoAct_Precision = reader.ReadByte();
