@@ -44,7 +44,7 @@ namespace Rendatro.IO
 
         public static void AppendLine(string fileName, string line)
         {
-            File.AppendAllText(fileName, line, Encoding.UTF8);
+            File.AppendAllText(fileName, line + Environment.NewLine, Encoding.UTF8);
         }
 
         public static string ToLine(string[] fields)
