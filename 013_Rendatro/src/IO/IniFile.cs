@@ -481,6 +481,13 @@ namespace Rendatro.IO
         public virtual IniFile SaveAs(string path)
         {
             var aCopy = CreateCopy(path);
+            foreach (IniSection section in sections.Values)
+            {
+                var s = new IniSection(section.Name);
+                foreach (DictionaryEntry de in section)
+                    s[(string)de.Key] = (string)de.Value;
+                aCopy.sections[section.Name] = s;
+            }
             aCopy.Save();
             return aCopy;
         }
