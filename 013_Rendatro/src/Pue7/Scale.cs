@@ -175,9 +175,9 @@ namespace Rendatro.Pue7 {
                 int result = DownloadInternal(table, updateFile);
                 // A table that fails does not stop the rest. Each remaining table is still tried.
                 if(-1 == result) {
+                    ret = false;
                     continue;
                 }
-                ret = true;
             }
             if(!alreadyConnected)
                 this.connection.Disconnect();
@@ -584,6 +584,11 @@ namespace Rendatro.Pue7 {
                 // Sent after all rows are added. This is the same Erase, then Update order that
                 // EraseTable uses.
                 dbCtx = encoder.RequestDB.Update(tableId, 3000);
+                if(dbCtx.Response == null || !dbCtx.IsResponseOK()) {
+                    System.Diagnostics.Debug.Print("UploadInternal.Err->Table: {0} Update.ResponseState: {1}", tableId, dbCtx.ResponseState.ToString());
+                    OnWagaNieOdpowiada(table.TableID);
+                    return -1;
+                }
 
                 System.Diagnostics.Debug.Print("UploadInternal->Table: {0} Count: {1}", table.TableID, count);
 
@@ -609,7 +614,10 @@ namespace Rendatro.Pue7 {
                 name = fi.Name
             };
             byte[] fileContent = new byte[fi.Length];
-            int colorRead = fi.OpenRead().Read(fileContent, 0, fileContent.Length);
+            int colorRead;
+            using(FileStream fs = fi.OpenRead()) {
+                colorRead = fs.Read(fileContent, 0, fileContent.Length);
+            }
 
             string base64 = Utility.Base64Encode(fileContent);
             int bl = base64.Length;
@@ -743,9 +751,8 @@ namespace Rendatro.Pue7 {
 
         internal void DeleteScale() {
             this.connection.Disconnect();
-            // Directory.Delete without recursion throws if the folder still holds files such as
-            // config.ini.
-            Directory.Delete(Path);
+            // Directory.Delete with recursion also removes files such as config.ini.
+            Directory.Delete(Path, true);
         }
 
         public bool HasConfiguration() {
