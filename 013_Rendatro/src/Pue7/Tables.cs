@@ -164,7 +164,8 @@ namespace Rendatro.Pue7
         public virtual void AddRow(recordType row)
         {
             row.TABLES = scale.Tables;
-            this.Rows.rows.Add(row);
+            lock (this.Rows)
+                this.Rows.rows.Add(row);
         }
 
         /// <summary>
