@@ -143,9 +143,9 @@ namespace Rendatro.Streaming
         {
             if (content == null)
                 throw new FrameException(FrameError.ArgumentIsNull, null, nameof(content));
-            // Anything shorter than 9 characters cannot hold direction, address, checksum and CRLF
-            // with content between them.
-            if (content.Length < 9)
+            // Anything shorter than 8 characters cannot hold direction, address, tab, checksum and
+            // CRLF.
+            if (content.Length < 8)
                 throw new FrameException(FrameError.OutOfRange, "content.Length is too short", nameof(content));
             if (!content.EndsWith(RendatroFrame.EndOfFrame))
                 throw new FrameException(FrameError.EndOfFrame, "content has incorrect EndOfFrame", nameof(content));
