@@ -37,8 +37,8 @@ namespace BelreRo
             try
             {
 
-                string connectionString = "Driver={Microsoft Text Driver (*.txt; *.csv)} " +
-                                      "Dbq=" + path.Trim() + " \t\t\t" +
+                string connectionString = "Driver={Microsoft Text Driver (*.txt; *.csv)};" +
+                                      "Dbq=" + Path.GetDirectoryName(path.Trim()) + ";" +
                                       "Extensions=asc,csv,tab,txt;Persist Security Info=False";
 
                 OdbcConnection con = new OdbcConnection(connectionString.Trim());
@@ -245,6 +245,7 @@ namespace BelreRo
                 }
                 res += Environment.NewLine;
             }
+            objData.Close();
             return res;
         }
         public string GetFieldFromDBPCBIZNES(string cnnstring, string sql)
@@ -264,6 +265,7 @@ namespace BelreRo
                 }
                 res += Environment.NewLine;
             }
+            objData.Close();
             return res;
         }
         public int GetFieldFromDBint(string sql)
