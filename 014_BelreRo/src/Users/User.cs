@@ -242,7 +242,7 @@ namespace BelreRo.Users
         public static bool ExistPIN(string pin)
         {
             DataAccess _dataAccess = new DataAccess();
-            SqlDataReader theReader = _dataAccess.GetDataReader(CnnString.Get(), "SELECT pin FROM ew1_op  WHERE skod ='" + Rights.EscapeSql(pin) + "'");
+            SqlDataReader theReader = _dataAccess.GetDataReader(CnnString.Get(), "SELECT pin FROM ew1_op  WHERE pin ='" + Rights.EscapeSql(pin) + "'");
             if (theReader.HasRows)
             {
                 theReader.Close();
