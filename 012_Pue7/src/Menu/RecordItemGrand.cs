@@ -121,7 +121,8 @@ namespace Pue7.Menu
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            _currentRenderGraphics.FillRectangle(new SolidBrush(Color.White), 0, 0, this.Width, this.Height);
+            using (SolidBrush backBrush = new SolidBrush(Color.White))
+                _currentRenderGraphics.FillRectangle(backBrush, 0, 0, this.Width, this.Height);
             if (imgValue.isImageLoaded()==true)
             {
                 imgValue.Draw(_currentRenderGraphics);
