@@ -73,5 +73,35 @@ namespace Pue7.Tests
             while (Config.isSaving() && sw.ElapsedMilliseconds < 5000);
             Assert.False(Config.isSaving());
         }
+
+        /// <summary>
+        /// The text information menu in the SQC mode edits the SQC display templates: leaving it
+        /// keeps them, and the weighing mode's templates stay the weighing mode's own.
+        /// </summary>
+        [Fact]
+        public void LeavingTheTextInformationMenuInSqcModeKeepsItsTemplates()
+        {
+            EMode mode = ZENDELIO.Mode;
+            string[] sqc = Config.Display.WzorzecWyswietlaniaSQC, wazenie = Config.Display.WzorzecWyswietlaniaWazenie;
+            try
+            {
+                ZENDELIO.Mode = EMode.EModSQC;
+                Config.Display.WzorzecWyswietlaniaSQC = new[] { "sqc left", "sqc centre", "sqc right" };
+                Config.Display.WzorzecWyswietlaniaWazenie = new[] { "left", "centre", "right" };
+
+                StdCatalog menu = Parameters.PrepareInformacjeTekstowe(null);
+                menu.Rebuild();
+                menu.Action(ECatalogActions.CatActionExit);
+
+                Assert.Equal(new[] { "sqc left", "sqc centre", "sqc right" }, Config.Display.WzorzecWyswietlaniaSQC);
+                Assert.Equal(new[] { "left", "centre", "right" }, Config.Display.WzorzecWyswietlaniaWazenie);
+            }
+            finally
+            {
+                ZENDELIO.Mode = mode;
+                Config.Display.WzorzecWyswietlaniaSQC = sqc;
+                Config.Display.WzorzecWyswietlaniaWazenie = wazenie;
+            }
+        }
     }
 }
