@@ -339,10 +339,11 @@ namespace Pue7
             // The handler is pushed for the lifetime of this dialog and popped in buttonOK_Click
             // or buttonCancel_Click. The scanned code is cut first at offset and then to length.
             // For example, offset 1 and length 12 turn "5901234123457" into "901234123457". A
-            // length of 0 or less keeps the rest. A code shorter than offset makes Substring
-            // throw.
+            // length of 0 or less keeps the rest. A code shorter than offset is ignored.
             BaseDevice.BarCode.Push(delegate(string code)
             {
+                if (offset > code.Length)
+                    return;
                 code = code.Substring(offset, code.Length - offset);
                 
                 if (length > 0 && code.Length > length)
@@ -713,6 +714,8 @@ namespace Pue7
             // buttonOK_Click or buttonCancel_Click for type Data.
             BaseDevice.BarCode.Push(delegate(string code)
             {
+                if (offset > code.Length)
+                    return;
                 code = code.Substring(offset, code.Length - offset);
                 if (length > 0 && code.Length > length)
                     code = code.Substring(0, length);
