@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -229,6 +230,25 @@ namespace Pue7.Tests
                     File.Delete(file);
                 // its first line (the reply ends at the line break before the file's name)
                 Assert.Equal("?msgOperacjaZakonczonaPoprawnie", t.Ask("get Pue7.Pue7MessageBox.formSingle.labelMsg.Text").TrimEnd());
+            }
+        }
+
+        /// <summary>
+        /// A custom picture of another shape than its thumbnail is scaled into it whole, keeping
+        /// its shape: 100x50 into 57x57 fills the top 29 rows, the rest stays white.
+        /// </summary>
+        [Fact]
+        public void ACustomPictureIsScaledIntoItsThumbnail()
+        {
+            using (Bitmap picture = new Bitmap(100, 50))
+            {
+                using (Graphics g = Graphics.FromImage(picture))
+                    g.Clear(Color.Red);
+                using (Bitmap thumbnail = (Bitmap)ImageManager.ResizePicture(picture, new Size(57, 57)))
+                {
+                    Assert.Equal(Color.Red.ToArgb(), thumbnail.GetPixel(28, 10).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), thumbnail.GetPixel(28, 45).ToArgb());
+                }
             }
         }
     }
