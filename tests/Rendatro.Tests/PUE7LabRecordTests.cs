@@ -40,5 +40,16 @@ namespace Rendatro.Tests
             Assert.Equal(4u, copy.idKontrahent);
             Assert.Equal(report.Serializer.GetValues(), copy.Serializer.GetValues());
         }
+
+        [Fact]
+        public void ALabWeighingKeepsItsTimeWhenReadBack()
+        {
+            var weighing = new WeightRecord { id = 5, DateTime = new DateTime(2024, 5, 6, 7, 8, 9) };
+
+            var copy = new WeightRecord();
+            copy.Serializer.Deserialize(weighing.Serializer.Serialize());
+
+            Assert.Equal(weighing.DateTime, copy.DateTime);
+        }
     }
 }
