@@ -51,5 +51,20 @@ namespace Rendatro.Tests
 
             Assert.Equal(weighing.DateTime, copy.DateTime);
         }
+
+        [Fact]
+        public void AWeighingKeepsItsPlatformAndIngredientTypeWhenReadBack()
+        {
+            var weighing = new Rendatro.Devices.Database.WeightRecord
+            {
+                PlatformNo = 2,
+                TypWazeniaSkladnika = Rendatro.Devices.Database.ETypWazeniaSkladnika.WazenieZreki
+            };
+
+            var copy = Rendatro.Devices.Database.WeightRecord.Create(weighing.Serializer.Serialize());
+
+            Assert.Equal(2, copy.PlatformNo);
+            Assert.Equal(Rendatro.Devices.Database.ETypWazeniaSkladnika.WazenieZreki, copy.TypWazeniaSkladnika);
+        }
     }
 }
