@@ -66,5 +66,15 @@ namespace Rendatro.Tests
             Assert.Equal(2, copy.PlatformNo);
             Assert.Equal(Rendatro.Devices.Database.ETypWazeniaSkladnika.WazenieZreki, copy.TypWazeniaSkladnika);
         }
+
+        [Fact]
+        public void DefaultParametersAreWrittenAndReadBack()
+        {
+            var defaults = new Rendatro.Devices.Database.Parameters.Parameters();
+
+            byte[] bytes = defaults.Serializer.Serialize();
+
+            Assert.True(new Rendatro.Devices.Database.Parameters.Parameters().Serializer.Deserialize(bytes));
+        }
     }
 }
