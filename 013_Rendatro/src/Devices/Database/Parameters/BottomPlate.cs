@@ -215,7 +215,7 @@ namespace Rendatro.Devices.Database.Parameters
             }
             for (int i = 0; i < 4; i++)
             {
-                writer.Write(tabLenght[i]);
+                writer.Write(byteBuffers[i].Length);
                 writer.Write(byteBuffers[i]);
             }
 		}
