@@ -110,7 +110,7 @@ namespace Display.PUEHY
             kbMemoControlWzorzecWydrukuWazeniaO2.Name = "kbMemoControlWzorzecWydrukuWazeniaO2";
             kbMemoControlWzorzecWydrukuWazeniaO2.Size = new System.Drawing.Size(395, 100);
             kbMemoControlWzorzecWydrukuWazeniaO2.TabIndex = 0;
-            kbMemoControlWzorzecWydrukuWazeniaO2.TextValue = Resources.En_UpdateHelp;
+            kbMemoControlWzorzecWydrukuWazeniaO2.TextValue = "";
             xtraTabPageWSO3.Controls.Add(kbPanelWSO3);
             xtraTabPageWSO3.Name = "xtraTabPageWSO3";
             xtraTabPageWSO3.Size = new System.Drawing.Size(875, 234);
