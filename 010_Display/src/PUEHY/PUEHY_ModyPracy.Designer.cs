@@ -43,7 +43,7 @@ namespace Display.PUEHY
             this.kbMemoControlWzorzecWydrukuWazeniaW2.Name = "kbMemoControlWzorzecWydrukuWazeniaW2";
             this.kbMemoControlWzorzecWydrukuWazeniaW2.Size = new System.Drawing.Size(395, 100);
             this.kbMemoControlWzorzecWydrukuWazeniaW2.TabIndex = 0;
-            this.kbMemoControlWzorzecWydrukuWazeniaW2.TextValue = global::Display.Properties.Resources.En_UpdateHelp;
+            this.kbMemoControlWzorzecWydrukuWazeniaW2.TextValue = "";
             this.xtraTabPageWSW3.Controls.Add(this.kbPanelWSW3);
             this.xtraTabPageWSW3.Name = "xtraTabPageWSW3";
             this.xtraTabPageWSW3.Size = new System.Drawing.Size(875, 234);
