@@ -219,7 +219,7 @@ namespace Display.PUEHY
             kbTextControlPortIPExtra.TextEditBox.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             kbTextControlPortIPExtra.TextEditBox.Properties.Mask.EditMask = "\\d*";
             kbTextControlAdresIPExtra.TextEditBox.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            kbTextControlAdresIPExtra.TextEditBox.Properties.Mask.EditMask = @"((\d{1,2}|1\d{1,2}|\2[0-4]\d|\2\5[0-5])\.){3}(\d{1,2}|1\d{1,2}|\2[0-4]\d|\2\5[0-5])";
+            kbTextControlAdresIPExtra.TextEditBox.Properties.Mask.EditMask = @"((\d{1,2}|1\d{1,2}|2[0-4]\d|25[0-5])\.){3}(\d{1,2}|1\d{1,2}|2[0-4]\d|25[0-5])";
 
             (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform1.PropertyChanged += (s, e) => { if (numer == 1 && e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform1); };
             (Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform2.PropertyChanged += (s, e) => { if (numer == 2 && e.PropertyName == "Jednostka_Kalibracyjna") ReloadLiniowosc((Device.Parameters.BottomPlate as PUEHY_BottomPlate71).Platform2); };
