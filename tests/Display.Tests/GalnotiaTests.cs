@@ -63,5 +63,39 @@ namespace Display.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void ConverterPageKeepsTheChosenSpeed()
+        {
+            string shown = null;
+            GALNOTIA_Parameters.EPredkosc_Przetwornika stored = 0;
+            try
+            {
+                Ui.RunSta(() =>
+                {
+                    MainForm.Settings = new InitialSettings { Jezyk = LanguageSelected.GB, TypWagi = "GALNOTIA", Adres = new PoloczenieLibrary.Adres() };
+                    using (var main = new MainForm(MainForm.Settings.Adres))
+                    {
+                        var device = new GALNOTIA_Device(main.MenuLeftPanel, main.MainPanel_panelControl);
+                        MainForm.GalnotiaDevice = device;
+                        device.LoadPanels();
+                        var nav = main.MenuLeftPanel.Controls.OfType<GALNOTIA_Menu>().Single().Controls.OfType<NavBarControl>().Single();
+                        nav.ClickLink(nav.Groups.SelectMany(g => g.ItemLinks).Single(l => l.Item.Name == "navBarItemPrzetwornika"));
+                        var page = main.MainPanel_panelControl.Controls.OfType<GALNOTIA_ParametryFabryczne_Przetwornika>().Single();
+                        DataGridViewCell cell = page.Controls.OfType<DataGridView>().Single().Rows
+                            .Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Predkosc Przetwornika").Cells[1];
+                        cell.Value = "D_200";
+                        stored = device.Parameters.Predkosc_Przetwornika;
+                        shown = (string)cell.Value;
+                    }
+                });
+                Assert.Equal("D_200", shown);
+                Assert.Equal(5, (int)stored);
+            }
+            finally
+            {
+                MainForm.GalnotiaDevice = null;
+            }
+        }
     }
 }
