@@ -225,7 +225,7 @@ namespace Pue7
 
             // Reached only when value >= Min, so this is the in-range band, inclusive at both
             // ends.
-            if (value <= model.Max)
+            if (value <= model.Max && value >= model.Min)
                 if ((waitForStableOK == EBargrafSygnalizacja.stabilny) && (isStab) ||
                     (waitForStableOK == EBargrafSygnalizacja.niestabilny))
                     return ELandrynkiState.Ok;
