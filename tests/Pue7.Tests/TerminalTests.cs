@@ -179,5 +179,34 @@ namespace Pue7.Tests
             });
             return sb.ToString();
         }
+
+        /// <summary>
+        /// The three-field bar waiting for a stable mass at its limits (the OK field not) lights
+        /// no field for an unstable mass below Min, and the Min field once it is stable.
+        /// </summary>
+        [Fact]
+        public void The_limit_bar_shows_no_OK_for_an_unstable_mass_below_min()
+        {
+            BargrafConfig cfg = new BargrafConfig(0);
+            cfg.DiodesBargraf.WaitForStableMinMax = EBargrafSygnalizacja.stabilny;
+            cfg.DiodesBargraf.WaitForStableOK = EBargrafSygnalizacja.niestabilny;
+            using (Pue7XXXX.Bargraf bar = new Pue7XXXX.Bargraf())
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(640, 108))
+            {
+                bar.SetBargraf(cfg, EBargrafType.Diodes);
+                BargrafData data = new BargrafData { value = 0.5, min = 1, max = 2, range = 10, stab = false };
+                bar.NewData(ref data);
+                bar.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, 640, 108));
+                System.Drawing.Color unlit = shot.GetPixel(2, 2);
+                Assert.Equal(unlit, shot.GetPixel(320, 54));
+                Assert.Equal(unlit, shot.GetPixel(110, 54));
+
+                data.stab = true;
+                bar.NewData(ref data);
+                bar.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, 640, 108));
+                Assert.NotEqual(unlit, shot.GetPixel(110, 54));
+                Assert.Equal(unlit, shot.GetPixel(320, 54));
+            }
+        }
     }
 }
