@@ -672,9 +672,9 @@ namespace PoloczenieLibrary
                 return false;
             try
             {
-                PoloczenieClass.Sending = true;
                 if (!PoloczenieClass.Connected)
                     Open();
+                PoloczenieClass.Sending = true;
                 switch (PoloczenieClass.type)
                 {
                     case TypPoloczenia.TCP:
