@@ -132,5 +132,30 @@ namespace PoloczenieLibrary.Tests
                 lock (sockets) foreach (Socket s in sockets) s.Close();
             }
         }
+
+        [Fact]
+        public void Open_AfterTheLinkDropped_ReconnectsAndLogsInAgain()
+        {
+            int port = terminal.Port;
+            Assert.True(PoloczenieClass.Open(ConnectionString("1234")));
+            // The link drops after the login: Open() connects again with the same password.
+            PoloczenieClass.connection.Disconnect();
+            Assert.True(PoloczenieClass.Open());
+            Assert.True(PoloczenieClass.Connected);
+            byte[] read = PoloczenieClass.Send(RendatroFrame.Create(FrameDirection.Query, PoloczenieClass.RsAdres, "2", "99", "3", "0").Content.AsBinary, 1000);
+            Assert.Equal(terminal.ParameterBlock, RendatroFrame.Create(read).Fields[3]);
+
+            // While the terminal is away a reconnect fails; once it is back, the next one succeeds.
+            PoloczenieClass.connection.Disconnect();
+            terminal.Stop();
+            Assert.False(PoloczenieClass.Open());
+            using (var back = new TerminalServer(terminal.Settings, port))
+            {
+                back.Start();
+                Assert.True(PoloczenieClass.Open());
+                Assert.True(PoloczenieClass.Connected);
+                PoloczenieClass.Close();
+            }
+        }
     }
 }
