@@ -86,5 +86,18 @@ namespace DevicesControls.Tests
                 Assert.Single(pageB.Controls);
             });
         }
+
+        [Fact]
+        public void EnumEditWithoutTranslationsOffersTheMemberNames()
+        {
+            var control = new EnumEditControl();
+            control.SetData(Mode.Auto);
+            Shown(control, () =>
+            {
+                var lookUp = control.LookUpControl;
+                Assert.Equal(3, lookUp.Items.Count);
+                Assert.Equal("Auto", lookUp.Text);
+            });
+        }
     }
 }
