@@ -160,4 +160,27 @@ public class KBConnectionsTests
             Assert.Equal(string.Empty, con.ConnectionString);
         }
     }
+
+    [Fact]
+    public void TcpMessageAfterATimedOutSendAndReceiveIsRaised()
+    {
+        var listener = Listen(out int port);
+        using (var con = new KBBufferedTCPConnection { VerifyFunction = StxEtx })
+        {
+            string raised = null;
+            var done = new ManualResetEvent(false);
+            con.Received += (c, m) => { raised = Encoding.ASCII.GetString(m); done.Set(); };
+            Assert.True(con.Connect("127.0.0.1:" + port));
+            using (var peer = listener.AcceptTcpClient())
+            {
+                // The peer leaves the request unanswered, then sends a message of its own.
+                Assert.Null(con.SendAndReceive(Encoding.ASCII.GetBytes("ASK"), 200));
+                var data = Encoding.ASCII.GetBytes("\u0002LATER\u0003");
+                peer.GetStream().Write(data, 0, data.Length);
+                Assert.True(done.WaitOne(5000));
+                Assert.Equal("\u0002LATER\u0003", raised);
+            }
+        }
+        listener.Stop();
+    }
 }
