@@ -43,7 +43,7 @@ namespace Pue7
             double level = Math.Max(0, Math.Min(1, value / platform.Range));
             try
             {
-                string frame = "7\t1\t0\t0\t" + level + "\t";
+                string frame = "7\t1\t0\t0\t" + level.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\t";
                 Pue7Device.Instance.SendAsync(frame, null, RepeatCount.Three);
             }
             catch
