@@ -105,8 +105,8 @@ namespace Pue7
 					{
 						// The mean is scaled into the unit of each measurement channel before the
 						// tare mass is built for every full weighing.
-						Net nom = new Net(sredniaTary * UnitManager.GetMultiply(Unit.g, meas.Mass.NetAct.Unit), meas.Mass.NetAct.Unit, meas.Mass.NetAct.Precision);
-						Net cal = new Net(sredniaTary * UnitManager.GetMultiply(Unit.g, meas.Mass.NetCal.Unit), meas.Mass.NetCal.Unit, meas.Mass.NetCal.Precision);
+						Net nom = new Net(sredniaTary, meas.Mass.NetAct.Unit, meas.Mass.NetAct.Precision);
+						Net cal = new Net(sredniaTary * UnitManager.GetMultiply(meas.Mass.NetAct.Unit, meas.Mass.NetCal.Unit), meas.Mass.NetCal.Unit, meas.Mass.NetCal.Precision);
 						Gross m = new Gross(0, cal, nom);
 						for (int i = 0; i < wazenia.Length; i++)
 						{
