@@ -156,7 +156,7 @@ void GlobalMemoryStatus(MEMORYSTATUS *status)
 static unsigned char timing_analog, timing_digital;
 
 intptr_t KernelIoControl(uint32_t dwIoControlCode, uint8_t *lpInBuf, uint32_t nInBufSize,
-                         uint8_t *lpOutBuf, uint32_t nOutBufSize, uint8_t *lpBytesReturned)
+                         uint8_t *lpOutBuf, uint32_t nOutBufSize, uint32_t *lpBytesReturned)
 {
     switch (dwIoControlCode) {
     case CTL_CODE(0x101, 111): {
@@ -165,7 +165,7 @@ intptr_t KernelIoControl(uint32_t dwIoControlCode, uint8_t *lpInBuf, uint32_t nI
         if (lpOutBuf)
             memcpy(lpOutBuf, reply, n);
         if (lpBytesReturned)
-            *lpBytesReturned = (uint8_t)n;   /* the callers pass a single byte here */
+            *lpBytesReturned = n;
         return 1;
     }
     case CTL_CODE(0x101, 112):
