@@ -57,5 +57,12 @@ namespace Pue7.Tests
                 BaseDevice.ParametersChangedAll();
             }
         }
+
+        [Fact]
+        public void A_procedure_variable_goes_on_after_continue_in_a_loop()
+        {
+            // Print variable 399 runs the procedure: the pass with i = 2 is skipped, 1 + 3 + 4 + 5.
+            Assert.Equal("13", Var.ExecuteProcedure("var num i = 0; var num s = 0; while (i < 5) begin i = i + 1; if (i == 2) begin continue; end s = s + i; end return s;", null));
+        }
     }
 }
