@@ -16,5 +16,21 @@ namespace Pue7.Tests
                 Assert.True(Terminal.WaitFor(() => t.ModuleLog.Contains("7 1 0 0 0.8\n")), t.ModuleLog);
             }
         }
+
+        [Fact]
+        public void The_level_goes_with_a_decimal_point_where_the_culture_writes_a_comma()
+        {
+            string lcAll = System.Environment.GetEnvironmentVariable("LC_ALL");
+            System.Environment.SetEnvironmentVariable("LC_ALL", "pl_PL.UTF-8");
+            try
+            {
+                using (Terminal t = new Terminal("name HY\nmass 3 stable", "Pue7.Config.ExtModuleCfg.moduleAN Yes"))
+                    Assert.True(Terminal.WaitFor(() => t.ModuleLog.Contains("7 1 0 0 0.2\n")), t.ModuleLog);
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("LC_ALL", lcAll);
+            }
+        }
     }
 }
