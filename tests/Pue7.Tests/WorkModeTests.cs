@@ -339,5 +339,29 @@ namespace Pue7.Tests
                 printer.Stop();
             }
         }
+
+        [Fact]
+        public void An_aba_comparison_ends_and_is_stored_after_its_three_weighings()
+        {
+            // screen button 2: Start; one measurement of A, B, A without a weight changer
+            using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.Global.ProgramType Komparator",
+                "Pue7.Config.Komparator.Metoda ABA", "Pue7.Config.Komparator.LiczbaPomiarow 1"))
+            {
+                t.Ask("mode EModKomparator");
+                int reports = int.Parse(t.Ask("get Pue7.G.dbKomparacje.Count"));
+                t.Ask("tap extButton2");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.state.State") == "ZwazA1"), t.Ask("get Pue7.G.Mod.state.State"));
+                foreach (string load in new[] { "1.000", "1.001", "1.002" })
+                {
+                    string step = t.Ask("get Pue7.G.Mod.state.State");
+                    t.Load("mass " + load + " stable");
+                    Assert.True(Terminal.WaitFor(() => t.Ask("mass") == load + "|kg|stable"), t.Ask("mass"));
+                    t.Ask("key Enter");
+                    Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.state.State") != step), step);
+                }
+                Assert.Equal("Podsumowanie", t.Ask("get Pue7.G.Mod.state.State"));
+                Assert.Equal(reports + 1, int.Parse(t.Ask("get Pue7.G.dbKomparacje.Count")));
+            }
+        }
     }
 }
