@@ -208,5 +208,26 @@ namespace Pue7.Tests
                 Assert.Equal(unlit, shot.GetPixel(320, 54));
             }
         }
+
+        [Fact]
+        public void The_weighing_report_prints_the_same_sum_before_and_after_its_weighing_list()
+        {
+            while (PrintedOnce(0) != null)
+            {
+                // what an earlier test printed
+            }
+            Show("mass 1.5 stable", "1.500|kg|stable");
+            t.Ask("key Enter");
+            Assert.NotNull(PrintedOnce(5000));
+            t.Ask("set Pue7.Config.Printer[0].WzorzecWydrukuRaportuWazen {116};{100:(6)};{116}");
+            t.Ask("set Pue7.Config.Printer[0].PrzydzialWzorcow[13] Yes");
+            t.Ask("call Pue7.DataBase.WazenieRecord.PrintRaport");
+            string report = PrintedOnce(5000);
+            Assert.NotNull(report);
+            string[] fields = report.Split(';');
+            Assert.Equal(3, fields.Length);
+            Assert.Contains("1.500", fields[1]);
+            Assert.Equal(fields[0], fields[2]);
+        }
     }
 }
