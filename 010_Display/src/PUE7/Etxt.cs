@@ -1540,7 +1540,7 @@ namespace Pue7
         imgSredniaTara,
         menuHarmonogramyKTP,
         uniwHarmonogramKTP,
-        /// <summary>Database and field keys of the scale settings whose visibility the HY globals page looks up (PUEHY_Globalne.4).</summary>
+        /// <summary>Database and field keys of the scale settings whose visibility the HY globals page looks up (PUEHY_Globalne.VisibilityAndDefaults).</summary>
         LMDB, DisplayLMDB_MeterialKeyLoadAngle, CalculatorMeasureMeasureDelay, DisplayLMDB_UnitStableRange,
         DisplayUnits_PieceWeightDisplayValue, ADC_AZERO, ADC_AUPSAMPLE, ZeroType_ADCSPREAD, ZERO_BOTTOMPLATE,
         BottomPlate_Settings, CalculatorMeasureAntiPickingOff, ZERO_CENTERZERO,

@@ -13,7 +13,7 @@ namespace Display.PUEHY
         Półatomatyczny_pierwszy_stabilny ,
         Ręczny_każdy_niestabilny ,
         Ręczny_pierwszy_niestabilny,
-        /// <summary>Modes the KTP and SQC pages name (PUEHY_ModyPracy.4); new values after the last.</summary>
+        /// <summary>Modes the KTP and SQC pages name (PUEHY_ModyPracy.SizesAndHandlers); new values after the last.</summary>
         Knt,
         Salda,
         Sqc,

@@ -13,7 +13,7 @@ namespace Display.PUEHY
    /// </summary>
    public partial class PUEHY_Parameters : Display.Model.ModuleParameters
    {
-#if PUEHY_PARAMETERS_6_PROPERTIES // repeat left out: the partial pieces (PUEHY_Parameters.cs, .2-.5) declare these properties and Modyfied; this piece adds ResetParamModyfication(int)
+#if PUEHY_PARAMETERS_REPEATED_PROPERTIES // repeat left out: the partial pieces (the other PUEHY_Parameters pieces) declare these properties and Modyfied; this piece adds ResetParamModyfication(int)
       #region Public properties
 
       public PUEHY_GlobalConfig Global { get; set; }
@@ -171,7 +171,7 @@ namespace Display.PUEHY
 
       #region Public methods
 
-#if PUEHY_PARAMETERS_6_PROPERTIES
+#if PUEHY_PARAMETERS_REPEATED_PROPERTIES
       /// <summary>
       /// This flag belongs to the whole parameter set. ResetParamModyfication never sets or clears
       /// it; only the flags of the blocks named in each case are cleared.

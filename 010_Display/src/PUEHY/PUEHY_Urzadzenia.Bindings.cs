@@ -9,7 +9,7 @@ namespace Display.PUEHY
     public partial class PUEHY_Urzadzenia : PUEHY_BasicPanel
     {
         #region Private
-#if PUEHY_URZADZENIA_2_FIELDS // repeat left out: PUEHY_Urzadzenia.cs declares these same fields
+#if PUEHY_URZADZENIA_REPEATED_FIELDS // repeat left out: PUEHY_Urzadzenia.cs declares these same fields
         private XtraTabPage xtraTabPageDrukarka2;
         private XtraTabPage xtraTabPageDrukarka3;
         private MiroVex.KBMemoControl kbMemoControlWzorzecWydrukuWazeniaK;

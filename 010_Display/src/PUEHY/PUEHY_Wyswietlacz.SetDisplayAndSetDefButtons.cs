@@ -13,7 +13,7 @@ namespace Display.PUEHY
 
         #region Wyświetlacz
 
-#if PUEHY_WYSWIETLACZ_7_CHECKDISPLAYS // left out with the CheckDisplay of this piece: called by nothing, reads busy and CheckBoxEnable1-4 that no piece declares
+#if PUEHY_WYSWIETLACZ_UNUSED_CHECKDISPLAYS // left out with the CheckDisplay of this piece: called by nothing, reads busy and CheckBoxEnable1-4 that no piece declares
         private void CheckDisplays()
         {
             // Handlers are attached only when busy is false. If busy is set, none of the four
@@ -60,7 +60,7 @@ namespace Display.PUEHY
         }
 #endif
 
-#if PUEHY_WYSWIETLACZ_7_CHECKDISPLAY // repeat left out: PUEHY_Wyswietlacz.4.cs holds the CheckDisplay(KBCheckEdit) that is built
+#if PUEHY_WYSWIETLACZ_REPEATED_CHECKDISPLAY // repeat left out: PUEHY_Wyswietlacz.ScreenElementsTemplatesAndButtons.cs holds the CheckDisplay(KBCheckEdit) that is built
         /// <summary>
         /// A screen structure follows this box when any of its ButtonD1 to ButtonD4 is this box, so
         /// one box can switch several structures at once. While busy is set, toggles are ignored
