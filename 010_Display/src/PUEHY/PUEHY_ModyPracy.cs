@@ -180,28 +180,28 @@ namespace Display.PUEHY
             // so the panel constructor fails.
             foreach (KBComboControl cbox in kbPanelWyjsciaSDZ.Controls)
             {
-                int num = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
+                int output = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
                 // The number in the control name is the output index. For HY10 with VERSION 278
                 // only outputs below 13 are shown, while VERSION 279 and above shows all of them.
                 // Any module other than HY10 or HY shows only outputs below 5.
                 if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10)
-                    cbox.Visible = Device.Parameters.VERSION > 278 || num < 13;
+                    cbox.Visible = Device.Parameters.VERSION > 278 || output < 13;
                 else if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10 || Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY)
-                    cbox.Visible = num < 13;
+                    cbox.Visible = output < 13;
                 else
-                    cbox.Visible = num < 5;
+                    cbox.Visible = output < 5;
             }
             // Applies the same output limits to the second dosing output panel. Keep it matching
             // the loop above.
             foreach (KBComboControl cbox in kbPanelWyjsciaDozowaniaDZ.Controls)
             {
-                int num = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
+                int output = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
                 if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10)
-                    cbox.Visible = Device.Parameters.VERSION > 278 || num < 13;
+                    cbox.Visible = Device.Parameters.VERSION > 278 || output < 13;
                 else if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10 || Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY)
-                    cbox.Visible = num < 13;
+                    cbox.Visible = output < 13;
                 else
-                    cbox.Visible = num < 5;
+                    cbox.Visible = output < 5;
             }
             // Recomputes the dosing area height after outputs are hidden or shown, so the layout
             // follows the number of visible outputs.
@@ -267,23 +267,23 @@ namespace Display.PUEHY
                         {
                             foreach (KBComboControl cbox in kbPanelWyjsciaSDZ.Controls)
                             {
-                                int num = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
+                                int output = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
                                 if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10)
-                                    cbox.Visible = Device.Parameters.VERSION > 278 || num < 13;
+                                    cbox.Visible = Device.Parameters.VERSION > 278 || output < 13;
                                 else if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10 || Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY)
-                                    cbox.Visible = num < 13;
+                                    cbox.Visible = output < 13;
                                 else
-                                    cbox.Visible = num < 5;
+                                    cbox.Visible = output < 5;
                             }
                             foreach (KBComboControl cbox in kbPanelWyjsciaDozowaniaDZ.Controls)
                             {
-                                int num = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
+                                int output = int.Parse(System.Text.RegularExpressions.Regex.Match(cbox.Name, @"\d+").Value);
                                 if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10)
-                                    cbox.Visible = Device.Parameters.VERSION > 278 || num < 13;
+                                    cbox.Visible = Device.Parameters.VERSION > 278 || output < 13;
                                 else if (Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY10 || Device.Parameters.ModuleName == ModuleParameters.EModuleName.HY)
-                                    cbox.Visible = num < 13;
+                                    cbox.Visible = output < 13;
                                 else
-                                    cbox.Visible = num < 5;
+                                    cbox.Visible = output < 5;
                             }
                             dozowanieSetHeight();
                         }

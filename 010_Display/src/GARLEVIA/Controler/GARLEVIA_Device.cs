@@ -1417,8 +1417,8 @@ namespace Display.GARLEVIA.Controler
             // before splitting on tabs. Field 3 must be "0" for success. A reply with fewer than
             // four fields counts as a failure, but only while Fabryczne is set. Otherwise the
             // method falls through to the checksum test.
-            string str2 = str.TrimStart(new char[] { '\a' }).TrimEnd(Environment.NewLine.ToCharArray()).Remove(0, 2);
-            string[] split = str2.Split('\t');
+            string reply = str.TrimStart(new char[] { '\a' }).TrimEnd(Environment.NewLine.ToCharArray()).Remove(0, 2);
+            string[] split = reply.Split('\t');
             if ((split.Length < 4 || split[3] != "0") && this.Fabryczne)
             {
                 // Code -103 in field 2 means the terminal refuses the write while processes are

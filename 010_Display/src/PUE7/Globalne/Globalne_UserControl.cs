@@ -110,8 +110,8 @@ namespace Display.PUE7.Globalne
             // Load rewrites the Download and Wyswietlacz flags while it binds controls; the two
             // values read here are put back at the end so that opening the panel never marks
             // anything as needing transfer.
-            bool flag1 = PoloczenieClass.Transmited[Parameters.Part.Download];
-            bool flag2 = PoloczenieClass.Transmited[Parameters.Part.Wyswietlacz];
+            bool downloadTransmited = PoloczenieClass.Transmited[Parameters.Part.Download];
+            bool wyswietlaczTransmited = PoloczenieClass.Transmited[Parameters.Part.Wyswietlacz];
 
             BlokadaTary_labeledCheckEditControl = new LabeledCheckEditControl();
             TrybZaokraglonejTary_labeledCheckEditControl = new LabeledCheckEditControl();
@@ -755,8 +755,8 @@ namespace Display.PUE7.Globalne
 
             // Restores the flags saved on entry. Initial bindings and text assignments above clear
             // them, so without this the panel would always look modified right after it opens.
-            PoloczenieClass.Transmited[Parameters.Part.Download] = flag1;
-            PoloczenieClass.Transmited[Parameters.Part.Wyswietlacz] = flag2;
+            PoloczenieClass.Transmited[Parameters.Part.Download] = downloadTransmited;
+            PoloczenieClass.Transmited[Parameters.Part.Wyswietlacz] = wyswietlaczTransmited;
         }
 
         /// <summary>
@@ -812,7 +812,7 @@ namespace Display.PUE7.Globalne
         {
             // The HandlingAttachment flag is saved only so the single-platform branch can restore
             // it after building the lookup. The multi-platform branch does not restore it.
-            bool flag1 = PoloczenieClass.Transmited[Parameters.Part.HandlingAttachment];
+            bool attachmentTransmited = PoloczenieClass.Transmited[Parameters.Part.HandlingAttachment];
 
             DevicesControls.Static.Drawing.SuspendDrawing(MainForm.OknoMain);
             var liczbaPlatform = Parameters.Pue71 ? waga.Params.DolnaPlyta71.liczba_platform : waga.Params.DolnaPlyta.liczba_platform;
@@ -858,7 +858,7 @@ namespace Display.PUE7.Globalne
                 TypModuluWagowego_EditControl.SetMainControl(lista, false);
 
                 DevicesControls.Static.Drawing.ResumeDrawing(MainForm.OknoMain);
-                PoloczenieClass.Transmited[Parameters.Part.HandlingAttachment] = flag1;
+                PoloczenieClass.Transmited[Parameters.Part.HandlingAttachment] = attachmentTransmited;
             }
         }
 
