@@ -107,7 +107,7 @@ namespace Display
 					for(int i = 0; i < list2.Count && i < list1.Count; ++i, mnoznik *= 10)
 					{
 						if(list2[i] != list1[i])
-							return (int)(list1[i] - list2[i]) * mnoznik;
+							return (list1[i] - list2[i]) * mnoznik;
 					}
 
 					if(list2.Count == list1.Count)
