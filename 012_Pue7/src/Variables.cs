@@ -327,7 +327,7 @@ namespace Pue7
 			// more KTP items would therefore need free numbers elsewhere.
 			Vars[357] = new Var(new Func(MasaDoZadozowania), Etxt.paramMasaDoZadozowania);
 
-			// The SQC report (Var.7.cs).
+			// The SQC report (Var.SqcReport.cs).
 			Vars[360] = new Var(new Func(SqcDataRozpoczecia), Etxt.uniwRaportSQC, Etxt.uniwDataRozpoczecia);
 			Vars[361] = new Var(new Func(SqcDataZakonczenia), Etxt.uniwRaportSQC, Etxt.uniwDataZakonczenia);
 			Vars[362] = new Var(new Func(SqcNrPartii), Etxt.uniwRaportSQC, Etxt.paramNumerPartii);

@@ -44,7 +44,7 @@ typedef struct {            /* MEMORYSTATUS in Pue7Util.cs */
     uint32_t dwTotalPageFile, dwAvailPageFile, dwTotalVirtual, dwAvailVirtual;
 } MEMORYSTATUS;
 
-typedef struct {            /* SYSTEMTIME in Pue7.2.cs */
+typedef struct {            /* SYSTEMTIME in NativeStructsAndUnitManager.cs */
     int16_t Year, Month, DayOfWeek, Day, Hour, Minute, Second, Milliseconds;
 } SYSTEMTIME;
 
