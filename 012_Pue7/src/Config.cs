@@ -422,8 +422,8 @@ namespace Pue7
 			Config.BazyDanych.Write(w);
 			Config.DisplayElementsTransakcje.Write(w);
 			// Separator written three times, each matching an r.ReadInt32() in ReadVariables.
-			int num = 11223344;
-			w.Write(num);
+			int separator = 11223344;
+			w.Write(separator);
 			Config.BazyDanych.WriteNew(w);
 			for (int i = 0; i < 4; i++)
 			{
@@ -440,10 +440,10 @@ namespace Pue7
 			Config.DevicesAdvancedSettings.Write(w);
 			Config.Permission.WriteNew(w);
 			Config.Global.WriteNew(w);
-			w.Write(num);
+			w.Write(separator);
 			Config.Global.WriteNew2(w);
 			Config.ExportWeightingToFile.Write1(w);
-			w.Write(num);
+			w.Write(separator);
 			Config.Global.WriteNew3(w);
 			Config.Modbus.Write(w);
 			Config.Tcp2.Write(w);

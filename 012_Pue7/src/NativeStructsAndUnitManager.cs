@@ -176,25 +176,25 @@ namespace Pue7.MultiDeviceCommunication
 			}
 			// Piece counts are always shown as whole numbers. The extra precision may be negative,
 			// and the sum is clamped at 0 before rounding.
-			int num = ((activeUnit == Unit.pcs) ? 0 : precision);
-			num += zwiekszPrecyzje;
-			if (num < 0)
+			int decimals = ((activeUnit == Unit.pcs) ? 0 : precision);
+			decimals += zwiekszPrecyzje;
+			if (decimals < 0)
 			{
-				num = 0;
+				decimals = 0;
 			}
-			value = Math.Round(value, num);
-			return new Net(value, activeUnit, (byte)num);
+			value = Math.Round(value, decimals);
+			return new Net(value, activeUnit, (byte)decimals);
 		}
 
 		public void ChangeUnit()
 		{
 			Unit[] availableUnits = GetAvailableUnits();
-			string[] array = new string[availableUnits.Length];
-			for (int i = 0; i < array.Length; i++)
+			string[] unitNames = new string[availableUnits.Length];
+			for (int i = 0; i < unitNames.Length; i++)
 			{
-				array[i] = GetUnitAsString(availableUnits[i]);
+				unitNames[i] = GetUnitAsString(availableUnits[i]);
 			}
-			if (FormEnum.Edit(Etxt.uniwJednostka, array, out var result) == DialogResult.OK)
+			if (FormEnum.Edit(Etxt.uniwJednostka, unitNames, out var result) == DialogResult.OK)
 			{
 				ChangeUnit(availableUnits[result]);
 			}
@@ -248,13 +248,13 @@ namespace Pue7.MultiDeviceCommunication
 			// count.
 			double value = ((activeUnit == Unit.pcs) ? massUnrounded : calibr.Value);
 			value *= multiply;
-			int num = ((activeUnit == Unit.pcs) ? 0 : (precision + calibr.Precision));
-			if (num < 0)
+			int decimals = ((activeUnit == Unit.pcs) ? 0 : (precision + calibr.Precision));
+			if (decimals < 0)
 			{
-				num = 0;
+				decimals = 0;
 			}
-			value = Math.Round(value, num);
-			return new Net(value, activeUnit, (byte)num);
+			value = Math.Round(value, decimals);
+			return new Net(value, activeUnit, (byte)decimals);
 		}
 
 		private void ParametersChanged()
@@ -286,26 +286,26 @@ namespace Pue7.MultiDeviceCommunication
 			double a = Math.Log10(multiply);
 			a = Math.Round(a, 12);
 			a = Math.Floor(a);
-			int num = -(int)a;
-			num += startPrecision;
-			if (num < 0 && !allowNegative)
+			int decimals = -(int)a;
+			decimals += startPrecision;
+			if (decimals < 0 && !allowNegative)
 			{
-				num = 0;
+				decimals = 0;
 			}
-			return num;
+			return decimals;
 		}
 
 		public static double Round(double value, double roundPrecision)
 		{
 			// Ties round down, because only a remainder strictly above half moves up. Example:
 			// value 7 with step 2 floors to 6, leaves a remainder of 1, and stays 6.
-			double num = Math.Floor(value / roundPrecision) * roundPrecision;
-			double num2 = value - num;
-			if (num2 > roundPrecision * 0.5)
+			double rounded = Math.Floor(value / roundPrecision) * roundPrecision;
+			double remainder = value - rounded;
+			if (remainder > roundPrecision * 0.5)
 			{
-				num += roundPrecision;
+				rounded += roundPrecision;
 			}
-			return num;
+			return rounded;
 		}
 
 		public static double RoundToSignificantDigits(double d, int digits)
@@ -314,10 +314,10 @@ namespace Pue7.MultiDeviceCommunication
 			{
 				return 0.0;
 			}
-			// num is the power of ten just above the magnitude. Example: d 1234 with 2 digits
-			// gives num 10000, then 0.1234 rounds to 0.12, giving 1200.
-			double num = Math.Pow(10.0, Math.Floor(Math.Log10(Math.Abs(d))) + 1.0);
-			return num * Math.Round(d / num, digits);
+			// scale is the power of ten just above the magnitude. Example: d 1234 with 2 digits
+			// gives scale 10000, then 0.1234 rounds to 0.12, giving 1200.
+			double scale = Math.Pow(10.0, Math.Floor(Math.Log10(Math.Abs(d))) + 1.0);
+			return scale * Math.Round(d / scale, digits);
 		}
 
 		public static string GetUnitAsString(Unit unit)
@@ -343,25 +343,25 @@ namespace Pue7.MultiDeviceCommunication
 				// fromGram is indexed by the enum value, so the table order must match Unit. Units
 				// past the table return NaN through the catch below. Example: g to kg is 1 / 1.0 *
 				// 0.001.
-				double num = ((src != 0) ? (1.0 / fromGram[(uint)src]) : 1.0);
+				double factor = ((src != 0) ? (1.0 / fromGram[(uint)src]) : 1.0);
 				switch (dst)
 				{
 				case Unit.N:
 					// Newtons are derived from the configured gravity rather than the table, so
 					// grams are scaled by g/1000.
-					num *= Config.Units.PrzyspieszenieZiemskie / 1000.0;
+					factor *= Config.Units.PrzyspieszenieZiemskie / 1000.0;
 					break;
 				case Unit.def1:
-					num *= Config.Units.DefUnit1.Factor;
+					factor *= Config.Units.DefUnit1.Factor;
 					break;
 				case Unit.def2:
-					num *= Config.Units.DefUnit2.Factor;
+					factor *= Config.Units.DefUnit2.Factor;
 					break;
 				default:
-					num *= fromGram[(uint)dst];
+					factor *= fromGram[(uint)dst];
 					break;
 				}
-				return num;
+				return factor;
 			}
 			catch (IndexOutOfRangeException)
 			{

@@ -186,21 +186,21 @@ namespace Pue7
                         result = encoding.GetBytes(b);
                     }
 
-                    int index25 = str.IndexOf(@"}", index);
-                    int nr = Convert.ToInt32(str.Substring(index + 5, index25 - index - 5));
+                    int markerEnd = str.IndexOf(@"}", index);
+                    int nr = Convert.ToInt32(str.Substring(index + 5, markerEnd - index - 5));
                     encoding = Encoding.GetEncoding(nr);
 
-                    int nextChanged = str.IndexOf(@"{354:", index25);
+                    int nextChanged = str.IndexOf(@"{354:", markerEnd);
                     if (nextChanged < 0)
                     {
-                        string b2 = str.Substring(index25 + 1);
+                        string b2 = str.Substring(markerEnd + 1);
                         byte[] result2 = encoding.GetBytes(b2);
                         if (result == null) result = new byte[] { };
                         result = Extensions.ArrayMerge(result, result2);
                         break;
                     }
 
-                    string b3 = str.Substring(index25 + 1, nextChanged - index25 - 1);
+                    string b3 = str.Substring(markerEnd + 1, nextChanged - markerEnd - 1);
                     byte[] result3 = encoding.GetBytes(b3);
                     if (result == null) result = new byte[] { };
                     result = Extensions.ArrayMerge(result, result3);

@@ -379,45 +379,45 @@ public class WorkModeGestosc : WorkModeEwidencja
 
 	private void ZapiszIPodsumuj()
 	{
-		double num = 0.0;
+		double massDifference = 0.0;
 		if (densityMethod == EDensityMethod.PIKNOMETR)
 		{
 			// For the pycnometer the liquid mass is the filled weighing minus the empty one; a
 			// configured nonzero empty mass replaces W1, which Start then skips.
-			num = ((!(Config.Gestosc.MasaPiknometru == 0.0)) ? (gestoscCalcStruct.W2.NettoGram - Config.Gestosc.MasaPiknometru) : (gestoscCalcStruct.W2.NettoGram - gestoscCalcStruct.W1.NettoGram));
+			massDifference = ((!(Config.Gestosc.MasaPiknometru == 0.0)) ? (gestoscCalcStruct.W2.NettoGram - Config.Gestosc.MasaPiknometru) : (gestoscCalcStruct.W2.NettoGram - gestoscCalcStruct.W1.NettoGram));
 		}
 		else
 		{
-			// For the other methods num is the air weighing minus the immersed weighing, i.e. the
+			// For the other methods it is the air weighing minus the immersed weighing, i.e. the
 			// buoyancy in grams; equal weighings give zero and an infinite or NaN density.
-			num = gestoscCalcStruct.W1.NettoGram - gestoscCalcStruct.W2.NettoGram;
+			massDifference = gestoscCalcStruct.W1.NettoGram - gestoscCalcStruct.W2.NettoGram;
 		}
 		switch (densityMethod)
 		{
 		case EDensityMethod.SOLID:
 			// Archimedes: density = air mass / buoyancy * liquid density, e.g. 10 g in air, 8.75 g
 			// in water at 0.998 gives 10/1.25*0.998 = 7.984.
-			gestoscCalcStruct.gestosc = gestoscCalcStruct.W1.NettoGram / num * GetFluidDensity();
+			gestoscCalcStruct.gestosc = gestoscCalcStruct.W1.NettoGram / massDifference * GetFluidDensity();
 			// Volume in cm³ is buoyancy over liquid density; it is only filled for SOLID, so other
 			// methods report the zero left by Start.
-			gestoscCalcStruct.objetosc = (float)(num / (double)GetFluidDensity());
+			gestoscCalcStruct.objetosc = (float)(massDifference / (double)GetFluidDensity());
 			break;
 		case EDensityMethod.FLUID:
-			gestoscCalcStruct.gestosc = num / Config.Gestosc.objetoscNurnika;
+			gestoscCalcStruct.gestosc = massDifference / Config.Gestosc.objetoscNurnika;
 			break;
 		case EDensityMethod.AIR:
 		{
 			// The two reference masses are corrected for buoyancy at 0.0012 with the constant
 			// 0.99985 applied to both; the result solves for air density from the two weighings
 			// and the two reference densities.
-			double num2 = 0.99985;
-			double num3 = (double)Config.Gestosc.MasaWzorcaSt * (num2 / (1.0 - 0.0012 / (double)Config.Gestosc.GestoscWzorcaSt));
-			double num4 = (double)Config.Gestosc.MasaWzorcaAlu * (num2 / (1.0 - 0.0012 / (double)Config.Gestosc.GestoscWzorcaAlu));
-			gestoscCalcStruct.gestosc = (num4 * gestoscCalcStruct.W1.NettoGram - num3 * gestoscCalcStruct.W2.NettoGram) / (num4 * gestoscCalcStruct.W1.NettoGram / (double)Config.Gestosc.GestoscWzorcaAlu - num3 * gestoscCalcStruct.W2.NettoGram / (double)Config.Gestosc.GestoscWzorcaSt);
+			double referenceFactor = 0.99985;
+			double steelMass = (double)Config.Gestosc.MasaWzorcaSt * (referenceFactor / (1.0 - 0.0012 / (double)Config.Gestosc.GestoscWzorcaSt));
+			double aluMass = (double)Config.Gestosc.MasaWzorcaAlu * (referenceFactor / (1.0 - 0.0012 / (double)Config.Gestosc.GestoscWzorcaAlu));
+			gestoscCalcStruct.gestosc = (aluMass * gestoscCalcStruct.W1.NettoGram - steelMass * gestoscCalcStruct.W2.NettoGram) / (aluMass * gestoscCalcStruct.W1.NettoGram / (double)Config.Gestosc.GestoscWzorcaAlu - steelMass * gestoscCalcStruct.W2.NettoGram / (double)Config.Gestosc.GestoscWzorcaSt);
 			break;
 		}
 		case EDensityMethod.PIKNOMETR:
-			gestoscCalcStruct.gestosc = num / Config.Gestosc.ObjetoscPiknometru;
+			gestoscCalcStruct.gestosc = massDifference / Config.Gestosc.ObjetoscPiknometru;
 			break;
 		case EDensityMethod.SOLID_POROUS:
 			// W1 is the dry mass, W2 the oil-soaked mass in air and W3 the soaked mass in liquid,
@@ -452,24 +452,24 @@ public class WorkModeGestosc : WorkModeEwidencja
 		// The table index is tenths of a degree above 10 °C, rounded: 21.37 °C gives
 		// (11.37*10)=113.7, index 114; anything below 10 °C clamps to entry 0 and anything at or
 		// above 30.9 °C to entry 209, so out-of-range temperatures silently use the edge density.
-		int num = (int)Math.Round((double)((Config.Gestosc.temperature - 10f) * 10f), 0);
-		if (num < 0)
+		int tableIndex = (int)Math.Round((double)((Config.Gestosc.temperature - 10f) * 10f), 0);
+		if (tableIndex < 0)
 		{
-			num = 0;
+			tableIndex = 0;
 		}
-		else if (num > 209)
+		else if (tableIndex > 209)
 		{
-			num = 209;
+			tableIndex = 209;
 		}
 		// An unlisted fluid value returns 0, which makes SOLID density 0 or NaN and SOLID_POROUS
 		// density 0, and only the NaN case is then rejected as improper.
 		switch (Config.Gestosc.fluid)
 		{
 		case EFluid.WATER:
-			result = DENS_WATER[num];
+			result = DENS_WATER[tableIndex];
 			break;
 		case EFluid.ALCOHOL:
-			result = DENS_ALCOHOL[num];
+			result = DENS_ALCOHOL[tableIndex];
 			break;
 		case EFluid.OTHER:
 			result = Config.Gestosc.gestoscCieczy;
@@ -490,8 +490,8 @@ public class WorkModeGestosc : WorkModeEwidencja
 	private void WyswietlPodsumowanie()
 	{
 		System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder(256);
-		bool flag = CheckIfDensityValueIsProper();
-		if (!flag)
+		bool densityProper = CheckIfDensityValueIsProper();
+		if (!densityProper)
 		{
 			stringBuilder.Append(Txt.Get(Etxt.msgBladOperacji));
 		}
@@ -521,9 +521,9 @@ public class WorkModeGestosc : WorkModeEwidencja
 			raportGestosci.PerformPrint(createHtml: false, Config.Printer[2])
 		};
 		// A rejected result offers only OK, so nothing is printed.
-		MessageBoxButtons buttons = flag ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+		MessageBoxButtons buttons = densityProper ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
 		Pue7MessageBox pue7MessageBox = Pue7MessageBox.Create("", stringBuilder.ToString(), buttons, 0);
-		if (pue7MessageBox.ShowDialog() == DialogResult.OK && flag)
+		if (pue7MessageBox.ShowDialog() == DialogResult.OK && densityProper)
 		{
 			for (int i = 0; i < 3; i++)
 			{

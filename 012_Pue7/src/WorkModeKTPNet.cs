@@ -160,22 +160,22 @@ namespace Pue7
             }
             if (kontrola[i].KontrolaRecord != null && kontrola[i].KontrolaRecord.KontrolaWewnetrzna == ENoYes.Yes)
             {
-                string text2 = "";
-                text2 = string.Concat(new object[]
+                string prompt = "";
+                prompt = string.Concat(new object[]
 					{
-						text2, 
+						prompt, 
         				this.kontrola[i].komenda, 
 						"    "
 					});
                 if (Config.KtpNet[0].ForceBrutto == ENoYes.Yes)
                 {
-                    text2 += Txt.Get(Etxt.enumNetto) + Var.Format(":{6:OnlyPositive}{10} ");
+                    prompt += Txt.Get(Etxt.enumNetto) + Var.Format(":{6:OnlyPositive}{10} ");
                 }
                 else
                 {
-                    text2 += Txt.Get(Etxt.enumBrutto) + Var.Format(":{8}{278} ");
+                    prompt += Txt.Get(Etxt.enumBrutto) + Var.Format(":{8}{278} ");
                 }
-                return text2;
+                return prompt;
             }
             return kontrola[i].komenda;
         }
