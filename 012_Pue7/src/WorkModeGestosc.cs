@@ -400,7 +400,7 @@ public class WorkModeGestosc : WorkModeEwidencja
 			gestoscCalcStruct.gestosc = gestoscCalcStruct.W1.NettoGram / massDifference * GetFluidDensity();
 			// Volume in cm³ is buoyancy over liquid density; it is only filled for SOLID, so other
 			// methods report the zero left by Start.
-			gestoscCalcStruct.objetosc = (float)(massDifference / (double)GetFluidDensity());
+			gestoscCalcStruct.objetosc = (float)(massDifference / GetFluidDensity());
 			break;
 		case EDensityMethod.FLUID:
 			gestoscCalcStruct.gestosc = massDifference / Config.Gestosc.objetoscNurnika;
@@ -411,9 +411,9 @@ public class WorkModeGestosc : WorkModeEwidencja
 			// 0.99985 applied to both; the result solves for air density from the two weighings
 			// and the two reference densities.
 			double referenceFactor = 0.99985;
-			double steelMass = (double)Config.Gestosc.MasaWzorcaSt * (referenceFactor / (1.0 - 0.0012 / (double)Config.Gestosc.GestoscWzorcaSt));
-			double aluMass = (double)Config.Gestosc.MasaWzorcaAlu * (referenceFactor / (1.0 - 0.0012 / (double)Config.Gestosc.GestoscWzorcaAlu));
-			gestoscCalcStruct.gestosc = (aluMass * gestoscCalcStruct.W1.NettoGram - steelMass * gestoscCalcStruct.W2.NettoGram) / (aluMass * gestoscCalcStruct.W1.NettoGram / (double)Config.Gestosc.GestoscWzorcaAlu - steelMass * gestoscCalcStruct.W2.NettoGram / (double)Config.Gestosc.GestoscWzorcaSt);
+			double steelMass = Config.Gestosc.MasaWzorcaSt * (referenceFactor / (1.0 - 0.0012 / Config.Gestosc.GestoscWzorcaSt));
+			double aluMass = Config.Gestosc.MasaWzorcaAlu * (referenceFactor / (1.0 - 0.0012 / Config.Gestosc.GestoscWzorcaAlu));
+			gestoscCalcStruct.gestosc = (aluMass * gestoscCalcStruct.W1.NettoGram - steelMass * gestoscCalcStruct.W2.NettoGram) / (aluMass * gestoscCalcStruct.W1.NettoGram / Config.Gestosc.GestoscWzorcaAlu - steelMass * gestoscCalcStruct.W2.NettoGram / Config.Gestosc.GestoscWzorcaSt);
 			break;
 		}
 		case EDensityMethod.PIKNOMETR:
