@@ -52,7 +52,7 @@ namespace Pue7
 
 			public uint AddressLength;
 
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_ADAPTER_ADDRESS_LENGTH)]
 			public byte[] Address;
 
 			public int Index;
