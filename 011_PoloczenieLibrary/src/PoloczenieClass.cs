@@ -77,7 +77,7 @@ namespace PoloczenieLibrary
                     timeout = 3000;
                 else
                     timeout = PoloczenieClass.TimeOutEvaluate(1000);
-            int num = 0;
+            int failedTries = 0;
             do
             {
                 byte[] bytes = PoloczenieClass.Send(sofver.Content.AsBinary, timeout, true, 0);
@@ -87,51 +87,51 @@ namespace PoloczenieLibrary
                     if (rendatroFrame.Fields[0] == "0" && rendatroFrame.Fields[1] == "1")
                     {
                         PoloczenieClass.softwareVersion = rendatroFrame.Fields[2];
-                        num = 0;
+                        failedTries = 0;
                     }
                     else
                         return PoloczenieClass.GetSoftwareVersion(timeout);
                 }
                 catch (Exception)
                 {
-                    num++;
+                    failedTries++;
                 }
             }
-            while (num < 3 && num > 0);
-            return num == 0;
+            while (failedTries < 3 && failedTries > 0);
+            return failedTries == 0;
         }
         /// Get Scale Family (PC5m)
         public static bool GetScaleFamily(int timeout = 0)
         {
-            RendatroFrame rendatroFrame1 = RendatroFrame.Create(FrameDirection.Query, PoloczenieClass.RsAdres, "0", "0");
+            RendatroFrame query = RendatroFrame.Create(FrameDirection.Query, PoloczenieClass.RsAdres, "0", "0");
             PoloczenieClass.scaleFamily = string.Empty;
             if (timeout <= 0)
                 if (PoloczenieClass.Type == TypPoloczenia.HelpDesk)
                     timeout = 3000;
                 else
                     timeout = PoloczenieClass.TimeOutEvaluate(1000);
-            int num = 0;
+            int failedTries = 0;
             do
             {
-                byte[] bytes = PoloczenieClass.Send(rendatroFrame1.Content.AsBinary, timeout, true, 0);
+                byte[] bytes = PoloczenieClass.Send(query.Content.AsBinary, timeout, true, 0);
                 try
                 {
-                    RendatroFrame rendatroFrame2 = RendatroFrame.Create(bytes);
-                    if (rendatroFrame2.Fields[0] == "0" && rendatroFrame2.Fields[1] == "0")
+                    RendatroFrame reply = RendatroFrame.Create(bytes);
+                    if (reply.Fields[0] == "0" && reply.Fields[1] == "0")
                     {
-                        PoloczenieClass.scaleFamily = rendatroFrame2.Fields[2];
-                        num = 0;
+                        PoloczenieClass.scaleFamily = reply.Fields[2];
+                        failedTries = 0;
                     }
                     else
                         return PoloczenieClass.GetScaleFamily(timeout);
                 }
                 catch (Exception)
                 {
-                    num++;
+                    failedTries++;
                 }
             }
-            while (num < 2 && num > 0);
-            return num == 0;
+            while (failedTries < 2 && failedTries > 0);
+            return failedTries == 0;
         }
         /// Get Scale Family and Name (PC)
         public static bool GetScaleName(int timeout = 0)
@@ -160,12 +160,12 @@ namespace PoloczenieLibrary
                 case "Pue 7":
                 case "HY 10":
                     PoloczenieClass.scaleName = "[" + PoloczenieClass.scaleFamily + "]";
-                    RendatroFrame rendatroFrame1 = RendatroFrame.Create(FrameDirection.Query, PoloczenieClass.RsAdres, "0", "8");
+                    RendatroFrame query = RendatroFrame.Create(FrameDirection.Query, PoloczenieClass.RsAdres, "0", "8");
                     for (int index = 0; index < 3; ++index)
                     {
                         try
                         {
-                            ask = PoloczenieClass.Send(rendatroFrame1.Content.AsBinary, timeout, true, 0);
+                            ask = PoloczenieClass.Send(query.Content.AsBinary, timeout, true, 0);
                             string str = RendatroFrame.Create(ask).Fields[2];
                             if (str != "-100")
                                 PoloczenieClass.scaleName = str;
