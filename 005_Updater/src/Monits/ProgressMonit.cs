@@ -87,28 +87,28 @@ namespace Updater.Monits
         protected string FormatBytes(long newBytes, int decimalPlaces, bool showByteType)
         {
             string str = "{0";
-            string str1 = "B";
+            string unit = "B";
             // Values up to 1024 inclusive stay in bytes. Integer division truncates, so 1536 gives
             // 1 KB and any decimal places always show zeros.
-            if (newBytes <= (long)1024)
+            if (newBytes <= 1024)
             {
-                str1 = "B";
+                unit = "B";
             }
-            else if (newBytes > (long)1024 && newBytes < (long)1048576)
+            else if (newBytes > 1024 && newBytes < 1048576)
             {
-                newBytes /= (long)1024;
-                str1 = "KB";
+                newBytes /= 1024;
+                unit = "KB";
             }
-            else if (newBytes <= (long)1048576 || newBytes >= (long)1073741824)
+            else if (newBytes <= 1048576 || newBytes >= 1073741824)
             {
-                newBytes /= (long)1073741824;
-                str1 = "GB";
+                newBytes /= 1073741824;
+                unit = "GB";
             }
             else
             {
                 // Reached for values above 1048576 and below 1073741824.
-                newBytes /= (long)1048576;
-                str1 = "MB";
+                newBytes /= 1048576;
+                unit = "MB";
             }
             if (decimalPlaces > 0)
             {
@@ -123,7 +123,7 @@ namespace Updater.Monits
             str = string.Concat(str, "}");
             if (showByteType)
             {
-                str = string.Concat(str, str1);
+                str = string.Concat(str, unit);
             }
             return string.Format(str, newBytes);
         }
