@@ -115,15 +115,15 @@ namespace Translations
             }
         }
         /// <summary>
-        /// With flag set, removes unkeyed entries by text; otherwise removes every entry with that
+        /// With byText set, removes unkeyed entries by text; otherwise removes every entry with that
         /// ID.
         /// </summary>
-        public void Remove(string key,bool flag=true)
+        public void Remove(string key,bool byText=true)
         {
             if (Dictionary != null)
             {
                 List<Translation> remove;
-                if (flag)
+                if (byText)
                 {
                     remove = Dictionary.Where(x => x.Text == key && x.ID == string.Empty).ToList();
                 }
@@ -158,15 +158,15 @@ namespace Translations
             }
         }
         /// <summary>
-        /// With flag set, looks up by text and falls back to the input itself; otherwise looks up
+        /// With byText set, looks up by text and falls back to the input itself; otherwise looks up
         /// by ID.
         /// </summary>
-        public string Translate(string napis,bool flag=true)
+        public string Translate(string napis,bool byText=true)
         {
             try
             {
                 string tekst;
-                if (flag)
+                if (byText)
                 {
                     tekst = Dictionary.First(x => x.Text == napis).TranslatedText;
                 }
@@ -185,7 +185,7 @@ namespace Translations
             catch (Exception)
             {
             }
-            if (flag)
+            if (byText)
             {
                 return napis;
             }
