@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using BMS.Profile;
+using AMS.Profile;
 using BelreRo.MESSAGES;
 using Xunit;
 

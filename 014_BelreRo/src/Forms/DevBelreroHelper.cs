@@ -1,5 +1,5 @@
 using System;
-using BMS.Profile;
+using AMS.Profile;
 using System.Windows.Forms;
 using System.Management;
 using DevExpress.XtraGrid;

@@ -17,7 +17,7 @@ namespace BelreRo.MESSAGES
         public static string get_(string msg)
         {
             string path = Application.StartupPath + "\\layout\\" + Lang + "\\messages.ini";
-            BMS.Profile.Ini ini = new BMS.Profile.Ini(path);
+            AMS.Profile.Ini ini = new AMS.Profile.Ini(path);
             string valueFromIni = "";
             try
             {
@@ -37,7 +37,7 @@ namespace BelreRo.MESSAGES
         public static string get_(string path, string msg)
         {
             
-            BMS.Profile.Ini ini = new BMS.Profile.Ini(path);
+            AMS.Profile.Ini ini = new AMS.Profile.Ini(path);
             string valueFromIni = "";
             try
             {
@@ -59,7 +59,7 @@ namespace BelreRo.MESSAGES
         public static string set_(string path, string msg)
         {
 
-            BMS.Profile.Ini ini = new BMS.Profile.Ini(path);
+            AMS.Profile.Ini ini = new AMS.Profile.Ini(path);
             ini.SetValue("MSGBOX", msg, msg);
             return msg;
             }
@@ -67,7 +67,7 @@ namespace BelreRo.MESSAGES
             public static string get_Setting(string msg)
             {
                 string path = Application.StartupPath + "\\layout\\" + "global_lay_setting.ini";
-                BMS.Profile.Ini ini = new BMS.Profile.Ini(path);
+                AMS.Profile.Ini ini = new AMS.Profile.Ini(path);
                 string valueFromIni = "";
                 try
                 {

@@ -1,10 +1,11 @@
 using System.Text;
 using System.IO;
 
-namespace BMS.Profile
+namespace AMS.Profile
 {
     /// <summary>
-    /// Values in sections of an ini file ("[Section]" then "entry=value" lines).
+    /// Stands in for AMS.Profile's Ini (no registry serves it): values in sections of an ini file
+    /// ("[Section]" then "entry=value" lines).
     /// </summary>
     public class Ini
     {
