@@ -1,11 +1,11 @@
+// Stand-in for the AMS.Profile library's Ini (no registry serves it), as 014 BelreRo calls it.
 using System.Text;
 using System.IO;
 
 namespace AMS.Profile
 {
     /// <summary>
-    /// Stands in for AMS.Profile's Ini (no registry serves it): values in sections of an ini file
-    /// ("[Section]" then "entry=value" lines).
+    /// Values in sections of an ini file ("[Section]" then "entry=value" lines).
     /// </summary>
     public class Ini
     {
