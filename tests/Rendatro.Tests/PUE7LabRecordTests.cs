@@ -40,5 +40,41 @@ namespace Rendatro.Tests
             Assert.Equal(4u, copy.idKontrahent);
             Assert.Equal(report.Serializer.GetValues(), copy.Serializer.GetValues());
         }
+
+        [Fact]
+        public void ALabWeighingKeepsItsTimeWhenReadBack()
+        {
+            var weighing = new WeightRecord { id = 5, DateTime = new DateTime(2024, 5, 6, 7, 8, 9) };
+
+            var copy = new WeightRecord();
+            copy.Serializer.Deserialize(weighing.Serializer.Serialize());
+
+            Assert.Equal(weighing.DateTime, copy.DateTime);
+        }
+
+        [Fact]
+        public void AWeighingKeepsItsPlatformAndIngredientTypeWhenReadBack()
+        {
+            var weighing = new Rendatro.Devices.Database.WeightRecord
+            {
+                PlatformNo = 2,
+                TypWazeniaSkladnika = Rendatro.Devices.Database.ETypWazeniaSkladnika.WazenieZreki
+            };
+
+            var copy = Rendatro.Devices.Database.WeightRecord.Create(weighing.Serializer.Serialize());
+
+            Assert.Equal(2, copy.PlatformNo);
+            Assert.Equal(Rendatro.Devices.Database.ETypWazeniaSkladnika.WazenieZreki, copy.TypWazeniaSkladnika);
+        }
+
+        [Fact]
+        public void DefaultParametersAreWrittenAndReadBack()
+        {
+            var defaults = new Rendatro.Devices.Database.Parameters.Parameters();
+
+            byte[] bytes = defaults.Serializer.Serialize();
+
+            Assert.True(new Rendatro.Devices.Database.Parameters.Parameters().Serializer.Deserialize(bytes));
+        }
     }
 }

@@ -121,7 +121,8 @@ namespace Pue7.Menu
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            _currentRenderGraphics.FillRectangle(new SolidBrush(Color.White), 0, 0, this.Width, this.Height);
+            using (SolidBrush backBrush = new SolidBrush(Color.White))
+                _currentRenderGraphics.FillRectangle(backBrush, 0, 0, this.Width, this.Height);
             if (imgValue.isImageLoaded()==true)
             {
                 imgValue.Draw(_currentRenderGraphics);
@@ -248,7 +249,7 @@ namespace Pue7.Menu
         /// <summary>
         /// Rebuilds labels, images and the off-screen buffer at the current size, and must run
         /// again after a resize or OnPaint will draw into a bitmap of the wrong size. Each call
-        /// creates a new Bitmap and Graphics without disposing the old ones.
+        /// disposes the previous Bitmap and Graphics before creating new ones.
         /// </summary>
         public void recalcContent()
         {
@@ -268,6 +269,14 @@ namespace Pue7.Menu
             imgBox = new SimpleImageBox(new Rectangle(0, 0, Width, Height), true);
             imgValue = new SimpleImageBox(new Rectangle(0, 0, Width, Height), true);
             
+            if (_currentRenderGraphics != null)
+            {
+                _currentRenderGraphics.Dispose();
+            }
+            if (_currentRender != null)
+            {
+                _currentRender.Dispose();
+            }
             _currentRender = new Bitmap(Width, Height);
             _currentRenderGraphics = Graphics.FromImage(_currentRender);            
         }

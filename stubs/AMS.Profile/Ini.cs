@@ -1,7 +1,8 @@
+// Stand-in for the AMS.Profile library's Ini (no registry serves it), as 014 BelreRo calls it.
 using System.Text;
 using System.IO;
 
-namespace BMS.Profile
+namespace AMS.Profile
 {
     /// <summary>
     /// Values in sections of an ini file ("[Section]" then "entry=value" lines).
