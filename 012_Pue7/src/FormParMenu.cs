@@ -374,8 +374,21 @@ namespace Pue7
             int idx = items.IndexOf(recordItemMouseDown);
             recordItemMouseDown = null;
 
-            // Converts the pressed slot back to a catalog index by counting shown records the same
-            // way RefreshAll does. Example: Index 10, CanShow rejects 11, slot 2 gives i = 12.
+            int i = CatalogIndexOfSlot(idx);
+            IRecord record = State[i];
+            if (record != null)
+            {
+               InvokeRecordAction(record, record.DefaultRecordAction, i);
+            }
+         }
+		}
+
+      /// <summary>
+      /// Converts a pressed slot back to a catalog index by counting shown records the same way
+      /// RefreshAll does. Example: Index 10, CanShow rejects 11, slot 2 gives 12.
+      /// </summary>
+      private int CatalogIndexOfSlot(int idx)
+      {
             int j = -1;
             int i = 0;
             for (i = State.Index; i < State.Catalog.Count; i++)
@@ -390,13 +403,8 @@ namespace Pue7
                      break;
                }
             }
-            IRecord record = State[i];
-            if (record != null)
-            {
-               InvokeRecordAction(record, record.DefaultRecordAction, i);
-            }
-         }
-		}
+            return i;
+      }
 
 
       IRecordItem recordItemMouseDown;
@@ -425,17 +433,7 @@ namespace Pue7
             recordItemMouseDown.UnPress();
             recordItemMouseDown = null;
 
-            int j = -1;
-            int i = 0;
-            for (i = State.Index; i < State.Catalog.Count; i++)
-            {
-               if (State.CanShow == null || State.CanShow(i))
-               {
-                  j++;
-                  if (j == idx)
-                     break;
-               }
-            }
+            int i = CatalogIndexOfSlot(idx);
             IRecord record = State[i];
             if (record != null)
             {
