@@ -177,6 +177,17 @@ namespace Pue7.DataBase
         }
 
         /// <summary>
+        /// Runs set on the form's thread: through Invoke when needed, else directly.
+        /// </summary>
+        private static void SetOnFormThread(FormBase form, InvokeDelegate set)
+        {
+            if (form.InvokeRequired)
+                form.Invoke(set);
+            else
+                set();
+        }
+
+        /// <summary>
         /// Database selections are applied through the form's Invoke and run only when
         /// InvokeRequired is true. Text fields are set on the form's thread, through Invoke when needed.
         /// </summary>
@@ -206,16 +217,10 @@ namespace Pue7.DataBase
                         form.Invoke((InvokeDelegate)delegate() { FormBase.Instance.Mod.MagazynSelected(G.dbMagazyn.FindRecordByID(idRekordu), false); });
                     break;
                 case SelectableTraceabilityTypes.NrPartii:
-                    if (form.InvokeRequired)
-                        form.Invoke((InvokeDelegate)delegate() { G.Wazenie.NrPartii.Text = this.wartosc; });
-                    else
-                        G.Wazenie.NrPartii.Text = this.wartosc;
+                    SetOnFormThread(form, delegate() { G.Wazenie.NrPartii.Text = this.wartosc; });
                     break;
                 case SelectableTraceabilityTypes.NrSerii:
-                    if (form.InvokeRequired)
-                        form.Invoke((InvokeDelegate)delegate() { G.Wazenie.NrSerii.Text = this.wartosc; });
-                    else
-                        G.Wazenie.NrSerii.Text = this.wartosc;
+                    SetOnFormThread(form, delegate() { G.Wazenie.NrSerii.Text = this.wartosc; });
                     break;
                 case SelectableTraceabilityTypes.ZmUniw:
                     // Searches the universal variables by slot number. A probe record carries only
@@ -239,22 +244,13 @@ namespace Pue7.DataBase
                     switch (indexRekordu)
                     {
                         case IndexZmUniw.jeden:
-                            if (form.InvokeRequired)
-                                form.Invoke((InvokeDelegate)delegate() { G.Wazenie.ZmUniwWart1.Text = trr.wartosc; });
-                            else
-                                G.Wazenie.ZmUniwWart1.Text = trr.wartosc;
+                            SetOnFormThread(form, delegate() { G.Wazenie.ZmUniwWart1.Text = trr.wartosc; });
                             break;
                         case IndexZmUniw.dwa:
-                            if (form.InvokeRequired)
-                                form.Invoke((InvokeDelegate)delegate() { G.Wazenie.ZmUniwWart2.Text = trr.wartosc; });
-                            else
-                                G.Wazenie.ZmUniwWart2.Text = trr.wartosc;
+                            SetOnFormThread(form, delegate() { G.Wazenie.ZmUniwWart2.Text = trr.wartosc; });
                             break;
                         case IndexZmUniw.trzy:
-                            if (form.InvokeRequired)
-                                form.Invoke((InvokeDelegate)delegate() { G.Wazenie.ZmUniwWart3.Text = trr.wartosc; });
-                            else
-                                G.Wazenie.ZmUniwWart3.Text = trr.wartosc;
+                            SetOnFormThread(form, delegate() { G.Wazenie.ZmUniwWart3.Text = trr.wartosc; });
                             break;
 
                     }
