@@ -359,8 +359,9 @@ namespace Pue7.Tests
                     t.Ask("key Enter");
                     Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.state.State") != step), step);
                 }
-                Assert.Equal("Podsumowanie", t.Ask("get Pue7.G.Mod.state.State"));
-                Assert.Equal(reports + 1, int.Parse(t.Ask("get Pue7.G.dbKomparacje.Count")));
+                // the last weighing passes through ZwazA1 on its way to the summary, which stores the report
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.G.Mod.state.State") == "Podsumowanie"), t.Ask("get Pue7.G.Mod.state.State"));
+                Assert.True(Terminal.WaitFor(() => int.Parse(t.Ask("get Pue7.G.dbKomparacje.Count")) == reports + 1), t.Ask("get Pue7.G.dbKomparacje.Count"));
             }
         }
     }
