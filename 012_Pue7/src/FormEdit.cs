@@ -793,7 +793,7 @@ namespace Pue7
             string tmpprefiks = Config.BarCode.Prefiks.ToLower();
             string tmpsufiks = Config.BarCode.Sufiks.ToLower();
             // For readers not on USB, the configured prefix and suffix are emptied during the
-            // test. The lower-cased copies are written back only when the dialog ends with OK.
+            // test. The lower-cased copies are written back when the dialog ends.
             if (Config.BarCode.Port != EBarCodeReaderPorts.USB)
             {
                  Config.BarCode.Prefiks = "";
@@ -830,9 +830,8 @@ namespace Pue7
 
             DialogResult dr = form.ShowDialog();
 
-            // The test layout, the Cancel and Keyboard buttons and TestMode are restored only on
-            // OK. Any other result leaves the shared form in test layout.
-            if (dr == DialogResult.OK)
+            // The test layout, the Cancel and Keyboard buttons, TestMode and the prefix and suffix
+            // are restored on every result (OK, Cancel or Escape).
             {
                 TestMode = false;
                 form.buttonCancel.Visible = true;

@@ -1,0 +1,27 @@
+using System.Threading;
+using Xunit;
+
+namespace Pue7.Tests
+{
+    /// <summary>The bar code reader's test and keyboard capture, as the operator uses them.</summary>
+    public class ScannerAndKtpTests
+    {
+        static void Shown(Terminal t, string form, bool shown = true)
+        {
+            Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains(form) == shown), t.Ask("forms"));
+        }
+
+        [Fact]
+        public void The_bar_code_test_left_with_Escape_keeps_the_prefix_and_suffix()
+        {
+            using (Terminal t = new Terminal("mass 0 stable"))
+            {
+                t.Ask("open Pue7.Parameters.PrepareBarCodeParameters");
+                Assert.True(Terminal.WaitFor(() => t.Ask("click ?paramTestBarCode") == "ok" && Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit"), 2000)), t.Ask("forms"));
+                t.Ask("key Escape");
+                Shown(t, "FormEdit", false);
+                Assert.Equal("01|0d|False", t.Ask("get Pue7.Config.BarCode.Prefiks") + "|" + t.Ask("get Pue7.Config.BarCode.Sufiks") + "|" + t.Ask("get Pue7.FormEdit.TestMode"));
+            }
+        }
+    }
+}
