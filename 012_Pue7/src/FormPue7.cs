@@ -312,7 +312,8 @@ namespace Pue7
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (Config.BarCode.Port == EBarCodeReaderPorts.USB && PrefixFounded(e))
+            // Keys replayed by FinishHidScanner (ScannerInProcess until its F16) go to the form, not back to capture.
+            if (Config.BarCode.Port == EBarCodeReaderPorts.USB && !ScannerInProcess && PrefixFounded(e))
             {
                 e.Handled = true;
                 ScannerHID(e);                

@@ -23,5 +23,17 @@ namespace Pue7.Tests
                 Assert.Equal("01|0d|False", t.Ask("get Pue7.Config.BarCode.Prefiks") + "|" + t.Ask("get Pue7.Config.BarCode.Sufiks") + "|" + t.Ask("get Pue7.FormEdit.TestMode"));
             }
         }
+
+        [Fact]
+        public void With_a_USB_reader_typed_text_starting_with_the_prefix_reaches_the_field()
+        {
+            using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.BarCode.Port USB", "Pue7.Config.BarCode.Prefiks 24"))
+            {
+                t.Ask("open Pue7.Parameters.PrepareNrSeriiCatalog");
+                Assert.True(Terminal.WaitFor(() => t.Ask("click ?uniwNazwa") == "ok" && Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit"), 2000)), t.Ask("forms"));
+                t.Ask("type $12");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormEdit.form.textBox.Text") == "$12"), t.Ask("get Pue7.FormEdit.form.textBox.Text"));
+            }
+        }
     }
 }
