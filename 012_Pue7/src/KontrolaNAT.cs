@@ -145,6 +145,8 @@ namespace Pue7
 				// The next id is taken before the weighings are added, so it is the id of the
 				// first one added below.
 				record.idPierwszegoWazenia = G.dbWazenia.GetNextId();
+				// Stored first, as KontrolaNATNet stores its record: Add gives it the id the weighings link to.
+				G.dbSredniaTara.Add(record);
 				for (int i = 0; i < aktPomiarSzarzy; i++)
 				{
 					tary[i].idSredniaTara = record.id;
