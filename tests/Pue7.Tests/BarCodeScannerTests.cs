@@ -4,7 +4,7 @@ using Xunit;
 namespace Pue7.Tests
 {
     /// <summary>The bar code reader's test and keyboard capture, as the operator uses them.</summary>
-    public class ScannerAndKtpTests
+    public class BarCodeScannerTests
     {
         static void Shown(Terminal t, string form, bool shown = true)
         {
