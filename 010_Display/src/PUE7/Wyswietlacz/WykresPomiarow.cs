@@ -146,7 +146,7 @@ namespace Display.PUE7.Wyswietlacz
 					return;
 				}
 				PoloczenieClass.ExtraFlagTransmision = false;
-			}, Translations.TransDict.Slownik.Translate("ID.Wyswietlacz_UserControl.Wykres.Kolor tła:", false), WykresPomiarow.TranslationEcolors()));
+			}, Translations.TransDict.Slownik.Translate("ID.Wyswietlacz_UserControl.Wykres.Kolor ramki:", false), WykresPomiarow.TranslationEcolors()));
 			list.Add(EnumEditControl.SetEnumByteControl(this.waga.Params.WykresConfig.brushBackGround, delegate(object x)
 			{
 				EColors brushBackGround;
@@ -158,7 +158,7 @@ namespace Display.PUE7.Wyswietlacz
 					return;
 				}
 				PoloczenieClass.ExtraFlagTransmision = false;
-			}, Translations.TransDict.Slownik.Translate("ID.Wyswietlacz_UserControl.Wykres.Kolor ramki:", false), WykresPomiarow.TranslationEcolors()));
+			}, Translations.TransDict.Slownik.Translate("ID.Wyswietlacz_UserControl.Wykres.Kolor tła:", false), WykresPomiarow.TranslationEcolors()));
 			DevicesControls.LabeledCheckEditControl labeledCheckEditControl2 = new LabeledCheckEditControl();
 			labeledCheckEditControl2.LabelText = Translations.TransDict.Slownik.Translate("ID.Wyswietlacz_UserControl.Wykres.Rozmiar wykresu 1:", false);
 			// size0 to size4 back the checkboxes labelled 1 to 5. Each box is stored on its own,
