@@ -1,14 +1,19 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraNavBar;
 using DevicesControls;
+using Display.GALNOTIA;
 using Display.PUE7.Wyswietlacz;
 using Rendatro.Devices.Database.Parameters;
+using Terminal;
 using Xunit;
+using static Display.Tests.EditorParametersTests;
 
 namespace Display.Tests
 {
-    /// <summary>The chart tab's colour editors change the colours their labels name.</summary>
+    /// <summary>The chart tab's colour editors change the colours their labels name; a GALNOTIA module
+    /// without a linearity block has no linearity item in its factory menu.</summary>
     public class ChartColoursAndLinearityMenuTests
     {
         [Fact]
@@ -31,5 +36,26 @@ namespace Display.Tests
         }
 
         static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+        [Fact]
+        public void FactoryMenuHidesLinearityOfAModuleWithoutIt()
+        {
+            var terminal = new TerminalServer(new TerminalSettings { Family = "GALNOTIA" }, 0);
+            try
+            {
+                WithEditor(terminal, "GALNOTIA", main =>
+                {
+                    // the menu is made by the first read; a second read (as Read Audit Trail does) passes it the module's blocks
+                    On(main, () => { MainForm.Production = true; main.OpenFromNetwork(null, true, false); main.OpenFromNetwork(null, true, false); });
+                    var menu = Field<GALNOTIA_Menu>(MainForm.GalnotiaDevice, "_menu");
+                    Assert.True(On(main, () => Field<NavBarGroup>(menu, "navBarGroupParametryFabryczne").Visible));
+                    Assert.False(On(main, () => Field<NavBarItem>(menu, "navBarItemLiniowosc").Visible));
+                });
+            }
+            finally
+            {
+                MainForm.Production = false;
+            }
+        }
     }
 }

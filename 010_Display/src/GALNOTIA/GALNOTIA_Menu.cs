@@ -160,9 +160,9 @@ namespace Display.GALNOTIA
                     if (e.PropertyName == MiroVex.Static.MemberName.GetMemberName<GALNOTIA_Device>(Device, x => x.FabryczneVisible))
                         navBarGroupParametryFabryczne.Visible = Device.FabryczneVisible;
                     // A change to LinearityPresent shows the linearity item only when factory
-                    // parameters are visible and ParametersPresent is set.
+                    // parameters are visible and the module has a linearity block.
                     if (e.PropertyName == MiroVex.Static.MemberName.GetMemberName<GALNOTIA_Device>(Device, x => x.LinearityPresent))
-                        navBarItemLiniowosc.Visible = Device.FabryczneVisible && Device.ParametersPresent;
+                        navBarItemLiniowosc.Visible = Device.FabryczneVisible && Device.LinearityPresent;
                     if (e.PropertyName == MiroVex.Static.MemberName.GetMemberName<GALNOTIA_Device>(Device, x => x.DynamicPresent))
                         navBarGroupDynamiczne.Visible = Device.DynamicPresent;
                     if (e.PropertyName == MiroVex.Static.MemberName.GetMemberName<GALNOTIA_Device>(Device, x => x.DosingPresent))
