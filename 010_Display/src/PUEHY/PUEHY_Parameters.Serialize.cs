@@ -12,7 +12,7 @@ namespace Display.PUEHY
             long pos_start = r.BaseStream.Position;
             // Change reporting is off while fields are filled, so the sections do not each raise
             // events halfway through the load. The finally turns it back on after a normal end, an
-            // early exit or a swallowed exception.
+            // early exit or an exception, which goes on to the caller as a failed load.
             ReportChanging = false;
             try
             {
@@ -336,15 +336,13 @@ namespace Display.PUEHY
                 // on HY10.
                 for (i = 0; i < 4; i++) Global.NazwaPlatformy[i] = r.ReadString();
             }
-            catch { }
             finally
             {
                 ReportChanging = true;
             }
 
             // Every early exit inside the try jumps here once finally has restored ReportChanging,
-            // so these notifications run after a read of any format, or after an exception that
-            // the catch swallowed.
+            // so these notifications run after a read of any format.
         notify:
             NotifyPropertyChanged(MemberName.GetMemberName<PUEHY_Parameters>(this, x => x.Version));
             NotifyPropertyChanged(MemberName.GetMemberName<PUEHY_Parameters>(this, x => x.Com1));
