@@ -24,5 +24,29 @@ namespace Display.Tests
             });
             Assert.False(loaded);
         }
+
+        [Theory]
+        [InlineData("L2")]
+        public void AnEditedPrintPatternIsKept(string tab)
+        {
+            string kept = null;
+            Ui.RunInForm((form, menu, main) =>
+            {
+                // a block of format 280, whose standard printouts hold every flag the page shows
+                var source = new PUEHY_Device(menu, main);
+                source.Parameters.VERSION = 280;
+                foreach (var printout in new[] { source.Parameters.StandardPrintoutLiczenieSztuk, source.Parameters.StandardPrintoutOdchylki })
+                    while (printout.Template.Count < 19) printout.Template.Add(false);
+                var device = new PUEHY_Device(menu, main);
+                device.LoadFromMemory("HY 10", source.SaveToMemory());
+                var page = new PUEHY_ModyPracy(device) { Dock = DockStyle.Fill };
+                main.Controls.Add(page);
+                var memo = ((MiroVex.KBMemoControl)typeof(PUEHY_ModyPracy).GetField("kbMemoControlWzorzecWydrukuWazenia" + tab, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).MemoEditBox;
+                memo.Text = "{1} {2}";
+                typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(memo, new object[] { EventArgs.Empty });
+                kept = device.Parameters.Printer[0].WzorzecWydrukuWazenia;
+            });
+            Assert.Equal("{1} {2}", kept);
+        }
     }
 }

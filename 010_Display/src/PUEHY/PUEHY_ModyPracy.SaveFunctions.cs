@@ -356,7 +356,7 @@ namespace Display.PUEHY
             kbCheckEditPustaLiniaL3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPustaLiniaL3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 23);
             kbCheckEditPodpisL3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPodpisL3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 24);
             //Szablon dowolny - wzorzec wydruku - L2
-            kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
+            kbMemoControlWzorzecWydrukuWazeniaL2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaL2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
             //Szablon - O1
             kbCheckEditKreskiO1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditKreskiO1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 0);
             kbCheckEditModPracyO1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditModPracyO1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 1);
