@@ -27,6 +27,7 @@ namespace Display.Tests
 
         [Theory]
         [InlineData("L2")]
+        [InlineData("O2")]
         public void AnEditedPrintPatternIsKept(string tab)
         {
             string kept = null;

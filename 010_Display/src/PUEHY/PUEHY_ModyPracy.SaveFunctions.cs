@@ -422,7 +422,7 @@ namespace Display.PUEHY
             kbCheckEditPustaLiniaO3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPustaLiniaO3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 23);
             kbCheckEditPodpisO3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPodpisO3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 24);
             //Szablon dowolny - wzorzec wydruku - O2
-            kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
+            kbMemoControlWzorzecWydrukuWazeniaO2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaO2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
             //Szablon - WZ1
             kbCheckEditKreskiWZ1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditKreskiWZ1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 0);
             kbCheckEditModPracyWZ1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditModPracyWZ1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 1);
