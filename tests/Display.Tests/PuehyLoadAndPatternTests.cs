@@ -28,6 +28,7 @@ namespace Display.Tests
         [Theory]
         [InlineData("L2")]
         [InlineData("O2")]
+        [InlineData("WZ2")]
         public void AnEditedPrintPatternIsKept(string tab)
         {
             string kept = null;

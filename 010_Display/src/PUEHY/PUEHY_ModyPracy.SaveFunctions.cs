@@ -486,7 +486,7 @@ namespace Display.PUEHY
             kbCheckEditPustaLiniaWZ3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPustaLiniaWZ3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 23);
             kbCheckEditPodpisWZ3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPodpisWZ3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 24);
             //Szablon dowolny - wzorzec wydruku - WZ2
-            kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
+            kbMemoControlWzorzecWydrukuWazeniaWZ2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaWZ2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
             #endregion
         }
     }
