@@ -356,7 +356,7 @@ namespace Display.PUEHY
             kbCheckEditPustaLiniaL3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPustaLiniaL3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 23);
             kbCheckEditPodpisL3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPodpisL3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 24);
             //Szablon dowolny - wzorzec wydruku - L2
-            kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
+            kbMemoControlWzorzecWydrukuWazeniaL2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaL2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
             //Szablon - O1
             kbCheckEditKreskiO1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditKreskiO1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 0);
             kbCheckEditModPracyO1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditModPracyO1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 1);
@@ -422,7 +422,7 @@ namespace Display.PUEHY
             kbCheckEditPustaLiniaO3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPustaLiniaO3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 23);
             kbCheckEditPodpisO3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPodpisO3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 24);
             //Szablon dowolny - wzorzec wydruku - O2
-            kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
+            kbMemoControlWzorzecWydrukuWazeniaO2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaO2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
             //Szablon - WZ1
             kbCheckEditKreskiWZ1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditKreskiWZ1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 0);
             kbCheckEditModPracyWZ1.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditModPracyWZ1.CheckBox, this.Device.Parameters.StandardPrintoutHeader, "Template", 1);
@@ -486,7 +486,7 @@ namespace Display.PUEHY
             kbCheckEditPustaLiniaWZ3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPustaLiniaWZ3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 23);
             kbCheckEditPodpisWZ3.CheckBox.CheckedChanged += (s, e) => Static.Bind.SetBool(this.kbCheckEditPodpisWZ3.CheckBox, this.Device.Parameters.StandardPrintoutFooter, "Template", 24);
             //Szablon dowolny - wzorzec wydruku - WZ2
-            kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaW2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
+            kbMemoControlWzorzecWydrukuWazeniaWZ2.MemoEditBox.LostFocus += (s, e) => Static.Bind.SetText(this.kbMemoControlWzorzecWydrukuWazeniaWZ2.MemoEditBox, this.Device.Parameters.Printer[0], "WzorzecWydrukuWazenia");
             #endregion
         }
     }
