@@ -117,5 +117,23 @@ namespace MiroVex.Tests
                 Assert.Equal("-1.5", accepted);
             });
         }
+
+        [Fact]
+        public void EditableLineGrowsWithAFontSizeSetAfterItIsShown()
+        {
+            // An installed font: Mono measures the embedded (memory) font wrongly.
+            var font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 120, System.Drawing.GraphicsUnit.Pixel);
+            var before = new KBTouchEditableLine { Width = 400, Font = font, FontSize = 240 };
+            var after = new KBTouchEditableLine { Width = 400, Font = font, Location = new System.Drawing.Point(0, 300) };
+            var panel = new Panel { Size = new System.Drawing.Size(900, 700) };
+            panel.Controls.Add(before);
+            panel.Controls.Add(after);
+            Shown(panel, () =>
+            {
+                before.Text = after.Text = "Tara";
+                after.FontSize = 240;
+                Assert.Equal(before.Height, after.Height);
+            });
+        }
     }
 }

@@ -143,11 +143,11 @@ namespace MiroVex.Touch
             {
                 _textModule.FontSize = value;
                 _valueModule.FontSize = value;
-                ValidateHeight();
 
                 int minHeightText = _textModule.CalculateProperHeight("I", (int)(Width * 0.57));
                 int minHeightValue = _valueModule.CalculateProperHeight("I", (int)(Width * 0.39));
                 _minHeight = (int)Math.Ceiling(((minHeightText < minHeightValue) ? minHeightValue : minHeightText) / _oneLineProportion);
+                ValidateHeight();
             }
         }
 
