@@ -76,5 +76,13 @@ namespace Rendatro.Tests
 
             Assert.True(new Rendatro.Devices.Database.Parameters.Parameters().Serializer.Deserialize(bytes));
         }
+
+        [Fact]
+        public void DivisionStepsAreLabelledWithTheirFixedTexts()
+        {
+            var labels = Rendatro.Devices.Database.Parameters.FileReaderLangSingleton.Instance.GetCollectionWithLabelsFromEnum<Rendatro.Devices.Database.Parameters.EDiv>();
+
+            Assert.Equal("0.002", labels[Rendatro.Devices.Database.Parameters.EDiv.D_0_002].Label);
+        }
     }
 }

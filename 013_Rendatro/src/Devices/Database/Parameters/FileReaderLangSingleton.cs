@@ -13,8 +13,9 @@ namespace Rendatro.Devices.Database.Parameters
     {
         #region Lang Para See Message.cs !!!
         /// <summary>
-        /// Fixed texts for identifiers above 1335: identifier 1336 maps to element 1, element 0 is
-        /// unused, and index = id - 1336 + 1, which GetString computes as id - 1335 - 1. Keep
+        /// Fixed texts for identifiers above Etxt.MULTILANGUAGE: element 0 is uniwPusty (MULTILANGUAGE + 1),
+        /// element 1 uniwGranicaSredniejTary, so index = id - MULTILANGUAGE - 1, as in 012's Txt; the numbers
+        /// noted beside the entries are not the Etxt values of the linked enum. Keep
         /// entries in order and append new ones at the end, or every later identifier shifts.
         /// </summary>
         string[] multilanguage = new string[] {
@@ -420,7 +421,7 @@ namespace Rendatro.Devices.Database.Parameters
         public string GetString(Etxt index)
         {
             int i = (int)index;
-            if(i>1335) return multilanguage[i - 1335 - 1];
+            if(i>(int)Etxt.MULTILANGUAGE) return multilanguage[i - (int)Etxt.MULTILANGUAGE - 1];
             // Line i is the zero-based file line; a shorter file returns empty.
             return (null == Lines) ? string.Empty : (Lines.ElementAtOrDefault(i) ?? string.Empty);
         }
