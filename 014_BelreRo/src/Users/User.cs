@@ -346,7 +346,7 @@ namespace BelreRo.Users
             else
             {
                 DataAccess _dataAccess = new DataAccess();
-                if (_dataAccess.GetFieldFromDB("SELECT haslo  FROM ew1_op  WHERE skod ='" + Rights.EscapeSql(skod) + "'") == pass)
+                if (ExistCode(skod) && _dataAccess.GetFieldFromDB("SELECT haslo  FROM ew1_op  WHERE skod ='" + Rights.EscapeSql(skod) + "'") == pass)
                 {
                     this.Kod = skod;
                     SqlDataReader theReader = _dataAccess.GetDataReader(CnnString.Get(), "SELECT sImie_nazw,grupa,id_brygada FROM ew1_op  WHERE skod ='" + Rights.EscapeSql(skod) + "'");
