@@ -234,6 +234,20 @@ namespace Pue7.Tests
         }
 
         /// <summary>
+        /// A scanned code of letters, looked up by EAN in the products list (the reader's default
+        /// search), is not found: the list shows its not-found message instead of throwing.
+        /// </summary>
+        [Fact]
+        public void ABarCodeOfLettersFindsNoProductByEan()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "pue7ean-" + Guid.NewGuid().ToString("N") + ".ldb");
+            var db = new ListDataBase<TowarRecord>(Etxt.menuBazaTowarow, Etxt.enumTowar, file, 1, 0, null, null, "Products");
+            db.Add(new TowarRecord { name = "Apple" });
+            Config.BarCode.LastBarCode = "ABC1";
+            Assert.True(db.Action(ECatalogActions.CatActionFindByBarCodeKodEAN));
+        }
+
+        /// <summary>
         /// A custom picture of another shape than its thumbnail is scaled into it whole, keeping
         /// its shape: 100x50 into 57x57 fills the top 29 rows, the rest stays white.
         /// </summary>

@@ -743,8 +743,8 @@ namespace Pue7.DataBase
                     return true;
                 case ECatalogActions.CatActionFindByBarCodeKodEAN:
                     {
-                        ulong BarcodekodEAN = ulong.Parse(Config.BarCode.LastBarCode);
-                        int index = FindIndex((T rec) =>
+                        ulong BarcodekodEAN;
+                        int index = !ulong.TryParse(Config.BarCode.LastBarCode, out BarcodekodEAN) ? -1 : FindIndex((T rec) =>
                         {
                             return rec.CodeEan13 == BarcodekodEAN;
                         });
