@@ -671,7 +671,7 @@ private void InitializeComponent()
                 if (!FormParMenu.Instance.Visible)
                     Mod.BarCodeReaded(code);
                 else
-                    fpm.Barcode(code);
+                    FormParMenu.Instance.Barcode(code);
             });
             BaseDevice.CardReader.Push(cardId =>
             {

@@ -66,5 +66,20 @@ namespace Pue7.Tests
                 BaseDevice.BarCode.Pop();
             }
         }
+
+        /// <summary>
+        /// A code scanned while the products list is open is looked up in that list (an unknown
+        /// one: its not-found message), and the list stays open.
+        /// </summary>
+        [Fact]
+        public void A_code_scanned_on_the_open_products_list_is_looked_up_there()
+        {
+            using (Terminal t = new Terminal("mass 0 stable"))
+            {
+                t.Ask("open Pue7.G.dbTowary");
+                Assert.Equal("ok", t.Ask("scan 123"));
+                Assert.Contains("FormParMenu", t.Ask("forms"));
+            }
+        }
     }
 }

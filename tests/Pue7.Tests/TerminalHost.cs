@@ -32,6 +32,7 @@ namespace Pue7.Tests
     ///   press &lt;name&gt;                     a long press on a menu item (its pop-up of actions follows)
     ///   buttons, tap &lt;text or name&gt;      the topmost form's buttons' texts (a|b|...), a tap on a visible control
     ///   type &lt;text&gt;                     the characters typed into the topmost form's (focused) text box
+    ///   scan &lt;code&gt;                     a code from the bar code reader, to its top listener
     /// End of input ends the process.
     /// </summary>
     static class TerminalHost
@@ -228,6 +229,12 @@ namespace Pue7.Tests
                                     colours.Add(b.GetPixel(x, y).ToArgb());
                         }
                         return colours.Count.ToString();
+                    });
+                case "scan":
+                    return UI(() =>
+                    {
+                        BaseDevice.BarCode.SendAsBarcode(a[1]);
+                        return "ok";
                     });
                 case "forms":
                     return UI(() =>
