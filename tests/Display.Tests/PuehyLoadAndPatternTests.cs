@@ -25,6 +25,24 @@ namespace Display.Tests
             Assert.False(loaded);
         }
 
+        [Fact]
+        public void TheWorkModesPageShowsADefaultBlock()
+        {
+            bool stored = false;
+            Ui.RunInForm((form, menu, main) =>
+            {
+                // the default block of format 278 (as the stand-in terminal holds it): its standard printouts are not in it
+                var device = new PUEHY_Device(menu, main);
+                device.LoadFromMemory("HY 10", new PUEHY_Device(menu, main).SaveToMemory());
+                var page = new PUEHY_ModyPracy(device) { Dock = DockStyle.Fill };
+                main.Controls.Add(page);
+                page.Active = true;
+                ((MiroVex.KBCheckEdit)typeof(PUEHY_ModyPracy).GetField("kbCheckEditMasaL2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Checked = true;
+                stored = device.Parameters.StandardPrintoutLiczenieSztuk.Template[18];
+            });
+            Assert.True(stored);
+        }
+
         [Theory]
         [InlineData("L2")]
         [InlineData("O2")]

@@ -70,7 +70,7 @@ namespace Display.PUEHY
         }
 
         /// <summary>
-        /// Defaults per mode: counting and deviation get 2 false entries, footer gets 25 true,
+        /// Defaults per mode: counting and deviation get 19 false entries, footer gets 25 true,
         /// header gets 18 false, and any other mode (weighing) gets 17 false. Active is set while
         /// reporting may still be on, before the list is rebuilt.
         /// </summary>
@@ -83,8 +83,8 @@ namespace Display.PUEHY
             {
                 case EPrintoutMode.Liczenie_Sztuk:
                 case EPrintoutMode.Odchyłki:
-                    Template.Add(false);
-                    Template.Add(false);
+                    for (int i = 0; i < 19; i++)
+                        Template.Add(false);
                     break;
                 case EPrintoutMode.Stopka:
                     for (int i = 0; i < 25; i++)
