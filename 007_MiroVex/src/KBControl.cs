@@ -47,12 +47,12 @@ namespace MiroVex
         }
 
         /// <summary>
-        /// Width of the whole row.
+        /// Width of the control part; the label keeps the rest of the row.
         /// </summary>
         public int ControlWidth
         {
             get { return controlWidth; }
-            set { controlWidth = value; Width = value; }
+            set { controlWidth = value; if (_control != null) _control.Width = value; }
         }
 
         /// <summary>
