@@ -8,8 +8,8 @@ namespace MiroVex
     /// <summary>
     /// A panel that stacks its visible controls top to bottom, SpacingY apart, starting a new column
     /// (SpacingX to the right of the widest control of the last one) when the next control would
-    /// pass the bottom edge. The order is that of the places the controls were given when added
-    /// (column by column).
+    /// pass the bottom edge. The order is that of the places the controls were given (column by
+    /// column).
     /// </summary>
     public partial class KBPanel : Panel
     {
@@ -40,6 +40,7 @@ namespace MiroVex
         protected override void OnControlAdded(ControlEventArgs e)
         {
             places[e.Control] = e.Control.Location;
+            e.Control.LocationChanged += ChildMoved;
             e.Control.VisibleChanged += ChildChanged;
             e.Control.SizeChanged += ChildChanged;
             base.OnControlAdded(e);
@@ -48,9 +49,16 @@ namespace MiroVex
         protected override void OnControlRemoved(ControlEventArgs e)
         {
             places.Remove(e.Control);
+            e.Control.LocationChanged -= ChildMoved;
             e.Control.VisibleChanged -= ChildChanged;
             e.Control.SizeChanged -= ChildChanged;
             base.OnControlRemoved(e);
+        }
+
+        // A designer gives a control its place after adding it; the panel's own moves are not places.
+        private void ChildMoved(object sender, EventArgs e)
+        {
+            if (!arranging) places[(Control)sender] = ((Control)sender).Location;
         }
 
         private void ChildChanged(object sender, EventArgs e)
