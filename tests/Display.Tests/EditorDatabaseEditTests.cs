@@ -78,6 +78,7 @@ namespace Display.Tests
                 Press(main, warehouses, "Edit", "name", "Yard");
                 var edit = Wait(() => Application.OpenForms.OfType<RecordEditForm>().FirstOrDefault(f => f.Visible), "record form");
                 edit.Invoke((Action)(() => { edit.Controls.Find("name", true).Single().Text = "Garden"; edit.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick(); }));
+                Wait(() => edit.Visible ? null : edit, "record form closed"); // the page takes the edit when its dialog returns
                 Assert.Equal(1, On(main, () => warehouses.ImportFile(csv)));
 
                 // Meanwhile Plum goes from the terminal: its deletion is refused.

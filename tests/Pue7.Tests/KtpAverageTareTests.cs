@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using Pue7.DataBase;
@@ -43,12 +44,13 @@ namespace Pue7.Tests
                 }
                 Assert.True(Terminal.WaitFor(() => int.Parse(t.Ask("get Pue7.G.dbSredniaTara.Count")) == tares + 1), t.Ask("get Pue7.G.dbSredniaTara.Count"));
                 uint id = uint.Parse(t.Ask("get Pue7.G.dbSredniaTara.GetNextId")) - 1;
-                // the two weighings, the last slots of the weighings' file
+                // the two weighings, the last slots of the weighings' file (read by cat: Mono's share check refused a read here)
                 byte[] file;
-                using (FileStream fs = new FileStream("/Hard Disk/Wazenie_d_2_5_8.fdb", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (Process cat = Process.Start(new ProcessStartInfo("cat", "\"/Hard Disk/Wazenie_d_2_5_8.fdb\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                using (MemoryStream ms = new MemoryStream())
                 {
-                    file = new byte[fs.Length];
-                    fs.Read(file, 0, file.Length);
+                    cat.StandardOutput.BaseStream.CopyTo(ms);
+                    file = ms.ToArray();
                 }
                 int size = Marshal.SizeOf(typeof(WazenieRecord)), at = (int)Marshal.OffsetOf(typeof(WazenieRecord), "idSredniaTara");
                 Assert.Equal(new[] { id, id }, new[] { BitConverter.ToUInt32(file, file.Length - 2 * size + at), BitConverter.ToUInt32(file, file.Length - size + at) });
