@@ -555,7 +555,6 @@ private void InitializeComponent()
         public bool SleepMode;
 
         public bool ProgramRdy2Go = false;
-        private readonly FormParMenu fpm = new FormParMenu();
         private bool forceOnePlatform = false;
         private bool forceBlockPlatformChanging = false;
         public bool ForceShowOnePlatform
