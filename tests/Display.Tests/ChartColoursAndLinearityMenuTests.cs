@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
@@ -28,14 +27,12 @@ namespace Display.Tests
                     form.Controls.Add(tab);
                     form.Show();
                     string label = Translations.TransDict.Slownik.Translate("ID.Wyswietlacz_UserControl.Wykres.Kolor tła:", false);
-                    All(tab).OfType<EnumEditControl>().Single(c => c.LabelText == label).LookUpControl.EditValue = (int)EColors.Color_000000;
+                    EditorEditRecordTests.All(tab).OfType<EnumEditControl>().Single(c => c.LabelText == label).LookUpControl.EditValue = (int)EColors.Color_000000;
                 }
             });
             Assert.Equal(EColors.Color_000000, waga.Params.WykresConfig.brushBackGround);
             Assert.Equal(EColors.Color_8C8C8C, waga.Params.WykresConfig.brushRamka);
         }
-
-        static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
         [Fact]
         public void FactoryMenuHidesLinearityOfAModuleWithoutIt()

@@ -45,7 +45,7 @@ namespace Display.Tests
             throw new TimeoutException(typeof(T).Name);
         }
 
-        static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+        internal static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
         /// <summary>Renames the product in the open product form as a user does (typed in, the field left) and presses OK.</summary>
         static void Rename(string from, string to)

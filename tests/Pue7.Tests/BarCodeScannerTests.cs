@@ -1,4 +1,3 @@
-using System.Threading;
 using Xunit;
 
 namespace Pue7.Tests
@@ -6,20 +5,15 @@ namespace Pue7.Tests
     /// <summary>The bar code reader's test and keyboard capture, as the operator uses them.</summary>
     public class BarCodeScannerTests
     {
-        static void Shown(Terminal t, string form, bool shown = true)
-        {
-            Assert.True(Terminal.WaitFor(() => t.Ask("forms").Contains(form) == shown), t.Ask("forms"));
-        }
-
         [Fact]
         public void The_bar_code_test_left_with_Escape_keeps_the_prefix_and_suffix()
         {
             using (Terminal t = new Terminal("mass 0 stable"))
             {
                 t.Ask("open Pue7.Parameters.PrepareBarCodeParameters");
-                Assert.True(Terminal.WaitFor(() => t.Ask("click ?paramTestBarCode") == "ok" && Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit"), 2000)), t.Ask("forms"));
+                WorkModeTests.Click(t, "?paramTestBarCode", () => t.Ask("forms").Contains("FormEdit"));
                 t.Ask("key Escape");
-                Shown(t, "FormEdit", false);
+                Assert.True(Terminal.WaitFor(() => !t.Ask("forms").Contains("FormEdit")), t.Ask("forms"));
                 Assert.Equal("01|0d|False", t.Ask("get Pue7.Config.BarCode.Prefiks") + "|" + t.Ask("get Pue7.Config.BarCode.Sufiks") + "|" + t.Ask("get Pue7.FormEdit.TestMode"));
             }
         }
@@ -30,7 +24,7 @@ namespace Pue7.Tests
             using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.BarCode.Port USB", "Pue7.Config.BarCode.Prefiks 24"))
             {
                 t.Ask("open Pue7.Parameters.PrepareNrSeriiCatalog");
-                Assert.True(Terminal.WaitFor(() => t.Ask("click ?uniwNazwa") == "ok" && Terminal.WaitFor(() => t.Ask("forms").Contains("FormEdit"), 2000)), t.Ask("forms"));
+                WorkModeTests.Click(t, "?uniwNazwa", () => t.Ask("forms").Contains("FormEdit"));
                 t.Ask("type $12");
                 Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormEdit.form.textBox.Text") == "$12"), t.Ask("get Pue7.FormEdit.form.textBox.Text"));
             }

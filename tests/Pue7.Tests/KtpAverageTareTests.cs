@@ -20,7 +20,7 @@ namespace Pue7.Tests
                 t.Ask("set Pue7.G.Oper.mode EModKTP");
                 t.Ask("tap panelUser");
                 Assert.True(Terminal.WaitFor(() => t.Ask("items").Contains("Admin=")), t.Ask("forms"));
-                Assert.True(Terminal.WaitFor(() => t.Ask("click Admin") == "ok" && Terminal.WaitFor(() => t.Ask("forms").Contains("Pue7MessageBox"), 2000)), t.Ask("forms"));
+                WorkModeTests.Click(t, "Admin", () => t.Ask("forms").Contains("Pue7MessageBox"));
                 // the mode's warning that the module is not calibrated in grams (the stand-in's is in kg), dismissed
                 t.Ask("tap buttonOK");
                 Assert.True(Terminal.WaitFor(() => t.Ask("forms") == "FormBase"), t.Ask("forms"));

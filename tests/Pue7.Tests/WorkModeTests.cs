@@ -133,7 +133,7 @@ namespace Pue7.Tests
         /// A tap on a menu item, until what it opens shows (the menu takes no second tap within
         /// 500 ms of one).
         /// </summary>
-        static void Click(Terminal t, string item, Func<bool> opened)
+        internal static void Click(Terminal t, string item, Func<bool> opened)
         {
             Assert.True(Terminal.WaitFor(() => t.Ask("click " + item) == "ok" && Terminal.WaitFor(opened, 2000)), item + ": " + t.Ask("forms"));
         }
