@@ -116,7 +116,8 @@ namespace Rendatro.IO
 
             public static string[] ReadAllLines(string path)
             {
-                // Null on a missing file or any read failure; callers treat both as an empty file.
+                // Null on a missing file or any read failure; callers treat both as an empty file,
+                // and IniFile does not save over a file it failed to read.
                 if (!File.Exists(path))
                     return null;
                 string[] result = null;
@@ -301,6 +302,7 @@ namespace Rendatro.IO
         {
             Path = path;
             string[] lines = Encoding.ReadAllLines(path);
+            _unread = lines == null && File.Exists(path);
             if (lines == null || lines.Length < 1)
                 return;
             ParseLines(lines);
@@ -447,11 +449,13 @@ namespace Rendatro.IO
         }
 
         private bool _loading = true;
+        private bool _unread = false;
         public virtual bool Save()
         {
             // Also blocks a second save while a write is in progress, for example a Save called
-            // from ApplicationExit during another Save.
-            if (_loading)
+            // from ApplicationExit during another Save. A file that existed but could not be read
+            // (e.g. locked) is never written over, so its contents are not lost.
+            if (_loading || _unread)
                 return false;
             if (string.IsNullOrEmpty(Path))
                 return false;
