@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using Rendatro.Communication;
 using Rendatro.Devices.Database;
+using Rendatro.IO;
 using Rendatro.Pue7;
 using Rendatro.Streaming;
 using Terminal;
@@ -150,7 +151,7 @@ namespace Rendatro.Tests
 
     public class ManagerTests : IDisposable
     {
-        private readonly string dataFolder = Path.Combine(Path.GetTempPath(), "rendatro-tests-" + Guid.NewGuid().ToString("N"));
+        private static readonly string dataFolder = Path.Combine(Path.GetTempPath(), "rendatro-tests-" + Guid.NewGuid().ToString("N"));
         private readonly TerminalServer terminal;
 
         public ManagerTests()
@@ -190,6 +191,44 @@ namespace Rendatro.Tests
             Assert.Equal(3, lines.Length);
             Assert.Equal(new[] { "Main", "Cold" }, lines.Skip(1).Select(l => l.Split(';')[1]).ToArray());
             Assert.Equal("freezer", lines[2].Split(';')[3]);
+        }
+
+        [Fact]
+        public void ACustomImageIsReportedSentOnlyWhenTheTerminalTakesIt()
+        {
+            Scale scale = Manager.Scales.Add("scale-" + Guid.NewGuid().ToString("N"), 1, "Ethernet;127.0.0.1;" + terminal.Port);
+            string png = Path.Combine(dataFolder, "logo.png");
+            using (var bitmap = new System.Drawing.Bitmap(4, 4))
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+
+            Assert.True(scale.SendCustomImage(1, "logo.png", png));
+            Assert.True(terminal.Files.ContainsKey("1/logo.png"));
+
+            terminal.Stop();
+            Assert.False(scale.SendCustomImage(2, "logo2.png", png));
+        }
+    }
+
+    public class IniFileTests
+    {
+        [Fact]
+        public void AnIniThatCouldNotBeReadIsNotSavedOverItsFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "rendatro-ini-" + Guid.NewGuid().ToString("N") + ".ini");
+            File.WriteAllLines(path, new[] { "[SCALE]", "ConnectionString = Ethernet;127.0.0.1;4001" });
+            try
+            {
+                IniFile ini;
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    ini = new IniFile(path);
+                ini.Set("SCALE", "ScaleAddress", "2");
+                Assert.False(ini.Save());
+                Assert.Contains("ConnectionString = Ethernet;127.0.0.1;4001", File.ReadAllLines(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
     }
 }

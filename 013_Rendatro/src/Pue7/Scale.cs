@@ -629,7 +629,7 @@ namespace Rendatro.Pue7 {
             FileTransferContext wynik = encoder.RequestFileTr.SaveFile(FileTransferDirectory.DirCustomImages, name, base64, 10000);
             FileTransferResponseState state = wynik.ResponseState;
             
-            return true;
+            return wynik.Response != null && wynik.IsResponseOK();
         }
 
         public AccessItem GetTableAccessibility(TablesForRead tableID) {
@@ -658,7 +658,7 @@ namespace Rendatro.Pue7 {
             }
 
             dbCtx = encoder.RequestDB.Update(tableID, 3000);
-            return true;
+            return dbCtx.Response != null && dbCtx.IsResponseOK();
         }
 
         /// <summary>
