@@ -33,6 +33,7 @@ namespace BelreRo
         public DataSet LoadCSV(string path)
         {
             DataSet ds = new DataSet();
+            OdbcConnection con = null;
 
             try
             {
@@ -41,7 +42,7 @@ namespace BelreRo
                                       "Dbq=" + Path.GetDirectoryName(path.Trim()) + ";" +
                                       "Extensions=asc,csv,tab,txt;Persist Security Info=False";
 
-                OdbcConnection con = new OdbcConnection(connectionString.Trim());
+                con = new OdbcConnection(connectionString.Trim());
                 con.Open();
 
 
@@ -49,12 +50,14 @@ namespace BelreRo
 
                 OdbcDataAdapter da = new OdbcDataAdapter(strSQL, con);
                 da.Fill(ds, "csv");
-
-                con.Close(); 
             }
             catch (System.Exception /*ex*/)
             {
-
+                throw;
+            }
+            finally
+            {
+                if (con != null) con.Close();
             }
             return ds;
         }
@@ -63,6 +66,7 @@ namespace BelreRo
         public string LoadCSVAndSaveToDB(string patch, string TableName, string cnnString)
         {
             int retRow = 0;
+            OdbcConnection csvConnection = null;
             try
             {
                 writeSchema(patch);
@@ -75,7 +79,7 @@ namespace BelreRo
                                       "Dbq=" + csvPath + ";" +
                                       "Extensions=asc,csv,tab,txt;Persist Security Info=False";
 
-                OdbcConnection csvConnection = new OdbcConnection(connectionString.Trim());
+                csvConnection = new OdbcConnection(connectionString.Trim());
                 csvConnection.Open();
                 
                 //
@@ -104,8 +108,6 @@ namespace BelreRo
                     bulkCopy.WriteToServer(odbcReader);
                     bulkCopy.Close();
                 }
-
-                csvConnection.Close();
             }
             catch (System.Exception /*ex*/)
             {
@@ -113,7 +115,7 @@ namespace BelreRo
             }
             finally
             {
-              
+                if (csvConnection != null) csvConnection.Close();
             }
             return retRow.ToString();
         }

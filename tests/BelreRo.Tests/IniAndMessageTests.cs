@@ -44,5 +44,11 @@ namespace BelreRo.Tests
             Assert.Equal("SAVED", Message.get_(file, "SAVED"));
             Assert.Equal("SAVED", new Ini(file).GetValue("MSGBOX", "SAVED", null));
         }
+
+        [Fact]
+        public void ACsvThatCannotBeLoadedIsReportedNotReturnedEmpty()
+        {
+            Assert.ThrowsAny<Exception>(() => new DataAccess().LoadCSV(Path.Combine(dir, "missing.csv")));
+        }
     }
 }
