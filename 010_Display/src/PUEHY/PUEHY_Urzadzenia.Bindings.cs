@@ -308,6 +308,12 @@ namespace Display.PUEHY
                     kbComboControlFiltrowanieZmU3.EditValue = Device.Parameters.BarCode.WyborZmienneUniw;
                     Device.Parameters.BarCode.ReportChanging = true;
                 }
+                // The source and destination warehouse groups show the one offset and length: a
+                // value written from one group is shown in the other too.
+                else if (e.PropertyName == "OffsetMagazyn")
+                    kbTextControlOffsetMagazynZrodlowyKK.TextValue = kbTextControlOffsetMagazynDocelowyKK.TextValue = Device.Parameters.BarCode.OffsetMagazyn.ToString();
+                else if (e.PropertyName == "LengthMagazyn")
+                    kbTextControlDlugoscKoduMagazynZrodlowyKK.TextValue = kbTextControlDlugoscKoduMagazynDocelowyKK.TextValue = Device.Parameters.BarCode.LengthMagazyn.ToString();
             };
         
             // The order at the end matters. Texts and combo contents are set first, then Reload

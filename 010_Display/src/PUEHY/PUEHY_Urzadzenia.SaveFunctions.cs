@@ -133,8 +133,8 @@ namespace Display.PUEHY
             kbTextControlZnacznikPoczatkuOpakowanieKK.TextEditBox.LostFocus += (s, e) => Bind.SetText(kbTextControlZnacznikPoczatkuOpakowanieKK.TextEditBox, Device.Parameters.BarCode, "ZnacznikPoczOpakowanie");
             kbTextControlZnacznikKoncaOpakowanieKK.TextEditBox.LostFocus += (s, e) => Bind.SetText(kbTextControlZnacznikKoncaOpakowanieKK.TextEditBox, Device.Parameters.BarCode, "ZnacznikKoniecOpakowanie");
             // The source and destination warehouse groups write their offset and length to the
-            // same "OffsetMagazyn" and "LengthMagazyn" names. Whichever field loses focus last
-            // sets the stored value.
+            // same "OffsetMagazyn" and "LengthMagazyn" names (the terminal reads one offset and
+            // length for both); the BarCode handler in Bindings shows a written value in both groups.
             kbComboControlFiltrowanieMagazynZrodlowyKK.LookUpBox.EditValueChanged += (s, e) => Bind.SetEnumByte(kbComboControlFiltrowanieMagazynZrodlowyKK.LookUpBox, Device.Parameters.BarCode, "WyborMagazynSource");
             kbTextControlOffsetMagazynZrodlowyKK.TextEditBox.LostFocus += (s, e) => Bind.SetInt(kbTextControlOffsetMagazynZrodlowyKK.TextEditBox, Device.Parameters.BarCode, "OffsetMagazyn");
             kbTextControlDlugoscKoduMagazynZrodlowyKK.TextEditBox.LostFocus += (s, e) => Bind.SetInt(kbTextControlDlugoscKoduMagazynZrodlowyKK.TextEditBox, Device.Parameters.BarCode, "LengthMagazyn");
