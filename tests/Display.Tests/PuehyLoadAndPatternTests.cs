@@ -68,5 +68,28 @@ namespace Display.Tests
             });
             Assert.Equal("{1} {2}", kept);
         }
+    
+        [Fact]
+        public void AnEditedPrintPatternIsKeptWhenAnotherTabsMemoIsLeft()
+        {
+            string kept = null, shown = null;
+            Ui.RunInForm((form, menu, main) =>
+            {
+                var device = new PUEHY_Device(menu, main);
+                device.LoadFromMemory("HY 10", new PUEHY_Device(menu, main).SaveToMemory());
+                var page = new PUEHY_ModyPracy(device) { Dock = DockStyle.Fill };
+                main.Controls.Add(page);
+                Func<string, Control> memo = tab => ((MiroVex.KBMemoControl)typeof(PUEHY_ModyPracy).GetField("kbMemoControlWzorzecWydrukuWazenia" + tab, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).MemoEditBox;
+                Action<Control> leave = c => typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+                // the four tabs show the one pattern: edit it on the weighing tab, then click into and leave the animal weighing tab's memo
+                memo("W2").Text = "{1} {2}";
+                leave(memo("W2"));
+                leave(memo("WZ2"));
+                kept = device.Parameters.Printer[0].WzorzecWydrukuWazenia;
+                shown = memo("WZ2").Text;
+            });
+            Assert.Equal("{1} {2}", kept);
+            Assert.Equal("{1} {2}", shown);
+        }
     }
 }

@@ -323,6 +323,15 @@ namespace Display.PUEHY
 						break;
 				}
 			};
+
+			// The weighing, counting, deviation and animal weighing pages show the one free print
+			// pattern of printer 1.
+			Device.Parameters.Printer[0].PropertyChanged += (s, e) =>
+			{
+				if (e.PropertyName == "WzorzecWydrukuWazenia")
+					foreach (var memo in new[] { kbMemoControlWzorzecWydrukuWazeniaW2, kbMemoControlWzorzecWydrukuWazeniaL2, kbMemoControlWzorzecWydrukuWazeniaO2, kbMemoControlWzorzecWydrukuWazeniaWZ2 })
+						memo.TextValue = Device.Parameters.Printer[0].WzorzecWydrukuWazenia;
+			};
 		}
 
 		private void SetPageVisibility(XtraTabPage page, int numer)
