@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -224,10 +225,37 @@ namespace Pue7.Tests
             }
         }
 
-        /// <summary>The program in vibratory dosing on a 0.3 kg load, a product of 0.5 kg chosen.</summary>
-        static Terminal Vibratory()
+        [Fact]
+        public void Vibratory_dosing_records_a_discharge_allowed_by_an_input_while_another_window_is_active()
         {
-            Terminal t = new Terminal("mass 0.3 stable", "Pue7.Config.Global.ProgramType DozowWibr");
+            // input 1 allows the discharge
+            using (Terminal t = Vibratory("Pue7.Config.Display.Actions[14] ActionZezwolenieZsypu"))
+            {
+                double sum = double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD"));
+                t.Ask("tap extButton3");
+                Channel(t, "OczekiwanieNaZsyp", 30000);
+                // another program's window comes to the front
+                using (Process other = Process.Start(new ProcessStartInfo("xmessage", "other") { UseShellExecute = false }))
+                {
+                    try
+                    {
+                        Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormPue7.ActiveForm") == ""), t.Ask("get Pue7.FormPue7.ActiveForm"));
+                        t.Load("inputs 1");
+                        Assert.True(Terminal.WaitFor(() => double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD")) > sum, 10000));
+                        Assert.Equal(sum + 0.5, double.Parse(t.Ask("get Pue7.ZENDELIO.Statistics.Z.SumD")), 6);
+                    }
+                    finally
+                    {
+                        other.Kill();
+                    }
+                }
+            }
+        }
+
+        /// <summary>The program in vibratory dosing on a 0.3 kg load, a product of 0.5 kg chosen.</summary>
+        static Terminal Vibratory(params string[] settings)
+        {
+            Terminal t = new Terminal("mass 0.3 stable", new[] { "Pue7.Config.Global.ProgramType DozowWibr" }.Concat(settings).ToArray());
             t.Ask("set Pue7.G.Towar new");
             t.Ask("set Pue7.G.Towar.masa 0.5");
             return t;

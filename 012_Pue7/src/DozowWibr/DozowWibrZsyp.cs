@@ -250,7 +250,7 @@ namespace Pue7.DozowWibr
                 {
                     // Runs the save on the UI thread and waits for it while the lock is held, so
                     // other channels calling into this object wait too.
-                    FormPue7.ActiveForm.Invoke(funkcjaZapisu, sumaMasDoZapisu, nrPlatformy);
+                    FormBase.Instance.Invoke(funkcjaZapisu, sumaMasDoZapisu, nrPlatformy);
                     sumaMasDoZapisu = 0;
                 }
             }
