@@ -35,6 +35,7 @@ namespace Pue7.DozowWibr
         /// </summary>
         DozowWibr[] canals = new DozowWibr[4];
         bool pamiecAwarii;
+        bool zwolniony;
 
         public DozowWibrZsyp(ZapiszWazenieIDajSygnalZakonczeniaCyklu func)
         {
@@ -46,6 +47,7 @@ namespace Pue7.DozowWibr
 
         public void Dispose()
         {
+            zwolniony = true;
             for (int i = 0; i < canals.Length; i++)
                 canals[i].Dispose();
         }
@@ -199,15 +201,15 @@ namespace Pue7.DozowWibr
         }
 
         /// <summary>
-        /// Blocks, polling every 100 ms, and returns false only on a fault. In Impuls mode a
-        /// pending permission is enough; otherwise the external permission signal must also be
-        /// active.
+        /// Blocks, polling every 100 ms, and returns false on a fault or once disposed. In Impuls
+        /// mode a pending permission is enough; otherwise the external permission signal must also
+        /// be active.
         /// </summary>
         public bool CzekajNaPozwolenieZsypania()
         {
             while (true)
             {
-                if (this.Awaria == true)
+                if (this.Awaria == true || zwolniony)
                     return false;
 
                 lock (this)
