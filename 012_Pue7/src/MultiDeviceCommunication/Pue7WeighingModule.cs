@@ -744,9 +744,9 @@ namespace Pue7.MultiDeviceCommunication
                     masaStartowa *= Math.Pow(2, 23);
                     if (Pue7MessageBox.Show(Txt.Get(Etxt.paramMasaStartowa), masaStartowa.ToString(), MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        // The start mass is written as a float at 100 + 4 * moduleIndex. The
-                        // Calibration menu shows the same address through ParametersRecordInt.
-                        device.SetFloatParam(100 + 4 * moduleIndex, (float)masaStartowa);
+                        // The start mass is written as an integer at 100 + 4 * moduleIndex, as
+                        // the Calibration menu shows it through ParametersRecordInt.
+                        device.SetIntParam(100 + 4 * moduleIndex, (int)Math.Round(masaStartowa));
                     }
                     return true;
                 };
@@ -795,8 +795,7 @@ namespace Pue7.MultiDeviceCommunication
                     return true;
                 };
                 _catalog.Add(record);
-                // The start mass is shown as an integer record, while the manual path writes the
-                // same address as a float.
+                // The start mass is shown as an integer record, as the manual path writes it.
                 _catalog.Add(new ParametersRecordInt(Etxt.paramMasaStartowa, device, 100 + 4 * moduleIndex, Pue7.DataBase.EPermission.None));
                 _catalog.Add(new ParametersRecordFloat(Etxt.paramWspKal, device,
      4 + 4 * moduleIndex, EPermission.None));
