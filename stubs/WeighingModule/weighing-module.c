@@ -11,6 +11,7 @@
  *   mass <value> [stable|unstable] [platform]    value in the calibration unit (kg by default)
  *   inputs <n>                                   state of the digital inputs
  *   name <text>                                  the module's name (PUE7; HY on an HY terminal)
+ *   platforms <n>                                how many platforms the module has (1 to 4; 1 by default)
  * Zero (4 idx 1) and tare (4 idx 3, set tare 4 idx 5) change the module's state, so the mass
  * in the measurement poll (8 2) follows; unstable loads wait up to 3 s for stability.
  * Dosing (10 idx 0 options threshold mask fast-threshold fast-mask; vibratory 9 idx 0 threshold
@@ -224,6 +225,8 @@ static void apply_line(char *line)
         inputs = n;
     else if (!strcmp(word, "name") && sscanf(line, "%*s %15s", name) == 1)
         ;
+    else if (!strcmp(word, "platforms") && sscanf(line, "%*s %d", &n) == 1 && n >= 1 && n <= PLATFORMS)
+        params[P_PLATFORMS] = nv.params[P_PLATFORMS] = n - 1;
     else
         fprintf(stderr, "weighing-module: unknown input line: %s\n", line);
 }

@@ -1006,11 +1006,12 @@ namespace Pue7.MultiDeviceCommunication
 
                 }
                 // The static TCP connection is shared by every MW04 instance; the old client is
-                // disposed only when a different connection replaces it, so instances pointing at
-                // the same endpoint reuse one socket.
+                // disposed only when a different connection replaces it and no other instance
+                // still uses it, so instances pointing at the same endpoint reuse one socket.
                 if ((newConnection != null) && (newConnection != tcpConn))
                 {
-                    if (tcpConn != null && (tcpConn.Port is PortTcpClient))
+                    if (tcpConn != null && (tcpConn.Port is PortTcpClient) &&
+                        !Array.Exists(Pue7Device.measDevices, d => d is MW04 && (d as MW04).ConnectionObj == tcpConn))
                     {
                         (tcpConn.Port as PortTcpClient).Dispose();
                     }
