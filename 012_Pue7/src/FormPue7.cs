@@ -178,16 +178,16 @@ namespace Pue7
                 End = string.Empty;
                 End2 = string.Empty;
                 // Prefix and suffix are hex strings of one code (2 digits) or two codes (4
-                // digits). With four digits the last two are checked against the outer character,
-                // e.g. "0d0a" makes End "0a".
+                // digits), in the order they arrive. With four digits the outer code is checked:
+                // the first two of the prefix, the last two of the suffix, e.g. "0d0a" makes End "0a".
                 if (Config.BarCode.Prefiks.Length <= 2)
                 {
                     Start = Config.BarCode.Prefiks;
                 }
                 else if (Config.BarCode.Prefiks.Length == 4)
                 {
-                    Start = Config.BarCode.Prefiks.Substring(2, 2);
-                    Start2 = Config.BarCode.Prefiks.Substring(0, 2);
+                    Start = Config.BarCode.Prefiks.Substring(0, 2);
+                    Start2 = Config.BarCode.Prefiks.Substring(2, 2);
                 }
                 if (Config.BarCode.Sufiks.Length <= 2)
                 {
@@ -289,7 +289,7 @@ namespace Pue7
         }
 
         /// <summary>
-        /// Once the prefix character is seen, every later key counts as scanner input until
+        /// Once the prefix (its first code) is seen, every later key counts as scanner input until
         /// FinishHidScanner resets the flag. A null argument only reads the flag; test mode always
         /// returns true.
         /// </summary>
@@ -303,7 +303,7 @@ namespace Pue7
             {
                 return prefixFounded;
             }
-            if (((int)e.KeyChar).ToString("x2") == Config.BarCode.Prefiks)
+            if (Config.BarCode.Prefiks.Length >= 2 && ((int)e.KeyChar).ToString("x2") == Config.BarCode.Prefiks.Substring(0, 2))
             {
                 prefixFounded = true;
             }            

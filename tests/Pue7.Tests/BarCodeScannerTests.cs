@@ -29,5 +29,19 @@ namespace Pue7.Tests
                 Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormEdit.form.textBox.Text") == "$12"), t.Ask("get Pue7.FormEdit.form.textBox.Text"));
             }
         }
+
+        /// <summary>A prefix of two codes ("2423": "$" then "#"): the scan is a bar code, not typed into the field.</summary>
+        [Fact]
+        public void With_a_USB_reader_a_scan_after_a_two_code_prefix_is_taken_as_a_bar_code()
+        {
+            using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.BarCode.Port USB", "Pue7.Config.BarCode.Prefiks 2423", "Pue7.Config.BarCode.Sufiks 2a"))
+            {
+                t.Ask("open Pue7.Parameters.PrepareNrSeriiCatalog");
+                WorkModeTests.Click(t, "?uniwNazwa", () => t.Ask("forms").Contains("FormEdit"));
+                t.Ask("type $#12345*");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.Config.BarCode.LastBarCode") == "12345"), t.Ask("get Pue7.FormEdit.form.textBox.Text"));
+                Assert.Equal("", t.Ask("get Pue7.FormEdit.form.textBox.Text"));
+            }
+        }
     }
 }
