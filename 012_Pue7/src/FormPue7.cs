@@ -216,8 +216,9 @@ namespace Pue7
                 keyIndex = 0;
             }
             // More than four characters with the configured first and last character count as a
-            // barcode; anything else is typed back as ordinary keys.
-            if (keyCharBuffor.Count > 4 && Start == ((int)keyCharBuffor[0]).ToString("x2") && End == ((int)keyCharBuffor[keyCharBuffor.Count - 1]).ToString("x2"))
+            // barcode; anything else is typed back as ordinary keys. In test mode the raw code went
+            // out above, and nothing more.
+            else if (keyCharBuffor.Count > 4 && Start == ((int)keyCharBuffor[0]).ToString("x2") && End == ((int)keyCharBuffor[keyCharBuffor.Count - 1]).ToString("x2"))
             {
                 // Number of characters to strip from each end: one for a 2-digit code, two
                 // otherwise.

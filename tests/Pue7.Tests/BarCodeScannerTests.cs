@@ -43,5 +43,19 @@ namespace Pue7.Tests
                 Assert.Equal("", t.Ask("get Pue7.FormEdit.form.textBox.Text"));
             }
         }
+
+        /// <summary>The reader's test shows a scan once, also one without the prefix (its field takes 3 typed characters).</summary>
+        [Fact]
+        public void The_bar_code_test_shows_a_USB_scan_once()
+        {
+            using (Terminal t = new Terminal("mass 0 stable", "Pue7.Config.BarCode.Port USB", "Pue7.Config.BarCode.Sufiks 2a"))
+            {
+                t.Ask("open Pue7.Parameters.PrepareBarCodeParameters");
+                WorkModeTests.Click(t, "?paramTestBarCode", () => t.Ask("forms").Contains("FormEdit"));
+                t.Ask("type A*");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormEdit.form.textBox1.Text") != "" && t.Ask("get Pue7.FormEdit.form.ScannerInProcess") == "False"));
+                Assert.Equal("A*", t.Ask("get Pue7.FormEdit.form.textBox.Text"));
+            }
+        }
     }
 }
