@@ -273,7 +273,8 @@ namespace Pue7
             {
                 ScannerInProcess = false;
                 e.Handled = true;
-                _keyHandled = true;
+                // F16 gives no key press, so no mark is left to swallow the operator's next key.
+                _keyHandled = false;
                 return;
             }
             

@@ -30,7 +30,10 @@ namespace Pue7.Tests
             }
         }
 
-        /// <summary>A prefix of two codes ("2423": "$" then "#"): the scan is a bar code, not typed into the field.</summary>
+        /// <summary>
+        /// A prefix of two codes ("2423": "$" then "#"): the scan is a bar code, not typed into the
+        /// field, and what the operator types next reaches the field whole.
+        /// </summary>
         [Fact]
         public void With_a_USB_reader_a_scan_after_a_two_code_prefix_is_taken_as_a_bar_code()
         {
@@ -41,6 +44,8 @@ namespace Pue7.Tests
                 t.Ask("type $#12345*");
                 Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.Config.BarCode.LastBarCode") == "12345"), t.Ask("get Pue7.FormEdit.form.textBox.Text"));
                 Assert.Equal("", t.Ask("get Pue7.FormEdit.form.textBox.Text"));
+                t.Ask("type ab");
+                Assert.True(Terminal.WaitFor(() => t.Ask("get Pue7.FormEdit.form.textBox.Text") == "ab"), t.Ask("get Pue7.FormEdit.form.textBox.Text"));
             }
         }
 
