@@ -79,7 +79,7 @@ namespace Display.Tests
                 device.LoadFromMemory("HY 10", new PUEHY_Device(menu, main).SaveToMemory());
                 var page = new PUEHY_ModyPracy(device) { Dock = DockStyle.Fill };
                 main.Controls.Add(page);
-                Func<string, Control> memo = tab => ((MiroVex.KBMemoControl)typeof(PUEHY_ModyPracy).GetField("kbMemoControlWzorzecWydrukuWazenia" + tab, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).MemoEditBox;
+                Func<string, Control> memo = tab => ((MiroVex.KBMemoControl)EditorWindow.Field(page, "kbMemoControlWzorzecWydrukuWazenia" + tab)).MemoEditBox;
                 Action<Control> leave = c => typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
                 // the four tabs show the one pattern: edit it on the weighing tab, then click into and leave the animal weighing tab's memo
                 memo("W2").Text = "{1} {2}";

@@ -59,7 +59,7 @@ namespace Display.Tests
                 device.LoadFromMemory("HY 10", new PUEHY_Device(menu, main).SaveToMemory());
                 var page = new PUEHY_Urzadzenia(device) { Dock = DockStyle.Fill };
                 main.Controls.Add(page);
-                Func<string, Control> box = name => ((MiroVex.KBTextControl)typeof(PUEHY_Urzadzenia).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).TextEditBox;
+                Func<string, Control> box = name => ((MiroVex.KBTextControl)EditorWindow.Field(page, name)).TextEditBox;
                 Action<Control> leave = c => typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
                 // both warehouse groups show the one offset: set it in the source group, then tab on through the destination group
                 var source = box("kbTextControlOffsetMagazynZrodlowyKK");
